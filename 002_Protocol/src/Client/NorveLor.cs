@@ -1,0 +1,1027 @@
+namespace Client
+{
+    using ProtoBuf;
+    using ProtoBuf.Meta;
+    using Protocol;
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+
+    public sealed partial class NorveLor : TypeModel
+    {
+        /// <summary>
+        /// One Write/Read pair per request type, all following one pattern. A field that equals its
+        /// default is left off the wire, unknown fields are carried through, and subtypes and
+        /// unlisted enum values are rejected.
+        /// </summary>
+        private static void Write(C2S_GetUserItemInfo serImplTypeParameterValue, ProtoWriter writer)
+        {
+            // The runtime type must match exactly. A subclass instance throws here instead of
+            // being written with only the base members, which would silently lose its extra state.
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserItemInfo))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserItemInfo), serImplTypeParameterValue.GetType());
+            }
+            // A field is written only when it differs from its default (false or 0). Read leaves
+            // an absent field alone, so leaving it out still round-trips. Example: in_bag = true
+            // writes 0x08 0x01, and false writes no bytes.
+            if (serImplTypeParameterValue.in_bag)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteBoolean(serImplTypeParameterValue.in_bag, writer);
+            }
+            // NORMAL is treated as the default, so nothing is written for it, and Read then does
+            // not touch item_type.
+            if (serImplTypeParameterValue.item_type != ItemType.NORMAL)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ItemType item_type = serImplTypeParameterValue.item_type;
+                // Each member is mapped to its wire number by hand (ENCHANT→1, APPRAISAL→2,
+                // RUNE_LV9→3, RUNE_LV10→4). The bytes therefore stay fixed even if the enum's
+                // declared values change. Any other value, such as an undefined cast, throws.
+                switch (item_type)
+                {
+                    case ItemType.NORMAL:
+                        ProtoWriter.WriteInt32(0, writer);
+                        break;
+                    case ItemType.ENCHANT:
+                        ProtoWriter.WriteInt32(1, writer);
+                        break;
+                    case ItemType.APPRAISAL:
+                        ProtoWriter.WriteInt32(2, writer);
+                        break;
+                    case ItemType.RUNE_LV9:
+                        ProtoWriter.WriteInt32(3, writer);
+                        break;
+                    case ItemType.RUNE_LV10:
+                        ProtoWriter.WriteInt32(4, writer);
+                        break;
+                    default:
+                        ProtoWriter.ThrowEnumException(writer, item_type);
+                        break;
+                }
+            }
+            if (serImplTypeParameterValue.offset != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                // A negative offset is still written. As a plain varint, a negative int32 is
+                // sign-extended and takes ten bytes.
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
+            }
+            if (serImplTypeParameterValue.limit != 0)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                // Example: limit 20 is written as 0x20 0x14. The header is (4 << 3) | 0 = 32,
+                // followed by the value 20.
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
+            }
+            // Unknown fields captured by Read are written after the known ones. A message passed
+            // through this code keeps fields it has no members for.
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        /// <summary>
+        /// The instance may be an existing object to merge into. Fields present on the wire
+        /// overwrite its members, and absent fields keep their current values. When the instance is
+        /// null, an object is created lazily on the first field.
+        /// </summary>
+        private static C2S_GetUserItemInfo Read(C2S_GetUserItemInfo instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                // ReadFieldHeader returns 0 at the end of the stream or of the enclosing
+                // sub-message. That ends the loop, and the values already read stay in place.
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (fieldNumber != 2)
+                    {
+                        if (fieldNumber != 3)
+                        {
+                            if (fieldNumber != 4)
+                            {
+                                if (instance == null)
+                                {
+                                    C2S_GetUserItemInfo c2S_GetUserItemInfo = new C2S_GetUserItemInfo();
+                                    // The new object is registered with the reader before any
+                                    // member is assigned.
+                                    ProtoReader.NoteObject(c2S_GetUserItemInfo, protoReader);
+                                    instance = c2S_GetUserItemInfo;
+                                }
+                                // An unlisted field number is stored on the instance, not skipped,
+                                // so the matching Write can emit it again.
+                                protoReader.AppendExtensionData(instance);
+                            }
+                            else
+                            {
+                                if (instance == null)
+                                {
+                                    C2S_GetUserItemInfo c2S_GetUserItemInfo2 = new C2S_GetUserItemInfo();
+                                    ProtoReader.NoteObject(c2S_GetUserItemInfo2, protoReader);
+                                    instance = c2S_GetUserItemInfo2;
+                                }
+                                // If a scalar field occurs more than once, each read overwrites
+                                // the last, so the final occurrence wins.
+                                instance.limit = protoReader.ReadInt32();
+                            }
+                        }
+                        else
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserItemInfo c2S_GetUserItemInfo3 = new C2S_GetUserItemInfo();
+                                ProtoReader.NoteObject(c2S_GetUserItemInfo3, protoReader);
+                                instance = c2S_GetUserItemInfo3;
+                            }
+                            instance.offset = protoReader.ReadInt32();
+                        }
+                    }
+                    else
+                    {
+                        if (instance == null)
+                        {
+                            C2S_GetUserItemInfo c2S_GetUserItemInfo4 = new C2S_GetUserItemInfo();
+                            ProtoReader.NoteObject(c2S_GetUserItemInfo4, protoReader);
+                            instance = c2S_GetUserItemInfo4;
+                        }
+                        // Wire numbers 0–4 map back to members in the same way Write maps them
+                        // out. Any other number throws, so the member is never set to an unmapped
+                        // value.
+                        int itemTypeValue = protoReader.ReadInt32();
+                        switch (itemTypeValue)
+                        {
+                            case 0:
+                                instance.item_type = ItemType.NORMAL;
+                                break;
+                            case 1:
+                                instance.item_type = ItemType.ENCHANT;
+                                break;
+                            case 2:
+                                instance.item_type = ItemType.APPRAISAL;
+                                break;
+                            case 3:
+                                instance.item_type = ItemType.RUNE_LV9;
+                                break;
+                            case 4:
+                                instance.item_type = ItemType.RUNE_LV10;
+                                break;
+                            default:
+                                protoReader.ThrowEnumException(typeof(ItemType), itemTypeValue);
+                                break;
+                        }
+                    }
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserItemInfo c2S_GetUserItemInfo5 = new C2S_GetUserItemInfo();
+                        ProtoReader.NoteObject(c2S_GetUserItemInfo5, protoReader);
+                        instance = c2S_GetUserItemInfo5;
+                    }
+                    // A varint of any non-zero value reads as true.
+                    instance.in_bag = protoReader.ReadBoolean();
+                }
+            }
+            // A message with no fields (zero bytes) still yields a new default instance. Read
+            // never returns null.
+            if (instance == null)
+            {
+                C2S_GetUserItemInfo c2S_GetUserItemInfo6 = new C2S_GetUserItemInfo();
+                ProtoReader.NoteObject(c2S_GetUserItemInfo6, protoReader);
+                instance = c2S_GetUserItemInfo6;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// This type has no known fields, so only retained unknown fields are written. A freshly
+        /// built instance encodes to zero bytes.
+        /// </summary>
+        private static void Write(C2S_GetUserJobList serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserJobList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserJobList), serImplTypeParameterValue.GetType());
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        private static C2S_GetUserJobList Read(C2S_GetUserJobList instance, ProtoReader protoReader)
+        {
+            int fieldNumber;
+            // Every field is unknown to this type, so each one goes straight to extension data.
+            // The loop stops at the first header number that is not positive.
+            while ((fieldNumber = protoReader.ReadFieldHeader()) > 0)
+            {
+                if (instance == null)
+                {
+                    C2S_GetUserJobList c2S_GetUserJobList = new C2S_GetUserJobList();
+                    ProtoReader.NoteObject(c2S_GetUserJobList, protoReader);
+                    instance = c2S_GetUserJobList;
+                }
+                protoReader.AppendExtensionData(instance);
+            }
+            // An empty input still produces an instance rather than null.
+            if (instance == null)
+            {
+                C2S_GetUserJobList c2S_GetUserJobList2 = new C2S_GetUserJobList();
+                ProtoReader.NoteObject(c2S_GetUserJobList2, protoReader);
+                instance = c2S_GetUserJobList2;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// Fields: 1 user_id (int64), 2 offset, 3 limit. The same numbers are used in Read below.
+        /// </summary>
+        private static void Write(C2S_GetUserMonsterCollectionList serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserMonsterCollectionList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserMonsterCollectionList), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                // user_id is a 64-bit varint. Example: 300 is written as 0x08 0xAC 0x02, where 300
+                // = 0x2C | (2 << 7) and the low group carries the continuation bit.
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            if (serImplTypeParameterValue.offset != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
+            }
+            if (serImplTypeParameterValue.limit != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        /// <summary>
+        /// Same shape as the other readers: lazy creation, last value wins, unknown fields kept,
+        /// and never null on return.
+        /// </summary>
+        private static C2S_GetUserMonsterCollectionList Read(C2S_GetUserMonsterCollectionList instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (fieldNumber != 2)
+                    {
+                        if (fieldNumber != 3)
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList = new C2S_GetUserMonsterCollectionList();
+                                ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList, protoReader);
+                                instance = c2S_GetUserMonsterCollectionList;
+                            }
+                            protoReader.AppendExtensionData(instance);
+                        }
+                        else
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList2 = new C2S_GetUserMonsterCollectionList();
+                                ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList2, protoReader);
+                                instance = c2S_GetUserMonsterCollectionList2;
+                            }
+                            instance.limit = protoReader.ReadInt32();
+                        }
+                    }
+                    else
+                    {
+                        if (instance == null)
+                        {
+                            C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList3 = new C2S_GetUserMonsterCollectionList();
+                            ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList3, protoReader);
+                            instance = c2S_GetUserMonsterCollectionList3;
+                        }
+                        instance.offset = protoReader.ReadInt32();
+                    }
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList4 = new C2S_GetUserMonsterCollectionList();
+                        ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList4, protoReader);
+                        instance = c2S_GetUserMonsterCollectionList4;
+                    }
+                    // This is read as int64 to match WriteInt64. Reading it as int32 would
+                    // truncate ids above 2^31 − 1.
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList5 = new C2S_GetUserMonsterCollectionList();
+                ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList5, protoReader);
+                instance = c2S_GetUserMonsterCollectionList5;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// user_id is field 1 and unique_monster_id is field 2, repeated and unpacked.
+        /// </summary>
+        private static void Write(C2S_GetUserMonsterInfoList serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserMonsterInfoList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserMonsterInfoList), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            if (serImplTypeParameterValue.unique_monster_id != null)
+            {
+                // Each element gets its own header, so the list is never packed. A null list and
+                // an empty list both write nothing, and the reader cannot tell them apart.
+                // Example: ids 5 and 7 become 0x10 0x05 0x10 0x07, where the header is (2 << 3) |
+                // 0 = 16.
+                foreach (int item in serImplTypeParameterValue.unique_monster_id)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                    ProtoWriter.WriteInt32(item, writer);
+                }
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        /// <summary>
+        /// Field 2 is a repeated int32. Every occurrence adds values rather than overwriting,
+        /// unlike the scalar fields.
+        /// </summary>
+        private static C2S_GetUserMonsterInfoList Read(C2S_GetUserMonsterInfoList instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (fieldNumber != 2)
+                    {
+                        if (instance == null)
+                        {
+                            C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList = new C2S_GetUserMonsterInfoList();
+                            ProtoReader.NoteObject(c2S_GetUserMonsterInfoList, protoReader);
+                            instance = c2S_GetUserMonsterInfoList;
+                        }
+                        protoReader.AppendExtensionData(instance);
+                    }
+                    else
+                    {
+                        if (instance == null)
+                        {
+                            C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList2 = new C2S_GetUserMonsterInfoList();
+                            ProtoReader.NoteObject(c2S_GetUserMonsterInfoList2, protoReader);
+                            instance = c2S_GetUserMonsterInfoList2;
+                        }
+                        // If the instance already holds a list, new values are appended to it
+                        // rather than replacing it. Several occurrences of field 2, packed or not,
+                        // therefore build up in arrival order.
+                        List<int> list = instance.unique_monster_id ?? new List<int>();
+                        // Both encodings of a repeated varint field are accepted here: a
+                        // length-delimited packed block (WireType.String) or one varint per
+                        // occurrence. Write always emits the unpacked form, but another encoder
+                        // may pack, so removing either branch would reject valid input.
+                        if (protoReader.WireType != WireType.String)
+                        {
+                            // After the first value, TryReadFieldHeader consumes the next header
+                            // only if it carries this same field number. A run such as 2:5, 2:7,
+                            // 2:9 is read in one pass, and any other header is left for the outer
+                            // loop.
+                            int field = protoReader.FieldNumber;
+                            do list.Add(protoReader.ReadInt32());
+                            while (protoReader.TryReadFieldHeader(field));
+                        }
+                        else
+                        {
+                            // StartSubItem limits the reader to the packed block's declared
+                            // length. EndSubItem must follow to restore the outer limit, otherwise
+                            // the fields after the block would be misread.
+                            SubItemToken token = ProtoReader.StartSubItem(protoReader);
+                            // HasSubValue turns false once the block is used up, so an empty
+                            // packed block adds no values.
+                            while (ProtoReader.HasSubValue(WireType.Varint, protoReader))
+                            {
+                                list.Add(protoReader.ReadInt32());
+                            }
+                            ProtoReader.EndSubItem(token, protoReader);
+                        }
+                    }
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList3 = new C2S_GetUserMonsterInfoList();
+                        ProtoReader.NoteObject(c2S_GetUserMonsterInfoList3, protoReader);
+                        instance = c2S_GetUserMonsterInfoList3;
+                    }
+                    // If user_id occurs more than once, only its last value is kept.
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList4 = new C2S_GetUserMonsterInfoList();
+                ProtoReader.NoteObject(c2S_GetUserMonsterInfoList4, protoReader);
+                instance = c2S_GetUserMonsterInfoList4;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// Same layout and tag numbers as the monster collection request: 1 user_id, 2 offset, 3
+        /// limit.
+        /// </summary>
+        private static void Write(C2S_GetUserMonsterList serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserMonsterList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserMonsterList), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            if (serImplTypeParameterValue.offset != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
+            }
+            if (serImplTypeParameterValue.limit != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        private static C2S_GetUserMonsterList Read(C2S_GetUserMonsterList instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (fieldNumber != 2)
+                    {
+                        if (fieldNumber != 3)
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserMonsterList c2S_GetUserMonsterList = new C2S_GetUserMonsterList();
+                                ProtoReader.NoteObject(c2S_GetUserMonsterList, protoReader);
+                                instance = c2S_GetUserMonsterList;
+                            }
+                            protoReader.AppendExtensionData(instance);
+                        }
+                        else
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserMonsterList c2S_GetUserMonsterList2 = new C2S_GetUserMonsterList();
+                                ProtoReader.NoteObject(c2S_GetUserMonsterList2, protoReader);
+                                instance = c2S_GetUserMonsterList2;
+                            }
+                            instance.limit = protoReader.ReadInt32();
+                        }
+                    }
+                    else
+                    {
+                        if (instance == null)
+                        {
+                            C2S_GetUserMonsterList c2S_GetUserMonsterList3 = new C2S_GetUserMonsterList();
+                            ProtoReader.NoteObject(c2S_GetUserMonsterList3, protoReader);
+                            instance = c2S_GetUserMonsterList3;
+                        }
+                        instance.offset = protoReader.ReadInt32();
+                    }
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserMonsterList c2S_GetUserMonsterList4 = new C2S_GetUserMonsterList();
+                        ProtoReader.NoteObject(c2S_GetUserMonsterList4, protoReader);
+                        instance = c2S_GetUserMonsterList4;
+                    }
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserMonsterList c2S_GetUserMonsterList5 = new C2S_GetUserMonsterList();
+                ProtoReader.NoteObject(c2S_GetUserMonsterList5, protoReader);
+                instance = c2S_GetUserMonsterList5;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// Fields: 1 user_id (int64), 2 npc_id, 3 map_id. Each is left out when 0, so a zero id
+        /// cannot be told apart from an absent one.
+        /// </summary>
+        private static void Write(C2S_GetUserNpcData serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserNpcData))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserNpcData), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            if (serImplTypeParameterValue.npc_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.npc_id, writer);
+            }
+            if (serImplTypeParameterValue.map_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.map_id, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        private static C2S_GetUserNpcData Read(C2S_GetUserNpcData instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (fieldNumber != 2)
+                    {
+                        if (fieldNumber != 3)
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserNpcData c2S_GetUserNpcData = new C2S_GetUserNpcData();
+                                ProtoReader.NoteObject(c2S_GetUserNpcData, protoReader);
+                                instance = c2S_GetUserNpcData;
+                            }
+                            protoReader.AppendExtensionData(instance);
+                        }
+                        else
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserNpcData c2S_GetUserNpcData2 = new C2S_GetUserNpcData();
+                                ProtoReader.NoteObject(c2S_GetUserNpcData2, protoReader);
+                                instance = c2S_GetUserNpcData2;
+                            }
+                            instance.map_id = protoReader.ReadInt32();
+                        }
+                    }
+                    else
+                    {
+                        if (instance == null)
+                        {
+                            C2S_GetUserNpcData c2S_GetUserNpcData3 = new C2S_GetUserNpcData();
+                            ProtoReader.NoteObject(c2S_GetUserNpcData3, protoReader);
+                            instance = c2S_GetUserNpcData3;
+                        }
+                        instance.npc_id = protoReader.ReadInt32();
+                    }
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserNpcData c2S_GetUserNpcData4 = new C2S_GetUserNpcData();
+                        ProtoReader.NoteObject(c2S_GetUserNpcData4, protoReader);
+                        instance = c2S_GetUserNpcData4;
+                    }
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserNpcData c2S_GetUserNpcData5 = new C2S_GetUserNpcData();
+                ProtoReader.NoteObject(c2S_GetUserNpcData5, protoReader);
+                instance = c2S_GetUserNpcData5;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// The only known field is user_id, field 1. A user_id of 0 produces a message holding only
+        /// retained unknown fields, possibly empty.
+        /// </summary>
+        private static void Write(C2S_GetUserPartnershipData serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserPartnershipData))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserPartnershipData), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        private static C2S_GetUserPartnershipData Read(C2S_GetUserPartnershipData instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                // Any field other than 1 is kept as extension data, so re-encoding keeps it.
+                if (fieldNumber != 1)
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserPartnershipData c2S_GetUserPartnershipData = new C2S_GetUserPartnershipData();
+                        ProtoReader.NoteObject(c2S_GetUserPartnershipData, protoReader);
+                        instance = c2S_GetUserPartnershipData;
+                    }
+                    protoReader.AppendExtensionData(instance);
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserPartnershipData c2S_GetUserPartnershipData2 = new C2S_GetUserPartnershipData();
+                        ProtoReader.NoteObject(c2S_GetUserPartnershipData2, protoReader);
+                        instance = c2S_GetUserPartnershipData2;
+                    }
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserPartnershipData c2S_GetUserPartnershipData3 = new C2S_GetUserPartnershipData();
+                ProtoReader.NoteObject(c2S_GetUserPartnershipData3, protoReader);
+                instance = c2S_GetUserPartnershipData3;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// Same single-field layout as the partnership request: user_id as field 1, left out when
+        /// 0.
+        /// </summary>
+        private static void Write(C2S_GetUserQuestList serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserQuestList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserQuestList), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        private static C2S_GetUserQuestList Read(C2S_GetUserQuestList instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserQuestList c2S_GetUserQuestList = new C2S_GetUserQuestList();
+                        ProtoReader.NoteObject(c2S_GetUserQuestList, protoReader);
+                        instance = c2S_GetUserQuestList;
+                    }
+                    protoReader.AppendExtensionData(instance);
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserQuestList c2S_GetUserQuestList2 = new C2S_GetUserQuestList();
+                        ProtoReader.NoteObject(c2S_GetUserQuestList2, protoReader);
+                        instance = c2S_GetUserQuestList2;
+                    }
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserQuestList c2S_GetUserQuestList3 = new C2S_GetUserQuestList();
+                ProtoReader.NoteObject(c2S_GetUserQuestList3, protoReader);
+                instance = c2S_GetUserQuestList3;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// Fields: 1 user_id (int64), 2 map_id, 4 stage_id, 5 dungeon_id, 6 ranking_type, 7 offset,
+        /// 8 limit.
+        /// </summary>
+        private static void Write(C2S_GetUserRanking serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserRanking))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserRanking), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            if (serImplTypeParameterValue.map_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.map_id, writer);
+            }
+            if (serImplTypeParameterValue.stage_id != 0)
+            {
+                // Tag numbers go from 2 to 4, and Read uses the same numbers. Changing any tag
+                // breaks compatibility with bytes already encoded with the old one.
+                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.stage_id, writer);
+            }
+            if (serImplTypeParameterValue.dungeon_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.dungeon_id, writer);
+            }
+            // Unlike item_type, ranking_type is a plain int32 and is not checked against a list.
+            // Any value round-trips, and 0 is left out.
+            if (serImplTypeParameterValue.ranking_type != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.ranking_type, writer);
+            }
+            if (serImplTypeParameterValue.offset != 0)
+            {
+                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
+            }
+            if (serImplTypeParameterValue.limit != 0)
+            {
+                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        /// <summary>
+        /// The nested tests cover tags 1, 2 and 4–8. Every other number, 3 included, goes to
+        /// extension data.
+        /// </summary>
+        private static C2S_GetUserRanking Read(C2S_GetUserRanking instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (fieldNumber != 2)
+                    {
+                        // Field number 3 has no member here, so a value received under 3 ends up
+                        // in extension data. It is kept and written back by Write, not dropped.
+                        if (fieldNumber != 4)
+                        {
+                            if (fieldNumber != 5)
+                            {
+                                if (fieldNumber != 6)
+                                {
+                                    if (fieldNumber != 7)
+                                    {
+                                        if (fieldNumber != 8)
+                                        {
+                                            if (instance == null)
+                                            {
+                                                C2S_GetUserRanking c2S_GetUserRanking = new C2S_GetUserRanking();
+                                                ProtoReader.NoteObject(c2S_GetUserRanking, protoReader);
+                                                instance = c2S_GetUserRanking;
+                                            }
+                                            protoReader.AppendExtensionData(instance);
+                                        }
+                                        else
+                                        {
+                                            if (instance == null)
+                                            {
+                                                C2S_GetUserRanking c2S_GetUserRanking2 = new C2S_GetUserRanking();
+                                                ProtoReader.NoteObject(c2S_GetUserRanking2, protoReader);
+                                                instance = c2S_GetUserRanking2;
+                                            }
+                                            instance.limit = protoReader.ReadInt32();
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (instance == null)
+                                        {
+                                            C2S_GetUserRanking c2S_GetUserRanking3 = new C2S_GetUserRanking();
+                                            ProtoReader.NoteObject(c2S_GetUserRanking3, protoReader);
+                                            instance = c2S_GetUserRanking3;
+                                        }
+                                        instance.offset = protoReader.ReadInt32();
+                                    }
+                                }
+                                else
+                                {
+                                    if (instance == null)
+                                    {
+                                        C2S_GetUserRanking c2S_GetUserRanking4 = new C2S_GetUserRanking();
+                                        ProtoReader.NoteObject(c2S_GetUserRanking4, protoReader);
+                                        instance = c2S_GetUserRanking4;
+                                    }
+                                    instance.ranking_type = protoReader.ReadInt32();
+                                }
+                            }
+                            else
+                            {
+                                if (instance == null)
+                                {
+                                    C2S_GetUserRanking c2S_GetUserRanking5 = new C2S_GetUserRanking();
+                                    ProtoReader.NoteObject(c2S_GetUserRanking5, protoReader);
+                                    instance = c2S_GetUserRanking5;
+                                }
+                                instance.dungeon_id = protoReader.ReadInt32();
+                            }
+                        }
+                        else
+                        {
+                            if (instance == null)
+                            {
+                                C2S_GetUserRanking c2S_GetUserRanking6 = new C2S_GetUserRanking();
+                                ProtoReader.NoteObject(c2S_GetUserRanking6, protoReader);
+                                instance = c2S_GetUserRanking6;
+                            }
+                            instance.stage_id = protoReader.ReadInt32();
+                        }
+                    }
+                    else
+                    {
+                        if (instance == null)
+                        {
+                            C2S_GetUserRanking c2S_GetUserRanking7 = new C2S_GetUserRanking();
+                            ProtoReader.NoteObject(c2S_GetUserRanking7, protoReader);
+                            instance = c2S_GetUserRanking7;
+                        }
+                        instance.map_id = protoReader.ReadInt32();
+                    }
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserRanking c2S_GetUserRanking8 = new C2S_GetUserRanking();
+                        ProtoReader.NoteObject(c2S_GetUserRanking8, protoReader);
+                        instance = c2S_GetUserRanking8;
+                    }
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserRanking c2S_GetUserRanking9 = new C2S_GetUserRanking();
+                ProtoReader.NoteObject(c2S_GetUserRanking9, protoReader);
+                instance = c2S_GetUserRanking9;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// Only user_id is known (field 1). Everything else passes through as extension data.
+        /// </summary>
+        private static void Write(C2S_GetUserSequenceList serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserSequenceList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserSequenceList), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+
+        private static C2S_GetUserSequenceList Read(C2S_GetUserSequenceList instance, ProtoReader protoReader)
+        {
+            while (true)
+            {
+                int fieldNumber = protoReader.ReadFieldHeader();
+                if (fieldNumber <= 0)
+                {
+                    break;
+                }
+                if (fieldNumber != 1)
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserSequenceList c2S_GetUserSequenceList = new C2S_GetUserSequenceList();
+                        ProtoReader.NoteObject(c2S_GetUserSequenceList, protoReader);
+                        instance = c2S_GetUserSequenceList;
+                    }
+                    protoReader.AppendExtensionData(instance);
+                }
+                else
+                {
+                    if (instance == null)
+                    {
+                        C2S_GetUserSequenceList c2S_GetUserSequenceList2 = new C2S_GetUserSequenceList();
+                        ProtoReader.NoteObject(c2S_GetUserSequenceList2, protoReader);
+                        instance = c2S_GetUserSequenceList2;
+                    }
+                    instance.user_id = protoReader.ReadInt64();
+                }
+            }
+            if (instance == null)
+            {
+                C2S_GetUserSequenceList c2S_GetUserSequenceList3 = new C2S_GetUserSequenceList();
+                ProtoReader.NoteObject(c2S_GetUserSequenceList3, protoReader);
+                instance = c2S_GetUserSequenceList3;
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// Fields: 1 user_id and 2 seller_user_id (both int64), 3 shop_type (int32), 4
+        /// base_shop_flg (bool).
+        /// </summary>
+        private static void Write(C2S_GetUserShopItemList serImplTypeParameterValue, ProtoWriter writer)
+        {
+            if (serImplTypeParameterValue.GetType() != typeof(C2S_GetUserShopItemList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(C2S_GetUserShopItemList), serImplTypeParameterValue.GetType());
+            }
+            if (serImplTypeParameterValue.user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
+            }
+            if (serImplTypeParameterValue.seller_user_id != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                // This is a 64-bit varint like user_id, and its header byte is (2 << 3) | 0 =
+                // 0x10.
+                ProtoWriter.WriteInt64(serImplTypeParameterValue.seller_user_id, writer);
+            }
+            // shop_type is a plain int32 with no set of allowed values checked here. Any non-zero
+            // value is written as is.
+            if (serImplTypeParameterValue.shop_type != 0)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteInt32(serImplTypeParameterValue.shop_type, writer);
+            }
+            // The flag is written only when true, as 0x20 0x01. A reader that finds field 4
+            // missing leaves the flag false on a new instance.
+            if (serImplTypeParameterValue.base_shop_flg)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteBoolean(serImplTypeParameterValue.base_shop_flg, writer);
+            }
+            ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
+        }
+    }
+}

@@ -1,0 +1,969 @@
+using System;
+using ProtoBuf.Meta;
+
+public sealed partial class NorveLor : TypeModel
+{
+	/// <summary>
+	/// JobInfo is written as fields 1 to 7, and each field is written only when it differs from its
+	/// default. On read, an omitted field leaves the target's existing value untouched. A zero
+	/// job_id, level or id therefore does not overwrite a value already set on an object being
+	/// merged into.
+	/// </summary>
+	private static void Write(global::Protocol.JobInfo a, global::ProtoBuf.ProtoWriter b)
+	{
+		// Only the exact JobInfo type is accepted. A derived instance throws here instead of
+		// silently losing its extra members.
+		if (a.GetType() != typeof(global::Protocol.JobInfo))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.JobInfo), a.GetType());
+		}
+		int num = a.job_id;
+		if (num != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			// The varint encoding of a negative int32 takes 10 bytes. Zero is not written at all.
+			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+		}
+		global::Protocol.GenderType genderType = a.gender_type;
+		if (genderType != global::Protocol.GenderType.GenderUnknow)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			// The header is written only after the INIT-like default is filtered out, so
+			// GenderUnknow never reaches this switch. Its case is kept so the mapping stays
+			// complete. An out-of-range cast value throws after the header is written.
+			switch (genderType)
+			{
+			case global::Protocol.GenderType.GenderUnknow:
+				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+				break;
+			case global::Protocol.GenderType.GenderMale:
+				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
+				break;
+			case global::Protocol.GenderType.GenderFemale:
+				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
+				break;
+			default:
+				global::ProtoBuf.ProtoWriter.ThrowEnumException(b, genderType);
+				break;
+			}
+		}
+		int num2 = a.level;
+		if (num2 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+		}
+		int num3 = a.exp;
+		if (num3 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
+		}
+		long num4 = a.weapon_unique_id;
+		if (num4 != 0L)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+			// The 64-bit ids use plain varints, so a negative id costs 10 bytes on the wire.
+			global::ProtoBuf.ProtoWriter.WriteInt64(num4, b);
+		}
+		long num5 = a.shield_unique_id;
+		if (num5 != 0L)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt64(num5, b);
+		}
+		int num6 = a.color_no;
+		if (num6 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
+		}
+		// Unknown fields captured during an earlier read are written back here, after all known
+		// fields, so they round-trip through this peer.
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	/// <summary>
+	/// Reads fields until the end of the current message or sub-item. If a is null, the instance is
+	/// created lazily on the first field, or at the end if there are no fields at all, so an empty
+	/// message still yields a non-null object.
+	/// </summary>
+	private static global::Protocol.JobInfo Read(global::Protocol.JobInfo a, global::ProtoBuf.ProtoReader b)
+	{
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
+		{
+			if (fieldNumber != 1)
+			{
+				if (fieldNumber != 2)
+				{
+					if (fieldNumber != 3)
+					{
+						if (fieldNumber != 4)
+						{
+							if (fieldNumber != 5)
+							{
+								if (fieldNumber != 6)
+								{
+									if (fieldNumber != 7)
+									{
+										if (a == null)
+										{
+											global::Protocol.JobInfo jobInfo = new global::Protocol.JobInfo();
+											// NoteObject registers the new instance with the
+											// reader as soon as it exists. This has to happen
+											// before any nested data is read.
+											global::ProtoBuf.ProtoReader.NoteObject(jobInfo, b);
+											a = jobInfo;
+										}
+										// An unrecognised field number is kept as extension data
+										// instead of being skipped, which lets Write re-emit it
+										// later.
+										b.AppendExtensionData(a);
+									}
+									else
+									{
+										if (a == null)
+										{
+											global::Protocol.JobInfo jobInfo2 = new global::Protocol.JobInfo();
+											global::ProtoBuf.ProtoReader.NoteObject(jobInfo2, b);
+											a = jobInfo2;
+										}
+										int num = b.ReadInt32();
+										a.color_no = num;
+									}
+								}
+								else
+								{
+									if (a == null)
+									{
+										global::Protocol.JobInfo jobInfo3 = new global::Protocol.JobInfo();
+										global::ProtoBuf.ProtoReader.NoteObject(jobInfo3, b);
+										a = jobInfo3;
+									}
+									long num2 = b.ReadInt64();
+									a.shield_unique_id = num2;
+								}
+							}
+							else
+							{
+								if (a == null)
+								{
+									global::Protocol.JobInfo jobInfo4 = new global::Protocol.JobInfo();
+									global::ProtoBuf.ProtoReader.NoteObject(jobInfo4, b);
+									a = jobInfo4;
+								}
+								long num3 = b.ReadInt64();
+								a.weapon_unique_id = num3;
+							}
+						}
+						else
+						{
+							if (a == null)
+							{
+								global::Protocol.JobInfo jobInfo5 = new global::Protocol.JobInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(jobInfo5, b);
+								a = jobInfo5;
+							}
+							int num4 = b.ReadInt32();
+							a.exp = num4;
+						}
+					}
+					else
+					{
+						if (a == null)
+						{
+							global::Protocol.JobInfo jobInfo6 = new global::Protocol.JobInfo();
+							global::ProtoBuf.ProtoReader.NoteObject(jobInfo6, b);
+							a = jobInfo6;
+						}
+						int num5 = b.ReadInt32();
+						a.level = num5;
+					}
+				}
+				else
+				{
+					if (a == null)
+					{
+						global::Protocol.JobInfo jobInfo7 = new global::Protocol.JobInfo();
+						global::ProtoBuf.ProtoReader.NoteObject(jobInfo7, b);
+						a = jobInfo7;
+					}
+					// Ids 0 to 2 map to GenderUnknow, GenderMale and GenderFemale. Any other
+					// number throws here and aborts the whole read.
+					global::Protocol.GenderType genderType = (global::Protocol.GenderType)0;
+					int num6 = b.ReadInt32();
+					switch (num6)
+					{
+					case 0:
+						genderType = global::Protocol.GenderType.GenderUnknow;
+						break;
+					case 1:
+						genderType = global::Protocol.GenderType.GenderMale;
+						break;
+					case 2:
+						genderType = global::Protocol.GenderType.GenderFemale;
+						break;
+					default:
+						b.ThrowEnumException(typeof(global::Protocol.GenderType), num6);
+						break;
+					}
+					global::Protocol.GenderType genderType2 = genderType;
+					a.gender_type = genderType2;
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					global::Protocol.JobInfo jobInfo8 = new global::Protocol.JobInfo();
+					global::ProtoBuf.ProtoReader.NoteObject(jobInfo8, b);
+					a = jobInfo8;
+				}
+				int num7 = b.ReadInt32();
+				a.job_id = num7;
+			}
+		}
+		if (a == null)
+		{
+			global::Protocol.JobInfo jobInfo9 = new global::Protocol.JobInfo();
+			global::ProtoBuf.ProtoReader.NoteObject(jobInfo9, b);
+			a = jobInfo9;
+		}
+		// The returned instance is either the caller's object, which has been mutated in place, or
+		// a newly created one. Callers should use the return value.
+		return a;
+	}
+
+	/// <summary>
+	/// This is a standalone enum encoding. The value is always written as field 1, including 0 for
+	/// LanguageJpn, because there is no default to skip. Unknown values throw.
+	/// </summary>
+	private static void Write(global::Protocol.LanguageType a, global::ProtoBuf.ProtoWriter b)
+	{
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		switch (a)
+		{
+		case global::Protocol.LanguageType.LanguageJpn:
+			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+			break;
+		case global::Protocol.LanguageType.LanguageEng:
+			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
+			break;
+		case global::Protocol.LanguageType.LanguageKor:
+			global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
+			break;
+		default:
+			global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Parameter a is never used. The result comes entirely from the next varint on the wire, and
+	/// numbers outside 0 to 2 throw.
+	/// </summary>
+	private static global::Protocol.LanguageType Read(global::Protocol.LanguageType a, global::ProtoBuf.ProtoReader b)
+	{
+		global::Protocol.LanguageType result = (global::Protocol.LanguageType)0;
+		int num = b.ReadInt32();
+		switch (num)
+		{
+		case 0:
+			result = global::Protocol.LanguageType.LanguageJpn;
+			break;
+		case 1:
+			result = global::Protocol.LanguageType.LanguageEng;
+			break;
+		case 2:
+			result = global::Protocol.LanguageType.LanguageKor;
+			break;
+		default:
+			b.ThrowEnumException(typeof(global::Protocol.LanguageType), num);
+			break;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// The three nested messages are written as length-delimited sub-items, and each is written
+	/// only when non-null. A null nested message is simply absent on the wire.
+	/// </summary>
+	private static void Write(global::Protocol.LinkUserInfo a, global::ProtoBuf.ProtoWriter b)
+	{
+		if (a.GetType() != typeof(global::Protocol.LinkUserInfo))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.LinkUserInfo), a.GetType());
+		}
+		global::Protocol.UserSimpleInfo user_simple_info = a.user_simple_info;
+		if (user_simple_info != null)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
+			// Every StartSubItem must be paired with EndSubItem using the same token, or the
+			// length prefix and the writer's nesting state become inconsistent.
+			global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(user_simple_info, b);
+			NorveLor.Write(user_simple_info, b);
+			global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+		}
+		global::Protocol.UserDungeonStatus user_dungeon_status = a.user_dungeon_status;
+		if (user_dungeon_status != null)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
+			global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(user_dungeon_status, b);
+			NorveLor.Write(user_dungeon_status, b);
+			global::ProtoBuf.ProtoWriter.EndSubItem(token2, b);
+		}
+		global::Protocol.UserReceiveStaminaStatus user_receive_stamina_status = a.user_receive_stamina_status;
+		if (user_receive_stamina_status != null)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
+			global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoWriter.StartSubItem(user_receive_stamina_status, b);
+			NorveLor.Write(user_receive_stamina_status, b);
+			global::ProtoBuf.ProtoWriter.EndSubItem(token3, b);
+		}
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	private static global::Protocol.LinkUserInfo Read(global::Protocol.LinkUserInfo a, global::ProtoBuf.ProtoReader b)
+	{
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
+		{
+			if (fieldNumber != 1)
+			{
+				if (fieldNumber != 2)
+				{
+					if (fieldNumber != 3)
+					{
+						if (a == null)
+						{
+							global::Protocol.LinkUserInfo linkUserInfo = new global::Protocol.LinkUserInfo();
+							global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo, b);
+							a = linkUserInfo;
+						}
+						b.AppendExtensionData(a);
+					}
+					else
+					{
+						if (a == null)
+						{
+							global::Protocol.LinkUserInfo linkUserInfo2 = new global::Protocol.LinkUserInfo();
+							global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo2, b);
+							a = linkUserInfo2;
+						}
+						// The existing nested object is passed in, so a repeated field 3 merges
+						// into the same instance instead of replacing it.
+						global::Protocol.UserReceiveStaminaStatus user_receive_stamina_status = a.user_receive_stamina_status;
+						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
+						global::Protocol.UserReceiveStaminaStatus userReceiveStaminaStatus = NorveLor.Read(user_receive_stamina_status, b);
+						global::ProtoBuf.ProtoReader.EndSubItem(token, b);
+						global::Protocol.UserReceiveStaminaStatus userReceiveStaminaStatus2 = userReceiveStaminaStatus;
+						// This null check keeps the property unchanged when the nested read
+						// returns no object. Normally the nested reader always returns an
+						// instance.
+						if (userReceiveStaminaStatus2 != null)
+						{
+							a.user_receive_stamina_status = userReceiveStaminaStatus2;
+						}
+					}
+				}
+				else
+				{
+					if (a == null)
+					{
+						global::Protocol.LinkUserInfo linkUserInfo3 = new global::Protocol.LinkUserInfo();
+						global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo3, b);
+						a = linkUserInfo3;
+					}
+					global::Protocol.UserDungeonStatus user_dungeon_status = a.user_dungeon_status;
+					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(b);
+					global::Protocol.UserDungeonStatus userDungeonStatus = NorveLor.Read(user_dungeon_status, b);
+					global::ProtoBuf.ProtoReader.EndSubItem(token2, b);
+					global::Protocol.UserDungeonStatus userDungeonStatus2 = userDungeonStatus;
+					if (userDungeonStatus2 != null)
+					{
+						a.user_dungeon_status = userDungeonStatus2;
+					}
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					global::Protocol.LinkUserInfo linkUserInfo4 = new global::Protocol.LinkUserInfo();
+					global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo4, b);
+					a = linkUserInfo4;
+				}
+				global::Protocol.UserSimpleInfo user_simple_info = a.user_simple_info;
+				global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(b);
+				global::Protocol.UserSimpleInfo userSimpleInfo = NorveLor.Read(user_simple_info, b);
+				global::ProtoBuf.ProtoReader.EndSubItem(token3, b);
+				global::Protocol.UserSimpleInfo userSimpleInfo2 = userSimpleInfo;
+				if (userSimpleInfo2 != null)
+				{
+					a.user_simple_info = userSimpleInfo2;
+				}
+			}
+		}
+		if (a == null)
+		{
+			global::Protocol.LinkUserInfo linkUserInfo5 = new global::Protocol.LinkUserInfo();
+			global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo5, b);
+			a = linkUserInfo5;
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// Always emits field 1 with a value from 0 to 3. Any other cast value throws.
+	/// </summary>
+	private static void Write(global::Protocol.LocationMatchStatusType a, global::ProtoBuf.ProtoWriter b)
+	{
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		switch (a)
+		{
+		case global::Protocol.LocationMatchStatusType.MATCH_INIT:
+			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+			break;
+		case global::Protocol.LocationMatchStatusType.MATCH_WAIT:
+			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
+			break;
+		case global::Protocol.LocationMatchStatusType.MATCH_ENTRY:
+			global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
+			break;
+		case global::Protocol.LocationMatchStatusType.MATCH_END:
+			global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
+			break;
+		default:
+			global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Wire values 0 to 3 correspond, in order, to MATCH_INIT, MATCH_WAIT, MATCH_ENTRY and
+	/// MATCH_END. Anything else throws.
+	/// </summary>
+	private static global::Protocol.LocationMatchStatusType Read(global::Protocol.LocationMatchStatusType a, global::ProtoBuf.ProtoReader b)
+	{
+		global::Protocol.LocationMatchStatusType result = (global::Protocol.LocationMatchStatusType)0;
+		int num = b.ReadInt32();
+		switch (num)
+		{
+		case 0:
+			result = global::Protocol.LocationMatchStatusType.MATCH_INIT;
+			break;
+		case 1:
+			result = global::Protocol.LocationMatchStatusType.MATCH_WAIT;
+			break;
+		case 2:
+			result = global::Protocol.LocationMatchStatusType.MATCH_ENTRY;
+			break;
+		case 3:
+			result = global::Protocol.LocationMatchStatusType.MATCH_END;
+			break;
+		default:
+			b.ThrowEnumException(typeof(global::Protocol.LocationMatchStatusType), num);
+			break;
+		}
+		return result;
+	}
+
+	private static void Write(global::Protocol.MapFlag a, global::ProtoBuf.ProtoWriter b)
+	{
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		switch (a)
+		{
+		case global::Protocol.MapFlag.OPEN:
+			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+			break;
+		case global::Protocol.MapFlag.KEYMISSION:
+			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
+			break;
+		case global::Protocol.MapFlag.TOWER:
+			global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
+			break;
+		case global::Protocol.MapFlag.LIMITED:
+			// LIMITED goes on the wire as 4, not 3. The numbering is not contiguous, so a new
+			// MapFlag member cannot take its number from its position in the list.
+			global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
+			break;
+		default:
+			global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// The accepted wire values are 0, 1, 2 and 4, matching the writer above. A varint of 3, or any
+	/// other number, reaches the default branch and throws, so adding a flag value means changing
+	/// both the writer and this reader.
+	/// </summary>
+	private static global::Protocol.MapFlag Read(global::Protocol.MapFlag a, global::ProtoBuf.ProtoReader b)
+	{
+		global::Protocol.MapFlag result = (global::Protocol.MapFlag)0;
+		int num = b.ReadInt32();
+		switch (num)
+		{
+		case 0:
+			result = global::Protocol.MapFlag.OPEN;
+			break;
+		case 1:
+			result = global::Protocol.MapFlag.KEYMISSION;
+			break;
+		case 2:
+			result = global::Protocol.MapFlag.TOWER;
+			break;
+		case 4:
+			result = global::Protocol.MapFlag.LIMITED;
+			break;
+		default:
+			b.ThrowEnumException(typeof(global::Protocol.MapFlag), num);
+			break;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// SEATCH is the only member this writer can encode. Any other value throws after the field
+	/// header has already gone out, leaving the writer in a state that should not be reused.
+	/// </summary>
+	private static void Write(global::Protocol.MapState a, global::ProtoBuf.ProtoWriter b)
+	{
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		if (a != global::Protocol.MapState.SEATCH)
+		{
+			global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
+		}
+		else
+		{
+			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+		}
+	}
+
+	/// <summary>
+	/// The only value this reader accepts is 0, which maps to SEATCH. Every other number throws, so
+	/// an older client rejects any MapState a newer peer adds.
+	/// </summary>
+	private static global::Protocol.MapState Read(global::Protocol.MapState a, global::ProtoBuf.ProtoReader b)
+	{
+		global::Protocol.MapState result = (global::Protocol.MapState)0;
+		int num = b.ReadInt32();
+		if (num != 0)
+		{
+			b.ThrowEnumException(typeof(global::Protocol.MapState), num);
+		}
+		else
+		{
+			result = global::Protocol.MapState.SEATCH;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Writes only the two ids, omitting zeros. A record with both ids at 0 is encoded as an empty
+	/// message.
+	/// </summary>
+	private static void Write(global::Protocol.MissionIdAndEvent a, global::ProtoBuf.ProtoWriter b)
+	{
+		if (a.GetType() != typeof(global::Protocol.MissionIdAndEvent))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.MissionIdAndEvent), a.GetType());
+		}
+		int num = a.mission_id;
+		if (num != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+		}
+		int num2 = a.mission_event_id;
+		if (num2 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+		}
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	/// <summary>
+	/// An empty or zero-length message still produces a new instance with both ids at 0.
+	/// </summary>
+	private static global::Protocol.MissionIdAndEvent Read(global::Protocol.MissionIdAndEvent a, global::ProtoBuf.ProtoReader b)
+	{
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
+		{
+			if (fieldNumber != 1)
+			{
+				if (fieldNumber != 2)
+				{
+					if (a == null)
+					{
+						global::Protocol.MissionIdAndEvent missionIdAndEvent = new global::Protocol.MissionIdAndEvent();
+						global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent, b);
+						a = missionIdAndEvent;
+					}
+					b.AppendExtensionData(a);
+				}
+				else
+				{
+					if (a == null)
+					{
+						global::Protocol.MissionIdAndEvent missionIdAndEvent2 = new global::Protocol.MissionIdAndEvent();
+						global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent2, b);
+						a = missionIdAndEvent2;
+					}
+					int num = b.ReadInt32();
+					a.mission_event_id = num;
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					global::Protocol.MissionIdAndEvent missionIdAndEvent3 = new global::Protocol.MissionIdAndEvent();
+					global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent3, b);
+					a = missionIdAndEvent3;
+				}
+				int num2 = b.ReadInt32();
+				a.mission_id = num2;
+			}
+		}
+		// An empty message still yields a fresh MissionIdAndEvent instead of null.
+		if (a == null)
+		{
+			global::Protocol.MissionIdAndEvent missionIdAndEvent4 = new global::Protocol.MissionIdAndEvent();
+			global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent4, b);
+			a = missionIdAndEvent4;
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// Field 4 holds the status. INIT, the default, is never written, so a decoded record with no
+	/// field 4 keeps its existing or default status.
+	/// </summary>
+	private static void Write(global::Protocol.MissionIdAndEventStatus a, global::ProtoBuf.ProtoWriter b)
+	{
+		if (a.GetType() != typeof(global::Protocol.MissionIdAndEventStatus))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.MissionIdAndEventStatus), a.GetType());
+		}
+		int num = a.mission_id;
+		if (num != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+		}
+		int num2 = a.mission_event_id;
+		if (num2 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+		}
+		// Both null and empty titles are omitted. After a round trip the reader therefore cannot
+		// tell null from empty: the property keeps whatever value the target already held.
+		string mission_title = a.mission_title;
+		if (mission_title != null)
+		{
+			if (mission_title != string.Empty)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
+				global::ProtoBuf.ProtoWriter.WriteString(mission_title, b);
+			}
+		}
+		global::Protocol.MissionStatusType mission_status = a.mission_status;
+		if (mission_status != global::Protocol.MissionStatusType.INIT)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+			// INIT is filtered out above, so only ACTIVE, CLEAR and COMPLETE, or an invalid cast
+			// value, reach this switch. An invalid value throws in the middle of the field.
+			switch (mission_status)
+			{
+			case global::Protocol.MissionStatusType.INIT:
+				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+				break;
+			case global::Protocol.MissionStatusType.ACTIVE:
+				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
+				break;
+			case global::Protocol.MissionStatusType.CLEAR:
+				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
+				break;
+			case global::Protocol.MissionStatusType.COMPLETE:
+				global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
+				break;
+			default:
+				global::ProtoBuf.ProtoWriter.ThrowEnumException(b, mission_status);
+				break;
+			}
+		}
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+	}
+
+	private static global::Protocol.MissionIdAndEventStatus Read(global::Protocol.MissionIdAndEventStatus a, global::ProtoBuf.ProtoReader b)
+	{
+		// This local is reset to 0 before each field 4 is parsed. If field 4 appears more than
+		// once, the last occurrence wins, and an unknown number throws rather than keeping an
+		// earlier good value.
+		global::Protocol.MissionStatusType missionStatusType = (global::Protocol.MissionStatusType)0;
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
+		{
+			if (fieldNumber != 1)
+			{
+				if (fieldNumber != 2)
+				{
+					if (fieldNumber != 3)
+					{
+						if (fieldNumber != 4)
+						{
+							if (a == null)
+							{
+								global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus = new global::Protocol.MissionIdAndEventStatus();
+								global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus, b);
+								a = missionIdAndEventStatus;
+							}
+							b.AppendExtensionData(a);
+						}
+						else
+						{
+							if (a == null)
+							{
+								global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus2 = new global::Protocol.MissionIdAndEventStatus();
+								global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus2, b);
+								a = missionIdAndEventStatus2;
+							}
+							// This line clears any value left over from an earlier field 4 in the
+							// same message before the new varint is decoded.
+							missionStatusType = (global::Protocol.MissionStatusType)0;
+							int num = b.ReadInt32();
+							switch (num)
+							{
+							case 0:
+								missionStatusType = global::Protocol.MissionStatusType.INIT;
+								break;
+							case 1:
+								missionStatusType = global::Protocol.MissionStatusType.ACTIVE;
+								break;
+							case 2:
+								missionStatusType = global::Protocol.MissionStatusType.CLEAR;
+								break;
+							case 3:
+								missionStatusType = global::Protocol.MissionStatusType.COMPLETE;
+								break;
+							default:
+								b.ThrowEnumException(typeof(global::Protocol.MissionStatusType), num);
+								break;
+							}
+							global::Protocol.MissionStatusType missionStatusType2 = missionStatusType;
+							a.mission_status = missionStatusType2;
+						}
+					}
+					else
+					{
+						if (a == null)
+						{
+							global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus3 = new global::Protocol.MissionIdAndEventStatus();
+							global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus3, b);
+							a = missionIdAndEventStatus3;
+						}
+						// The null check guards the assignment, so a missing string never clears a
+						// title that is already set.
+						string text = b.ReadString();
+						if (text != null)
+						{
+							a.mission_title = text;
+						}
+					}
+				}
+				else
+				{
+					if (a == null)
+					{
+						global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus4 = new global::Protocol.MissionIdAndEventStatus();
+						global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus4, b);
+						a = missionIdAndEventStatus4;
+					}
+					int num2 = b.ReadInt32();
+					a.mission_event_id = num2;
+				}
+			}
+			else
+			{
+				if (a == null)
+				{
+					global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus5 = new global::Protocol.MissionIdAndEventStatus();
+					global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus5, b);
+					a = missionIdAndEventStatus5;
+				}
+				int num3 = b.ReadInt32();
+				a.mission_id = num3;
+			}
+		}
+		// Like the other readers, this never returns null. If no field set up a target, the
+		// instance is created here.
+		if (a == null)
+		{
+			global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus6 = new global::Protocol.MissionIdAndEventStatus();
+			global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus6, b);
+			a = missionIdAndEventStatus6;
+		}
+		return a;
+	}
+
+	/// <summary>
+	/// MissionInfo uses fields 1 to 18, in field-number order. Zero ints, false, null and empty
+	/// strings, a null reward and INIT status are all left out. A receiver sees such a field as
+	/// "not sent" and keeps its own value.
+	/// </summary>
+	private static void Write(global::Protocol.MissionInfo a, global::ProtoBuf.ProtoWriter b)
+	{
+		if (a.GetType() != typeof(global::Protocol.MissionInfo))
+		{
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.MissionInfo), a.GetType());
+		}
+		int num = a.mission_id;
+		if (num != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+		}
+		int num2 = a.mission_event_id;
+		if (num2 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+		}
+		int num3 = a.mission_type;
+		if (num3 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
+		}
+		int num4 = a.mission_clear_type;
+		if (num4 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num4, b);
+		}
+		int num5 = a.mission_clear_value01;
+		if (num5 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num5, b);
+		}
+		int num6 = a.mission_clear_value02;
+		if (num6 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
+		}
+		int num7 = a.mission_clear_value03;
+		if (num7 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num7, b);
+		}
+		int num8 = a.mission_open_type;
+		if (num8 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num8, b);
+		}
+		int num9 = a.mission_open_value01;
+		if (num9 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num9, b);
+		}
+		string content = a.content;
+		if (content != null)
+		{
+			if (content != string.Empty)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, b);
+				global::ProtoBuf.ProtoWriter.WriteString(content, b);
+			}
+		}
+		// The reward is a nested length-delimited message at field 11. When it is null, the field
+		// is left out entirely rather than encoded as empty.
+		global::Protocol.MissionReward mission_reward = a.mission_reward;
+		if (mission_reward != null)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, b);
+			global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(mission_reward, b);
+			NorveLor.Write(mission_reward, b);
+			global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+		}
+		int num10 = a.now_value;
+		if (num10 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num10, b);
+		}
+		int num11 = a.target_value;
+		if (num11 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num11, b);
+		}
+		global::Protocol.MissionStatusType mission_status = a.mission_status;
+		if (mission_status != global::Protocol.MissionStatusType.INIT)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, b);
+			// This switch follows the same rule as field 4 of MissionIdAndEventStatus: INIT is
+			// never written, and any value outside 0 to 3 throws.
+			switch (mission_status)
+			{
+			case global::Protocol.MissionStatusType.INIT:
+				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
+				break;
+			case global::Protocol.MissionStatusType.ACTIVE:
+				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
+				break;
+			case global::Protocol.MissionStatusType.CLEAR:
+				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
+				break;
+			case global::Protocol.MissionStatusType.COMPLETE:
+				global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
+				break;
+			default:
+				global::ProtoBuf.ProtoWriter.ThrowEnumException(b, mission_status);
+				break;
+			}
+		}
+		int num12 = a.mission_schedule_type;
+		if (num12 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num12, b);
+		}
+		string title_key = a.title_key;
+		if (title_key != null)
+		{
+			if (title_key != string.Empty)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, b);
+				global::ProtoBuf.ProtoWriter.WriteString(title_key, b);
+			}
+		}
+		// Only true is written. A false is indistinguishable from an absent field.
+		bool is_new = a.is_new;
+		if (is_new)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(is_new, b);
+		}
+		// rest_second is written only when non-zero. A value of 0 is therefore never sent
+		// explicitly.
+		int num13 = a.rest_second;
+		if (num13 != 0)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(num13, b);
+		}
+		// Extension data goes last, after field 18, so unknown fields that were read earlier are
+		// preserved on output.
+		global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+	}
+}

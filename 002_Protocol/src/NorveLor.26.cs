@@ -1,0 +1,731 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using Protocol;
+
+public sealed partial class NorveLor : TypeModel
+{
+	/// <summary>
+	/// Every branch creates the instance lazily before touching it. NoteObject registers it with
+	/// the reader so reference tracking sees the same object that is returned.
+	/// </summary>
+	private static PartnerUserResult Read(PartnerUserResult instance, ProtoReader r)
+	{
+		int field;
+		while ((field = r.ReadFieldHeader()) > 0)
+		{
+			if (field == 1)
+			{
+				if (instance == null)
+				{
+					PartnerUserResult value = new PartnerUserResult();
+					ProtoReader.NoteObject(value, r);
+					instance = value;
+				}
+				long num = r.ReadInt64();
+				instance.user_id = num;
+			}
+			else if (field == 2)
+			{
+				if (instance == null)
+				{
+					PartnerUserResult value2 = new PartnerUserResult();
+					ProtoReader.NoteObject(value2, r);
+					instance = value2;
+				}
+				string text = r.ReadString();
+				if (text != null)
+				{
+					instance.user_name = text;
+				}
+			}
+			else if (field == 3)
+			{
+				if (instance == null)
+				{
+					PartnerUserResult value3 = new PartnerUserResult();
+					ProtoReader.NoteObject(value3, r);
+					instance = value3;
+				}
+				int num2 = r.ReadInt32();
+				instance.gacha_count = num2;
+			}
+			else if (field == 4)
+			{
+				if (instance == null)
+				{
+					PartnerUserResult value4 = new PartnerUserResult();
+					ProtoReader.NoteObject(value4, r);
+					instance = value4;
+				}
+				// When the field is absent the new list is filled, but it is never assigned back
+				// to instance.monster_info, so those items are not kept on the result.
+				List<MonsterInfo> monsterInfos = instance.monster_info;
+				if (monsterInfos == null)
+				{
+					monsterInfos = new List<MonsterInfo>();
+				}
+				// Repeated non-packed entries share one field number. TryReadFieldHeader consumes
+				// the next header only if it carries that same number, so a run of consecutive
+				// entries is read in one pass.
+				int fieldNumber = r.FieldNumber;
+				do
+				{
+					SubItemToken token = ProtoReader.StartSubItem(r);
+					// Each entry starts as a fresh MonsterInfo. Passing null makes the nested
+					// reader create its own instance rather than merge into an existing one.
+					MonsterInfo item = NorveLor.Read((MonsterInfo)null, r);
+					ProtoReader.EndSubItem(token, r);
+					monsterInfos.Add(item);
+				}
+				while (r.TryReadFieldHeader(fieldNumber));
+			}
+			else if (field == 5)
+			{
+				if (instance == null)
+				{
+					PartnerUserResult value5 = new PartnerUserResult();
+					ProtoReader.NoteObject(value5, r);
+					instance = value5;
+				}
+				SubItemToken subItemToken = ProtoReader.StartSubItem(r);
+				// The current bonus_item_info is passed in so that a repeated field 5 merges into
+				// the same object, as the protobuf rule for embedded messages requires.
+				ItemInfo itemInfo = NorveLor.Read(instance.bonus_item_info, r);
+				ProtoReader.EndSubItem(subItemToken, r);
+				ItemInfo itemInfo2 = itemInfo;
+				// It is reassigned only when non-null, so a read that yields no object leaves the
+				// existing value unchanged.
+				if (itemInfo2 != null)
+				{
+					instance.bonus_item_info = itemInfo2;
+				}
+			}
+			else if (field == 6)
+			{
+				if (instance == null)
+				{
+					PartnerUserResult value6 = new PartnerUserResult();
+					ProtoReader.NoteObject(value6, r);
+					instance = value6;
+				}
+				// As with field 4, a list created here because the field was null is not stored
+				// back on instance.
+				List<int> newMonsterIds = instance.new_monser_id;
+				if (newMonsterIds == null)
+				{
+					newMonsterIds = new List<int>();
+				}
+				// Field 6 accepts both encodings. A length-delimited wire type means a packed run
+				// of varints, and anything else is one unpacked varint per header.
+				if (r.WireType == WireType.String)
+				{
+					SubItemToken subItemToken2 = ProtoReader.StartSubItem(r);
+					// HasSubValue stops at the end of the packed length. For example, a length of
+					// 3 holding bytes 05 07 09 yields the values 5, 7 and 9.
+					while (ProtoReader.HasSubValue(WireType.Variant, r))
+					{
+						newMonsterIds.Add(r.ReadInt32());
+					}
+					ProtoReader.EndSubItem(subItemToken2, r);
+				}
+				else
+				{
+					int fieldNumber2 = r.FieldNumber;
+					do
+					{
+						newMonsterIds.Add(r.ReadInt32());
+					}
+					while (r.TryReadFieldHeader(fieldNumber2));
+				}
+			}
+			else
+			{
+				if (instance == null)
+				{
+					PartnerUserResult value7 = new PartnerUserResult();
+					ProtoReader.NoteObject(value7, r);
+					instance = value7;
+				}
+				// Unrecognised field numbers are stored on the instance as extension data. This
+				// lets them survive a later write instead of being dropped.
+				r.AppendExtensionData(instance);
+			}
+		}
+		// A message with no fields at all still returns a fresh, registered instance, so callers
+		// never get null back.
+		if (instance == null)
+		{
+			PartnerUserResult value8 = new PartnerUserResult();
+			ProtoReader.NoteObject(value8, r);
+			instance = value8;
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Enum members map to fixed wire numbers 0 through 4. Reordering or renumbering the enum must
+	/// not change these values, since the peer decodes them by number.
+	/// </summary>
+	private static void Write(PayType obj, ProtoWriter writer)
+	{
+		// The header is written before the value is checked. If the value is undefined, the
+		// exception is thrown after field 1's header is already in the stream, so the output must
+		// be discarded.
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		if (obj == PayType.pay0)
+		{
+			ProtoWriter.WriteInt32(0, writer);
+			return;
+		}
+		if (obj == PayType.pay1)
+		{
+			ProtoWriter.WriteInt32(1, writer);
+			return;
+		}
+		if (obj == PayType.pay2)
+		{
+			ProtoWriter.WriteInt32(2, writer);
+			return;
+		}
+		if (obj == PayType.pay3)
+		{
+			ProtoWriter.WriteInt32(3, writer);
+			return;
+		}
+		if (obj != PayType.pay4)
+		{
+			ProtoWriter.ThrowEnumException(writer, obj);
+			return;
+		}
+		ProtoWriter.WriteInt32(4, writer);
+	}
+
+	/// <summary>
+	/// The obj argument is not used. It only selects this overload.
+	/// </summary>
+	private static PayType Read(PayType obj, ProtoReader reader)
+	{
+		PayType result = default(PayType);
+		int num = reader.ReadInt32();
+		if (num == 0)
+		{
+			result = PayType.pay0;
+		}
+		else if (num == 1)
+		{
+			result = PayType.pay1;
+		}
+		else if (num == 2)
+		{
+			result = PayType.pay2;
+		}
+		else if (num == 3)
+		{
+			result = PayType.pay3;
+		}
+		else
+		{
+			if (num != 4)
+			{
+				// Any number outside 0 to 4 raises an error rather than being kept as an unnamed
+				// value. A peer that adds a new code will break this reader until the mapping is
+				// extended.
+				reader.ThrowEnumException(typeof(PayType), num);
+				return result;
+			}
+			result = PayType.pay4;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// The wire numbers are fixed: Android is 0, iOS is 1, OtherScreen is 2 and TestScreen is 3.
+	/// </summary>
+	private static void Write(PlatformType obj, ProtoWriter writer)
+	{
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		if (obj == PlatformType.Android)
+		{
+			ProtoWriter.WriteInt32(0, writer);
+			return;
+		}
+		if (obj == PlatformType.iOS)
+		{
+			ProtoWriter.WriteInt32(1, writer);
+			return;
+		}
+		if (obj == PlatformType.OtherScreen)
+		{
+			ProtoWriter.WriteInt32(2, writer);
+			return;
+		}
+		if (obj != PlatformType.TestScreen)
+		{
+			ProtoWriter.ThrowEnumException(writer, obj);
+			return;
+		}
+		ProtoWriter.WriteInt32(3, writer);
+	}
+
+	private static PlatformType Read(PlatformType obj, ProtoReader reader)
+	{
+		PlatformType result = default(PlatformType);
+		int num = reader.ReadInt32();
+		if (num == 0)
+		{
+			result = PlatformType.Android;
+		}
+		else if (num == 1)
+		{
+			result = PlatformType.iOS;
+		}
+		else if (num == 2)
+		{
+			result = PlatformType.OtherScreen;
+		}
+		else
+		{
+			if (num != 3)
+			{
+				// Values outside 0 to 3 throw.
+				reader.ThrowEnumException(typeof(PlatformType), num);
+				return result;
+			}
+			result = PlatformType.TestScreen;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// The wire numbers are fixed: GrownUp is 0, Own16 is 1, Own14 is 2 and Child is 3.
+	/// </summary>
+	private static void Write(PlayerAgeType obj, ProtoWriter writer)
+	{
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		if (obj == PlayerAgeType.GrownUp)
+		{
+			ProtoWriter.WriteInt32(0, writer);
+			return;
+		}
+		if (obj == PlayerAgeType.Own16)
+		{
+			ProtoWriter.WriteInt32(1, writer);
+			return;
+		}
+		if (obj == PlayerAgeType.Own14)
+		{
+			ProtoWriter.WriteInt32(2, writer);
+			return;
+		}
+		if (obj != PlayerAgeType.Child)
+		{
+			ProtoWriter.ThrowEnumException(writer, obj);
+			return;
+		}
+		ProtoWriter.WriteInt32(3, writer);
+	}
+
+	private static PlayerAgeType Read(PlayerAgeType obj, ProtoReader reader)
+	{
+		PlayerAgeType result = default(PlayerAgeType);
+		int num = reader.ReadInt32();
+		if (num == 0)
+		{
+			result = PlayerAgeType.GrownUp;
+		}
+		else if (num == 1)
+		{
+			result = PlayerAgeType.Own16;
+		}
+		else if (num == 2)
+		{
+			result = PlayerAgeType.Own14;
+		}
+		else
+		{
+			if (num != 3)
+			{
+				// Values outside 0 to 3 throw.
+				reader.ThrowEnumException(typeof(PlayerAgeType), num);
+				return result;
+			}
+			result = PlayerAgeType.Child;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Only an exact PlayLog is accepted. A subclass would carry fields this writer cannot encode,
+	/// so it is rejected instead.
+	/// </summary>
+	private static void Write(PlayLog obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(PlayLog))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(PlayLog), obj.GetType());
+		}
+		int max_floor = obj.max_floor;
+		// Zero is the default and is omitted from the output. The reader leaves absent fields at
+		// the instance's current value, so zero reaches a fresh instance simply by the field being
+		// absent.
+		if (max_floor != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(max_floor, writer);
+		}
+		int max_level = obj.max_level;
+		if (max_level != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(max_level, writer);
+		}
+		int gain_gold = obj.gain_gold;
+		if (gain_gold != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(gain_gold, writer);
+		}
+		int use_skill_count = obj.use_skill_count;
+		if (use_skill_count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(use_skill_count, writer);
+		}
+		int use_recover_item_count = obj.use_recover_item_count;
+		if (use_recover_item_count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(use_recover_item_count, writer);
+		}
+		int use_food_count = obj.use_food_count;
+		if (use_food_count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(use_food_count, writer);
+		}
+		int continue_count = obj.continue_count;
+		if (continue_count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(continue_count, writer);
+		}
+		int use_spell1_count = obj.use_spell1_count;
+		if (use_spell1_count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(use_spell1_count, writer);
+		}
+		int use_spell2_count = obj.use_spell2_count;
+		if (use_spell2_count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(use_spell2_count, writer);
+		}
+		int use_spell3_count = obj.use_spell3_count;
+		if (use_spell3_count != 0)
+		{
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(use_spell3_count, writer);
+		}
+		int max_attack_value = obj.max_attack_value;
+		if (max_attack_value != 0)
+		{
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(max_attack_value, writer);
+		}
+		int max_hp = obj.max_hp;
+		if (max_hp != 0)
+		{
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(max_hp, writer);
+		}
+		int gain_gold_from_monster = obj.gain_gold_from_monster;
+		if (gain_gold_from_monster != 0)
+		{
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(gain_gold_from_monster, writer);
+		}
+		int gain_gold_from_gold_bag = obj.gain_gold_from_gold_bag;
+		if (gain_gold_from_gold_bag != 0)
+		{
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(gain_gold_from_gold_bag, writer);
+		}
+		int gain_gold_from_floor_bonus = obj.gain_gold_from_floor_bonus;
+		if (gain_gold_from_floor_bonus != 0)
+		{
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(gain_gold_from_floor_bonus, writer);
+		}
+		int play_second = obj.play_second;
+		if (play_second != 0)
+		{
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(play_second, writer);
+		}
+		int gain_gold_from_ability = obj.gain_gold_from_ability;
+		if (gain_gold_from_ability != 0)
+		{
+			ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(gain_gold_from_ability, writer);
+		}
+		int gain_gem = obj.gain_gem;
+		if (gain_gem != 0)
+		{
+			ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(gain_gem, writer);
+		}
+		int gain_gem_from_treasure = obj.gain_gem_from_treasure;
+		if (gain_gem_from_treasure != 0)
+		{
+			ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(gain_gem_from_treasure, writer);
+		}
+		// Unknown fields captured on read are written back after the known fields 1 to 19, so data
+		// from a newer schema passes through unchanged.
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	/// <summary>
+	/// Each field number from 1 to 19 maps to exactly one int member, matching the order used by
+	/// Write. A repeated field number overwrites the earlier value, because the last one read wins.
+	/// </summary>
+	private static PlayLog Read(PlayLog instance, ProtoReader r)
+	{
+		int field;
+		while ((field = r.ReadFieldHeader()) > 0)
+		{
+			if (field == 1)
+			{
+				if (instance == null)
+				{
+					PlayLog value = new PlayLog();
+					ProtoReader.NoteObject(value, r);
+					instance = value;
+				}
+				int num = r.ReadInt32();
+				instance.max_floor = num;
+			}
+			else if (field == 2)
+			{
+				if (instance == null)
+				{
+					PlayLog value2 = new PlayLog();
+					ProtoReader.NoteObject(value2, r);
+					instance = value2;
+				}
+				int num2 = r.ReadInt32();
+				instance.max_level = num2;
+			}
+			else if (field == 3)
+			{
+				if (instance == null)
+				{
+					PlayLog value3 = new PlayLog();
+					ProtoReader.NoteObject(value3, r);
+					instance = value3;
+				}
+				int num3 = r.ReadInt32();
+				instance.gain_gold = num3;
+			}
+			else if (field == 4)
+			{
+				if (instance == null)
+				{
+					PlayLog value4 = new PlayLog();
+					ProtoReader.NoteObject(value4, r);
+					instance = value4;
+				}
+				int num4 = r.ReadInt32();
+				instance.use_skill_count = num4;
+			}
+			else if (field == 5)
+			{
+				if (instance == null)
+				{
+					PlayLog value5 = new PlayLog();
+					ProtoReader.NoteObject(value5, r);
+					instance = value5;
+				}
+				int num5 = r.ReadInt32();
+				instance.use_recover_item_count = num5;
+			}
+			else if (field == 6)
+			{
+				if (instance == null)
+				{
+					PlayLog value6 = new PlayLog();
+					ProtoReader.NoteObject(value6, r);
+					instance = value6;
+				}
+				int num6 = r.ReadInt32();
+				instance.use_food_count = num6;
+			}
+			else if (field == 7)
+			{
+				if (instance == null)
+				{
+					PlayLog value7 = new PlayLog();
+					ProtoReader.NoteObject(value7, r);
+					instance = value7;
+				}
+				int num7 = r.ReadInt32();
+				instance.continue_count = num7;
+			}
+			else if (field == 8)
+			{
+				if (instance == null)
+				{
+					PlayLog value8 = new PlayLog();
+					ProtoReader.NoteObject(value8, r);
+					instance = value8;
+				}
+				int num8 = r.ReadInt32();
+				instance.use_spell1_count = num8;
+			}
+			else if (field == 9)
+			{
+				if (instance == null)
+				{
+					PlayLog value9 = new PlayLog();
+					ProtoReader.NoteObject(value9, r);
+					instance = value9;
+				}
+				int num9 = r.ReadInt32();
+				instance.use_spell2_count = num9;
+			}
+			else if (field == 10)
+			{
+				if (instance == null)
+				{
+					PlayLog value10 = new PlayLog();
+					ProtoReader.NoteObject(value10, r);
+					instance = value10;
+				}
+				int num10 = r.ReadInt32();
+				instance.use_spell3_count = num10;
+			}
+			else if (field == 11)
+			{
+				if (instance == null)
+				{
+					PlayLog value11 = new PlayLog();
+					ProtoReader.NoteObject(value11, r);
+					instance = value11;
+				}
+				int num11 = r.ReadInt32();
+				instance.max_attack_value = num11;
+			}
+			else if (field == 12)
+			{
+				if (instance == null)
+				{
+					PlayLog value12 = new PlayLog();
+					ProtoReader.NoteObject(value12, r);
+					instance = value12;
+				}
+				int num12 = r.ReadInt32();
+				instance.max_hp = num12;
+			}
+			else if (field == 13)
+			{
+				if (instance == null)
+				{
+					PlayLog value13 = new PlayLog();
+					ProtoReader.NoteObject(value13, r);
+					instance = value13;
+				}
+				int num13 = r.ReadInt32();
+				instance.gain_gold_from_monster = num13;
+			}
+			else if (field == 14)
+			{
+				if (instance == null)
+				{
+					PlayLog value14 = new PlayLog();
+					ProtoReader.NoteObject(value14, r);
+					instance = value14;
+				}
+				int num14 = r.ReadInt32();
+				instance.gain_gold_from_gold_bag = num14;
+			}
+			else if (field == 15)
+			{
+				if (instance == null)
+				{
+					PlayLog value15 = new PlayLog();
+					ProtoReader.NoteObject(value15, r);
+					instance = value15;
+				}
+				int num15 = r.ReadInt32();
+				instance.gain_gold_from_floor_bonus = num15;
+			}
+			else if (field == 16)
+			{
+				if (instance == null)
+				{
+					PlayLog value16 = new PlayLog();
+					ProtoReader.NoteObject(value16, r);
+					instance = value16;
+				}
+				int num16 = r.ReadInt32();
+				instance.play_second = num16;
+			}
+			else if (field == 17)
+			{
+				if (instance == null)
+				{
+					PlayLog value17 = new PlayLog();
+					ProtoReader.NoteObject(value17, r);
+					instance = value17;
+				}
+				int num17 = r.ReadInt32();
+				instance.gain_gold_from_ability = num17;
+			}
+			else if (field == 18)
+			{
+				if (instance == null)
+				{
+					PlayLog value18 = new PlayLog();
+					ProtoReader.NoteObject(value18, r);
+					instance = value18;
+				}
+				int num18 = r.ReadInt32();
+				instance.gain_gem = num18;
+			}
+			else if (field == 19)
+			{
+				if (instance == null)
+				{
+					PlayLog value19 = new PlayLog();
+					ProtoReader.NoteObject(value19, r);
+					instance = value19;
+				}
+				int num19 = r.ReadInt32();
+				instance.gain_gem_from_treasure = num19;
+			}
+			else
+			{
+				if (instance == null)
+				{
+					PlayLog value20 = new PlayLog();
+					ProtoReader.NoteObject(value20, r);
+					instance = value20;
+				}
+				// Field numbers above 19, or any number not listed, are kept as extension data for
+				// Write to re-emit.
+				r.AppendExtensionData(instance);
+			}
+		}
+		// Empty input produces a PlayLog with every counter left at its default.
+		if (instance == null)
+		{
+			PlayLog value21 = new PlayLog();
+			ProtoReader.NoteObject(value21, r);
+			instance = value21;
+		}
+		return instance;
+	}
+}

@@ -1,0 +1,914 @@
+using Protocol;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+public sealed partial class NorveLor : TypeModel
+{
+	/// <summary>
+	/// Field 1 is job_id and field 2 is the gender. Any other field number is kept as extension
+	/// data. If obj is passed in, fields merge into it; otherwise an instance is created on the
+	/// first field.
+	/// </summary>
+	private static C2S_ChangeGender Read(C2S_ChangeGender obj, ProtoReader reader)
+	{
+		GenderType genderType = default(GenderType);
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (obj == null)
+					{
+						C2S_ChangeGender c2S_ChangeGender = new C2S_ChangeGender();
+						// Every creation site registers the new instance with the reader before
+						// any field is stored into it. Keep that order when adding fields.
+						ProtoReader.NoteObject(c2S_ChangeGender, reader);
+						obj = c2S_ChangeGender;
+					}
+					// The raw bytes of an unrecognised field are kept on obj so that Write can
+					// emit them again.
+					reader.AppendExtensionData(obj);
+				}
+				else
+				{
+					if (obj == null)
+					{
+						C2S_ChangeGender c2S_ChangeGender2 = new C2S_ChangeGender();
+						ProtoReader.NoteObject(c2S_ChangeGender2, reader);
+						obj = c2S_ChangeGender2;
+					}
+					int num2 = reader.ReadInt32();
+					// The wire values 0, 1 and 2 map to MALE, FEMALE and INVISIBLE. Any other
+					// number throws, so gender_type is never given an unlisted value from the
+					// stream.
+					if (num2 == 0)
+					{
+						genderType = GenderType.MALE;
+					}
+					else if (num2 == 1)
+					{
+						genderType = GenderType.FEMALE;
+					}
+					else if (num2 == 2)
+					{
+						genderType = GenderType.INVISIBLE;
+					}
+					else
+					{
+						reader.ThrowEnumException(typeof(GenderType), num2);
+					}
+					obj.gender_type = genderType;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeGender c2S_ChangeGender3 = new C2S_ChangeGender();
+					ProtoReader.NoteObject(c2S_ChangeGender3, reader);
+					obj = c2S_ChangeGender3;
+				}
+				int job_id = reader.ReadInt32();
+				obj.job_id = job_id;
+			}
+		}
+		// An empty message still yields a new instance, so a Read never returns null.
+		if (obj == null)
+		{
+			C2S_ChangeGender c2S_ChangeGender4 = new C2S_ChangeGender();
+			ProtoReader.NoteObject(c2S_ChangeGender4, reader);
+			obj = c2S_ChangeGender4;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeJob obj, ProtoWriter writer)
+	{
+		// The type must match exactly. A subclass is rejected, since only this type's fields would
+		// be written.
+		if (obj.GetType() != typeof(C2S_ChangeJob))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeJob), obj.GetType());
+		}
+		int job_id = obj.job_id;
+		// Zero is omitted, and Read restores it because an absent field leaves the default.
+		// Example: job_id 3 is written as 0x08 0x03, while job_id 0 produces no bytes.
+		if (job_id != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(job_id, writer);
+		}
+		// Unknown fields captured by Read are appended after the known ones. The byte order on the
+		// wire can therefore differ from the input while the field values round-trip.
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeJob Read(C2S_ChangeJob obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (obj == null)
+				{
+					C2S_ChangeJob c2S_ChangeJob = new C2S_ChangeJob();
+					ProtoReader.NoteObject(c2S_ChangeJob, reader);
+					obj = c2S_ChangeJob;
+				}
+				reader.AppendExtensionData(obj);
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeJob c2S_ChangeJob2 = new C2S_ChangeJob();
+					ProtoReader.NoteObject(c2S_ChangeJob2, reader);
+					obj = c2S_ChangeJob2;
+				}
+				int job_id = reader.ReadInt32();
+				obj.job_id = job_id;
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeJob c2S_ChangeJob3 = new C2S_ChangeJob();
+			ProtoReader.NoteObject(c2S_ChangeJob3, reader);
+			obj = c2S_ChangeJob3;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeJobColor obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeJobColor))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeJobColor), obj.GetType());
+		}
+		List<JobInfo> job_list = obj.job_list;
+		if (job_list != null)
+		{
+			foreach (JobInfo serializable in job_list)
+			{
+				// Each element gets its own field-1 header and a length-delimited body, so three
+				// jobs write field 1 three times. A null list and an empty list both write
+				// nothing, and a reader cannot tell them apart.
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				// The start and end token pair must enclose exactly one element write, because
+				// that pair produces the element's length prefix.
+				SubItemToken token = ProtoWriter.StartSubItem(serializable, writer);
+				Write(serializable, writer);
+				ProtoWriter.EndSubItem(token, writer);
+			}
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeJobColor Read(C2S_ChangeJobColor obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (obj == null)
+				{
+					C2S_ChangeJobColor c2S_ChangeJobColor = new C2S_ChangeJobColor();
+					ProtoReader.NoteObject(c2S_ChangeJobColor, reader);
+					obj = c2S_ChangeJobColor;
+				}
+				reader.AppendExtensionData(obj);
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeJobColor c2S_ChangeJobColor2 = new C2S_ChangeJobColor();
+					ProtoReader.NoteObject(c2S_ChangeJobColor2, reader);
+					obj = c2S_ChangeJobColor2;
+				}
+				// Entries are added to any list obj already holds rather than replacing it.
+				List<JobInfo> list = obj.job_list ?? new List<JobInfo>();
+				int fieldNumber = reader.FieldNumber;
+				// ReadFieldHeader has already consumed the first element's header.
+				// TryReadFieldHeader consumes the next header only if it has the same field
+				// number, so one run of adjacent entries is read here. A later, non-adjacent field
+				// 1 re-enters this branch.
+				do
+				{
+					List<JobInfo> list2 = list;
+					SubItemToken token = ProtoReader.StartSubItem(reader);
+					// Each element is read into a fresh instance, unlike the equipment sub-items,
+					// which merge.
+					JobInfo item = Read((JobInfo)null, reader);
+					ProtoReader.EndSubItem(token, reader);
+					list2.Add(item);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeJobColor c2S_ChangeJobColor3 = new C2S_ChangeJobColor();
+			ProtoReader.NoteObject(c2S_ChangeJobColor3, reader);
+			obj = c2S_ChangeJobColor3;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeMissionStatus obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeMissionStatus))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeMissionStatus), obj.GetType());
+		}
+		List<MissionIdAndEvent> missioin_id_and_event = obj.missioin_id_and_event;
+		if (missioin_id_and_event != null)
+		{
+			foreach (MissionIdAndEvent serializable in missioin_id_and_event)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken token = ProtoWriter.StartSubItem(serializable, writer);
+				Write(serializable, writer);
+				ProtoWriter.EndSubItem(token, writer);
+			}
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeMissionStatus Read(C2S_ChangeMissionStatus obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (obj == null)
+				{
+					C2S_ChangeMissionStatus c2S_ChangeMissionStatus = new C2S_ChangeMissionStatus();
+					ProtoReader.NoteObject(c2S_ChangeMissionStatus, reader);
+					obj = c2S_ChangeMissionStatus;
+				}
+				reader.AppendExtensionData(obj);
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeMissionStatus c2S_ChangeMissionStatus2 = new C2S_ChangeMissionStatus();
+					ProtoReader.NoteObject(c2S_ChangeMissionStatus2, reader);
+					obj = c2S_ChangeMissionStatus2;
+				}
+				// This uses the same run-reading pattern as the job list: adjacent field-1 entries
+				// are read in one loop, and each becomes a fresh element.
+				List<MissionIdAndEvent> list = obj.missioin_id_and_event ?? new List<MissionIdAndEvent>();
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					List<MissionIdAndEvent> list2 = list;
+					SubItemToken token = ProtoReader.StartSubItem(reader);
+					MissionIdAndEvent item = Read((MissionIdAndEvent)null, reader);
+					ProtoReader.EndSubItem(token, reader);
+					list2.Add(item);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeMissionStatus c2S_ChangeMissionStatus3 = new C2S_ChangeMissionStatus();
+			ProtoReader.NoteObject(c2S_ChangeMissionStatus3, reader);
+			obj = c2S_ChangeMissionStatus3;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeUserAvatar obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeUserAvatar))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserAvatar), obj.GetType());
+		}
+		long user_id = obj.user_id;
+		// user_id is a 64-bit varint and must stay paired with ReadInt64 on the read side. A
+		// negative id takes ten bytes.
+		if (user_id != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt64(user_id, writer);
+		}
+		int avatar_id = obj.avatar_id;
+		if (avatar_id != 0)
+		{
+			// Example: avatar_id 5 is written as header 0x10 (field 2, varint) followed by 0x05.
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(avatar_id, writer);
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeUserAvatar Read(C2S_ChangeUserAvatar obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserAvatar c2S_ChangeUserAvatar = new C2S_ChangeUserAvatar();
+						ProtoReader.NoteObject(c2S_ChangeUserAvatar, reader);
+						obj = c2S_ChangeUserAvatar;
+					}
+					reader.AppendExtensionData(obj);
+				}
+				else
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserAvatar c2S_ChangeUserAvatar2 = new C2S_ChangeUserAvatar();
+						ProtoReader.NoteObject(c2S_ChangeUserAvatar2, reader);
+						obj = c2S_ChangeUserAvatar2;
+					}
+					int avatar_id = reader.ReadInt32();
+					obj.avatar_id = avatar_id;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeUserAvatar c2S_ChangeUserAvatar3 = new C2S_ChangeUserAvatar();
+					ProtoReader.NoteObject(c2S_ChangeUserAvatar3, reader);
+					obj = c2S_ChangeUserAvatar3;
+				}
+				// Fields 1 and 2 must keep the same numbers and integer widths as in Write, or
+				// values land in the wrong member.
+				long user_id = reader.ReadInt64();
+				obj.user_id = user_id;
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeUserAvatar c2S_ChangeUserAvatar4 = new C2S_ChangeUserAvatar();
+			ProtoReader.NoteObject(c2S_ChangeUserAvatar4, reader);
+			obj = c2S_ChangeUserAvatar4;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeUserCurrentChapter obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeUserCurrentChapter))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserCurrentChapter), obj.GetType());
+		}
+		long user_id = obj.user_id;
+		if (user_id != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt64(user_id, writer);
+		}
+		int map_id = obj.map_id;
+		if (map_id != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(map_id, writer);
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeUserCurrentChapter Read(C2S_ChangeUserCurrentChapter obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter = new C2S_ChangeUserCurrentChapter();
+						ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter, reader);
+						obj = c2S_ChangeUserCurrentChapter;
+					}
+					reader.AppendExtensionData(obj);
+				}
+				else
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter2 = new C2S_ChangeUserCurrentChapter();
+						ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter2, reader);
+						obj = c2S_ChangeUserCurrentChapter2;
+					}
+					int map_id = reader.ReadInt32();
+					obj.map_id = map_id;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter3 = new C2S_ChangeUserCurrentChapter();
+					ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter3, reader);
+					obj = c2S_ChangeUserCurrentChapter3;
+				}
+				long user_id = reader.ReadInt64();
+				obj.user_id = user_id;
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter4 = new C2S_ChangeUserCurrentChapter();
+			ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter4, reader);
+			obj = c2S_ChangeUserCurrentChapter4;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeUserDataDebug obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeUserDataDebug))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserDataDebug), obj.GetType());
+		}
+		int add_gold = obj.add_gold;
+		if (add_gold != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(add_gold, writer);
+		}
+		int add_gem = obj.add_gem;
+		if (add_gem != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(add_gem, writer);
+		}
+		int add_friend_point = obj.add_friend_point;
+		if (add_friend_point != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(add_friend_point, writer);
+		}
+		int add_stamina = obj.add_stamina;
+		if (add_stamina != 0)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(add_stamina, writer);
+		}
+		bool reset_best_stage_id = obj.reset_best_stage_id;
+		// A boolean is written only when true, so false and absent read back the same. Example: a
+		// true reset_best_stage_id is written as 0x28 0x01.
+		if (reset_best_stage_id)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+			ProtoWriter.WriteBoolean(reset_best_stage_id, writer);
+		}
+		bool set_best_stage_id_max = obj.set_best_stage_id_max;
+		if (set_best_stage_id_max)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+			ProtoWriter.WriteBoolean(set_best_stage_id_max, writer);
+		}
+		int set_stage_id_number = obj.set_stage_id_number;
+		// WriteInt32 sign-extends negative values, so -1 costs ten bytes on the wire, while small
+		// positive numbers take one.
+		if (set_stage_id_number != 0)
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(set_stage_id_number, writer);
+		}
+		int send_monster_id = obj.send_monster_id;
+		if (send_monster_id != 0)
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(send_monster_id, writer);
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeUserDataDebug Read(C2S_ChangeUserDataDebug obj, ProtoReader reader)
+	{
+		int num;
+		// Field numbers 1 to 8 map in order to add_gold, add_gem, add_friend_point, add_stamina,
+		// reset_best_stage_id, set_best_stage_id_max, set_stage_id_number and send_monster_id.
+		// They must match the numbers used in Write.
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (num != 5)
+							{
+								if (num != 6)
+								{
+									if (num != 7)
+									{
+										if (num != 8)
+										{
+											if (obj == null)
+											{
+												C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug = new C2S_ChangeUserDataDebug();
+												ProtoReader.NoteObject(c2S_ChangeUserDataDebug, reader);
+												obj = c2S_ChangeUserDataDebug;
+											}
+											reader.AppendExtensionData(obj);
+										}
+										else
+										{
+											if (obj == null)
+											{
+												C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug2 = new C2S_ChangeUserDataDebug();
+												ProtoReader.NoteObject(c2S_ChangeUserDataDebug2, reader);
+												obj = c2S_ChangeUserDataDebug2;
+											}
+											int send_monster_id = reader.ReadInt32();
+											obj.send_monster_id = send_monster_id;
+										}
+									}
+									else
+									{
+										if (obj == null)
+										{
+											C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug3 = new C2S_ChangeUserDataDebug();
+											ProtoReader.NoteObject(c2S_ChangeUserDataDebug3, reader);
+											obj = c2S_ChangeUserDataDebug3;
+										}
+										int set_stage_id_number = reader.ReadInt32();
+										obj.set_stage_id_number = set_stage_id_number;
+									}
+								}
+								else
+								{
+									if (obj == null)
+									{
+										C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug4 = new C2S_ChangeUserDataDebug();
+										ProtoReader.NoteObject(c2S_ChangeUserDataDebug4, reader);
+										obj = c2S_ChangeUserDataDebug4;
+									}
+									bool set_best_stage_id_max = reader.ReadBoolean();
+									obj.set_best_stage_id_max = set_best_stage_id_max;
+								}
+							}
+							else
+							{
+								if (obj == null)
+								{
+									C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug5 = new C2S_ChangeUserDataDebug();
+									ProtoReader.NoteObject(c2S_ChangeUserDataDebug5, reader);
+									obj = c2S_ChangeUserDataDebug5;
+								}
+								bool reset_best_stage_id = reader.ReadBoolean();
+								obj.reset_best_stage_id = reset_best_stage_id;
+							}
+						}
+						else
+						{
+							if (obj == null)
+							{
+								C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug6 = new C2S_ChangeUserDataDebug();
+								ProtoReader.NoteObject(c2S_ChangeUserDataDebug6, reader);
+								obj = c2S_ChangeUserDataDebug6;
+							}
+							int add_stamina = reader.ReadInt32();
+							obj.add_stamina = add_stamina;
+						}
+					}
+					else
+					{
+						if (obj == null)
+						{
+							C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug7 = new C2S_ChangeUserDataDebug();
+							ProtoReader.NoteObject(c2S_ChangeUserDataDebug7, reader);
+							obj = c2S_ChangeUserDataDebug7;
+						}
+						int add_friend_point = reader.ReadInt32();
+						obj.add_friend_point = add_friend_point;
+					}
+				}
+				else
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug8 = new C2S_ChangeUserDataDebug();
+						ProtoReader.NoteObject(c2S_ChangeUserDataDebug8, reader);
+						obj = c2S_ChangeUserDataDebug8;
+					}
+					int add_gem = reader.ReadInt32();
+					obj.add_gem = add_gem;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug9 = new C2S_ChangeUserDataDebug();
+					ProtoReader.NoteObject(c2S_ChangeUserDataDebug9, reader);
+					obj = c2S_ChangeUserDataDebug9;
+				}
+				int add_gold = reader.ReadInt32();
+				obj.add_gold = add_gold;
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug10 = new C2S_ChangeUserDataDebug();
+			ProtoReader.NoteObject(c2S_ChangeUserDataDebug10, reader);
+			obj = c2S_ChangeUserDataDebug10;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeUserDeck obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeUserDeck))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserDeck), obj.GetType());
+		}
+		List<DeckInfo> change_deck_info = obj.change_deck_info;
+		if (change_deck_info != null)
+		{
+			foreach (DeckInfo serializable in change_deck_info)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken token = ProtoWriter.StartSubItem(serializable, writer);
+				Write(serializable, writer);
+				ProtoWriter.EndSubItem(token, writer);
+			}
+		}
+		int main_deck_index_id = obj.main_deck_index_id;
+		// An index of 0 is not written, so a reader cannot tell index 0 from an unset value.
+		if (main_deck_index_id != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(main_deck_index_id, writer);
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeUserDeck Read(C2S_ChangeUserDeck obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserDeck c2S_ChangeUserDeck = new C2S_ChangeUserDeck();
+						ProtoReader.NoteObject(c2S_ChangeUserDeck, reader);
+						obj = c2S_ChangeUserDeck;
+					}
+					reader.AppendExtensionData(obj);
+				}
+				else
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserDeck c2S_ChangeUserDeck2 = new C2S_ChangeUserDeck();
+						ProtoReader.NoteObject(c2S_ChangeUserDeck2, reader);
+						obj = c2S_ChangeUserDeck2;
+					}
+					int main_deck_index_id = reader.ReadInt32();
+					obj.main_deck_index_id = main_deck_index_id;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeUserDeck c2S_ChangeUserDeck3 = new C2S_ChangeUserDeck();
+					ProtoReader.NoteObject(c2S_ChangeUserDeck3, reader);
+					obj = c2S_ChangeUserDeck3;
+				}
+				List<DeckInfo> list = obj.change_deck_info ?? new List<DeckInfo>();
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					List<DeckInfo> list2 = list;
+					SubItemToken token = ProtoReader.StartSubItem(reader);
+					DeckInfo item = Read((DeckInfo)null, reader);
+					ProtoReader.EndSubItem(token, reader);
+					list2.Add(item);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeUserDeck c2S_ChangeUserDeck4 = new C2S_ChangeUserDeck();
+			ProtoReader.NoteObject(c2S_ChangeUserDeck4, reader);
+			obj = c2S_ChangeUserDeck4;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeUserEquip obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeUserEquip))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserEquip), obj.GetType());
+		}
+		long user_id = obj.user_id;
+		if (user_id != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt64(user_id, writer);
+		}
+		ItemInfo weapon_item_info = obj.weapon_item_info;
+		// A null weapon or shield writes no field at all. Read then leaves that member as it was.
+		if (weapon_item_info != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			SubItemToken token = ProtoWriter.StartSubItem(weapon_item_info, writer);
+			Write(weapon_item_info, writer);
+			ProtoWriter.EndSubItem(token, writer);
+		}
+		ItemInfo shield_item_info = obj.shield_item_info;
+		if (shield_item_info != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+			SubItemToken token2 = ProtoWriter.StartSubItem(shield_item_info, writer);
+			Write(shield_item_info, writer);
+			ProtoWriter.EndSubItem(token2, writer);
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static C2S_ChangeUserEquip Read(C2S_ChangeUserEquip obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (obj == null)
+						{
+							C2S_ChangeUserEquip c2S_ChangeUserEquip = new C2S_ChangeUserEquip();
+							ProtoReader.NoteObject(c2S_ChangeUserEquip, reader);
+							obj = c2S_ChangeUserEquip;
+						}
+						reader.AppendExtensionData(obj);
+					}
+					else
+					{
+						if (obj == null)
+						{
+							C2S_ChangeUserEquip c2S_ChangeUserEquip2 = new C2S_ChangeUserEquip();
+							ProtoReader.NoteObject(c2S_ChangeUserEquip2, reader);
+							obj = c2S_ChangeUserEquip2;
+						}
+						SubItemToken token = ProtoReader.StartSubItem(reader);
+						// Passing the current shield_item_info lets a repeated field 3 merge into
+						// the same instance instead of replacing it. The result is stored only
+						// when it is non-null, so the earlier value is never overwritten with
+						// null.
+						ItemInfo itemInfo = Read(obj.shield_item_info, reader);
+						ProtoReader.EndSubItem(token, reader);
+						ItemInfo itemInfo2 = itemInfo;
+						if (itemInfo2 != null)
+						{
+							obj.shield_item_info = itemInfo2;
+						}
+					}
+				}
+				else
+				{
+					if (obj == null)
+					{
+						C2S_ChangeUserEquip c2S_ChangeUserEquip3 = new C2S_ChangeUserEquip();
+						ProtoReader.NoteObject(c2S_ChangeUserEquip3, reader);
+						obj = c2S_ChangeUserEquip3;
+					}
+					SubItemToken token2 = ProtoReader.StartSubItem(reader);
+					// This follows the same merge rule as the shield branch: a repeated field 2
+					// merges into the existing weapon_item_info, and only a non-null result is
+					// stored.
+					ItemInfo itemInfo3 = Read(obj.weapon_item_info, reader);
+					ProtoReader.EndSubItem(token2, reader);
+					ItemInfo itemInfo4 = itemInfo3;
+					if (itemInfo4 != null)
+					{
+						obj.weapon_item_info = itemInfo4;
+					}
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					C2S_ChangeUserEquip c2S_ChangeUserEquip4 = new C2S_ChangeUserEquip();
+					ProtoReader.NoteObject(c2S_ChangeUserEquip4, reader);
+					obj = c2S_ChangeUserEquip4;
+				}
+				long user_id = reader.ReadInt64();
+				obj.user_id = user_id;
+			}
+		}
+		if (obj == null)
+		{
+			C2S_ChangeUserEquip c2S_ChangeUserEquip5 = new C2S_ChangeUserEquip();
+			ProtoReader.NoteObject(c2S_ChangeUserEquip5, reader);
+			obj = c2S_ChangeUserEquip5;
+		}
+		return obj;
+	}
+
+	private static void Write(C2S_ChangeUserFacilitiesLevel obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(C2S_ChangeUserFacilitiesLevel))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserFacilitiesLevel), obj.GetType());
+		}
+		long user_id = obj.user_id;
+		if (user_id != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt64(user_id, writer);
+		}
+		FacilitiesType facilities_type = obj.facilities_type;
+		// BLACK_SMITH maps to wire value 0 and is never written, because on read an absent field
+		// leaves the default. Example: ALCHEMIST is written as header 0x10 (field 2, varint)
+		// followed by 0x02.
+		if (facilities_type != FacilitiesType.BLACK_SMITH)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			FacilitiesType facilitiesType = facilities_type;
+			if (facilitiesType == FacilitiesType.BLACK_SMITH)
+			{
+				ProtoWriter.WriteInt32(0, writer);
+			}
+			else if (facilitiesType == FacilitiesType.ADVENTURE_GUILD)
+			{
+				ProtoWriter.WriteInt32(1, writer);
+			}
+			else if (facilitiesType == FacilitiesType.ALCHEMIST)
+			{
+				ProtoWriter.WriteInt32(2, writer);
+			}
+			else if (facilitiesType == FacilitiesType.SYMBOL_SMITH)
+			{
+				ProtoWriter.WriteInt32(3, writer);
+			}
+			else if (facilitiesType == FacilitiesType.THE_HEART_FULLY_MADE)
+			{
+				ProtoWriter.WriteInt32(4, writer);
+			}
+			else if (facilitiesType == FacilitiesType.UNDERGROUND_LABORATORY)
+			{
+				ProtoWriter.WriteInt32(5, writer);
+			}
+			else if (facilitiesType == FacilitiesType.BATTLE_NUMBER_SCHOOL)
+			{
+				ProtoWriter.WriteInt32(6, writer);
+			}
+			else if (facilitiesType == FacilitiesType.HOSPITAL)
+			{
+				ProtoWriter.WriteInt32(7, writer);
+			}
+			else if (facilitiesType == FacilitiesType.CAFETERIA)
+			{
+				ProtoWriter.WriteInt32(8, writer);
+			}
+			else if (facilitiesType == FacilitiesType.MAGIC_CIRCLE)
+			{
+				ProtoWriter.WriteInt32(9, writer);
+			}
+			else
+			{
+				// Any value outside the ten named members throws here, so an unmapped number never
+				// reaches the wire.
+				ProtoWriter.ThrowEnumException(writer, facilitiesType);
+			}
+		}
+		int level = obj.level;
+		if (level != 0)
+		{
+			// A level of 0 is omitted, like the other numeric fields, and reads back as the
+			// default.
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(level, writer);
+		}
+		ProtoWriter.AppendExtensionData(obj, writer);
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// 所持ポイント情報
+/// </summary>
+public class LcDataPossessionPoint
+{
+
+}
