@@ -37,7 +37,16 @@ namespace Protocol
     /// counted from one.
     /// </summary>
     [pb::ProtoEnum(Name=@"SKILL_SLOT_MAX_NUM", Value=3)]
-    SKILL_SLOT_MAX_NUM = 3
+    SKILL_SLOT_MAX_NUM = 3,
+            
+    [pb::ProtoEnum(Name=@"DATETIME_COMPARE_SMALLER", Value=100)]
+    DATETIME_COMPARE_SMALLER = 100,
+            
+    [pb::ProtoEnum(Name=@"DATETIME_COMPARE_EQUAL", Value=101)]
+    DATETIME_COMPARE_EQUAL = 101,
+            
+    [pb::ProtoEnum(Name=@"DATETIME_COMPARE_BIGGER", Value=102)]
+    DATETIME_COMPARE_BIGGER = 102
   }
   
   /// <summary>

@@ -729,5 +729,9 @@ namespace Protocol
         C2S_ADD_DIRECT_USER_DATA = 443,
 		[global::ProtoBuf.ProtoEnum(Name = "S2C_ADD_DIRECT_USER_DATA", Value = 444)]
         S2C_ADD_DIRECT_USER_DATA = 444,
+		[global::ProtoBuf.ProtoEnum(Name = "S2C_NOTIFY_RECOVER_ITEM_BOX", Value = 446)]
+        S2C_NOTIFY_RECOVER_ITEM_BOX = 446,
+		[global::ProtoBuf.ProtoEnum(Name = "S2C_GET_ASSET_SERVER_INFO_V2", Value = 448)]
+        S2C_GET_ASSET_SERVER_INFO_V2 = 448,
     }
 }

@@ -1,0 +1,15 @@
+using System;
+using ProtoBuf;
+
+namespace Protocol
+{
+    [Serializable, ProtoContract(Name = @"C2S_CheckFollower")]
+    public class C2S_CheckFollower : ProtoBuf.IExtensible
+    {
+        public C2S_CheckFollower() { }
+
+        private ProtoBuf.IExtension extensionObject;
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace Protocol
+{
+    [Serializable, ProtoContract(Name = @"C2S_GetUserSimpleData")]
+    public class C2S_GetUserSimpleData : ProtoBuf.IExtensible
+    {
+        public C2S_GetUserSimpleData() { }
+
+        private long _user_id = default(long);
+        [ProtoMember(1, IsRequired = false, Name = @"user_id", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(long))]
+        public long user_id
+        {
+            get { return _user_id; }
+            set { _user_id = value; }
+        }
+
+        private ProtoBuf.IExtension extensionObject;
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
