@@ -129,32 +129,32 @@ public sealed partial class NorveLor : TypeModel
 		long userId = value.user_id;
 		if (userId != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(userId, writer);
 		}
 		Protocol.SelectDeckType select_deck_type = value.select_deck_type;
 		// DECK is the default and is omitted. The other members go out as their wire numbers 1 to
 		// 3, and those numbers must match the mapping in Read.
-		if (select_deck_type != Protocol.SelectDeckType.DECK)
+		if (select_deck_type != Protocol.SelectDeckType.SELECT_DECK_TYPE_NONE)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			Protocol.SelectDeckType selectDeckType = select_deck_type;
-			if (selectDeckType == Protocol.SelectDeckType.DECK)
+			if (selectDeckType == Protocol.SelectDeckType.SELECT_DECK_TYPE_NONE)
 			{
 				int number = 0;
 				ProtoWriter.WriteInt32(number, writer);
 			}
-			else if (selectDeckType == Protocol.SelectDeckType.FOLLOWER)
+			else if (selectDeckType == Protocol.SelectDeckType.SELECT_DECK_TYPE_ALL)
 			{
 				int number = 1;
 				ProtoWriter.WriteInt32(number, writer);
 			}
-			else if (selectDeckType == Protocol.SelectDeckType.SUMMON)
+			else if (selectDeckType == Protocol.SelectDeckType.SELECT_DECK_TYPE_DECK_INDEX)
 			{
 				int number = 2;
 				ProtoWriter.WriteInt32(number, writer);
 			}
-			else if (selectDeckType == Protocol.SelectDeckType.BTHDAY_SUMMON)
+			else if (selectDeckType == Protocol.SelectDeckType.SELECT_DECK_TYPE_MAIN)
 			{
 				int number = 3;
 				ProtoWriter.WriteInt32(number, writer);
@@ -177,7 +177,7 @@ public sealed partial class NorveLor : TypeModel
 				while (enumerator.MoveNext())
 				{
 					int deckIndex = enumerator.Current;
-					ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 					ProtoWriter.WriteInt32(deckIndex, writer);
 				}
 			}
@@ -249,7 +249,7 @@ public sealed partial class NorveLor : TypeModel
 							// Packed form: reads varints until the block's declared length is used
 							// up. EndSubItem then restores the bounds of the outer message.
 							SubItemToken token = ProtoReader.StartSubItem(reader);
-							while (ProtoReader.HasSubValue(WireType.Varint, reader))
+							while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							{
 								list.Add(reader.ReadInt32());
 							}
@@ -270,19 +270,19 @@ public sealed partial class NorveLor : TypeModel
 					// than being kept as extension data.
 					if (number == 0)
 					{
-						select_deck_type = Protocol.SelectDeckType.DECK;
+						select_deck_type = Protocol.SelectDeckType.SELECT_DECK_TYPE_NONE;
 					}
 					else if (number == 1)
 					{
-						select_deck_type = Protocol.SelectDeckType.FOLLOWER;
+						select_deck_type = Protocol.SelectDeckType.SELECT_DECK_TYPE_ALL;
 					}
 					else if (number == 2)
 					{
-						select_deck_type = Protocol.SelectDeckType.SUMMON;
+						select_deck_type = Protocol.SelectDeckType.SELECT_DECK_TYPE_DECK_INDEX;
 					}
 					else if (number == 3)
 					{
-						select_deck_type = Protocol.SelectDeckType.BTHDAY_SUMMON;
+						select_deck_type = Protocol.SelectDeckType.SELECT_DECK_TYPE_MAIN;
 					}
 					else
 					{
@@ -324,7 +324,7 @@ public sealed partial class NorveLor : TypeModel
 		long userId = value.user_id;
 		if (userId != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(userId, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -382,7 +382,7 @@ public sealed partial class NorveLor : TypeModel
 				while (enumerator.MoveNext())
 				{
 					long facebookId = enumerator.Current;
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 					ProtoWriter.WriteInt64(facebookId, writer);
 				}
 			}
@@ -391,7 +391,7 @@ public sealed partial class NorveLor : TypeModel
 		bool all = value.all;
 		if (all)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(all, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -453,7 +453,7 @@ public sealed partial class NorveLor : TypeModel
 				else
 				{
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						list.Add(reader.ReadInt64());
 					}
@@ -479,7 +479,7 @@ public sealed partial class NorveLor : TypeModel
 		long userId = value.user_id;
 		if (userId != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(userId, writer);
 		}
 		// In this message limit is field 2 and offset is field 3. Field numbers differ between
@@ -487,13 +487,13 @@ public sealed partial class NorveLor : TypeModel
 		int limit = value.limit;
 		if (limit != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(limit, writer);
 		}
 		int offset = value.offset;
 		if (offset != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(offset, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -576,19 +576,19 @@ public sealed partial class NorveLor : TypeModel
 		int offset = value.offset;
 		if (offset != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(offset, writer);
 		}
 		int limit = value.limit;
 		if (limit != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(limit, writer);
 		}
 		bool all = value.all;
 		if (all)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(all, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -705,20 +705,20 @@ public sealed partial class NorveLor : TypeModel
 		int limit = value.limit;
 		if (limit != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(limit, writer);
 		}
 		int offset = value.offset;
 		if (offset != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(offset, writer);
 		}
 		// Written only when true; an absent field reads back as false.
 		bool updateNewFlag = value.update_new_flg;
 		if (updateNewFlag)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(updateNewFlag, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -802,13 +802,13 @@ public sealed partial class NorveLor : TypeModel
 		int limit = value.limit;
 		if (limit != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(limit, writer);
 		}
 		int offset = value.offset;
 		if (offset != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(offset, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -877,7 +877,7 @@ public sealed partial class NorveLor : TypeModel
 		long userId = value.user_id;
 		if (userId != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(userId, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);
@@ -931,13 +931,13 @@ public sealed partial class NorveLor : TypeModel
 		int limit = value.limit;
 		if (limit != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(limit, writer);
 		}
 		int offset = value.offset;
 		if (offset != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(offset, writer);
 		}
 		ProtoWriter.AppendExtensionData(value, writer);

@@ -88,7 +88,7 @@ public sealed partial class NorveLor : TypeModel {
         // bytes.
         if (sortKey1 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(sortKey1, dest);
         }
         // Extension data goes after the known fields. Unknown fields kept by Read are written back
@@ -135,7 +135,7 @@ public sealed partial class NorveLor : TypeModel {
         long sortKey1 = obj.user_id;
         if (sortKey1 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(sortKey1, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -180,7 +180,7 @@ public sealed partial class NorveLor : TypeModel {
         long sortKey1 = obj.user_id;
         if (sortKey1 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(sortKey1, dest);
         }
         int sortKey2 = obj.map_id;
@@ -188,7 +188,7 @@ public sealed partial class NorveLor : TypeModel {
         {
             // This message uses field numbers 1 and 3 only. A field 2 on the wire is kept as
             // extension data. The writer and the reader below must use the same numbers.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             // map_id is written as a plain varint, so a negative value takes 10 bytes on the wire
             // while a small positive one takes 1.
             ProtoBuf.ProtoWriter.WriteInt32(sortKey2, dest);
@@ -246,13 +246,13 @@ public sealed partial class NorveLor : TypeModel {
         long sortKey1 = obj.user_id;
         if (sortKey1 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(sortKey1, dest);
         }
         int sortKey2 = obj.map_id;
         if (sortKey2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(sortKey2, dest);
         }
         int sortKey3 = obj.stage_id;
@@ -260,13 +260,13 @@ public sealed partial class NorveLor : TypeModel {
         {
             // stage_id is field 4 and dungeon_id is field 5. A field 3 on the wire goes to
             // extension data.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(sortKey3, dest);
         }
         int sortKey4 = obj.dungeon_id;
         if (sortKey4 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(sortKey4, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -337,13 +337,13 @@ public sealed partial class NorveLor : TypeModel {
         long sortKey1 = obj.user_id;
         if (sortKey1 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(sortKey1, dest);
         }
         int sortKey2 = obj.map_id;
         if (sortKey2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(sortKey2, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -395,13 +395,13 @@ public sealed partial class NorveLor : TypeModel {
         long sortKey1 = obj.user_id;
         if (sortKey1 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(sortKey1, dest);
         }
         int sortKey2 = obj.map_id;
         if (sortKey2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(sortKey2, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -462,24 +462,24 @@ public sealed partial class NorveLor : TypeModel {
         // PlatformType_None is the default and is not written. The reader then leaves
         // platform_type at its default. Each member is mapped to its wire number explicitly, and a
         // value outside the four members throws instead of being sent.
-        if (sortKey2 != PlatformType.PlatformType_None)
+        if (sortKey2 != PlatformType.PLATFORM_TYPE_NONE)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             switch (sortKey2)
             {
-                case PlatformType.PlatformType_None:
+                case PlatformType.PLATFORM_TYPE_NONE:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
                 
-                case PlatformType.PlatformType_GooglePlayStore:
+                case PlatformType.PLATFORM_TYPE_ANDROID:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 
-                case PlatformType.PlatformType_IphoneAppStore:
+                case PlatformType.PLATFORM_TYPE_IOS:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 
-                case PlatformType.PlatformType_WebPage:
+                case PlatformType.PLATFORM_TYPE_WEBPLAYER:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 
@@ -546,19 +546,19 @@ public sealed partial class NorveLor : TypeModel {
                     // members.
                     switch (sortKey2Value) {
                         case 0:
-                            sortKey2 = PlatformType.PlatformType_None;
+                            sortKey2 = PlatformType.PLATFORM_TYPE_NONE;
                             break;
                         
                         case 1:
-                            sortKey2 = PlatformType.PlatformType_GooglePlayStore;
+                            sortKey2 = PlatformType.PLATFORM_TYPE_ANDROID;
                             break;
                         
                         case 2:
-                            sortKey2 = PlatformType.PlatformType_IphoneAppStore;
+                            sortKey2 = PlatformType.PLATFORM_TYPE_IOS;
                             break;
                         
                         case 3:
-                            sortKey2 = PlatformType.PlatformType_WebPage;
+                            sortKey2 = PlatformType.PLATFORM_TYPE_WEBPLAYER;
                             break;
                         
                         default:
@@ -626,7 +626,7 @@ public sealed partial class NorveLor : TypeModel {
         long sortKey1 = obj.user_id;
         if (sortKey1 != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(sortKey1, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -779,7 +779,7 @@ public sealed partial class NorveLor : TypeModel {
                 // The writer always uses the unpacked form, with one header per element. A list of
                 // three ids therefore costs three header bytes (08 each). A null list and an empty
                 // list both write nothing, so they look the same on the wire.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt64(sortKey3, dest);
             }
         }
@@ -820,7 +820,7 @@ public sealed partial class NorveLor : TypeModel {
 						SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 						// HasSubValue stays true only until the end of the length-prefixed block,
 						// so exactly the bytes counted by the prefix are read as varints.
-						while (ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, source)) {
+						while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source)) {
 							sortKey1.Add(source.ReadInt64());
 						}
 						// EndSubItem must pair with the StartSubItem above. It closes the packed
@@ -858,13 +858,13 @@ public sealed partial class NorveLor : TypeModel {
         int sortKey1 = obj.current_gem;
         if (sortKey1 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(sortKey1, dest);
         }
         int sortKey2 = obj.current_gold;
         if (sortKey2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(sortKey2, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -67,7 +67,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 // The field numbers and wire types here are the contract with the other end.
                 // current_gem is field 3 in this message but a different number in the other gacha
                 // requests. Do not renumber fields, and do not copy numbers between these types.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -75,7 +75,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.gacha_play_count;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -83,7 +83,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gem;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -91,7 +91,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_friend_point;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -99,7 +99,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gold;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -204,7 +204,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.job_gacha_id;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -212,7 +212,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gem;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -220,7 +220,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gold;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -289,7 +289,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.gacha_id;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -318,7 +318,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gem;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -326,7 +326,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_friend_point;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -334,7 +334,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gold;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -426,7 +426,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.gacha_id;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -434,7 +434,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gem;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -442,7 +442,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_friend_point;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -450,7 +450,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.current_gold;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -624,7 +624,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.cl_gold;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -632,7 +632,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int value = instance.cl_gem;
             if (value != 0)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -691,7 +691,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             long value = instance.user_id;
             if (value != 0L)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
             }
         }
@@ -744,7 +744,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             long value = instance.target_user_id;
             if (value != 0L)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
             }
         }
@@ -793,7 +793,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             long value = instance.user_id;
             if (value != 0L)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
             }
         }
@@ -803,7 +803,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             bool resetAll = instance.reset_all;
             if (resetAll)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(resetAll, dest);
             }
         }
@@ -822,7 +822,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         // example, [7, 300] becomes two headers, with one value byte for 7 and two
                         // for 300. Wrapping them in a single field-3 String block would still be
                         // accepted by the packed branch of the reader.
-                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                         global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                     }
                 }
@@ -890,7 +890,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         // EndSubItem must then be called with the same token.
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         // An empty packed block, with length zero, adds no elements.
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                         {
                             sequence_id.Add(source.ReadInt32());
                         }
@@ -925,7 +925,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             long value = instance.user_id;
             if (value != 0L)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
             }
         }

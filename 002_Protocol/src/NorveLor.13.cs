@@ -876,7 +876,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         Protocol.GameEndStatusType num11 = instance.game_end_status_type;
         // GameEnd_Clear is the default and is omitted, so a reader sees no field 9 and keeps its
         // own default. The GameEnd_Clear case in the switch below is never reached from this path.
-        if (num11 != Protocol.GameEndStatusType.GameEnd_Clear)
+        if (num11 != Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_NONE)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
             Protocol.GameEndStatusType value = num11;
@@ -885,19 +885,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             // requires a new case here.
             switch (value)
             {
-                case Protocol.GameEndStatusType.GameEnd_Clear:
+                case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_NONE:
                     ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                     break;
-                case Protocol.GameEndStatusType.GameEnd_Over:
+                case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN:
                     ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                     break;
-                case Protocol.GameEndStatusType.GameEnd_EspaceOver:
+                case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE:
                     ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                     break;
-                case Protocol.GameEndStatusType.GameEnd_Reset:
+                case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP:
                     ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                     break;
-                case Protocol.GameEndStatusType.TimeNotown_Reset:
+                case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN:
                     ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                     break;
                 default:

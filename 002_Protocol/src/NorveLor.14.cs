@@ -76,27 +76,27 @@ public sealed partial class NorveLor : TypeModel
 													}
 													else
 													{
-														gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_4;
+														gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN;
 													}
 												}
 												else
 												{
-													gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_3;
+													gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP;
 												}
 											}
 											else
 											{
-												gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_2;
+												gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE;
 											}
 										}
 										else
 										{
-											gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_1;
+											gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_WIN;
 										}
 									}
 									else
 									{
-										gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_0;
+										gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_NONE;
 									}
 									instance.game_end_status_type = gameEndStatusType;
 									continue;
@@ -260,41 +260,41 @@ public sealed partial class NorveLor : TypeModel
 		int value = obj.map_id;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		value = obj.stage_id;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		value = obj.current_floor_id;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		GameEndStatusType gameEndStatusType = obj.game_end_status_type;
 		// Zero values are never written, here and for every scalar field. A reader that sees no
 		// field 4 keeps the default GAME_END_STATUS_TYPE_0, so the round trip still holds.
-		if (gameEndStatusType != GameEndStatusType.GAME_END_STATUS_TYPE_0)
+		if (gameEndStatusType != GameEndStatusType.GAME_END_STATUS_TYPE_NONE)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			GameEndStatusType status = gameEndStatusType;
-			if (status == GameEndStatusType.GAME_END_STATUS_TYPE_0)
+			if (status == GameEndStatusType.GAME_END_STATUS_TYPE_NONE)
 			{
 				ProtoWriter.WriteInt32(0, dest);
 			}
-			else if (status == GameEndStatusType.GAME_END_STATUS_TYPE_1)
+			else if (status == GameEndStatusType.GAME_END_STATUS_TYPE_WIN)
 			{
 				ProtoWriter.WriteInt32(1, dest);
 			}
-			else if (status == GameEndStatusType.GAME_END_STATUS_TYPE_2)
+			else if (status == GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE)
 			{
 				ProtoWriter.WriteInt32(2, dest);
 			}
-			else if (status == GameEndStatusType.GAME_END_STATUS_TYPE_3)
+			else if (status == GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP)
 			{
 				ProtoWriter.WriteInt32(3, dest);
 			}
@@ -303,7 +303,7 @@ public sealed partial class NorveLor : TypeModel
 				// Any status outside 0..4 throws before a value is written. The field-4 header is
 				// already in the stream at that point, so the writer's output is unusable after
 				// this exception.
-				if (status != GameEndStatusType.GAME_END_STATUS_TYPE_4)
+				if (status != GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN)
 				{
 					ProtoWriter.ThrowEnumException(dest, gameEndStatusType);
 				}
@@ -313,19 +313,19 @@ public sealed partial class NorveLor : TypeModel
 		value = obj.event_dungeon_id;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		value = obj.first_sv_start_time;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		value = obj.total_play_count;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		List<Protocol.DeckMonsterResultData> deck_monster_result_data = obj.deck_monster_result_data;
@@ -365,7 +365,7 @@ public sealed partial class NorveLor : TypeModel
 		value = obj.gain_gold_stage;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		List<Protocol.StageEvaluateRankType> stage_evaluate_rank_type_list = obj.stage_evaluate_rank_type_list;
@@ -376,45 +376,45 @@ public sealed partial class NorveLor : TypeModel
 			// which reads back the same as a null list.
 			foreach (Protocol.StageEvaluateRankType rank in stage_evaluate_rank_type_list)
 			{
-				ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 				Protocol.StageEvaluateRankType stageEvaluateRankType = rank;
-				if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_NULL)
+				if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_NONE)
 				{
 					ProtoWriter.WriteInt32(0, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_B)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_F)
 				{
 					ProtoWriter.WriteInt32(1, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_A)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_E)
 				{
 					ProtoWriter.WriteInt32(2, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_S)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_D)
 				{
 					ProtoWriter.WriteInt32(3, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SP)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_C)
 				{
 					ProtoWriter.WriteInt32(4, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSP)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_B)
 				{
 					ProtoWriter.WriteInt32(5, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS1)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_A)
 				{
 					ProtoWriter.WriteInt32(6, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS2)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_S)
 				{
 					ProtoWriter.WriteInt32(7, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS3)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SS)
 				{
 					ProtoWriter.WriteInt32(8, dest);
 				}
-				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS4)
+				else if (stageEvaluateRankType == Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS)
 				{
 					ProtoWriter.WriteInt32(9, dest);
 				}
@@ -437,7 +437,7 @@ public sealed partial class NorveLor : TypeModel
 		value = obj.max_chain_count;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(value, dest);
 		}
 		// Unknown fields kept by the reader are written back after the known ones, so data from a
@@ -492,27 +492,27 @@ public sealed partial class NorveLor : TypeModel
 											}
 											else
 											{
-												gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_4;
+												gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN;
 											}
 										}
 										else
 										{
-											gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_3;
+											gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP;
 										}
 									}
 									else
 									{
-										gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_2;
+										gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE;
 									}
 								}
 								else
 								{
-									gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_1;
+									gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_WIN;
 								}
 							}
 							else
 							{
-								gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_0;
+								gameEndStatusType = GameEndStatusType.GAME_END_STATUS_TYPE_NONE;
 							}
 							instance.game_end_status_type = gameEndStatusType;
 							continue;
@@ -679,52 +679,52 @@ public sealed partial class NorveLor : TypeModel
 																		}
 																		else
 																		{
-																			stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS4;
+																			stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS;
 																		}
 																	}
 																	else
 																	{
-																		stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS3;
+																		stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SS;
 																	}
 																}
 																else
 																{
-																	stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS2;
+																	stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_S;
 																}
 															}
 															else
 															{
-																stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS1;
+																stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_A;
 															}
 														}
 														else
 														{
-															stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSP;
+															stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_B;
 														}
 													}
 													else
 													{
-														stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SP;
+														stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_C;
 													}
 												}
 												else
 												{
-													stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_S;
+													stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_D;
 												}
 											}
 											else
 											{
-												stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_A;
+												stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_E;
 											}
 										}
 										else
 										{
-											stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_B;
+											stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_F;
 										}
 									}
 									else
 									{
-										stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_NULL;
+										stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_NONE;
 									}
 									targetList.Add(stageEvaluateRankType);
 								}
@@ -736,7 +736,7 @@ public sealed partial class NorveLor : TypeModel
 								// 2, 3, so the length prefix is 3 and HasSubValue stops after the
 								// third value. An empty block adds nothing to the list.
 								SubItemToken token = ProtoReader.StartSubItem(source);
-								while (ProtoReader.HasSubValue(WireType.Varint, source))
+								while (ProtoReader.HasSubValue(WireType.Variant, source))
 								{
 									List<Protocol.StageEvaluateRankType> targetList = rankList;
 									int rawValue = source.ReadInt32();
@@ -764,52 +764,52 @@ public sealed partial class NorveLor : TypeModel
 																		}
 																		else
 																		{
-																			stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS4;
+																			stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS;
 																		}
 																	}
 																	else
 																	{
-																		stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS3;
+																		stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SS;
 																	}
 																}
 																else
 																{
-																	stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS2;
+																	stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_S;
 																}
 															}
 															else
 															{
-																stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSS1;
+																stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_A;
 															}
 														}
 														else
 														{
-															stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SSP;
+															stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_B;
 														}
 													}
 													else
 													{
-														stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_SP;
+														stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_C;
 													}
 												}
 												else
 												{
-													stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_S;
+													stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_D;
 												}
 											}
 											else
 											{
-												stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_A;
+												stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_E;
 											}
 										}
 										else
 										{
-											stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_B;
+											stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_F;
 										}
 									}
 									else
 									{
-										stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_NULL;
+										stageEvaluateRankType = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_NONE;
 									}
 									targetList.Add(stageEvaluateRankType);
 								}
@@ -910,7 +910,7 @@ public sealed partial class NorveLor : TypeModel
 		bool overwrite = obj.overwrite;
 		if (overwrite)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(overwrite, dest);
 		}
 		ProtoWriter.AppendExtensionData(obj, dest);
@@ -965,7 +965,7 @@ public sealed partial class NorveLor : TypeModel
 		long userId = obj.user_id;
 		if (userId != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(userId, dest);
 		}
 		Protocol.ChapterData chapter_data = obj.chapter_data;

@@ -249,7 +249,7 @@ public sealed partial class NorveLor : TypeModel{
                         do { SubItemToken __value_token = ProtoReader.StartSubItem(source);
                             // Each element is read into a fresh instance, with no merging between
                             // list entries.
-                            global::Protocol.ItemInfo value = Read(null, source);
+                            global::Protocol.ItemInfo value = Read((global::Protocol.ItemInfo)null, source);
                             ProtoReader.EndSubItem(__value_token, source);
 
                             listValue.Add(value);
@@ -372,7 +372,7 @@ public sealed partial class NorveLor : TypeModel{
                     {
                         int arrayFieldNumber = source.FieldNumber;
                         do { SubItemToken __value_token = ProtoReader.StartSubItem(source);
-                            global::Protocol.ItemInfo value = Read(null, source);
+                            global::Protocol.ItemInfo value = Read((global::Protocol.ItemInfo)null, source);
                             ProtoReader.EndSubItem(__value_token, source);
 
                             listValue.Add(value);
@@ -478,7 +478,7 @@ public sealed partial class NorveLor : TypeModel{
                     {
                         int arrayFieldNumber = source.FieldNumber;
                         do { SubItemToken __value_token = ProtoReader.StartSubItem(source);
-                            global::Protocol.ItemInfo value = Read(null, source);
+                            global::Protocol.ItemInfo value = Read((global::Protocol.ItemInfo)null, source);
                             ProtoReader.EndSubItem(__value_token, source);
 
                             listValue.Add(value);

@@ -295,13 +295,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 					// rather than being sent.
 					switch (val)
 					{
-						case global::Protocol.ChangeItemReason.UNLEARNING:
+						case global::Protocol.ChangeItemReason.CHANGE_ITEM_REASON_NONE:
 							ProtoWriter.WriteInt32(0, dest);
 							break;
-						case global::Protocol.ChangeItemReason.SELL:
+						case global::Protocol.ChangeItemReason.CHANGE_ITEM_REASON_TRASH:
 							ProtoWriter.WriteInt32(1, dest);
 							break;
-						case global::Protocol.ChangeItemReason.REMOVE_EQUIPMENT:
+						case global::Protocol.ChangeItemReason.CHANGEE_ITEM_REASON_DELIVERY:
 							ProtoWriter.WriteInt32(2, dest);
 							break;
 						default:
@@ -603,13 +603,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (instance)
 			{
-				case global::Protocol.ChangeItemReason.UNLEARNING:
+				case global::Protocol.ChangeItemReason.CHANGE_ITEM_REASON_NONE:
 					ProtoWriter.WriteInt32(0, dest);
 					break;
-				case global::Protocol.ChangeItemReason.SELL:
+				case global::Protocol.ChangeItemReason.CHANGE_ITEM_REASON_TRASH:
 					ProtoWriter.WriteInt32(1, dest);
 					break;
-				case global::Protocol.ChangeItemReason.REMOVE_EQUIPMENT:
+				case global::Protocol.ChangeItemReason.CHANGEE_ITEM_REASON_DELIVERY:
 					ProtoWriter.WriteInt32(2, dest);
 					break;
 				default:
@@ -626,13 +626,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			switch (val)
 			{
 				case 0:
-					newInstance = global::Protocol.ChangeItemReason.UNLEARNING;
+					newInstance = global::Protocol.ChangeItemReason.CHANGE_ITEM_REASON_NONE;
 					break;
 				case 1:
-					newInstance = global::Protocol.ChangeItemReason.SELL;
+					newInstance = global::Protocol.ChangeItemReason.CHANGE_ITEM_REASON_TRASH;
 					break;
 				case 2:
-					newInstance = global::Protocol.ChangeItemReason.REMOVE_EQUIPMENT;
+					newInstance = global::Protocol.ChangeItemReason.CHANGEE_ITEM_REASON_DELIVERY;
 					break;
 				default:
 					source.ThrowEnumException(typeof(global::Protocol.ChangeItemReason), val);

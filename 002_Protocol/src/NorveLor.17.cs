@@ -316,9 +316,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(obj) {
             // Only the listed members can be written. Any other value goes to ThrowEnumException.
-            case global::Protocol.Consts.MISSION_CLEAR_TYPE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.Consts.MISSION_CLEAR_TYPE, writer); break;
-            case global::Protocol.Consts.DATETIME_COMPARE_UNADDED: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.Consts.DATETIME_COMPARE_UNADDED, writer); break;
-            case global::Protocol.Consts.MAX_COFFIN_APPER_NO: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.Consts.MAX_COFFIN_APPER_NO, writer); break;
+            case global::Protocol.Consts.SYNTHESIS_MATERIAL_MAX_NUM: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.Consts.SYNTHESIS_MATERIAL_MAX_NUM, writer); break;
+            case global::Protocol.Consts.ITEM_LEVEL_MAX: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.Consts.ITEM_LEVEL_MAX, writer); break;
+            case global::Protocol.Consts.SKILL_SLOT_MAX_NUM: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.Consts.SKILL_SLOT_MAX_NUM, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -330,12 +330,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         // example, 10 becomes MISSION_CLEAR_TYPE and 3 becomes MAX_COFFIN_APPER_NO.
         int value = reader.ReadInt32();
         switch(value) {
-            case 10: result = global::Protocol.Consts.MISSION_CLEAR_TYPE; break;
-            case 99: result = global::Protocol.Consts.DATETIME_COMPARE_UNADDED; break;
+            case 10: result = global::Protocol.Consts.SYNTHESIS_MATERIAL_MAX_NUM; break;
+            case 99: result = global::Protocol.Consts.ITEM_LEVEL_MAX; break;
             case 100: result = global::Protocol.Consts.DATETIME_COMPARE_SMALLER; break;
             case 101: result = global::Protocol.Consts.DATETIME_COMPARE_EQUAL; break;
             case 102: result = global::Protocol.Consts.DATETIME_COMPARE_BIGGER; break;
-            case 3: result = global::Protocol.Consts.MAX_COFFIN_APPER_NO; break;
+            case 3: result = global::Protocol.Consts.SKILL_SLOT_MAX_NUM; break;
             // An unknown number throws rather than falling back to the default member.
             default: reader.ThrowEnumException(typeof(global::Protocol.Consts), value); break;
         }
@@ -430,18 +430,18 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         // enum
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(obj) {
-            case global::Protocol.CriticalCode.CRITICAL_CODE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_NONE, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_NO_USER: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_NO_USER, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_QUEST: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_QUEST, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_FORCE_MODIFY: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_FORCE_MODIFY, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_SUGGEST_MISS: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_SUGGEST_MISS, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_OVER_WAVE_COUNT: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_OVER_WAVE_COUNT, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_ITEM, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_SEED_NOT_FOUND: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_SEED_NOT_FOUND, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_PLAY_ID_MISMATCH: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_PLAY_ID_MISMATCH, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_ALREADY_MISSION_CLEARED: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_ALREADY_MISSION_CLEARED, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_DAILY_MISSION_RANK: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_DAILY_MISSION_RANK, writer); break;
-            case global::Protocol.CriticalCode.CRITICAL_CODE_EMOTION_NOT_FOUND: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.CRITICAL_CODE_EMOTION_NOT_FOUND, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_SUCCESS, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_PROTBUF: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_PROTBUF, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_CRYPT: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_CRYPT, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_REQUEST: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_REQUEST, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_HANDLER: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_HANDLER, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_EXCEPTION: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_EXCEPTION, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_NOT_INITIALIZED: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_NOT_INITIALIZED, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_CRITICAL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_CRITICAL, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE_CRITICAL: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE_CRITICAL, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_M_VERSION: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_M_VERSION, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_ILLEGAL_REQ_ORDER: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_ILLEGAL_REQ_ORDER, writer); break;
+            case global::Protocol.CriticalCode.RESULT_CODE_ERROR_DAY_CHANGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_DAY_CHANGE, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -453,18 +453,18 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         // whatever the enum declares.
         int value = reader.ReadInt32();
         switch(value) {
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_NONE: result = global::Protocol.CriticalCode.CRITICAL_CODE_NONE; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_NO_USER: result = global::Protocol.CriticalCode.CRITICAL_CODE_NO_USER; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_QUEST: result = global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_QUEST; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_FORCE_MODIFY: result = global::Protocol.CriticalCode.CRITICAL_CODE_FORCE_MODIFY; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_SUGGEST_MISS: result = global::Protocol.CriticalCode.CRITICAL_CODE_SUGGEST_MISS; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_OVER_WAVE_COUNT: result = global::Protocol.CriticalCode.CRITICAL_CODE_OVER_WAVE_COUNT; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_ITEM: result = global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_ITEM; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_SEED_NOT_FOUND: result = global::Protocol.CriticalCode.CRITICAL_CODE_SEED_NOT_FOUND; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_PLAY_ID_MISMATCH: result = global::Protocol.CriticalCode.CRITICAL_CODE_PLAY_ID_MISMATCH; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_ALREADY_MISSION_CLEARED: result = global::Protocol.CriticalCode.CRITICAL_CODE_ALREADY_MISSION_CLEARED; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_DAILY_MISSION_RANK: result = global::Protocol.CriticalCode.CRITICAL_CODE_NOT_FOUND_DAILY_MISSION_RANK; break;
-            case (int)global::Protocol.CriticalCode.CRITICAL_CODE_EMOTION_NOT_FOUND: result = global::Protocol.CriticalCode.CRITICAL_CODE_EMOTION_NOT_FOUND; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_SUCCESS: result = global::Protocol.CriticalCode.RESULT_CODE_SUCCESS; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_PROTBUF: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_PROTBUF; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_CRYPT: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_CRYPT; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_REQUEST: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_REQUEST; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_HANDLER: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_HANDLER; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_EXCEPTION: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_EXCEPTION; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_NOT_INITIALIZED: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_NOT_INITIALIZED; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_CRITICAL: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_CRITICAL; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE_CRITICAL: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE_CRITICAL; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_M_VERSION: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_M_VERSION; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_ILLEGAL_REQ_ORDER: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_ILLEGAL_REQ_ORDER; break;
+            case (int)global::Protocol.CriticalCode.RESULT_CODE_ERROR_DAY_CHANGE: result = global::Protocol.CriticalCode.RESULT_CODE_ERROR_DAY_CHANGE; break;
             // Codes not known to this enum throw instead of being read as CRITICAL_CODE_NONE.
             default: reader.ThrowEnumException(typeof(global::Protocol.CriticalCode), value); break;
         }

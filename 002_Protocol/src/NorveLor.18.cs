@@ -14,7 +14,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int num_map_id;
             if((num_map_id = obj.map_id) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_map_id, writer);
             }
             string str_name_key;
@@ -40,7 +40,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             int num_attribute_id;
             if((num_attribute_id = obj.attribute_id) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_attribute_id, writer);
             }
             string str_bg;
@@ -54,7 +54,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // object holding it is sent with no field 7 at all.
             if((num_map_status_type = obj.map_status_type) != default(global::Protocol.StageStatusType))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 switch (num_map_status_type)
                 {
                     default:
@@ -63,42 +63,42 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         // needs a case here and in Read.
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, num_map_status_type);
                         break;
-                    case global::Protocol.StageStatusType.COMMENT_CHANGE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.COMMENT_CHANGE, writer);
+                    case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE, writer);
                         break;
-                    case global::Protocol.StageStatusType.EVENT_DROPREWARD:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.EVENT_DROPREWARD, writer);
+                    case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW, writer);
                         break;
-                    case global::Protocol.StageStatusType.HAS_SNS_CAMPAIGN:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.HAS_SNS_CAMPAIGN, writer);
+                    case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS, writer);
                         break;
-                    case global::Protocol.StageStatusType.BG_WORLD_BOSS_GUILD_ASSAULT:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.BG_WORLD_BOSS_GUILD_ASSAULT, writer);
+                    case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR, writer);
                         break;
                 }
             }
             int num_event_id;
             if((num_event_id = obj.event_id) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_event_id, writer);
             }
             int num_rest_second;
             if((num_rest_second = obj.rest_second) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_rest_second, writer);
             }
             int num_boss_monster_id;
             if((num_boss_monster_id = obj.boss_monster_id) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_boss_monster_id, writer);
             }
             int num_priority;
             if((num_priority = obj.priority) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_priority, writer);
             }
             // Unknown fields captured on read are written back after the known ones. This lets a
@@ -177,16 +177,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                                 stageStatusType = default (global::Protocol.StageStatusType);
                                 break;
                             case 0:
-                                stageStatusType = global::Protocol.StageStatusType.COMMENT_CHANGE;
+                                stageStatusType = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE;
                                 break;
                             case 1:
-                                stageStatusType = global::Protocol.StageStatusType.EVENT_DROPREWARD;
+                                stageStatusType = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW;
                                 break;
                             case 2:
-                                stageStatusType = global::Protocol.StageStatusType.HAS_SNS_CAMPAIGN;
+                                stageStatusType = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
                                 break;
                             case 3:
-                                stageStatusType = global::Protocol.StageStatusType.BG_WORLD_BOSS_GUILD_ASSAULT;
+                                stageStatusType = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
                                 break;
                         }
                         ((global::Protocol.EventMapInfo)obj).map_status_type = stageStatusType;
@@ -235,7 +235,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         /// </summary>
         private static void Write(global::Protocol.FacilitiesType obj, global::ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (obj)
             {
                 default:
@@ -243,35 +243,35 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     // case both here and in the matching Read.
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
                     break;
-                case global::Protocol.FacilitiesType.SAKURA_SHOP:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.SAKURA_SHOP, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_NONE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_NONE, writer);
                     break;
-                case global::Protocol.FacilitiesType.LEVEL_BONUS:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.LEVEL_BONUS, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_SHOP:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_SHOP, writer);
                     break;
-                case global::Protocol.FacilitiesType.LINKSKILL_DEF_ATK:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.LINKSKILL_DEF_ATK, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_CHURCH:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_CHURCH, writer);
                     break;
-                case global::Protocol.FacilitiesType.LINKSKILL_CRI:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.LINKSKILL_CRI, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_BLACKSMITH:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_BLACKSMITH, writer);
                     break;
-                case global::Protocol.FacilitiesType.LINKSKILL_AVOID:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.LINKSKILL_AVOID, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_GACHA:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_GACHA, writer);
                     break;
-                case global::Protocol.FacilitiesType.LINKSKILL_HIT:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.LINKSKILL_HIT, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_PUB:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_PUB, writer);
                     break;
-                case global::Protocol.FacilitiesType.LINKSKILL_HP:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.LINKSKILL_HP, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_PARK:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_PARK, writer);
                     break;
-                case global::Protocol.FacilitiesType.LINKSKILL_CONDITION:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.LINKSKILL_CONDITION, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_MAP:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_MAP, writer);
                     break;
-                case global::Protocol.FacilitiesType.ITEM_MIX:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.ITEM_MIX, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_EVENT_D:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_EVENT_D, writer);
                     break;
-                case global::Protocol.FacilitiesType.SHARD_SHOP:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.SHARD_SHOP, writer);
+                case global::Protocol.FacilitiesType.FACILITIES_TYPE_POT:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.FacilitiesType.FACILITIES_TYPE_POT, writer);
                     break;
             }
         }
@@ -291,25 +291,25 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     reader.ThrowEnumException(typeof (global::Protocol.FacilitiesType), num);
                     return default (global::Protocol.FacilitiesType);
                 case 0:
-                    return global::Protocol.FacilitiesType.SAKURA_SHOP;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_NONE;
                 case 1:
-                    return global::Protocol.FacilitiesType.LEVEL_BONUS;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_SHOP;
                 case 2:
-                    return global::Protocol.FacilitiesType.LINKSKILL_DEF_ATK;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_CHURCH;
                 case 3:
-                    return global::Protocol.FacilitiesType.LINKSKILL_CRI;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_BLACKSMITH;
                 case 4:
-                    return global::Protocol.FacilitiesType.LINKSKILL_AVOID;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_GACHA;
                 case 5:
-                    return global::Protocol.FacilitiesType.LINKSKILL_HIT;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_PUB;
                 case 6:
-                    return global::Protocol.FacilitiesType.LINKSKILL_HP;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_PARK;
                 case 7:
-                    return global::Protocol.FacilitiesType.LINKSKILL_CONDITION;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_MAP;
                 case 8:
-                    return global::Protocol.FacilitiesType.ITEM_MIX;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_EVENT_D;
                 case 9:
-                    return global::Protocol.FacilitiesType.SHARD_SHOP;
+                    return global::Protocol.FacilitiesType.FACILITIES_TYPE_POT;
             }
         }
         
@@ -319,23 +319,23 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         /// </summary>
         private static void Write(global::Protocol.Failed_reason obj, global::ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (obj)
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
                     break;
-                case global::Protocol.Failed_reason.RESIDING_AT_HOUSE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.RESIDING_AT_HOUSE, writer);
+                case global::Protocol.Failed_reason.FAILED_REASON_NONE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.FAILED_REASON_NONE, writer);
                     break;
-                case global::Protocol.Failed_reason.RESIDING_AT_DOJO:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.RESIDING_AT_DOJO, writer);
+                case global::Protocol.Failed_reason.FAILED_REASON_MONSTER:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.FAILED_REASON_MONSTER, writer);
                     break;
-                case global::Protocol.Failed_reason.BEING_IN_WORLD_BOSS:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.BEING_IN_WORLD_BOSS, writer);
+                case global::Protocol.Failed_reason.FAILED_REASON_HUNGRY:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.FAILED_REASON_HUNGRY, writer);
                     break;
-                case global::Protocol.Failed_reason.IN_GUILD_ASSAULT:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.IN_GUILD_ASSAULT, writer);
+                case global::Protocol.Failed_reason.FAILED_REASON_RETIRE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.Failed_reason.FAILED_REASON_RETIRE, writer);
                     break;
             }
         }
@@ -353,13 +353,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     reader.ThrowEnumException(typeof (global::Protocol.Failed_reason), num);
                     return default (global::Protocol.Failed_reason);
                 case 0:
-                    return global::Protocol.Failed_reason.RESIDING_AT_HOUSE;
+                    return global::Protocol.Failed_reason.FAILED_REASON_NONE;
                 case 1:
-                    return global::Protocol.Failed_reason.RESIDING_AT_DOJO;
+                    return global::Protocol.Failed_reason.FAILED_REASON_MONSTER;
                 case 2:
-                    return global::Protocol.Failed_reason.BEING_IN_WORLD_BOSS;
+                    return global::Protocol.Failed_reason.FAILED_REASON_HUNGRY;
                 case 3:
-                    return global::Protocol.Failed_reason.IN_GUILD_ASSAULT;
+                    return global::Protocol.Failed_reason.FAILED_REASON_RETIRE;
             }
         }
         
@@ -375,67 +375,67 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // when the field is missing.
             if((num_result_dungeon = obj.result_dungeon) != default(global::Protocol.ResultDungeon))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch (num_result_dungeon)
                 {
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, num_result_dungeon);
                         break;
-                    case global::Protocol.ResultDungeon.LEVEL_FAIL:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.LEVEL_FAIL, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R000:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R000, writer);
                         break;
-                    case global::Protocol.ResultDungeon.TIMEOVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TIMEOVER, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R010:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R010, writer);
                         break;
-                    case global::Protocol.ResultDungeon.CASTLE_DESTROIED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.CASTLE_DESTROIED, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R020:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R020, writer);
                         break;
-                    case global::Protocol.ResultDungeon.CASTLE_HP_ZERO:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.CASTLE_HP_ZERO, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R030:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R030, writer);
                         break;
-                    case global::Protocol.ResultDungeon.STRIKE_BACK_OVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.STRIKE_BACK_OVER, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R040:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R040, writer);
                         break;
-                    case global::Protocol.ResultDungeon.PLAYER_DEAD:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.PLAYER_DEAD, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R050:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R050, writer);
                         break;
-                    case global::Protocol.ResultDungeon.MAX_ROUND_OVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.MAX_ROUND_OVER, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R060:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R060, writer);
                         break;
-                    case global::Protocol.ResultDungeon.BUSTER_NUTON:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.BUSTER_NUTON, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R070:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R070, writer);
                         break;
-                    case global::Protocol.ResultDungeon.BUSTER_SP_BOOST:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.BUSTER_SP_BOOST, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R080:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R080, writer);
                         break;
-                    case global::Protocol.ResultDungeon.STAMINA_ZERO:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.STAMINA_ZERO, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R090:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R090, writer);
                         break;
-                    case global::Protocol.ResultDungeon.ABILITIES_OVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.ABILITIES_OVER, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R100:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R100, writer);
                         break;
-                    case global::Protocol.ResultDungeon.ABNORMAL:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.ABNORMAL, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R110:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R110, writer);
                         break;
-                    case global::Protocol.ResultDungeon.NOT_FOUND:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.NOT_FOUND, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R120:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R120, writer);
                         break;
-                    case global::Protocol.ResultDungeon.PARTY_MEMBER_ZERO:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.PARTY_MEMBER_ZERO, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R130:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R130, writer);
                         break;
-                    case global::Protocol.ResultDungeon.PARTY_RECOVERED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.PARTY_RECOVERED, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R140:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R140, writer);
                         break;
-                    case global::Protocol.ResultDungeon.FAILED_EXPLORE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.FAILED_EXPLORE, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R150:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R150, writer);
                         break;
-                    case global::Protocol.ResultDungeon.RETIRED_BY_PLAYER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.RETIRED_BY_PLAYER, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R151:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R151, writer);
                         break;
                     // RETIRED_BY_SYSTEM is the last member written. Its wire number, 152, comes
                     // from the enum itself and not from a position in this switch.
-                    case global::Protocol.ResultDungeon.RETIRED_BY_SYSTEM:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.RETIRED_BY_SYSTEM, writer);
+                    case global::Protocol.ResultDungeon.TX_DG_RESULT_R152:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeon.TX_DG_RESULT_R152, writer);
                         break;
                 }
             }
@@ -444,59 +444,59 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // reader that finds no field 2 gets the same value back.
             if((num_result_dungeon_situation = obj.result_dungeon_situation) != default(global::Protocol.ResultDungeonSituation))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 switch (num_result_dungeon_situation)
                 {
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, num_result_dungeon_situation);
                         break;
-                    case global::Protocol.ResultDungeonSituation.ALL_ENEMY_DEFEATED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.ALL_ENEMY_DEFEATED, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S000:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S000, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.TIMEOVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TIMEOVER, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S010:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S010, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.CASTLE_DESTROIED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.CASTLE_DESTROIED, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S020:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S020, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.CASTLE_HP_ZERO:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.CASTLE_HP_ZERO, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S030:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S030, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.STRIKE_BACK_OVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.STRIKE_BACK_OVER, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S040:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S040, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.PLAYER_DEAD:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.PLAYER_DEAD, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S050:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S050, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.MAX_ROUND_OVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.MAX_ROUND_OVER, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S060:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S060, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.BUSTER_NUTON:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.BUSTER_NUTON, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S070:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S070, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.BUSTER_SP_BOOST:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.BUSTER_SP_BOOST, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S080:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S080, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.STAMINA_ZERO:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.STAMINA_ZERO, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S090:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S090, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.ABILITIES_OVER:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.ABILITIES_OVER, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S100:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S100, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.ABNORMAL:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.ABNORMAL, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S110:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S110, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.NOT_FOUND:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.NOT_FOUND, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S120:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S120, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.PARTY_MEMBER_ZERO:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.PARTY_MEMBER_ZERO, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S130:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S130, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.PARTY_RECOVERED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.PARTY_RECOVERED, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S140:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S140, writer);
                         break;
-                    case global::Protocol.ResultDungeonSituation.FAILED_EXPLORE:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.FAILED_EXPLORE, writer);
+                    case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S150:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int) global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S150, writer);
                         break;
                 }
             }
@@ -505,13 +505,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // value. Negative numbers are written as 10-byte varints by WriteInt32.
             if((num_death_position_x = obj.death_position_x) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_death_position_x, writer);
             }
             int num_death_position_y;
             if((num_death_position_y = obj.death_position_y) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_death_position_y, writer);
             }
             int num_result_dungeon_param;
@@ -519,13 +519,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // held, which is 0 for a new instance.
             if((num_result_dungeon_param = obj.result_dungeon_param) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_result_dungeon_param, writer);
             }
             int num_result_dungeon_situation_param;
             if((num_result_dungeon_situation_param = obj.result_dungeon_situation_param) != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num_result_dungeon_situation_param, writer);
             }
             // Any fields this class does not model are written back after field 6, in the order
@@ -555,61 +555,61 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                                 resultDungeon = default (global::Protocol.ResultDungeon);
                                 break;
                             case 0:
-                                resultDungeon = global::Protocol.ResultDungeon.LEVEL_FAIL;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R000;
                                 break;
                             // Wire values for ResultDungeon are sparse: steps of ten from 0 to
                             // 150, then 151 and 152. Any other number throws, so a new server-side
                             // code must be added here before it can be read.
                             case 10:
-                                resultDungeon = global::Protocol.ResultDungeon.TIMEOVER;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R010;
                                 break;
                             case 20:
-                                resultDungeon = global::Protocol.ResultDungeon.CASTLE_DESTROIED;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R020;
                                 break;
                             case 30:
-                                resultDungeon = global::Protocol.ResultDungeon.CASTLE_HP_ZERO;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R030;
                                 break;
                             case 40:
-                                resultDungeon = global::Protocol.ResultDungeon.STRIKE_BACK_OVER;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R040;
                                 break;
                             case 50:
-                                resultDungeon = global::Protocol.ResultDungeon.PLAYER_DEAD;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R050;
                                 break;
                             case 60:
-                                resultDungeon = global::Protocol.ResultDungeon.MAX_ROUND_OVER;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R060;
                                 break;
                             case 70:
-                                resultDungeon = global::Protocol.ResultDungeon.BUSTER_NUTON;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R070;
                                 break;
                             case 80:
-                                resultDungeon = global::Protocol.ResultDungeon.BUSTER_SP_BOOST;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R080;
                                 break;
                             case 90:
-                                resultDungeon = global::Protocol.ResultDungeon.STAMINA_ZERO;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R090;
                                 break;
                             case 100:
-                                resultDungeon = global::Protocol.ResultDungeon.ABILITIES_OVER;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R100;
                                 break;
                             case 110:
-                                resultDungeon = global::Protocol.ResultDungeon.ABNORMAL;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R110;
                                 break;
                             case 120:
-                                resultDungeon = global::Protocol.ResultDungeon.NOT_FOUND;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R120;
                                 break;
                             case 130:
-                                resultDungeon = global::Protocol.ResultDungeon.PARTY_MEMBER_ZERO;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R130;
                                 break;
                             case 140:
-                                resultDungeon = global::Protocol.ResultDungeon.PARTY_RECOVERED;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R140;
                                 break;
                             case 150:
-                                resultDungeon = global::Protocol.ResultDungeon.FAILED_EXPLORE;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R150;
                                 break;
                             case 151:
-                                resultDungeon = global::Protocol.ResultDungeon.RETIRED_BY_PLAYER;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R151;
                                 break;
                             case 152:
-                                resultDungeon = global::Protocol.ResultDungeon.RETIRED_BY_SYSTEM;
+                                resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R152;
                                 break;
                         }
                         ((global::Protocol.FailedData)obj).result_dungeon = resultDungeon;
@@ -629,52 +629,52 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                             // but stops at 150. 151 and 152 are not accepted for this field even
                             // though the matching ResultDungeon values are.
                             case 0:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.ALL_ENEMY_DEFEATED;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S000;
                                 break;
                             case 10:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.TIMEOVER;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S010;
                                 break;
                             case 20:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.CASTLE_DESTROIED;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S020;
                                 break;
                             case 30:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.CASTLE_HP_ZERO;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S030;
                                 break;
                             case 40:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.STRIKE_BACK_OVER;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S040;
                                 break;
                             case 50:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.PLAYER_DEAD;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S050;
                                 break;
                             case 60:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.MAX_ROUND_OVER;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S060;
                                 break;
                             case 70:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.BUSTER_NUTON;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S070;
                                 break;
                             case 80:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.BUSTER_SP_BOOST;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S080;
                                 break;
                             case 90:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.STAMINA_ZERO;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S090;
                                 break;
                             case 100:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.ABILITIES_OVER;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S100;
                                 break;
                             case 110:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.ABNORMAL;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S110;
                                 break;
                             case 120:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.NOT_FOUND;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S120;
                                 break;
                             case 130:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.PARTY_MEMBER_ZERO;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S130;
                                 break;
                             case 140:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.PARTY_RECOVERED;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S140;
                                 break;
                             case 150:
-                                dungeonSituation = global::Protocol.ResultDungeonSituation.FAILED_EXPLORE;
+                                dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S150;
                                 break;
                         }
                         ((global::Protocol.FailedData)obj).result_dungeon_situation = dungeonSituation;
@@ -739,7 +739,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     num_block_appear_count = enumerator.Current;
                     // Element values of 0 are still emitted here, unlike the scalar fields, so the
                     // count and positions of entries survive the round trip.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(num_block_appear_count, writer);
                 }
             }
@@ -751,7 +751,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 {
                     int num_block_destroy_count;
                     num_block_destroy_count = enumerator1.Current;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(num_block_destroy_count, writer);
                 }
             }

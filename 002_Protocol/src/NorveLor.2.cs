@@ -23,7 +23,7 @@ public sealed partial class NorveLor : TypeModel
       // whatever value that object already had.
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -31,7 +31,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.seller_user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -39,7 +39,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.shop_list_normal_index;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         // Varints take 7 bits per byte: 300 takes two bytes. A negative int32 is sign-extended to
         // 64 bits, so -1 takes ten bytes.
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
@@ -49,7 +49,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.shop_list_option_index;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -71,7 +71,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.shop_type;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -79,7 +79,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.base_shop_flg;
       if (val != default(bool))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
         // false is omitted, and true is written as the varint 1.
         ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
@@ -88,7 +88,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.money_type;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -96,7 +96,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.current_gem;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -104,7 +104,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.current_gold;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -219,7 +219,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -227,7 +227,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.buy_spell_type;
       if (val != default(Protocol.BuySpellType))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         // Only the listed numeric values may be written. Any other number cast into BuySpellType
         // throws here rather than going on the wire. A new enum member needs a case here and in
         // Read.
@@ -309,7 +309,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.raid_id;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -317,7 +317,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.raid_index;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -325,7 +325,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.call_helper_type;
       if (val != default(Protocol.RaidHelperCallType))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         var __enumIdentity = (int)(val);
         // Values outside 0 to 2 throw instead of being written. RaidHelperCallType additions must
         // be mirrored here and in Read.
@@ -355,7 +355,7 @@ public sealed partial class NorveLor : TypeModel
         {
           // The list is always written unpacked, with one header per item: three ids give three
           // field-4 entries. An empty list writes nothing, exactly like null.
-          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt64(__item, writer);
         }
       }
@@ -431,7 +431,7 @@ public sealed partial class NorveLor : TypeModel
             {
               var token = ProtoBuf.ProtoReader.StartSubItem(reader);
               // HasSubValue stops at the end of the packed block. An empty block adds nothing.
-              while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+              while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
               {
                 val.Add(reader.ReadInt64());
               }
@@ -454,7 +454,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.target_user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -531,7 +531,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -539,7 +539,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.target_user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -580,7 +580,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -588,7 +588,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.npc_id;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -629,7 +629,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -637,7 +637,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.target_user_id;
       if (val != default(long))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }
     }
@@ -678,7 +678,7 @@ public sealed partial class NorveLor : TypeModel
       var val = obj.job_id;
       if (val != default(int))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
@@ -687,7 +687,7 @@ public sealed partial class NorveLor : TypeModel
       // A gender_type of 0 is never sent, so a reader sees 0 whether it was set or left out.
       if (val != default(Protocol.GenderType))
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         var __enumIdentity = (int)(val);
         // Values outside 0 to 2 throw, so an unlisted GenderType never reaches the wire.
         switch (__enumIdentity)

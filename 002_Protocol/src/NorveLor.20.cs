@@ -106,13 +106,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case Protocol.ForgingType.Type1:
+            case Protocol.ForgingType.FORGING_TYPE_NONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case Protocol.ForgingType.Type2:
+            case Protocol.ForgingType.FORGING_TYPE_NORMAL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case Protocol.ForgingType.Type3:
+            case Protocol.ForgingType.FORGING_TYPE_PREMIOR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
@@ -132,13 +132,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 0:
-                result = Protocol.ForgingType.Type1;
+                result = Protocol.ForgingType.FORGING_TYPE_NONE;
                 break;
             case 1:
-                result = Protocol.ForgingType.Type2;
+                result = Protocol.ForgingType.FORGING_TYPE_NORMAL;
                 break;
             case 2:
-                result = Protocol.ForgingType.Type3;
+                result = Protocol.ForgingType.FORGING_TYPE_PREMIOR;
                 break;
             default:
                 source.ThrowEnumException(typeof(Protocol.ForgingType), value);
@@ -154,19 +154,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case Protocol.FriendType.DEFAULT:
+            case Protocol.FriendType.FRIEND_TYPE_NONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case Protocol.FriendType.OtherMutualFollow:
+            case Protocol.FriendType.FRIEND_TYPE_FACEBOOK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case Protocol.FriendType.OtherFollow:
+            case Protocol.FriendType.FRIEND_TYPE_CODE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case Protocol.FriendType.OtherFollower:
+            case Protocol.FriendType.FRIEND_TYPE_APPLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case Protocol.FriendType.FollowRequestWating:
+            case Protocol.FriendType.FRIEND_TYPE_GOOGLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -184,19 +184,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 0:
-                result = Protocol.FriendType.DEFAULT;
+                result = Protocol.FriendType.FRIEND_TYPE_NONE;
                 break;
             case 1:
-                result = Protocol.FriendType.OtherMutualFollow;
+                result = Protocol.FriendType.FRIEND_TYPE_FACEBOOK;
                 break;
             case 2:
-                result = Protocol.FriendType.OtherFollow;
+                result = Protocol.FriendType.FRIEND_TYPE_CODE;
                 break;
             case 3:
-                result = Protocol.FriendType.OtherFollower;
+                result = Protocol.FriendType.FRIEND_TYPE_APPLE;
                 break;
             case 4:
-                result = Protocol.FriendType.FollowRequestWating;
+                result = Protocol.FriendType.FRIEND_TYPE_GOOGLE;
                 break;
             default:
                 source.ThrowEnumException(typeof(Protocol.FriendType), value);
@@ -221,7 +221,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         Protocol.GachaType val2 = obj.gacha_type;
         // MiracleGachaEvent is wire value 0 and counts as the default, so it is never sent. A
         // reader that gets no field 2 keeps whatever gacha_type the target already holds.
-        if(!Protocol.GachaType.MiracleGachaEvent.Equals(val2))
+        if(!Protocol.GachaType.GACHA_TYPE_NONE.Equals(val2))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             // Enum members are mapped explicitly to wire integers. An undefined value throws
@@ -229,16 +229,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // written.
             switch (val2)
             {
-                case Protocol.GachaType.MiracleGachaEvent:
+                case Protocol.GachaType.GACHA_TYPE_NONE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case Protocol.GachaType.PickUpGacha:
+                case Protocol.GachaType.GACHA_TYPE_NORMAL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case Protocol.GachaType.MonsterLimitGacha:
+                case Protocol.GachaType.GACHA_TYPE_CONCECUTIVE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case Protocol.GachaType.GuideGacha:
+                case Protocol.GachaType.GACHA_TYPE_LOCATION:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -268,24 +268,24 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         }
         Protocol.PayType val4 = obj.pay_type;
         // NONE is wire value 0 and is the default here, so it is omitted.
-        if(val4 != Protocol.PayType.NONE)
+        if(val4 != Protocol.PayType.PAY_TYPE_NONE)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             switch (val4)
             {
-                case Protocol.PayType.NONE:
+                case Protocol.PayType.PAY_TYPE_NONE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case Protocol.PayType.Normal:
+                case Protocol.PayType.PAY_TYPE_GEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case Protocol.PayType.Event:
+                case Protocol.PayType.PAY_TYPE_GOLD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case Protocol.PayType.Point:
+                case Protocol.PayType.PAY_TYPE_FRIEND_POINT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case Protocol.PayType.Promotion:
+                case Protocol.PayType.PAY_TYPE_FREE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:
@@ -393,16 +393,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     switch (val3)
                     {
                         case 0:
-                            val4 = Protocol.GachaType.MiracleGachaEvent;
+                            val4 = Protocol.GachaType.GACHA_TYPE_NONE;
                             break;
                         case 1:
-                            val4 = Protocol.GachaType.PickUpGacha;
+                            val4 = Protocol.GachaType.GACHA_TYPE_NORMAL;
                             break;
                         case 2:
-                            val4 = Protocol.GachaType.MonsterLimitGacha;
+                            val4 = Protocol.GachaType.GACHA_TYPE_CONCECUTIVE;
                             break;
                         case 3:
-                            val4 = Protocol.GachaType.GuideGacha;
+                            val4 = Protocol.GachaType.GACHA_TYPE_LOCATION;
                             break;
                         default:
                             source.ThrowEnumException(typeof(Protocol.GachaType), val3);
@@ -453,19 +453,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     switch (val10)
                     {
                         case 0:
-                            val11 = Protocol.PayType.NONE;
+                            val11 = Protocol.PayType.PAY_TYPE_NONE;
                             break;
                         case 1:
-                            val11 = Protocol.PayType.Normal;
+                            val11 = Protocol.PayType.PAY_TYPE_GEM;
                             break;
                         case 2:
-                            val11 = Protocol.PayType.Event;
+                            val11 = Protocol.PayType.PAY_TYPE_GOLD;
                             break;
                         case 3:
-                            val11 = Protocol.PayType.Point;
+                            val11 = Protocol.PayType.PAY_TYPE_FRIEND_POINT;
                             break;
                         case 4:
-                            val11 = Protocol.PayType.Promotion;
+                            val11 = Protocol.PayType.PAY_TYPE_FREE;
                             break;
                         default:
                             source.ThrowEnumException(typeof(Protocol.PayType), val10);
@@ -623,16 +623,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case Protocol.GachaType.MiracleGachaEvent:
+            case Protocol.GachaType.GACHA_TYPE_NONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case Protocol.GachaType.PickUpGacha:
+            case Protocol.GachaType.GACHA_TYPE_NORMAL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case Protocol.GachaType.MonsterLimitGacha:
+            case Protocol.GachaType.GACHA_TYPE_CONCECUTIVE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case Protocol.GachaType.GuideGacha:
+            case Protocol.GachaType.GACHA_TYPE_LOCATION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -650,16 +650,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 0:
-                result = Protocol.GachaType.MiracleGachaEvent;
+                result = Protocol.GachaType.GACHA_TYPE_NONE;
                 break;
             case 1:
-                result = Protocol.GachaType.PickUpGacha;
+                result = Protocol.GachaType.GACHA_TYPE_NORMAL;
                 break;
             case 2:
-                result = Protocol.GachaType.MonsterLimitGacha;
+                result = Protocol.GachaType.GACHA_TYPE_CONCECUTIVE;
                 break;
             case 3:
-                result = Protocol.GachaType.GuideGacha;
+                result = Protocol.GachaType.GACHA_TYPE_LOCATION;
                 break;
             default:
                 source.ThrowEnumException(typeof(Protocol.GachaType), value);
@@ -675,19 +675,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case Protocol.GameEndStatusType.COMPLETE:
+            case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_NONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case Protocol.GameEndStatusType.DEAD:
+            case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case Protocol.GameEndStatusType.WARP:
+            case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case Protocol.GameEndStatusType.RETREAT:
+            case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case Protocol.GameEndStatusType.SUPPORTER:
+            case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -705,19 +705,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 0:
-                result = Protocol.GameEndStatusType.COMPLETE;
+                result = Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_NONE;
                 break;
             case 1:
-                result = Protocol.GameEndStatusType.DEAD;
+                result = Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN;
                 break;
             case 2:
-                result = Protocol.GameEndStatusType.WARP;
+                result = Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE;
                 break;
             case 3:
-                result = Protocol.GameEndStatusType.RETREAT;
+                result = Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP;
                 break;
             case 4:
-                result = Protocol.GameEndStatusType.SUPPORTER;
+                result = Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN;
                 break;
             default:
                 source.ThrowEnumException(typeof(Protocol.GameEndStatusType), value);
@@ -734,37 +734,37 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case Protocol.GameProgressStatusType.CYCLE_START:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case Protocol.GameProgressStatusType.ENTRY_MST:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case Protocol.GameProgressStatusType.CLIENT_LOAD_SCENE:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case Protocol.GameProgressStatusType.SERVER_LOAD_SCENE:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RETIRE_END:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case Protocol.GameProgressStatusType.CLIENT_READY:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_DEATH_END:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case Protocol.GameProgressStatusType.SERVER_GAME_START:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NORMAL_MOVE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case Protocol.GameProgressStatusType.CLIENT_GAME_PLAY:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_WARP_MOVE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case Protocol.GameProgressStatusType.EXPLORE_GAME:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_PAY_MOVE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case Protocol.GameProgressStatusType.MULTI_BATTLE_BEFORE:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RESTART_END:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                 break;
-            case Protocol.GameProgressStatusType.COMP_GAME:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART:
                 global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                 break;
-            case Protocol.GameProgressStatusType.EPILOG:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART_TOO_OLD:
                 global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                 break;
             default:
@@ -782,37 +782,37 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 0:
-                result = Protocol.GameProgressStatusType.CYCLE_START;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NONE;
                 break;
             case 1:
-                result = Protocol.GameProgressStatusType.ENTRY_MST;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END;
                 break;
             case 2:
-                result = Protocol.GameProgressStatusType.CLIENT_LOAD_SCENE;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END;
                 break;
             case 3:
-                result = Protocol.GameProgressStatusType.SERVER_LOAD_SCENE;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RETIRE_END;
                 break;
             case 4:
-                result = Protocol.GameProgressStatusType.CLIENT_READY;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_DEATH_END;
                 break;
             case 5:
-                result = Protocol.GameProgressStatusType.SERVER_GAME_START;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NORMAL_MOVE;
                 break;
             case 6:
-                result = Protocol.GameProgressStatusType.CLIENT_GAME_PLAY;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_WARP_MOVE;
                 break;
             case 7:
-                result = Protocol.GameProgressStatusType.EXPLORE_GAME;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_PAY_MOVE;
                 break;
             case 8:
-                result = Protocol.GameProgressStatusType.MULTI_BATTLE_BEFORE;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RESTART_END;
                 break;
             case 9:
-                result = Protocol.GameProgressStatusType.COMP_GAME;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART;
                 break;
             case 10:
-                result = Protocol.GameProgressStatusType.EPILOG;
+                result = Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART_TOO_OLD;
                 break;
             default:
                 source.ThrowEnumException(typeof(Protocol.GameProgressStatusType), value);
@@ -828,13 +828,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case Protocol.GenderType.GT_NONE:
+            case Protocol.GenderType.GENDER_TYPE_NONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case Protocol.GenderType.GT_BOY:
+            case Protocol.GenderType.GENDER_TYPE_MALE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case Protocol.GenderType.GT_GIRL:
+            case Protocol.GenderType.GENDER_TYPE_FEMALE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
@@ -852,13 +852,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         switch (value)
         {
             case 0:
-                result = Protocol.GenderType.GT_NONE;
+                result = Protocol.GenderType.GENDER_TYPE_NONE;
                 break;
             case 1:
-                result = Protocol.GenderType.GT_BOY;
+                result = Protocol.GenderType.GENDER_TYPE_MALE;
                 break;
             case 2:
-                result = Protocol.GenderType.GT_GIRL;
+                result = Protocol.GenderType.GENDER_TYPE_FEMALE;
                 break;
             default:
                 source.ThrowEnumException(typeof(Protocol.GenderType), value);

@@ -395,10 +395,10 @@ public sealed partial class NorveLor : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case InfomationType.LIMITED_TIME_EVENT:
-            case InfomationType.DURATION_EVENT:
-            case InfomationType.OTHER_INFO:
-            case InfomationType.NOTICE:
+            case InfomationType.INFOMATION_TYPE_NONE:
+            case InfomationType.INFOMATION_TYPE_ALL:
+            case InfomationType.INFOMATION_TYPE_INFO_LIST:
+            case InfomationType.INFOMATION_TYPE_ROTATION_BANNAR:
                 // Only the listed members are written, as their numeric value; any other value
                 // cast into the enum reaches the default branch and throws, instead of sending a
                 // number the reader would reject.
@@ -418,13 +418,13 @@ public sealed partial class NorveLor : TypeModel
         switch (number)
         {
             case 0:
-                return InfomationType.LIMITED_TIME_EVENT;
+                return InfomationType.INFOMATION_TYPE_NONE;
             case 1:
-                return InfomationType.DURATION_EVENT;
+                return InfomationType.INFOMATION_TYPE_ALL;
             case 2:
-                return InfomationType.OTHER_INFO;
+                return InfomationType.INFOMATION_TYPE_INFO_LIST;
             case 3:
-                return InfomationType.NOTICE;
+                return InfomationType.INFOMATION_TYPE_ROTATION_BANNAR;
         }
         // ThrowEnumException always throws; the return after it is only there so the method
         // compiles.
@@ -513,9 +513,9 @@ public sealed partial class NorveLor : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case InterruptStageStatusType.STOP:
-            case InterruptStageStatusType.PLAY:
-            case InterruptStageStatusType.CONTINUE:
+            case InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NONE:
+            case InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_OK:
+            case InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NG:
                 // Wire numbers 0 to 2 cover STOP, PLAY and CONTINUE; STOP is 0, so it is the value
                 // a default of this type reads as.
                 ProtoWriter.WriteInt32((int)value, writer);
@@ -532,11 +532,11 @@ public sealed partial class NorveLor : TypeModel
         switch (number)
         {
             case 0:
-                return InterruptStageStatusType.STOP;
+                return InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NONE;
             case 1:
-                return InterruptStageStatusType.PLAY;
+                return InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_OK;
             case 2:
-                return InterruptStageStatusType.CONTINUE;
+                return InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NG;
         }
         reader.ThrowEnumException(typeof(InterruptStageStatusType), number);
         return default(InterruptStageStatusType);
@@ -547,13 +547,13 @@ public sealed partial class NorveLor : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case InventoryType.INVENTORY_TYPE_TOTAL:
+            case InventoryType.INVENTORY_TYPE_NONE:
+            case InventoryType.INVENTORY_TYPE_GEM:
+            case InventoryType.INVENTORY_TYPE_GOLD:
+            case InventoryType.INVENTORY_TYPE_STAMINA:
             case InventoryType.INVENTORY_TYPE_ITEM:
-            case InventoryType.INVENTORY_TYPE_ARMS:
-            case InventoryType.INVENTORY_TYPE_SHIELD:
-            case InventoryType.INVENTORY_TYPE_SCROLL:
-            case InventoryType.INVENTORY_TYPE_PACK:
-            case InventoryType.INVENTORY_TYPE_THREW:
+            case InventoryType.INVENTORY_TYPE_FRIEND_POINT:
+            case InventoryType.INVENTORY_TYPE_MONSTER:
                 // Seven members with wire numbers 0 to 6 are accepted; adding a member means
                 // adding it both here and in the matching Read, or it is rejected in one
                 // direction.
@@ -573,19 +573,19 @@ public sealed partial class NorveLor : TypeModel
         switch (number)
         {
             case 0:
-                return InventoryType.INVENTORY_TYPE_TOTAL;
+                return InventoryType.INVENTORY_TYPE_NONE;
             case 1:
-                return InventoryType.INVENTORY_TYPE_ITEM;
+                return InventoryType.INVENTORY_TYPE_GEM;
             case 2:
-                return InventoryType.INVENTORY_TYPE_ARMS;
+                return InventoryType.INVENTORY_TYPE_GOLD;
             case 3:
-                return InventoryType.INVENTORY_TYPE_SHIELD;
+                return InventoryType.INVENTORY_TYPE_STAMINA;
             case 4:
-                return InventoryType.INVENTORY_TYPE_SCROLL;
+                return InventoryType.INVENTORY_TYPE_ITEM;
             case 5:
-                return InventoryType.INVENTORY_TYPE_PACK;
+                return InventoryType.INVENTORY_TYPE_FRIEND_POINT;
             case 6:
-                return InventoryType.INVENTORY_TYPE_THREW;
+                return InventoryType.INVENTORY_TYPE_MONSTER;
         }
         reader.ThrowEnumException(typeof(InventoryType), number);
         return default(InventoryType);
@@ -596,11 +596,11 @@ public sealed partial class NorveLor : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case InvitationStatusType.INVITATION_STATUS_DEATH:
-            case InvitationStatusType.INVITATION_STATUS_ESCAPE:
-            case InvitationStatusType.INVITATION_STATUS_CLAER:
-            case InvitationStatusType.INVITATION_STATUS_NOT_COMPLETE:
-            case InvitationStatusType.INVITATION_STATUS_TIMEOUT:
+            case InvitationStatusType.INVITATION_STATUS_TYPE_NONE:
+            case InvitationStatusType.INVITATION_STATUS_TYPE_GEM:
+            case InvitationStatusType.INVITATION_STATUS_TYPE_STAMINA:
+            case InvitationStatusType.INVITATION_STATUS_TYPE_WAIT:
+            case InvitationStatusType.INVITATION_STATUS_TYPE_STOP:
                 // The writer and reader accept the same five members, 0 to 4; a mismatch between
                 // the two lists would make a value that can be sent but not received.
                 ProtoWriter.WriteInt32((int)value, writer);
@@ -617,15 +617,15 @@ public sealed partial class NorveLor : TypeModel
         switch (number)
         {
             case 0:
-                return InvitationStatusType.INVITATION_STATUS_DEATH;
+                return InvitationStatusType.INVITATION_STATUS_TYPE_NONE;
             case 1:
-                return InvitationStatusType.INVITATION_STATUS_ESCAPE;
+                return InvitationStatusType.INVITATION_STATUS_TYPE_GEM;
             case 2:
-                return InvitationStatusType.INVITATION_STATUS_CLAER;
+                return InvitationStatusType.INVITATION_STATUS_TYPE_STAMINA;
             case 3:
-                return InvitationStatusType.INVITATION_STATUS_NOT_COMPLETE;
+                return InvitationStatusType.INVITATION_STATUS_TYPE_WAIT;
             case 4:
-                return InvitationStatusType.INVITATION_STATUS_TIMEOUT;
+                return InvitationStatusType.INVITATION_STATUS_TYPE_STOP;
         }
         reader.ThrowEnumException(typeof(InvitationStatusType), number);
         return default(InvitationStatusType);

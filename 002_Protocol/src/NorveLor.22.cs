@@ -18,22 +18,22 @@ public sealed partial class NorveLor : TypeModel {
     { global::Protocol.ItemBoxType senum = (global::Protocol.ItemBoxType) a.type;
       // ITEM_BOX_EQUIP is the default and is not written, like a zero number. The reader then
       // keeps the object's existing type.
-      if (senum != global::Protocol.ItemBoxType.ITEM_BOX_EQUIP) {
+      if (senum != global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
         // The wire code is chosen per named member, not taken from the enum's numeric value. These
         // codes must stay in step with the reader's switch on field 2. For example, ITEM_BOX_MEDAL
         // goes out as header 0x10 and then 0x02.
         switch (senum) {
-          case global::Protocol.ItemBoxType.ITEM_BOX_EQUIP:
+          case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME:
             ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
             break;
-          case global::Protocol.ItemBoxType.ITEM_BOX_CONSUMPTION:
+          case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND:
             ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
             break;
-          case global::Protocol.ItemBoxType.ITEM_BOX_MEDAL:
+          case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES:
             ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
             break;
-          case global::Protocol.ItemBoxType.ITEM_BOX_BOOK:
+          case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN:
             ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
             break;
           default:
@@ -69,28 +69,28 @@ public sealed partial class NorveLor : TypeModel {
       ProtoBuf.ProtoWriter.WriteBoolean((bool) a.is_new, b);
     }
     { global::Protocol.InventoryType senum = (global::Protocol.InventoryType) a.inventory_type;
-      if (senum != global::Protocol.InventoryType.ITEM_INVENTORY) {
+      if (senum != global::Protocol.InventoryType.INVENTORY_TYPE_NONE) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
         switch (senum) {
-          case global::Protocol.InventoryType.ITEM_INVENTORY:
+          case global::Protocol.InventoryType.INVENTORY_TYPE_NONE:
             ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
             break;
-          case global::Protocol.InventoryType.GEM_INVENTORY:
+          case global::Protocol.InventoryType.INVENTORY_TYPE_GEM:
             ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
             break;
-          case global::Protocol.InventoryType.GOLD_INVENTORY:
+          case global::Protocol.InventoryType.INVENTORY_TYPE_GOLD:
             ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
             break;
-          case global::Protocol.InventoryType.EXP_INVENTORY:
+          case global::Protocol.InventoryType.INVENTORY_TYPE_STAMINA:
             ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
             break;
-          case global::Protocol.InventoryType.STAMINA_INVENTORY:
+          case global::Protocol.InventoryType.INVENTORY_TYPE_ITEM:
             ProtoBuf.ProtoWriter.WriteInt32((int) 4, b);
             break;
-          case global::Protocol.InventoryType.FRIEND_POINT_INVENTORY:
+          case global::Protocol.InventoryType.INVENTORY_TYPE_FRIEND_POINT:
             ProtoBuf.ProtoWriter.WriteInt32((int) 5, b);
             break;
-          case global::Protocol.InventoryType.MONSTER_INVENTORY:
+          case global::Protocol.InventoryType.INVENTORY_TYPE_MONSTER:
             ProtoBuf.ProtoWriter.WriteInt32((int) 6, b);
             break;
           default:
@@ -158,26 +158,26 @@ public sealed partial class NorveLor : TypeModel {
     // the loop.
     int fieldNumber; while ((fieldNumber = b.ReadFieldHeader()) > 0) switch (fieldNumber) {
       case 1:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.id = (long) b.ReadInt64();
         break;
       case 2: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         // Only codes 0 to 3 map to a member. Any other code throws, so an unknown type rejects the
         // whole message instead of storing an unnamed value.
         int value = b.ReadInt32();
         switch (value) {
           case 0:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_EQUIP;
+            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME;
             break;
           case 1:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_CONSUMPTION;
+            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND;
             break;
           case 2:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_MEDAL;
+            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES;
             break;
           case 3:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_BOOK;
+            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN;
             break;
           default:
             b.ThrowEnumException(typeof(global::Protocol.ItemBoxType), value);
@@ -186,54 +186,54 @@ public sealed partial class NorveLor : TypeModel {
         break;
       }
       case 3:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.send_time = (int) b.ReadInt32();
         break;
       case 4:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.sender_id = (long) b.ReadInt64();
         break;
       case 5: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
         // A null result leaves the existing value unchanged.
         if (obj != null) a.sender_name = (string) obj;
         break;
       }
       case 6:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.limit_time = (int) b.ReadInt32();
         break;
       case 7:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.is_new = (bool) b.ReadBoolean();
         break;
       case 8: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         // Codes 0 to 6 map to members, and anything else throws, matching the writer's codes for
         // field 8.
         int value = b.ReadInt32();
         switch (value) {
           case 0:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.ITEM_INVENTORY;
+            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_NONE;
             break;
           case 1:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.GEM_INVENTORY;
+            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_GEM;
             break;
           case 2:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.GOLD_INVENTORY;
+            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_GOLD;
             break;
           case 3:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.EXP_INVENTORY;
+            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_STAMINA;
             break;
           case 4:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.STAMINA_INVENTORY;
+            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_ITEM;
             break;
           case 5:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.FRIEND_POINT_INVENTORY;
+            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_FRIEND_POINT;
             break;
           case 6:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.MONSTER_INVENTORY;
+            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_MONSTER;
             break;
           default:
             b.ThrowEnumException(typeof(global::Protocol.InventoryType), value);
@@ -242,19 +242,19 @@ public sealed partial class NorveLor : TypeModel {
         break;
       }
       case 9:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.gem = (int) b.ReadInt32();
         break;
       case 10:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.gold = (int) b.ReadInt32();
         break;
       case 11:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.stamina = (int) b.ReadInt32();
         break;
       case 12: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var subItem = ProtoBuf.ProtoReader.StartSubItem(b);
         // The existing item_info is passed in, so a repeated field 12 merges into the same object
         // instead of replacing it.
@@ -267,13 +267,13 @@ public sealed partial class NorveLor : TypeModel {
         break;
       }
       case 13: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
         if (obj != null) a.key_str = (string) obj;
         break;
       }
       case 14: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var subItem = ProtoBuf.ProtoReader.StartSubItem(b);
         // The existing monster_info is passed in, so a repeated field 14 feeds into the same
         // object.
@@ -283,28 +283,28 @@ public sealed partial class NorveLor : TypeModel {
         break;
       }
       case 15:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         a.friend_point = (int) b.ReadInt32();
         break;
       case 16: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
         if (obj != null) a.mail_title = (string) obj;
         break;
       }
       case 17: {
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
         if (obj != null) a.mail_contents = (string) obj;
         break;
       }
       default:
-        if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         // Unknown field numbers are stored as extension data instead of being skipped. The writer
         // emits them again at the end.
         b.AppendExtensionData((ProtoBuf.IExtensible) a);
         break;
-    } if ((object) a == null) a = (global::Protocol.ItemBoxInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemBoxInfo(), b);
+    } if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
     return a;
   }
   /// <summary>
@@ -314,16 +314,16 @@ public sealed partial class NorveLor : TypeModel {
   private static void Write(global::Protocol.ItemBoxType a, ProtoBuf.ProtoWriter b) {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
     switch (a) {
-      case global::Protocol.ItemBoxType.ITEM_BOX_EQUIP:
+      case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME:
         ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
         break;
-      case global::Protocol.ItemBoxType.ITEM_BOX_CONSUMPTION:
+      case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND:
         ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
         break;
-      case global::Protocol.ItemBoxType.ITEM_BOX_MEDAL:
+      case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES:
         ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
         break;
-      case global::Protocol.ItemBoxType.ITEM_BOX_BOOK:
+      case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN:
         ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
         break;
       default:
@@ -338,16 +338,16 @@ public sealed partial class NorveLor : TypeModel {
     int value = b.ReadInt32();
     switch (value) {
       case 0:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_EQUIP;
+        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME;
 
       case 1:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_CONSUMPTION;
+        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND;
 
       case 2:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_MEDAL;
+        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES;
 
       case 3:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_BOOK;
+        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN;
 
       default:
         b.ThrowEnumException(typeof(global::Protocol.ItemBoxType), value);
@@ -362,34 +362,34 @@ public sealed partial class NorveLor : TypeModel {
   private static void Write(global::Protocol.ItemCategory a, ProtoBuf.ProtoWriter b) {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
     switch (a) {
-      case global::Protocol.ItemCategory.ITEM_WEAPON_SWORD:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_NONE:
         ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_WEAPON_AX:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_KNIFE:
         ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_WEAPON_BOW:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_SWORD:
         ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_WEAPON_STAFF:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_HAMMER:
         ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_SHIELD:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_AXE:
         ProtoBuf.ProtoWriter.WriteInt32((int) 4, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_ARMOR:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_LANCE:
         ProtoBuf.ProtoWriter.WriteInt32((int) 5, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_ACCESSORY:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_CLAW:
         ProtoBuf.ProtoWriter.WriteInt32((int) 6, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_RECOVERY:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_WAND:
         ProtoBuf.ProtoWriter.WriteInt32((int) 7, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_MEDAL:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_SHIELD:
         ProtoBuf.ProtoWriter.WriteInt32((int) 8, b);
         break;
-      case global::Protocol.ItemCategory.ITEM_BOOK:
+      case global::Protocol.ItemCategory.ITEM_CATEGORY_ACCESSORY:
         ProtoBuf.ProtoWriter.WriteInt32((int) 9, b);
         break;
       default:
@@ -404,34 +404,34 @@ public sealed partial class NorveLor : TypeModel {
     int value = b.ReadInt32();
     switch (value) {
       case 0:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_WEAPON_SWORD;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_NONE;
 
       case 1:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_WEAPON_AX;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_KNIFE;
 
       case 2:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_WEAPON_BOW;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_SWORD;
 
       case 3:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_WEAPON_STAFF;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_HAMMER;
 
       case 4:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_SHIELD;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_AXE;
 
       case 5:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_ARMOR;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_LANCE;
 
       case 6:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_ACCESSORY;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_CLAW;
 
       case 7:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_RECOVERY;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_WAND;
 
       case 8:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_MEDAL;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_SHIELD;
 
       case 9:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_BOOK;
+        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_ACCESSORY;
 
       default:
         b.ThrowEnumException(typeof(global::Protocol.ItemCategory), value);
@@ -498,55 +498,55 @@ public sealed partial class NorveLor : TypeModel {
   private static global::Protocol.ItemInfo Read(global::Protocol.ItemInfo a, ProtoBuf.ProtoReader b) {
     int fieldNumber; while ((fieldNumber = b.ReadFieldHeader()) > 0) switch (fieldNumber) {
       case 1:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.unique_item_id = (long) b.ReadInt64();
         break;
       case 2:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.item_id = (int) b.ReadInt32();
         break;
       case 3:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.item_level = (int) b.ReadInt32();
         break;
       case 4:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.count = (int) b.ReadInt32();
         break;
       case 5:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.skill1 = (int) b.ReadInt32();
         break;
       case 6:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.skill2 = (int) b.ReadInt32();
         break;
       case 7:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.skill3 = (int) b.ReadInt32();
         break;
       case 8:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.skill4 = (int) b.ReadInt32();
         break;
       case 9:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.skill5 = (int) b.ReadInt32();
         break;
       case 10:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.is_equip = (bool) b.ReadBoolean();
         break;
       case 11:
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         a.in_bag_flg = (bool) b.ReadBoolean();
         break;
       default:
         // Unknown field numbers go into extension data, which keeps them for the next write.
-        if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
         b.AppendExtensionData((ProtoBuf.IExtensible) a);
         break;
-    } if ((object) a == null) a = (global::Protocol.ItemInfo) ProtoBuf.ProtoReader.NoteObject(new global::Protocol.ItemInfo(), b);
+    } if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
     return a;
   }
   /// <summary>
@@ -556,19 +556,19 @@ public sealed partial class NorveLor : TypeModel {
   private static void Write(global::Protocol.ItemType a, ProtoBuf.ProtoWriter b) {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
     switch (a) {
-      case global::Protocol.ItemType.ITEM_TYPE_EQUIP:
+      case global::Protocol.ItemType.ITEM_TYPE_NONE:
         ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
         break;
-      case global::Protocol.ItemType.ITEM_TYPE_CONSUMABLE:
+      case global::Protocol.ItemType.ITEM_TYPE_NORMAL:
         ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
         break;
-      case global::Protocol.ItemType.ITEM_TYPE_MEDAL:
+      case global::Protocol.ItemType.ITEM_TYPE_EQUIP:
         ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
         break;
-      case global::Protocol.ItemType.ITEM_TYPE_BOOK:
+      case global::Protocol.ItemType.ITEM_TYPE_SKILL:
         ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
         break;
-      case global::Protocol.ItemType.ITEM_TYPE_VALUABLE:
+      case global::Protocol.ItemType.ITEM_TYPE_KEY:
         ProtoBuf.ProtoWriter.WriteInt32((int) 4, b);
         break;
       default:
@@ -583,19 +583,19 @@ public sealed partial class NorveLor : TypeModel {
     int value = b.ReadInt32();
     switch (value) {
       case 0:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_EQUIP;
+        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_NONE;
 
       case 1:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_CONSUMABLE;
+        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_NORMAL;
 
       case 2:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_MEDAL;
+        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_EQUIP;
 
       case 3:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_BOOK;
+        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_SKILL;
 
       case 4:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_VALUABLE;
+        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_KEY;
 
       default:
         b.ThrowEnumException(typeof(global::Protocol.ItemType), value);

@@ -20,26 +20,26 @@ public sealed partial class NorveLor : TypeModel
 		int num = a.job_id;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			// The varint encoding of a negative int32 takes 10 bytes. Zero is not written at all.
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
 		}
 		global::Protocol.GenderType genderType = a.gender_type;
-		if (genderType != global::Protocol.GenderType.GenderUnknow)
+		if (genderType != global::Protocol.GenderType.GENDER_TYPE_NONE)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
 			// The header is written only after the INIT-like default is filtered out, so
 			// GenderUnknow never reaches this switch. Its case is kept so the mapping stays
 			// complete. An out-of-range cast value throws after the header is written.
 			switch (genderType)
 			{
-			case global::Protocol.GenderType.GenderUnknow:
+			case global::Protocol.GenderType.GENDER_TYPE_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case global::Protocol.GenderType.GenderMale:
+			case global::Protocol.GenderType.GENDER_TYPE_MALE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case global::Protocol.GenderType.GenderFemale:
+			case global::Protocol.GenderType.GENDER_TYPE_FEMALE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -50,32 +50,32 @@ public sealed partial class NorveLor : TypeModel
 		int num2 = a.level;
 		if (num2 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
 		}
 		int num3 = a.exp;
 		if (num3 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
 		}
 		long num4 = a.weapon_unique_id;
 		if (num4 != 0L)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
 			// The 64-bit ids use plain varints, so a negative id costs 10 bytes on the wire.
 			global::ProtoBuf.ProtoWriter.WriteInt64(num4, b);
 		}
 		long num5 = a.shield_unique_id;
 		if (num5 != 0L)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt64(num5, b);
 		}
 		int num6 = a.color_no;
 		if (num6 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
 		}
 		// Unknown fields captured during an earlier read are written back here, after all known
@@ -196,13 +196,13 @@ public sealed partial class NorveLor : TypeModel
 					switch (num6)
 					{
 					case 0:
-						genderType = global::Protocol.GenderType.GenderUnknow;
+						genderType = global::Protocol.GenderType.GENDER_TYPE_NONE;
 						break;
 					case 1:
-						genderType = global::Protocol.GenderType.GenderMale;
+						genderType = global::Protocol.GenderType.GENDER_TYPE_MALE;
 						break;
 					case 2:
-						genderType = global::Protocol.GenderType.GenderFemale;
+						genderType = global::Protocol.GenderType.GENDER_TYPE_FEMALE;
 						break;
 					default:
 						b.ThrowEnumException(typeof(global::Protocol.GenderType), num6);
@@ -241,16 +241,16 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static void Write(global::Protocol.LanguageType a, global::ProtoBuf.ProtoWriter b)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 		switch (a)
 		{
-		case global::Protocol.LanguageType.LanguageJpn:
+		case global::Protocol.LanguageType.LANGUAGE_TYPE_NONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case global::Protocol.LanguageType.LanguageEng:
+		case global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case global::Protocol.LanguageType.LanguageKor:
+		case global::Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
 		default:
@@ -270,13 +270,13 @@ public sealed partial class NorveLor : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = global::Protocol.LanguageType.LanguageJpn;
+			result = global::Protocol.LanguageType.LANGUAGE_TYPE_NONE;
 			break;
 		case 1:
-			result = global::Protocol.LanguageType.LanguageEng;
+			result = global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH;
 			break;
 		case 2:
-			result = global::Protocol.LanguageType.LanguageKor;
+			result = global::Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE;
 			break;
 		default:
 			b.ThrowEnumException(typeof(global::Protocol.LanguageType), num);
@@ -419,19 +419,19 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static void Write(global::Protocol.LocationMatchStatusType a, global::ProtoBuf.ProtoWriter b)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 		switch (a)
 		{
-		case global::Protocol.LocationMatchStatusType.MATCH_INIT:
+		case global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case global::Protocol.LocationMatchStatusType.MATCH_WAIT:
+		case global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case global::Protocol.LocationMatchStatusType.MATCH_ENTRY:
+		case global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case global::Protocol.LocationMatchStatusType.MATCH_END:
+		case global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
 		default:
@@ -451,16 +451,16 @@ public sealed partial class NorveLor : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = global::Protocol.LocationMatchStatusType.MATCH_INIT;
+			result = global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE;
 			break;
 		case 1:
-			result = global::Protocol.LocationMatchStatusType.MATCH_WAIT;
+			result = global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY;
 			break;
 		case 2:
-			result = global::Protocol.LocationMatchStatusType.MATCH_ENTRY;
+			result = global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT;
 			break;
 		case 3:
-			result = global::Protocol.LocationMatchStatusType.MATCH_END;
+			result = global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH;
 			break;
 		default:
 			b.ThrowEnumException(typeof(global::Protocol.LocationMatchStatusType), num);
@@ -471,19 +471,19 @@ public sealed partial class NorveLor : TypeModel
 
 	private static void Write(global::Protocol.MapFlag a, global::ProtoBuf.ProtoWriter b)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 		switch (a)
 		{
-		case global::Protocol.MapFlag.OPEN:
+		case global::Protocol.MapFlag.MAP_FLAG_NONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case global::Protocol.MapFlag.KEYMISSION:
+		case global::Protocol.MapFlag.MAP_FLAG_LOCK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case global::Protocol.MapFlag.TOWER:
+		case global::Protocol.MapFlag.MAP_FLAG_NEW:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case global::Protocol.MapFlag.LIMITED:
+		case global::Protocol.MapFlag.MAP_FLAG_HIDE:
 			// LIMITED goes on the wire as 4, not 3. The numbering is not contiguous, so a new
 			// MapFlag member cannot take its number from its position in the list.
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
@@ -506,16 +506,16 @@ public sealed partial class NorveLor : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = global::Protocol.MapFlag.OPEN;
+			result = global::Protocol.MapFlag.MAP_FLAG_NONE;
 			break;
 		case 1:
-			result = global::Protocol.MapFlag.KEYMISSION;
+			result = global::Protocol.MapFlag.MAP_FLAG_LOCK;
 			break;
 		case 2:
-			result = global::Protocol.MapFlag.TOWER;
+			result = global::Protocol.MapFlag.MAP_FLAG_NEW;
 			break;
 		case 4:
-			result = global::Protocol.MapFlag.LIMITED;
+			result = global::Protocol.MapFlag.MAP_FLAG_HIDE;
 			break;
 		default:
 			b.ThrowEnumException(typeof(global::Protocol.MapFlag), num);
@@ -530,8 +530,8 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static void Write(global::Protocol.MapState a, global::ProtoBuf.ProtoWriter b)
 	{
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
-		if (a != global::Protocol.MapState.SEATCH)
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
+		if (a != global::Protocol.MapState.MAP_STATE_NONE)
 		{
 			global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
 		}
@@ -555,7 +555,7 @@ public sealed partial class NorveLor : TypeModel
 		}
 		else
 		{
-			result = global::Protocol.MapState.SEATCH;
+			result = global::Protocol.MapState.MAP_STATE_NONE;
 		}
 		return result;
 	}
@@ -573,13 +573,13 @@ public sealed partial class NorveLor : TypeModel
 		int num = a.mission_id;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
 		}
 		int num2 = a.mission_event_id;
 		if (num2 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
@@ -652,13 +652,13 @@ public sealed partial class NorveLor : TypeModel
 		int num = a.mission_id;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
 		}
 		int num2 = a.mission_event_id;
 		if (num2 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
 		}
 		// Both null and empty titles are omitted. After a round trip the reader therefore cannot
@@ -673,23 +673,23 @@ public sealed partial class NorveLor : TypeModel
 			}
 		}
 		global::Protocol.MissionStatusType mission_status = a.mission_status;
-		if (mission_status != global::Protocol.MissionStatusType.INIT)
+		if (mission_status != global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_NONE)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
 			// INIT is filtered out above, so only ACTIVE, CLEAR and COMPLETE, or an invalid cast
 			// value, reach this switch. An invalid value throws in the middle of the field.
 			switch (mission_status)
 			{
-			case global::Protocol.MissionStatusType.INIT:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case global::Protocol.MissionStatusType.ACTIVE:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_PROGRESS:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case global::Protocol.MissionStatusType.CLEAR:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_END:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case global::Protocol.MissionStatusType.COMPLETE:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_GAIN:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
 			default:
@@ -740,16 +740,16 @@ public sealed partial class NorveLor : TypeModel
 							switch (num)
 							{
 							case 0:
-								missionStatusType = global::Protocol.MissionStatusType.INIT;
+								missionStatusType = global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_NONE;
 								break;
 							case 1:
-								missionStatusType = global::Protocol.MissionStatusType.ACTIVE;
+								missionStatusType = global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_PROGRESS;
 								break;
 							case 2:
-								missionStatusType = global::Protocol.MissionStatusType.CLEAR;
+								missionStatusType = global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_END;
 								break;
 							case 3:
-								missionStatusType = global::Protocol.MissionStatusType.COMPLETE;
+								missionStatusType = global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_GAIN;
 								break;
 							default:
 								b.ThrowEnumException(typeof(global::Protocol.MissionStatusType), num);
@@ -825,55 +825,55 @@ public sealed partial class NorveLor : TypeModel
 		int num = a.mission_id;
 		if (num != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
 		}
 		int num2 = a.mission_event_id;
 		if (num2 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
 		}
 		int num3 = a.mission_type;
 		if (num3 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
 		}
 		int num4 = a.mission_clear_type;
 		if (num4 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num4, b);
 		}
 		int num5 = a.mission_clear_value01;
 		if (num5 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num5, b);
 		}
 		int num6 = a.mission_clear_value02;
 		if (num6 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
 		}
 		int num7 = a.mission_clear_value03;
 		if (num7 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num7, b);
 		}
 		int num8 = a.mission_open_type;
 		if (num8 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num8, b);
 		}
 		int num9 = a.mission_open_value01;
 		if (num9 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num9, b);
 		}
 		string content = a.content;
@@ -898,33 +898,33 @@ public sealed partial class NorveLor : TypeModel
 		int num10 = a.now_value;
 		if (num10 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num10, b);
 		}
 		int num11 = a.target_value;
 		if (num11 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num11, b);
 		}
 		global::Protocol.MissionStatusType mission_status = a.mission_status;
-		if (mission_status != global::Protocol.MissionStatusType.INIT)
+		if (mission_status != global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_NONE)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, b);
 			// This switch follows the same rule as field 4 of MissionIdAndEventStatus: INIT is
 			// never written, and any value outside 0 to 3 throws.
 			switch (mission_status)
 			{
-			case global::Protocol.MissionStatusType.INIT:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case global::Protocol.MissionStatusType.ACTIVE:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_PROGRESS:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case global::Protocol.MissionStatusType.CLEAR:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_END:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case global::Protocol.MissionStatusType.COMPLETE:
+			case global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_GAIN:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
 			default:
@@ -935,7 +935,7 @@ public sealed partial class NorveLor : TypeModel
 		int num12 = a.mission_schedule_type;
 		if (num12 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num12, b);
 		}
 		string title_key = a.title_key;
@@ -951,7 +951,7 @@ public sealed partial class NorveLor : TypeModel
 		bool is_new = a.is_new;
 		if (is_new)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(is_new, b);
 		}
 		// rest_second is written only when non-zero. A value of 0 is therefore never sent
@@ -959,7 +959,7 @@ public sealed partial class NorveLor : TypeModel
 		int num13 = a.rest_second;
 		if (num13 != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, b);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, b);
 			global::ProtoBuf.ProtoWriter.WriteInt32(num13, b);
 		}
 		// Extension data goes last, after field 18, so unknown fields that were read earlier are

@@ -79,19 +79,19 @@ public sealed partial class NorveLor : TypeModel
 		// keeps monster_id at 0, and the round trip still matches.
 		if (monster_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_id, dest);
 		}
 		int get_monster_count = instance.get_monster_count;
 		if (get_monster_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(get_monster_count, dest);
 		}
 		int kill_monster_count = instance.kill_monster_count;
 		if (kill_monster_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(kill_monster_count, dest);
 		}
 		// The field is an int32 varint. Its meaning as a date is not interpreted here; changing
@@ -99,13 +99,13 @@ public sealed partial class NorveLor : TypeModel
 		int first_get_date = instance.first_get_date;
 		if (first_get_date != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(first_get_date, dest);
 		}
 		int picture_book_id = instance.picture_book_id;
 		if (picture_book_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(picture_book_id, dest);
 		}
 		// Extension data is always written last, after the known fields, whatever field numbers it
@@ -200,19 +200,19 @@ public sealed partial class NorveLor : TypeModel
 		int floor_id = instance.floor_id;
 		if (floor_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(floor_id, dest);
 		}
 		int monster_id = instance.monster_id;
 		if (monster_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_id, dest);
 		}
 		int kill_counter = instance.kill_counter;
 		if (kill_counter != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(kill_counter, dest);
 		}
 		Protocol.RewardType reward_type = instance.reward_type;
@@ -221,28 +221,28 @@ public sealed partial class NorveLor : TypeModel
 		// comes back only as the default.
 		if ((int)reward_type != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			// Each enum member is mapped explicitly to its wire number instead of being cast.
 			// Reordering or renumbering the C# enum therefore leaves the wire format unchanged,
 			// but any new member has to be added both here and in Read.
 			switch (reward_type)
 			{
-			case Protocol.RewardType.SKILLUPITEM:
+			case Protocol.RewardType.REWARD_TYPE_NONE:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case Protocol.RewardType.CANCELUNIQUEMONSTER:
+			case Protocol.RewardType.REWARD_TYPE_GEM:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case Protocol.RewardType.SKILLRESETITEM:
+			case Protocol.RewardType.REWARD_TYPE_GOLD:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case Protocol.RewardType.RANDOMSKILLRESETITEM:
+			case Protocol.RewardType.REWARD_TYPE_STAMINA:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case Protocol.RewardType.LUCKUPITEM:
+			case Protocol.RewardType.REWARD_TYPE_ITEM:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
-			case Protocol.RewardType.CANCELUNIQUEMONSTERCOUNT:
+			case Protocol.RewardType.REWARD_TYPE_MONSTER:
 				ProtoWriter.WriteInt32(5, dest);
 				break;
 			default:
@@ -255,7 +255,7 @@ public sealed partial class NorveLor : TypeModel
 		int reward_value = instance.reward_value;
 		if (reward_value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(reward_value, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -311,22 +311,22 @@ public sealed partial class NorveLor : TypeModel
 				switch (num2 = source.ReadInt32())
 				{
 				case 0:
-					rewardType = Protocol.RewardType.SKILLUPITEM;
+					rewardType = Protocol.RewardType.REWARD_TYPE_NONE;
 					break;
 				case 1:
-					rewardType = Protocol.RewardType.CANCELUNIQUEMONSTER;
+					rewardType = Protocol.RewardType.REWARD_TYPE_GEM;
 					break;
 				case 2:
-					rewardType = Protocol.RewardType.SKILLRESETITEM;
+					rewardType = Protocol.RewardType.REWARD_TYPE_GOLD;
 					break;
 				case 3:
-					rewardType = Protocol.RewardType.RANDOMSKILLRESETITEM;
+					rewardType = Protocol.RewardType.REWARD_TYPE_STAMINA;
 					break;
 				case 4:
-					rewardType = Protocol.RewardType.LUCKUPITEM;
+					rewardType = Protocol.RewardType.REWARD_TYPE_ITEM;
 					break;
 				case 5:
-					rewardType = Protocol.RewardType.CANCELUNIQUEMONSTERCOUNT;
+					rewardType = Protocol.RewardType.REWARD_TYPE_MONSTER;
 					break;
 				default:
 					// Unknown wire values, including ones sent by a newer peer, throw instead of
@@ -380,73 +380,73 @@ public sealed partial class NorveLor : TypeModel
 		long user_id = instance.user_id;
 		if (user_id != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(user_id, dest);
 		}
 		int unique_monster_id = instance.unique_monster_id;
 		if (unique_monster_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(unique_monster_id, dest);
 		}
 		int monster_id = instance.monster_id;
 		if (monster_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_id, dest);
 		}
 		int monster_count = instance.monster_count;
 		if (monster_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_count, dest);
 		}
 		int monster_level = instance.monster_level;
 		if (monster_level != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_level, dest);
 		}
 		int monster_exp = instance.monster_exp;
 		if (monster_exp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_exp, dest);
 		}
 		int monster_reliability = instance.monster_reliability;
 		if (monster_reliability != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_reliability, dest);
 		}
 		int skill = instance.skill1;
 		if (skill != 0)
 		{
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(skill, dest);
 		}
 		int skill2 = instance.skill2;
 		if (skill2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(skill2, dest);
 		}
 		int skill3 = instance.skill3;
 		if (skill3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(skill3, dest);
 		}
 		int skill4 = instance.skill4;
 		if (skill4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(skill4, dest);
 		}
 		int skill5 = instance.skill5;
 		if (skill5 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(skill5, dest);
 		}
 		bool is_favorite = instance.is_favorite;
@@ -454,13 +454,13 @@ public sealed partial class NorveLor : TypeModel
 		// absent.
 		if (is_favorite)
 		{
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(is_favorite, dest);
 		}
 		int monster_luck = instance.monster_luck;
 		if (monster_luck != 0)
 		{
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_luck, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -634,13 +634,13 @@ public sealed partial class NorveLor : TypeModel
 		int monster_id = instance.monster_id;
 		if (monster_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(monster_id, dest);
 		}
 		int luck_more = instance.luck_more;
 		if (luck_more != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(luck_more, dest);
 		}
 		// A null list and an empty list both write nothing, and on read both come back as null.
@@ -715,7 +715,7 @@ public sealed partial class NorveLor : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					// Passing null makes the nested Read create a fresh MonsterInfo for each
 					// element instead of reusing one.
-					Protocol.MonsterInfo item = Read(null, source);
+					Protocol.MonsterInfo item = Read((Protocol.MonsterInfo)null, source);
 					ProtoReader.EndSubItem(token, source);
 					list.Add(item);
 				}
@@ -746,16 +746,16 @@ public sealed partial class NorveLor : TypeModel
 	
 	private static void Write(Protocol.PartnerSelectType instance, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (instance)
 		{
-		case Protocol.PartnerSelectType.WHOLE_LIST:
+		case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_NONE:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case Protocol.PartnerSelectType.FRIEND_LIST:
+		case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_FACEBOOK:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case Protocol.PartnerSelectType.CLAN_LIST:
+		case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_RANDOM:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
 		default:
@@ -774,13 +774,13 @@ public sealed partial class NorveLor : TypeModel
 		switch (num = source.ReadInt32())
 		{
 		case 0:
-			instance = Protocol.PartnerSelectType.WHOLE_LIST;
+			instance = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_NONE;
 			break;
 		case 1:
-			instance = Protocol.PartnerSelectType.FRIEND_LIST;
+			instance = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_FACEBOOK;
 			break;
 		case 2:
-			instance = Protocol.PartnerSelectType.CLAN_LIST;
+			instance = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_RANDOM;
 			break;
 		default:
 			source.ThrowEnumException(typeof(Protocol.PartnerSelectType), num);
@@ -800,7 +800,7 @@ public sealed partial class NorveLor : TypeModel
 		long user_id = instance.user_id;
 		if (user_id != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(user_id, dest);
 		}
 		string user_name = instance.user_name;
@@ -814,7 +814,7 @@ public sealed partial class NorveLor : TypeModel
 		int gacha_count = instance.gacha_count;
 		if (gacha_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(gacha_count, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -893,7 +893,7 @@ public sealed partial class NorveLor : TypeModel
 		long user_id = instance.user_id;
 		if (user_id != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(user_id, dest);
 		}
 		string user_name = instance.user_name;
@@ -905,7 +905,7 @@ public sealed partial class NorveLor : TypeModel
 		int gacha_count = instance.gacha_count;
 		if (gacha_count != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(gacha_count, dest);
 		}
 		System.Collections.Generic.List<Protocol.MonsterInfo> monster_info = instance.monster_info;
@@ -936,7 +936,7 @@ public sealed partial class NorveLor : TypeModel
 			System.Collections.Generic.List<int> obj2 = new_monser_id;
 			foreach (int item2 in obj2)
 			{
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item2, dest);
 			}
 		}

@@ -174,27 +174,27 @@ public sealed partial class NorveLor : TypeModel
 		// exception is thrown after field 1's header is already in the stream, so the output must
 		// be discarded.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (obj == PayType.pay0)
+		if (obj == PayType.PAY_TYPE_NONE)
 		{
 			ProtoWriter.WriteInt32(0, writer);
 			return;
 		}
-		if (obj == PayType.pay1)
+		if (obj == PayType.PAY_TYPE_GEM)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (obj == PayType.pay2)
+		if (obj == PayType.PAY_TYPE_GOLD)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (obj == PayType.pay3)
+		if (obj == PayType.PAY_TYPE_FRIEND_POINT)
 		{
 			ProtoWriter.WriteInt32(3, writer);
 			return;
 		}
-		if (obj != PayType.pay4)
+		if (obj != PayType.PAY_TYPE_FREE)
 		{
 			ProtoWriter.ThrowEnumException(writer, obj);
 			return;
@@ -211,19 +211,19 @@ public sealed partial class NorveLor : TypeModel
 		int num = reader.ReadInt32();
 		if (num == 0)
 		{
-			result = PayType.pay0;
+			result = PayType.PAY_TYPE_NONE;
 		}
 		else if (num == 1)
 		{
-			result = PayType.pay1;
+			result = PayType.PAY_TYPE_GEM;
 		}
 		else if (num == 2)
 		{
-			result = PayType.pay2;
+			result = PayType.PAY_TYPE_GOLD;
 		}
 		else if (num == 3)
 		{
-			result = PayType.pay3;
+			result = PayType.PAY_TYPE_FRIEND_POINT;
 		}
 		else
 		{
@@ -235,7 +235,7 @@ public sealed partial class NorveLor : TypeModel
 				reader.ThrowEnumException(typeof(PayType), num);
 				return result;
 			}
-			result = PayType.pay4;
+			result = PayType.PAY_TYPE_FREE;
 		}
 		return result;
 	}
@@ -246,22 +246,22 @@ public sealed partial class NorveLor : TypeModel
 	private static void Write(PlatformType obj, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (obj == PlatformType.Android)
+		if (obj == PlatformType.PLATFORM_TYPE_NONE)
 		{
 			ProtoWriter.WriteInt32(0, writer);
 			return;
 		}
-		if (obj == PlatformType.iOS)
+		if (obj == PlatformType.PLATFORM_TYPE_ANDROID)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (obj == PlatformType.OtherScreen)
+		if (obj == PlatformType.PLATFORM_TYPE_IOS)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (obj != PlatformType.TestScreen)
+		if (obj != PlatformType.PLATFORM_TYPE_WEBPLAYER)
 		{
 			ProtoWriter.ThrowEnumException(writer, obj);
 			return;
@@ -275,15 +275,15 @@ public sealed partial class NorveLor : TypeModel
 		int num = reader.ReadInt32();
 		if (num == 0)
 		{
-			result = PlatformType.Android;
+			result = PlatformType.PLATFORM_TYPE_NONE;
 		}
 		else if (num == 1)
 		{
-			result = PlatformType.iOS;
+			result = PlatformType.PLATFORM_TYPE_ANDROID;
 		}
 		else if (num == 2)
 		{
-			result = PlatformType.OtherScreen;
+			result = PlatformType.PLATFORM_TYPE_IOS;
 		}
 		else
 		{
@@ -293,7 +293,7 @@ public sealed partial class NorveLor : TypeModel
 				reader.ThrowEnumException(typeof(PlatformType), num);
 				return result;
 			}
-			result = PlatformType.TestScreen;
+			result = PlatformType.PLATFORM_TYPE_WEBPLAYER;
 		}
 		return result;
 	}
@@ -304,22 +304,22 @@ public sealed partial class NorveLor : TypeModel
 	private static void Write(PlayerAgeType obj, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (obj == PlayerAgeType.GrownUp)
+		if (obj == PlayerAgeType.PLAYER_AGE_TYPE_NONE)
 		{
 			ProtoWriter.WriteInt32(0, writer);
 			return;
 		}
-		if (obj == PlayerAgeType.Own16)
+		if (obj == PlayerAgeType.PLAYER_AGE_TYPE_UNDER_16)
 		{
 			ProtoWriter.WriteInt32(1, writer);
 			return;
 		}
-		if (obj == PlayerAgeType.Own14)
+		if (obj == PlayerAgeType.PLAYER_AGE_TYPE_UNDER_20)
 		{
 			ProtoWriter.WriteInt32(2, writer);
 			return;
 		}
-		if (obj != PlayerAgeType.Child)
+		if (obj != PlayerAgeType.PLAYER_AGE_TYPE_OVER_20)
 		{
 			ProtoWriter.ThrowEnumException(writer, obj);
 			return;
@@ -333,15 +333,15 @@ public sealed partial class NorveLor : TypeModel
 		int num = reader.ReadInt32();
 		if (num == 0)
 		{
-			result = PlayerAgeType.GrownUp;
+			result = PlayerAgeType.PLAYER_AGE_TYPE_NONE;
 		}
 		else if (num == 1)
 		{
-			result = PlayerAgeType.Own16;
+			result = PlayerAgeType.PLAYER_AGE_TYPE_UNDER_16;
 		}
 		else if (num == 2)
 		{
-			result = PlayerAgeType.Own14;
+			result = PlayerAgeType.PLAYER_AGE_TYPE_UNDER_20;
 		}
 		else
 		{
@@ -351,7 +351,7 @@ public sealed partial class NorveLor : TypeModel
 				reader.ThrowEnumException(typeof(PlayerAgeType), num);
 				return result;
 			}
-			result = PlayerAgeType.Child;
+			result = PlayerAgeType.PLAYER_AGE_TYPE_OVER_20;
 		}
 		return result;
 	}

@@ -22,9 +22,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
                 // The wire numbers are literals in these cases and are not taken from the enum's
                 // underlying values, so renumbering the C# members leaves the bytes unchanged. The
                 // matching Read switch must use the same numbers.
-                case global::Protocol.QuestStatusType.QST_UNKNOWN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.QuestStatusType.QST_RUNNING: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.QuestStatusType.QST_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
                 // A value cast from an undefined number matches no case and throws rather than
                 // being written as a raw integer.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val); break;
@@ -54,9 +54,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
                     if(obj == null) { obj = new global::Protocol.QuestData(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     switch (value = reader.ReadInt32())
                     {
-                        case 0: val = global::Protocol.QuestStatusType.QST_UNKNOWN; break;
-                        case 1: val = global::Protocol.QuestStatusType.QST_RUNNING; break;
-                        case 2: val = global::Protocol.QuestStatusType.QST_CLEAR; break;
+                        case 0: val = global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE; break;
+                        case 1: val = global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START; break;
+                        case 2: val = global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END; break;
                         // An unknown status number throws here instead of going to extension data.
                         // A peer that sends a status number missing from this table makes the
                         // whole QuestData unreadable on this side.
@@ -86,9 +86,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.QuestStatusType.QST_UNKNOWN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.QuestStatusType.QST_RUNNING: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.QuestStatusType.QST_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -99,9 +99,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         int value = reader.ReadInt32();
         switch (value)
         {
-            case 0: return global::Protocol.QuestStatusType.QST_UNKNOWN;
-            case 1: return global::Protocol.QuestStatusType.QST_RUNNING;
-            case 2: return global::Protocol.QuestStatusType.QST_CLEAR;
+            case 0: return global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE;
+            case 1: return global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START;
+            case 2: return global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END;
             default: reader.ThrowEnumException(typeof(global::Protocol.QuestStatusType), value); return default(global::Protocol.QuestStatusType);
         }
     }
@@ -110,15 +110,15 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidBonusType.RBT_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidBonusType.RBT_ATK_UP: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidBonusType.RBT_DEF_UP: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-            case global::Protocol.RaidBonusType.RBT_CRI_UP: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
-            case global::Protocol.RaidBonusType.RBT_HATE_UP: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
-            case global::Protocol.RaidBonusType.RBT_ATK_REVIVE_DOWN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer); break;
-            case global::Protocol.RaidBonusType.RBT_DEF_REVIVE_DOWN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer); break;
-            case global::Protocol.RaidBonusType.RBT_CRI_REVIVE_DOWN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer); break;
-            case global::Protocol.RaidBonusType.RBT_HATE_REVIVE_DOWN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST: global::ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK: global::ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX: global::ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -132,15 +132,15 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         int value = reader.ReadInt32();
         switch (value)
         {
-            case 0: return global::Protocol.RaidBonusType.RBT_NONE;
-            case 1: return global::Protocol.RaidBonusType.RBT_ATK_UP;
-            case 2: return global::Protocol.RaidBonusType.RBT_DEF_UP;
-            case 3: return global::Protocol.RaidBonusType.RBT_CRI_UP;
-            case 4: return global::Protocol.RaidBonusType.RBT_HATE_UP;
-            case 5: return global::Protocol.RaidBonusType.RBT_ATK_REVIVE_DOWN;
-            case 6: return global::Protocol.RaidBonusType.RBT_DEF_REVIVE_DOWN;
-            case 7: return global::Protocol.RaidBonusType.RBT_CRI_REVIVE_DOWN;
-            case 8: return global::Protocol.RaidBonusType.RBT_HATE_REVIVE_DOWN;
+            case 0: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE;
+            case 1: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN;
+            case 2: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER;
+            case 3: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK;
+            case 4: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM;
+            case 5: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST;
+            case 6: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE;
+            case 7: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK;
+            case 8: return global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX;
             default: reader.ThrowEnumException(typeof(global::Protocol.RaidBonusType), value); return default(global::Protocol.RaidBonusType);
         }
     }
@@ -239,9 +239,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidCostType.RCT_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidCostType.RCT_AP: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidCostType.RCT_QUEST: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+            case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+            case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -251,9 +251,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         int value = reader.ReadInt32();
         switch (value)
         {
-            case 0: return global::Protocol.RaidCostType.RCT_NONE;
-            case 1: return global::Protocol.RaidCostType.RCT_AP;
-            case 2: return global::Protocol.RaidCostType.RCT_QUEST;
+            case 0: return global::Protocol.RaidCostType.RAID_COST_TYPE_NONE;
+            case 1: return global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA;
+            case 2: return global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM;
             default: reader.ThrowEnumException(typeof(global::Protocol.RaidCostType), value); return default(global::Protocol.RaidCostType);
         }
     }
@@ -278,10 +278,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             switch (val)
             {
-                case global::Protocol.RaidResultStatusType.RRS_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.RaidResultStatusType.RRS_WIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.RaidResultStatusType.RRS_LOSE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-                case global::Protocol.RaidResultStatusType.RRS_REINCARNATION: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val); break;
             }
         }
@@ -291,11 +291,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             switch (val2)
             {
-                case global::Protocol.RaidSystemStatusType.RSS_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.RaidSystemStatusType.RSS_BUY_COUNT: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.RaidSystemStatusType.RSS_NOT_MY_RAID: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-                case global::Protocol.RaidSystemStatusType.RSS_RAID_NOT_FOUND: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
-                case global::Protocol.RaidSystemStatusType.RSS_ERROR: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_OPEN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_CALC: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_REWARD: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val2); break;
             }
         }
@@ -344,10 +344,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
                     // field is never set to an unlisted value.
                     switch (value = reader.ReadInt32())
                     {
-                        case 0: val = global::Protocol.RaidResultStatusType.RRS_NONE; break;
-                        case 1: val = global::Protocol.RaidResultStatusType.RRS_WIN; break;
-                        case 2: val = global::Protocol.RaidResultStatusType.RRS_LOSE; break;
-                        case 3: val = global::Protocol.RaidResultStatusType.RRS_REINCARNATION; break;
+                        case 0: val = global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE; break;
+                        case 1: val = global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN; break;
+                        case 2: val = global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED; break;
+                        case 3: val = global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS; break;
                         default: reader.ThrowEnumException(typeof(global::Protocol.RaidResultStatusType), value); break;
                     }
                     obj.raid_result_status_type = val;
@@ -356,11 +356,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
                     if(obj == null) { obj = new global::Protocol.RaidEndInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     switch (value = reader.ReadInt32())
                     {
-                        case 0: val2 = global::Protocol.RaidSystemStatusType.RSS_NONE; break;
-                        case 1: val2 = global::Protocol.RaidSystemStatusType.RSS_BUY_COUNT; break;
-                        case 2: val2 = global::Protocol.RaidSystemStatusType.RSS_NOT_MY_RAID; break;
-                        case 3: val2 = global::Protocol.RaidSystemStatusType.RSS_RAID_NOT_FOUND; break;
-                        case 4: val2 = global::Protocol.RaidSystemStatusType.RSS_ERROR; break;
+                        case 0: val2 = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_NONE; break;
+                        case 1: val2 = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_OPEN; break;
+                        case 2: val2 = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_CALC; break;
+                        case 3: val2 = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_REWARD; break;
+                        case 4: val2 = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_END; break;
                         default: reader.ThrowEnumException(typeof(global::Protocol.RaidSystemStatusType), value); break;
                     }
                     obj.raid_system_status_type = val2;
@@ -387,11 +387,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidEndStatus.RES_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidEndStatus.RES_WIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidEndStatus.RES_LOSE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-            case global::Protocol.RaidEndStatus.RES_LOSE_MISSION: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
-            case global::Protocol.RaidEndStatus.RES_LOSE_GIVE_UP: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_PROGRESS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_ALREADY_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -401,11 +401,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         int value = reader.ReadInt32();
         switch (value)
         {
-            case 0: return global::Protocol.RaidEndStatus.RES_NONE;
-            case 1: return global::Protocol.RaidEndStatus.RES_WIN;
-            case 2: return global::Protocol.RaidEndStatus.RES_LOSE;
-            case 3: return global::Protocol.RaidEndStatus.RES_LOSE_MISSION;
-            case 4: return global::Protocol.RaidEndStatus.RES_LOSE_GIVE_UP;
+            case 0: return global::Protocol.RaidEndStatus.RAID_END_STATUS_NONE;
+            case 1: return global::Protocol.RaidEndStatus.RAID_END_STATUS_PROGRESS;
+            case 2: return global::Protocol.RaidEndStatus.RAID_END_STATUS_CLEAR;
+            case 3: return global::Protocol.RaidEndStatus.RAID_END_STATUS_ALREADY_CLEAR;
+            case 4: return global::Protocol.RaidEndStatus.RAID_END_STATUS_END;
             default: reader.ThrowEnumException(typeof(global::Protocol.RaidEndStatus), value); return default(global::Protocol.RaidEndStatus);
         }
     }
@@ -414,9 +414,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidHelperCallType.RHCT_OTHERS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidHelperCallType.RHCT_FRIENDS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidHelperCallType.RHCT_GUILD: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -426,10 +426,338 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         int value = reader.ReadInt32();
         switch (value)
         {
-            case 0: return global::Protocol.RaidHelperCallType.RHCT_OTHERS;
-            case 1: return global::Protocol.RaidHelperCallType.RHCT_FRIENDS;
-            case 2: return global::Protocol.RaidHelperCallType.RHCT_GUILD;
+            case 0: return global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE;
+            case 1: return global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND;
+            case 2: return global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM;
             default: reader.ThrowEnumException(typeof(global::Protocol.RaidHelperCallType), value); return default(global::Protocol.RaidHelperCallType);
+        }
+    }
+    private static void Write(global::Protocol.RaidInfo obj, global::ProtoBuf.ProtoWriter writer){
+        if(obj.GetType() != typeof(global::Protocol.RaidInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.RaidInfo), obj.GetType());
+        long num2 = obj.host_user_id;
+        if(num2 != default(long))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
+        }
+        string str = obj.host_user_name;
+        if(str != null && str != "")
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+            global::ProtoBuf.ProtoWriter.WriteString(str, writer);
+        }
+        int num = obj.raid_id;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.raid_index;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        str = obj.raid_name;
+        if(str != null && str != "")
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
+            global::ProtoBuf.ProtoWriter.WriteString(str, writer);
+        }
+        str = obj.info_key;
+        if(str != null && str != "")
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
+            global::ProtoBuf.ProtoWriter.WriteString(str, writer);
+        }
+        num = obj.rest_second;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        var tmp = obj.raid_boss_info;
+        if(tmp != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, writer);
+            var token = global::ProtoBuf.ProtoWriter.StartSubItem(tmp, writer);
+            NorveLor.Write(tmp, writer);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+        num = obj.get_raid_point;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        bool flag = obj.is_joined;
+        if(flag)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
+        }
+        global::Protocol.RaidCostType val = obj.raid_create_cost_type;
+        if(val != default(global::Protocol.RaidCostType))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
+            switch (val)
+            {
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val); break;
+            }
+        }
+        num = obj.raid_create_cost_value;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        global::Protocol.RaidCostType val2 = obj.raid_play_cost_type;
+        if(val2 != default(global::Protocol.RaidCostType))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
+            switch (val2)
+            {
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val2); break;
+            }
+        }
+        num = obj.raid_play_cost_value;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.map_id;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.stage_id;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.raid_type;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.raid_full_second;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.join_player_count;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.end_time;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        str = obj.reward_url_key;
+        if(str != null && str != "")
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, writer);
+            global::ProtoBuf.ProtoWriter.WriteString(str, writer);
+        }
+        flag = obj.is_damage_boss;
+        if(flag)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
+        }
+        num = obj.first_success_help_id;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.create_limit_second;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        num = obj.priority;
+        if(num != default(int))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+    }
+
+    private static global::Protocol.RaidInfo Read(global::Protocol.RaidInfo obj, global::ProtoBuf.ProtoReader reader){
+        int num, value; global::Protocol.RaidCostType val = default(global::Protocol.RaidCostType); global::Protocol.RaidCostType val2 = default(global::Protocol.RaidCostType);
+        while ((num = reader.ReadFieldHeader()) > 0) {
+            switch (num)
+            {
+                case 1:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.host_user_id = reader.ReadInt64();
+                    break;
+                case 2:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.host_user_name = reader.ReadString();
+                    break;
+                case 3:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.raid_id = reader.ReadInt32();
+                    break;
+                case 4:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.raid_index = reader.ReadInt32();
+                    break;
+                case 5:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.raid_name = reader.ReadString();
+                    break;
+                case 6:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.info_key = reader.ReadString();
+                    break;
+                case 7:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.rest_second = reader.ReadInt32();
+                    break;
+                case 8:
+                    {
+                        if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                        var tmp = obj.raid_boss_info;
+                        var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
+                        var tmp2 = NorveLor.Read(tmp, reader);
+                        global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        if(tmp2 != null) obj.raid_boss_info = tmp2;
+                    }
+                    break;
+                case 9:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.get_raid_point = reader.ReadInt32();
+                    break;
+                case 10:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.is_joined = reader.ReadBoolean();
+                    break;
+                case 11:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    switch (value = reader.ReadInt32())
+                    {
+                        case 0: val = global::Protocol.RaidCostType.RAID_COST_TYPE_NONE; break;
+                        case 1: val = global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA; break;
+                        case 2: val = global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM; break;
+                        default: reader.ThrowEnumException(typeof(global::Protocol.RaidCostType), value); break;
+                    }
+                    obj.raid_create_cost_type = val;
+                    break;
+                case 12:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.raid_create_cost_value = reader.ReadInt32();
+                    break;
+                case 13:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    switch (value = reader.ReadInt32())
+                    {
+                        case 0: val2 = global::Protocol.RaidCostType.RAID_COST_TYPE_NONE; break;
+                        case 1: val2 = global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA; break;
+                        case 2: val2 = global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM; break;
+                        default: reader.ThrowEnumException(typeof(global::Protocol.RaidCostType), value); break;
+                    }
+                    obj.raid_play_cost_type = val2;
+                    break;
+                case 14:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.raid_play_cost_value = reader.ReadInt32();
+                    break;
+                case 15:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.map_id = reader.ReadInt32();
+                    break;
+                case 16:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.stage_id = reader.ReadInt32();
+                    break;
+                case 17:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.raid_type = reader.ReadInt32();
+                    break;
+                case 18:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.raid_full_second = reader.ReadInt32();
+                    break;
+                case 19:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.join_player_count = reader.ReadInt32();
+                    break;
+                case 20:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.end_time = reader.ReadInt32();
+                    break;
+                case 21:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.reward_url_key = reader.ReadString();
+                    break;
+                case 22:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.is_damage_boss = reader.ReadBoolean();
+                    break;
+                case 23:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.first_success_help_id = reader.ReadInt32();
+                    break;
+                case 24:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.create_limit_second = reader.ReadInt32();
+                    break;
+                case 25:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    obj.priority = reader.ReadInt32();
+                    break;
+                default:
+                    if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+                    reader.AppendExtensionData(obj);
+                    break;
+            }
+        }
+        if(obj == null) { obj = new global::Protocol.RaidInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
+        return obj;
+    }
+    private static void Write(global::Protocol.RaidResultStatusType obj, global::ProtoBuf.ProtoWriter writer)
+    {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        switch (obj)
+        {
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
+            default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
+        }
+    }
+
+    private static global::Protocol.RaidResultStatusType Read(global::Protocol.RaidResultStatusType obj, global::ProtoBuf.ProtoReader reader)
+    {
+        int value = reader.ReadInt32();
+        switch (value)
+        {
+            case 0: return global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE;
+            case 1: return global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN;
+            case 2: return global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED;
+            case 3: return global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS;
+            default: reader.ThrowEnumException(typeof(global::Protocol.RaidResultStatusType), value); return default(global::Protocol.RaidResultStatusType);
         }
     }
 }

@@ -48,15 +48,15 @@ public sealed partial class NorveLor : TypeModel
 					// stream.
 					if (num2 == 0)
 					{
-						genderType = GenderType.MALE;
+						genderType = GenderType.GENDER_TYPE_NONE;
 					}
 					else if (num2 == 1)
 					{
-						genderType = GenderType.FEMALE;
+						genderType = GenderType.GENDER_TYPE_MALE;
 					}
 					else if (num2 == 2)
 					{
-						genderType = GenderType.INVISIBLE;
+						genderType = GenderType.GENDER_TYPE_FEMALE;
 					}
 					else
 					{
@@ -850,47 +850,47 @@ public sealed partial class NorveLor : TypeModel
 		// BLACK_SMITH maps to wire value 0 and is never written, because on read an absent field
 		// leaves the default. Example: ALCHEMIST is written as header 0x10 (field 2, varint)
 		// followed by 0x02.
-		if (facilities_type != FacilitiesType.BLACK_SMITH)
+		if (facilities_type != FacilitiesType.FACILITIES_TYPE_NONE)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			FacilitiesType facilitiesType = facilities_type;
-			if (facilitiesType == FacilitiesType.BLACK_SMITH)
+			if (facilitiesType == FacilitiesType.FACILITIES_TYPE_NONE)
 			{
 				ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (facilitiesType == FacilitiesType.ADVENTURE_GUILD)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_SHOP)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (facilitiesType == FacilitiesType.ALCHEMIST)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_CHURCH)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (facilitiesType == FacilitiesType.SYMBOL_SMITH)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_BLACKSMITH)
 			{
 				ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (facilitiesType == FacilitiesType.THE_HEART_FULLY_MADE)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_GACHA)
 			{
 				ProtoWriter.WriteInt32(4, writer);
 			}
-			else if (facilitiesType == FacilitiesType.UNDERGROUND_LABORATORY)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_PUB)
 			{
 				ProtoWriter.WriteInt32(5, writer);
 			}
-			else if (facilitiesType == FacilitiesType.BATTLE_NUMBER_SCHOOL)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_PARK)
 			{
 				ProtoWriter.WriteInt32(6, writer);
 			}
-			else if (facilitiesType == FacilitiesType.HOSPITAL)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_MAP)
 			{
 				ProtoWriter.WriteInt32(7, writer);
 			}
-			else if (facilitiesType == FacilitiesType.CAFETERIA)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_EVENT_D)
 			{
 				ProtoWriter.WriteInt32(8, writer);
 			}
-			else if (facilitiesType == FacilitiesType.MAGIC_CIRCLE)
+			else if (facilitiesType == FacilitiesType.FACILITIES_TYPE_POT)
 			{
 				ProtoWriter.WriteInt32(9, writer);
 			}

@@ -6,6 +6,176 @@ using global::Protocol;
 public sealed partial class NorveLor : TypeModel
 {
     /// <summary>
+    /// Writes RaidReward as fields 1 to 13, the counterpart of the reader below. Enums and numbers
+    /// at their defaults, null or empty strings and null sub-messages are omitted.
+    /// </summary>
+    private static void Write(global::Protocol.RaidReward instance, global::ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(global::Protocol.RaidReward))
+        {
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.RaidReward), instance.GetType());
+        }
+        global::Protocol.RaidBonusType raid_bonus_type = instance.raid_bonus_type;
+        if (raid_bonus_type != default(global::Protocol.RaidBonusType))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+            switch (raid_bonus_type)
+            {
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
+                    break;
+                case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
+                    break;
+                default:
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, raid_bonus_type);
+                    break;
+            }
+        }
+        global::Protocol.ItemBoxType type = instance.type;
+        if (type != default(global::Protocol.ItemBoxType))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+            switch (type)
+            {
+                case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+                    break;
+                case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+                    break;
+                case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+                    break;
+                case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+                    break;
+                default:
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, type);
+                    break;
+            }
+        }
+        global::Protocol.InventoryType inventory_type = instance.inventory_type;
+        if (inventory_type != default(global::Protocol.InventoryType))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+            switch (inventory_type)
+            {
+                case global::Protocol.InventoryType.INVENTORY_TYPE_NONE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+                    break;
+                case global::Protocol.InventoryType.INVENTORY_TYPE_GEM:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+                    break;
+                case global::Protocol.InventoryType.INVENTORY_TYPE_GOLD:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+                    break;
+                case global::Protocol.InventoryType.INVENTORY_TYPE_STAMINA:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+                    break;
+                case global::Protocol.InventoryType.INVENTORY_TYPE_ITEM:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+                    break;
+                case global::Protocol.InventoryType.INVENTORY_TYPE_FRIEND_POINT:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+                    break;
+                case global::Protocol.InventoryType.INVENTORY_TYPE_MONSTER:
+                    global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
+                    break;
+                default:
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, inventory_type);
+                    break;
+            }
+        }
+        global::System.Int32 gem = instance.gem;
+        if (gem != 0)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(gem, dest);
+        }
+        global::System.Int32 gold = instance.gold;
+        if (gold != 0)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(gold, dest);
+        }
+        global::System.Int32 stamina = instance.stamina;
+        if (stamina != 0)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(stamina, dest);
+        }
+        global::Protocol.ItemInfo item_info = instance.item_info;
+        if (item_info != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item_info, dest);
+            Write(item_info, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+        global::System.Int32 friend_point = instance.friend_point;
+        if (friend_point != 0)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt32(friend_point, dest);
+        }
+        global::Protocol.MonsterInfo monster_info = instance.monster_info;
+        if (monster_info != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.SubItemToken monsterToken = global::ProtoBuf.ProtoWriter.StartSubItem(monster_info, dest);
+            Write(monster_info, dest);
+            global::ProtoBuf.ProtoWriter.EndSubItem(monsterToken, dest);
+        }
+        global::System.String name_key = instance.name_key;
+        if ((name_key != null) && (name_key != ""))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(name_key, dest);
+        }
+        global::System.String content_key = instance.content_key;
+        if ((content_key != null) && (content_key != ""))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(content_key, dest);
+        }
+        global::System.String from_user_name = instance.from_user_name;
+        if ((from_user_name != null) && (from_user_name != ""))
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(from_user_name, dest);
+        }
+        global::System.Int64 from_user_id = instance.from_user_id;
+        if (from_user_id != 0L)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt64(from_user_id, dest);
+        }
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+
+    /// <summary>
     /// Reads one RaidReward from the stream, merging into the given instance when it is not null.
     /// An existing instance keeps every field the stream does not carry. A null instance is created
     /// on demand, so a message with no fields still returns a fresh object, never null.
@@ -46,47 +216,47 @@ public sealed partial class NorveLor : TypeModel
                         {
                             case 0:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.DamageItem;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE;
                                     break;
                                 }
                             case 1:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.MonsterLvUpReward;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN;
                                     break;
                                 }
                             case 2:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.ForceEventReward;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER;
                                     break;
                                 }
                             case 3:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.Gold;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK;
                                     break;
                                 }
                             case 4:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.Stamina;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM;
                                     break;
                                 }
                             case 5:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.GetGem;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST;
                                     break;
                                 }
                             case 6:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.Exp;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE;
                                     break;
                                 }
                             case 7:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.HpBonus;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK;
                                     break;
                                 }
                             case 8:
                                 {
-                                    bonusType = global::Protocol.RaidBonusType.HozonstoneBonus;
+                                    bonusType = global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX;
                                     break;
                                 }
                             default:
@@ -118,22 +288,22 @@ public sealed partial class NorveLor : TypeModel
                         {
                             case 0:
                                 {
-                                    type = global::Protocol.ItemBoxType.Char;
+                                    type = global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME;
                                     break;
                                 }
                             case 1:
                                 {
-                                    type = global::Protocol.ItemBoxType.Monster;
+                                    type = global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND;
                                     break;
                                 }
                             case 2:
                                 {
-                                    type = global::Protocol.ItemBoxType.Weapon;
+                                    type = global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES;
                                     break;
                                 }
                             case 3:
                                 {
-                                    type = global::Protocol.ItemBoxType.Magi;
+                                    type = global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN;
                                     break;
                                 }
                             default:
@@ -159,37 +329,37 @@ public sealed partial class NorveLor : TypeModel
                         {
                             case 0:
                                 {
-                                    inventory_type = global::Protocol.InventoryType.Monster;
+                                    inventory_type = global::Protocol.InventoryType.INVENTORY_TYPE_NONE;
                                     break;
                                 }
                             case 1:
                                 {
-                                    inventory_type = global::Protocol.InventoryType.Weapon;
+                                    inventory_type = global::Protocol.InventoryType.INVENTORY_TYPE_GEM;
                                     break;
                                 }
                             case 2:
                                 {
-                                    inventory_type = global::Protocol.InventoryType.Material;
+                                    inventory_type = global::Protocol.InventoryType.INVENTORY_TYPE_GOLD;
                                     break;
                                 }
                             case 3:
                                 {
-                                    inventory_type = global::Protocol.InventoryType.Gift;
+                                    inventory_type = global::Protocol.InventoryType.INVENTORY_TYPE_STAMINA;
                                     break;
                                 }
                             case 4:
                                 {
-                                    inventory_type = global::Protocol.InventoryType.Stone;
+                                    inventory_type = global::Protocol.InventoryType.INVENTORY_TYPE_ITEM;
                                     break;
                                 }
                             case 5:
                                 {
-                                    inventory_type = global::Protocol.InventoryType.Lottery;
+                                    inventory_type = global::Protocol.InventoryType.INVENTORY_TYPE_FRIEND_POINT;
                                     break;
                                 }
                             case 6:
                                 {
-                                    inventory_type = global::Protocol.InventoryType.Magi;
+                                    inventory_type = global::Protocol.InventoryType.INVENTORY_TYPE_MONSTER;
                                     break;
                                 }
                             default:
@@ -533,19 +703,19 @@ public sealed partial class NorveLor : TypeModel
         // reader's table below.
         switch (instance)
         {
-            case global::Protocol.RaidSystemStatusType.OK:
+            case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_NONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::Protocol.RaidSystemStatusType.OUT_OF_RANGE:
+            case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_OPEN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::Protocol.RaidSystemStatusType.END:
+            case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_CALC:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::Protocol.RaidSystemStatusType.STAGE_END:
+            case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_REWARD:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::Protocol.RaidSystemStatusType.DIE:
+            case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_END:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -568,27 +738,27 @@ public sealed partial class NorveLor : TypeModel
         {
             case 0:
                 {
-                    item = global::Protocol.RaidSystemStatusType.OK;
+                    item = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_NONE;
                     break;
                 }
             case 1:
                 {
-                    item = global::Protocol.RaidSystemStatusType.OUT_OF_RANGE;
+                    item = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_OPEN;
                     break;
                 }
             case 2:
                 {
-                    item = global::Protocol.RaidSystemStatusType.END;
+                    item = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_CALC;
                     break;
                 }
             case 3:
                 {
-                    item = global::Protocol.RaidSystemStatusType.STAGE_END;
+                    item = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_REWARD;
                     break;
                 }
             case 4:
                 {
-                    item = global::Protocol.RaidSystemStatusType.DIE;
+                    item = global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_END;
                     break;
                 }
             default:

@@ -13,12 +13,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch(obj)
         {
-            case global::Protocol.RewardType.GOLD: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-            case global::Protocol.RewardType.GEM: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-            case global::Protocol.RewardType.EXPERIENCE: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-            case global::Protocol.RewardType.STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-            case global::Protocol.RewardType.FRIEND_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
-            case global::Protocol.RewardType.ITEM: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+            case global::Protocol.RewardType.REWARD_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::Protocol.RewardType.REWARD_TYPE_GEM: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::Protocol.RewardType.REWARD_TYPE_GOLD: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::Protocol.RewardType.REWARD_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::Protocol.RewardType.REWARD_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+            case global::Protocol.RewardType.REWARD_TYPE_MONSTER: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
             // Any value outside the six named members, such as a cast integer, throws instead of
             // being written.
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
@@ -36,12 +36,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         int fieldId = reader.ReadInt32();
         switch(fieldId)
         {
-            case 0: result = global::Protocol.RewardType.GOLD; break;
-            case 1: result = global::Protocol.RewardType.GEM; break;
-            case 2: result = global::Protocol.RewardType.EXPERIENCE; break;
-            case 3: result = global::Protocol.RewardType.STAMINA; break;
-            case 4: result = global::Protocol.RewardType.FRIEND_POINT; break;
-            case 5: result = global::Protocol.RewardType.ITEM; break;
+            case 0: result = global::Protocol.RewardType.REWARD_TYPE_NONE; break;
+            case 1: result = global::Protocol.RewardType.REWARD_TYPE_GEM; break;
+            case 2: result = global::Protocol.RewardType.REWARD_TYPE_GOLD; break;
+            case 3: result = global::Protocol.RewardType.REWARD_TYPE_STAMINA; break;
+            case 4: result = global::Protocol.RewardType.REWARD_TYPE_ITEM; break;
+            case 5: result = global::Protocol.RewardType.REWARD_TYPE_MONSTER; break;
             // A number this build does not know, for example 6 from a newer server, throws rather
             // than falling back to the default GOLD.
             default: reader.ThrowEnumException(typeof(global::Protocol.RewardType), fieldId); break;

@@ -28,22 +28,22 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             // four members throws instead of being written.
             switch (val0)
             {
-                case Protocol.BuySpellType.TypeBuy :
+                case Protocol.BuySpellType.BUY_SPELL_TYPE_NONE :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     }
-                case Protocol.BuySpellType.TypeChange :
+                case Protocol.BuySpellType.BUY_SPELL_TYPE_RECOVER :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     }
-                case Protocol.BuySpellType.TypeSpellBuyDefault :
+                case Protocol.BuySpellType.BUY_SPELL_TYPE_ESCAPE :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     }
-                case Protocol.BuySpellType.TypeSpellChangeDefault :
+                case Protocol.BuySpellType.BUY_SPELL_TYPE_DESTORY :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
@@ -114,22 +114,22 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                         {
                             case 0 :
                                 {
-                                    val4 = Protocol.BuySpellType.TypeBuy;
+                                    val4 = Protocol.BuySpellType.BUY_SPELL_TYPE_NONE;
                                     break;
                                 }
                             case 1 :
                                 {
-                                    val4 = Protocol.BuySpellType.TypeChange;
+                                    val4 = Protocol.BuySpellType.BUY_SPELL_TYPE_RECOVER;
                                     break;
                                 }
                             case 2 :
                                 {
-                                    val4 = Protocol.BuySpellType.TypeSpellBuyDefault;
+                                    val4 = Protocol.BuySpellType.BUY_SPELL_TYPE_ESCAPE;
                                     break;
                                 }
                             case 3 :
                                 {
-                                    val4 = Protocol.BuySpellType.TypeSpellChangeDefault;
+                                    val4 = Protocol.BuySpellType.BUY_SPELL_TYPE_DESTORY;
                                     break;
                                 }
                             // An unknown wire number throws instead of being kept as extension
@@ -358,22 +358,22 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             // same enum in field 1.
             switch (val0)
             {
-                case Protocol.LocationMatchStatusType.Category :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     }
-                case Protocol.LocationMatchStatusType.Away :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     }
-                case Protocol.LocationMatchStatusType.Gift :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     }
-                case Protocol.LocationMatchStatusType.Perfect :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
@@ -409,22 +409,22 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                         {
                             case 0 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Category;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE;
                                     break;
                                 }
                             case 1 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Away;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY;
                                     break;
                                 }
                             case 2 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Gift;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT;
                                     break;
                                 }
                             case 3 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Perfect;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH;
                                     break;
                                 }
                             default:
@@ -473,22 +473,22 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (val0)
             {
-                case Protocol.LocationMatchStatusType.Category :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     }
-                case Protocol.LocationMatchStatusType.Away :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     }
-                case Protocol.LocationMatchStatusType.Gift :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
                     }
-                case Protocol.LocationMatchStatusType.Perfect :
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH :
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
@@ -540,22 +540,22 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                         {
                             case 0 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Category;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE;
                                     break;
                                 }
                             case 1 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Away;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY;
                                     break;
                                 }
                             case 2 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Gift;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT;
                                     break;
                                 }
                             case 3 :
                                 {
-                                    val1 = Protocol.LocationMatchStatusType.Perfect;
+                                    val1 = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH;
                                     break;
                                 }
                             default:

@@ -146,10 +146,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
             switch (enumVal)
             {
-                case global::Protocol.StageStatusType.STAGE_STATUS_LOSE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_LOSE, dest); break;
-                case global::Protocol.StageStatusType.STAGE_STATUS_WIN_BRONZE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_WIN_BRONZE, dest); break;
-                case global::Protocol.StageStatusType.STAGE_STATUS_WIN_SILVER: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_WIN_SILVER, dest); break;
-                case global::Protocol.StageStatusType.STAGE_STATUS_WIN_GOLD: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_WIN_GOLD, dest); break;
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE, dest); break;
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW, dest); break;
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS, dest); break;
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR, dest); break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumVal); break;
             }
@@ -251,10 +251,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     global::Protocol.StageStatusType enumTemp;
                     switch (tmp)
                     {
-                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_LOSE: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_LOSE; break;
-                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_WIN_BRONZE: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_WIN_BRONZE; break;
-                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_WIN_SILVER: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_WIN_SILVER; break;
-                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_WIN_GOLD: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_WIN_GOLD; break;
+                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE; break;
+                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW; break;
+                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS; break;
+                        case (int)global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR: enumTemp = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR; break;
                         default:
                             // ThrowEnumException throws. The assignment after it exists only so
                             // that enumTemp is definitely assigned on every path.

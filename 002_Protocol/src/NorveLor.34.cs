@@ -90,19 +90,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         S2C_ChangeUserOption typed = obj;
         // LANG_EN is never written. A reader that sees no field 1 keeps whatever language_type the
         // new instance already holds, so LANG_EN round-trips only if that is its starting value.
-        if(typed.language_type != LanguageType.LANG_EN)
+        if(typed.language_type != LanguageType.LANGUAGE_TYPE_JAPANESE)
         {
             ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch((LanguageType)typed.language_type)
             {
-                case LanguageType.LANG_JP:
-                    ProtoWriter.WriteInt32((int)LanguageType.LANG_JP, dest);
+                case LanguageType.LANGUAGE_TYPE_ENGLISH:
+                    ProtoWriter.WriteInt32((int)LanguageType.LANGUAGE_TYPE_ENGLISH, dest);
                     break;
-                case LanguageType.LANG_EN:
-                    ProtoWriter.WriteInt32((int)LanguageType.LANG_EN, dest);
+                case LanguageType.LANGUAGE_TYPE_JAPANESE:
+                    ProtoWriter.WriteInt32((int)LanguageType.LANGUAGE_TYPE_JAPANESE, dest);
                     break;
-                case LanguageType.LANG_MAX:
-                    ProtoWriter.WriteInt32((int)LanguageType.LANG_MAX, dest);
+                case LanguageType.LANGUAGE_TYPE_NONE:
+                    ProtoWriter.WriteInt32((int)LanguageType.LANGUAGE_TYPE_NONE, dest);
                     break;
                 default:
                     // Values outside the three listed members throw instead of going out as raw
@@ -132,14 +132,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     int raw = source.ReadInt32();
                     switch (raw)
                     {
-                        case (int)LanguageType.LANG_JP:
-                            token = LanguageType.LANG_JP;
+                        case (int)LanguageType.LANGUAGE_TYPE_ENGLISH:
+                            token = LanguageType.LANGUAGE_TYPE_ENGLISH;
                             break;
-                        case (int)LanguageType.LANG_EN:
-                            token = LanguageType.LANG_EN;
+                        case (int)LanguageType.LANGUAGE_TYPE_JAPANESE:
+                            token = LanguageType.LANGUAGE_TYPE_JAPANESE;
                             break;
-                        case (int)LanguageType.LANG_MAX:
-                            token = LanguageType.LANG_MAX;
+                        case (int)LanguageType.LANGUAGE_TYPE_NONE:
+                            token = LanguageType.LANGUAGE_TYPE_NONE;
                             break;
                         default:
                             // An unknown number on the wire throws instead of being stored. A

@@ -22,7 +22,7 @@ public sealed partial class NorveLor : TypeModel
                 // Field 1 with the varint wire type gives the tag byte (1 << 3) | 0 = 0x08. A
                 // value of 300 then follows as 0xAC 0x02. A negative int32 is sign-extended and
                 // always takes 10 bytes.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -77,7 +77,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.get_friend_point;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -85,7 +85,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.have_friend_point;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -133,7 +133,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.total_play_count;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -141,7 +141,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.continue_count;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -149,7 +149,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.have_gem;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -157,7 +157,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.have_gem_art;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -219,7 +219,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.gem;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -227,7 +227,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.gem_art;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -291,7 +291,7 @@ public sealed partial class NorveLor : TypeModel
             bool val = obj.update_fb_friend;
             if (val != default(bool))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
         }
@@ -311,7 +311,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.server_unix_time;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -337,19 +337,19 @@ public sealed partial class NorveLor : TypeModel
             // type writes no field 7, while LANGUAGE_NO_SET is written explicitly as 0. A reader
             // that finds no field 7 leaves language_type at whatever the object started with, so
             // JA survives a round trip only if S2C_CreateChara starts out as JA.
-            if (val != global::Protocol.LanguageType.LANGUAGE_JA)
+            if (val != global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 // Wire numbers are mapped member by member rather than cast, so what is sent stays
                 // 0, 1 and 2 even if the enum's underlying values change. Any member outside these
                 // three throws.
                 switch (val)
                 {
-                    case global::Protocol.LanguageType.LANGUAGE_NO_SET:
+                    case global::Protocol.LanguageType.LANGUAGE_TYPE_NONE:
                         ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                    case global::Protocol.LanguageType.LANGUAGE_JA:
+                    case global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH:
                         ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                    case global::Protocol.LanguageType.LANGUAGE_EN:
+                    case global::Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE:
                         ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
                     default:
                         // The field 7 header has already been written when this throws, so the
@@ -397,7 +397,7 @@ public sealed partial class NorveLor : TypeModel
             {
                 // Field 11 as a varint gives the tag 0x58. A main_deck_index of 0 is not written
                 // at all.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -484,11 +484,11 @@ public sealed partial class NorveLor : TypeModel
                         switch (num2)
                         {
                             case 0:
-                                val = global::Protocol.LanguageType.LANGUAGE_NO_SET; break;
+                                val = global::Protocol.LanguageType.LANGUAGE_TYPE_NONE; break;
                             case 1:
-                                val = global::Protocol.LanguageType.LANGUAGE_JA; break;
+                                val = global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH; break;
                             case 2:
-                                val = global::Protocol.LanguageType.LANGUAGE_EN; break;
+                                val = global::Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE; break;
                             default:
                                 // ThrowEnumException always throws. The assignment after it exists
                                 // only to satisfy the compiler's definite-assignment rule.
@@ -582,7 +582,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.have_stamina;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -590,7 +590,7 @@ public sealed partial class NorveLor : TypeModel
             int val = obj.recover_stamina_sec;
             if (val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -752,7 +752,7 @@ public sealed partial class NorveLor : TypeModel
             long val = obj.user_id;
             if (val != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt64(val, writer);
             }
         }

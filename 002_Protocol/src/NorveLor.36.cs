@@ -145,7 +145,7 @@ public sealed partial class NorveLor : TypeModel
         // So 0 and "not sent" cannot be told apart on the receiving side.
         if (extensionLevel != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // A negative Int32 is sign-extended to ten bytes as a varint. For example, -1 takes
             // ten bytes, while 1 takes one.
             ProtoWriter.WriteInt32(extensionLevel, writer);
@@ -153,7 +153,7 @@ public sealed partial class NorveLor : TypeModel
         int warehouseMax = obj.warehouse_max;
         if (warehouseMax != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(warehouseMax, writer);
         }
         int gem = obj.gem;
@@ -161,13 +161,13 @@ public sealed partial class NorveLor : TypeModel
         {
             // For gem = 300 this writes the header byte 0x18 (field 3 shifted left by 3, wire type
             // 0), followed by the varint bytes 0xAC 0x02.
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gem, writer);
         }
         int gemArt = obj.gem_art;
         if (gemArt != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gemArt, writer);
         }
         // Unknown fields kept from an earlier Read are appended after the known ones. This lets a
@@ -271,25 +271,25 @@ public sealed partial class NorveLor : TypeModel
         int gem = obj.gem;
         if (gem != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gem, writer);
         }
         int gold = obj.gold;
         if (gold != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gold, writer);
         }
         int gemArt = obj.gem_art;
         if (gemArt != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gemArt, writer);
         }
         int goldArt = obj.gold_art;
         if (goldArt != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(goldArt, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -509,7 +509,7 @@ public sealed partial class NorveLor : TypeModel
         int masterVersion = obj.master_version;
         if (masterVersion != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(masterVersion, writer);
         }
         string gameUrl = obj.game_url;
@@ -625,13 +625,13 @@ public sealed partial class NorveLor : TypeModel
         int userMissionMaxCount = obj.user_mission_max_count;
         if (userMissionMaxCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(userMissionMaxCount, writer);
         }
         int coopClearedValue = obj.coop_cleared_value;
         if (coopClearedValue != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(coopClearedValue, writer);
         }
         // target_value is written unpacked, with one header per value. For example, [5, 7] becomes
@@ -645,7 +645,7 @@ public sealed partial class NorveLor : TypeModel
                 while (enumerator.MoveNext())
                 {
                     int current = enumerator.Current;
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(current, writer);
                 }
             }
@@ -767,7 +767,7 @@ public sealed partial class NorveLor : TypeModel
                         SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
                         // HasSubValue becomes false at the end of the packed block. An empty block
                         // (length 0) adds no values.
-                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                         {
                             targetValues.Add(reader.ReadInt32());
                         }
@@ -942,7 +942,7 @@ public sealed partial class NorveLor : TypeModel
         int destroyPotCount = obj.destroy_pot_count;
         if (destroyPotCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(destroyPotCount, writer);
         }
         int nextUpdateSecond = obj.next_update_second;
@@ -951,7 +951,7 @@ public sealed partial class NorveLor : TypeModel
         {
             // Field 2 as a varint gives the header byte 0x10. The value 60, for example, follows
             // as the single byte 0x3C.
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(nextUpdateSecond, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);

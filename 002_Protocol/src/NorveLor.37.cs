@@ -366,7 +366,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         }
         // PAY_FREE is not sent. A reader that gets no field 2 leaves pay_type as the constructor
         // set it.
-        if(obj.pay_type != global::Protocol.PayType.PAY_FREE)
+        if(obj.pay_type != global::Protocol.PayType.PAY_TYPE_NONE)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             // Each member maps to a fixed wire number, so renaming or reordering the enum does not
@@ -375,19 +375,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // by 0x02.
             switch(obj.pay_type)
             {
-                case global::Protocol.PayType.PAY_FREE:
+                case global::Protocol.PayType.PAY_TYPE_NONE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::Protocol.PayType.PAY_GOLD:
+                case global::Protocol.PayType.PAY_TYPE_GEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::Protocol.PayType.PAY_GEM:
+                case global::Protocol.PayType.PAY_TYPE_GOLD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::Protocol.PayType.PAY_GOLD_BOTH:
+                case global::Protocol.PayType.PAY_TYPE_FRIEND_POINT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::Protocol.PayType.PAY_GEM_BOTH:
+                case global::Protocol.PayType.PAY_TYPE_FREE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -448,19 +448,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 switch(payValue)
                 {
                     case 0:
-                        obj.pay_type = global::Protocol.PayType.PAY_FREE;
+                        obj.pay_type = global::Protocol.PayType.PAY_TYPE_NONE;
                         break;
                     case 1:
-                        obj.pay_type = global::Protocol.PayType.PAY_GOLD;
+                        obj.pay_type = global::Protocol.PayType.PAY_TYPE_GEM;
                         break;
                     case 2:
-                        obj.pay_type = global::Protocol.PayType.PAY_GEM;
+                        obj.pay_type = global::Protocol.PayType.PAY_TYPE_GOLD;
                         break;
                     case 3:
-                        obj.pay_type = global::Protocol.PayType.PAY_GOLD_BOTH;
+                        obj.pay_type = global::Protocol.PayType.PAY_TYPE_FRIEND_POINT;
                         break;
                     case 4:
-                        obj.pay_type = global::Protocol.PayType.PAY_GEM_BOTH;
+                        obj.pay_type = global::Protocol.PayType.PAY_TYPE_FREE;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(global::Protocol.PayType), payValue);

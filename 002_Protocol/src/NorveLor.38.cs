@@ -183,7 +183,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             // LevelNotReached = 4. Renumbering the enum does not change the wire, but a new member
             // must be added here and in Read or writing it throws. A value equal to
             // default(InvitationStatusType) is not written at all.
-            if (value != default(Protocol.InvitationStatusType)) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); var status = value; switch (status) { case Protocol.InvitationStatusType.CanInvite: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break; case Protocol.InvitationStatusType.CanUse: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break; case Protocol.InvitationStatusType.Already: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break; case Protocol.InvitationStatusType.Tragedy: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break; case Protocol.InvitationStatusType.LevelNotReached: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, status); break; } }
+            if (value != default(Protocol.InvitationStatusType)) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); var status = value; switch (status) { case Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break; case Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_GEM: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break; case Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break; case Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_WAIT: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break; case Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_STOP: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break; default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, status); break; } }
         }
         {
             var value = obj.invited_count;
@@ -228,11 +228,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         var value = reader.ReadInt32();
                         switch (value)
                         {
-                            case 0: status = Protocol.InvitationStatusType.CanInvite; break;
-                            case 1: status = Protocol.InvitationStatusType.CanUse; break;
-                            case 2: status = Protocol.InvitationStatusType.Already; break;
-                            case 3: status = Protocol.InvitationStatusType.Tragedy; break;
-                            case 4: status = Protocol.InvitationStatusType.LevelNotReached; break;
+                            case 0: status = Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_NONE; break;
+                            case 1: status = Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_GEM; break;
+                            case 2: status = Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_STAMINA; break;
+                            case 3: status = Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_WAIT; break;
+                            case 4: status = Protocol.InvitationStatusType.INVITATION_STATUS_TYPE_STOP; break;
                             // Any wire value outside 0–4 throws rather than storing an undefined
                             // enum value.
                             default: reader.ThrowEnumException(typeof(Protocol.InvitationStatusType), value); break;

@@ -47,34 +47,34 @@ public sealed partial class NorveLor : TypeModel
 				switch (num2)
 				{
 				case 0:
-					facilitiesType = FacilitiesType.FT_Unknown;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_NONE;
 					break;
 				case 1:
-					facilitiesType = FacilitiesType.FT_Barrack;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_SHOP;
 					break;
 				case 2:
-					facilitiesType = FacilitiesType.FT_Cache;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_CHURCH;
 					break;
 				case 3:
-					facilitiesType = FacilitiesType.FT_Depot;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_BLACKSMITH;
 					break;
 				case 4:
-					facilitiesType = FacilitiesType.FT_Material;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_GACHA;
 					break;
 				case 5:
-					facilitiesType = FacilitiesType.FT_Training;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_PUB;
 					break;
 				case 6:
-					facilitiesType = FacilitiesType.FT_Contact_S;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_PARK;
 					break;
 				case 7:
-					facilitiesType = FacilitiesType.FT_Contact_M;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_MAP;
 					break;
 				case 8:
-					facilitiesType = FacilitiesType.FT_Contact_L;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_EVENT_D;
 					break;
 				case 9:
-					facilitiesType = FacilitiesType.FT_All;
+					facilitiesType = FacilitiesType.FACILITIES_TYPE_POT;
 					break;
 				default:
 					b.ThrowEnumException(typeof(FacilitiesType), num2);
@@ -134,20 +134,20 @@ public sealed partial class NorveLor : TypeModel
 		// on a fresh object.
 		if (num != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt64(num, b);
 		}
 		long num2 = a.target_user_id;
 		if (num2 != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt64(num2, b);
 		}
 		bool flag = a.is_add;
 		// False is not written; only true produces field 3.
 		if (flag)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(flag, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -222,7 +222,7 @@ public sealed partial class NorveLor : TypeModel
 		long num = a.user_id;
 		if (num != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt64(num, b);
 		}
 		List<int> help_ids = a.help_ids;
@@ -231,7 +231,7 @@ public sealed partial class NorveLor : TypeModel
 			foreach (int item in help_ids)
 			{
 				// Each id gets its own header. A null or empty list writes nothing for field 2.
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteInt32(item, b);
 			}
 		}
@@ -240,7 +240,7 @@ public sealed partial class NorveLor : TypeModel
 		{
 			foreach (int item2 in remove_help_ids)
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				ProtoWriter.WriteInt32(item2, b);
 			}
 		}
@@ -297,7 +297,7 @@ public sealed partial class NorveLor : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(b);
 					// HasSubValue returns false at the end of the length-prefixed block, so an
 					// empty packed block adds nothing.
-					for (; !ProtoReader.HasSubValue(WireType.Varint, b); list.Add(b.ReadInt32()))
+					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token, b);
@@ -329,7 +329,7 @@ public sealed partial class NorveLor : TypeModel
 				else
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Varint, b); list2.Add(b.ReadInt32()))
+					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list2.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token2, b);
@@ -362,7 +362,7 @@ public sealed partial class NorveLor : TypeModel
 		long num = a.user_id;
 		if (num != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt64(num, b);
 		}
 		List<ItemInfo> add_item = a.add_item;
@@ -431,7 +431,7 @@ public sealed partial class NorveLor : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(b);
 					// Passing null forces a fresh ItemInfo for each element. Passing an existing
 					// one would merge consecutive items into a single entry.
-					ItemInfo item = Read(null, b);
+					ItemInfo item = Read((ItemInfo)null, b);
 					ProtoReader.EndSubItem(token, b);
 					obj.Add(item);
 				}
@@ -456,7 +456,7 @@ public sealed partial class NorveLor : TypeModel
 				{
 					List<ItemInfo> obj2 = list2;
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					ItemInfo item2 = Read(null, b);
+					ItemInfo item2 = Read((ItemInfo)null, b);
 					ProtoReader.EndSubItem(token2, b);
 					obj2.Add(item2);
 				}
@@ -492,7 +492,7 @@ public sealed partial class NorveLor : TypeModel
 		// Index 0 is not written, so a reader leaves deck_index_id at its current value.
 		if (num != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -543,7 +543,7 @@ public sealed partial class NorveLor : TypeModel
 		long num = a.user_id;
 		if (num != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt64(num, b);
 		}
 		List<int> message_flg_ids = a.message_flg_ids;
@@ -551,7 +551,7 @@ public sealed partial class NorveLor : TypeModel
 		{
 			foreach (int item in message_flg_ids)
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteInt32(item, b);
 			}
 		}
@@ -560,7 +560,7 @@ public sealed partial class NorveLor : TypeModel
 		{
 			foreach (int item2 in remove_message_flg_ids)
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				ProtoWriter.WriteInt32(item2, b);
 			}
 		}
@@ -610,7 +610,7 @@ public sealed partial class NorveLor : TypeModel
 				else
 				{
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Varint, b); list.Add(b.ReadInt32()))
+					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token, b);
@@ -643,7 +643,7 @@ public sealed partial class NorveLor : TypeModel
 				else
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Varint, b); list2.Add(b.ReadInt32()))
+					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list2.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token2, b);
@@ -732,27 +732,27 @@ public sealed partial class NorveLor : TypeModel
 		bool flag = a.change_language;
 		if (flag)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(flag, b);
 		}
 		LanguageType language_type = a.language_type;
 		// LANG_JP, not DEFAULT, is the value left off the wire, while DEFAULT is written
 		// explicitly as 0. On read, a missing field 2 leaves language_type as the receiving object
 		// already holds it, so LANG_JP comes back only when that initial value is LANG_JP.
-		if (language_type != LanguageType.LANG_JP)
+		if (language_type != LanguageType.LANGUAGE_TYPE_ENGLISH)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			// Each defined member maps to its wire number. An undefined value reaches
 			// ThrowEnumException and aborts the write.
 			switch (language_type)
 			{
-			case LanguageType.DEFAULT:
+			case LanguageType.LANGUAGE_TYPE_NONE:
 				ProtoWriter.WriteInt32(0, b);
 				break;
-			case LanguageType.LANG_JP:
+			case LanguageType.LANGUAGE_TYPE_ENGLISH:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case LanguageType.LANG_EN:
+			case LanguageType.LANGUAGE_TYPE_JAPANESE:
 				ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -768,7 +768,7 @@ public sealed partial class NorveLor : TypeModel
 		// This local starts at DEFAULT and reaches the message only when field 2 arrives. An
 		// unknown wire number throws before the assignment, so the message never holds an
 		// undefined LanguageType.
-		LanguageType language_type = LanguageType.DEFAULT;
+		LanguageType language_type = LanguageType.LANGUAGE_TYPE_NONE;
 		int num;
 		while ((num = b.ReadFieldHeader()) > 0)
 		{
@@ -796,13 +796,13 @@ public sealed partial class NorveLor : TypeModel
 				switch (num2)
 				{
 				case 0:
-					language_type = LanguageType.DEFAULT;
+					language_type = LanguageType.LANGUAGE_TYPE_NONE;
 					break;
 				case 1:
-					language_type = LanguageType.LANG_JP;
+					language_type = LanguageType.LANGUAGE_TYPE_ENGLISH;
 					break;
 				case 2:
-					language_type = LanguageType.LANG_EN;
+					language_type = LanguageType.LANGUAGE_TYPE_JAPANESE;
 					break;
 				default:
 					b.ThrowEnumException(typeof(LanguageType), num2);

@@ -254,9 +254,9 @@ public sealed partial class NorveLor : TypeModel
 								// of producing an undefined LanguageType.
 								switch(languageValue)
 								{
-										case 0: languageType = global::Protocol.LanguageType.None; break;
-										case 1: languageType = global::Protocol.LanguageType.Japanese; break;
-										case 2: languageType = global::Protocol.LanguageType.English; break;
+										case 0: languageType = global::Protocol.LanguageType.LANGUAGE_TYPE_NONE; break;
+										case 1: languageType = global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH; break;
+										case 2: languageType = global::Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE; break;
 										default: source.ThrowEnumException(typeof (global::Protocol.LanguageType), languageValue); break;
 								}
 								value.language_type = languageType;
@@ -301,9 +301,9 @@ public sealed partial class NorveLor : TypeModel
 								// value.interrupt_stage_status is touched.
 								switch(interruptValue)
 								{
-										case 0: interruptStageStatus = global::Protocol.InterruptStageStatusType.NotStarted; break;
-										case 1: interruptStageStatus = global::Protocol.InterruptStageStatusType.AlreadyBegun; break;
-										case 2: interruptStageStatus = global::Protocol.InterruptStageStatusType.AlreadyCompleted; break;
+										case 0: interruptStageStatus = global::Protocol.InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NONE; break;
+										case 1: interruptStageStatus = global::Protocol.InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_OK; break;
+										case 2: interruptStageStatus = global::Protocol.InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NG; break;
 										default: source.ThrowEnumException(typeof (global::Protocol.InterruptStageStatusType), interruptValue); break;
 								}
 								value.interrupt_stage_status = interruptStageStatus;
@@ -321,9 +321,9 @@ public sealed partial class NorveLor : TypeModel
 								// anything else throws.
 								switch(dungeonValue)
 								{
-										case 0: dungeonStartStatus = global::Protocol.DungeonStartStatusType.CanNotStart; break;
-										case 1: dungeonStartStatus = global::Protocol.DungeonStartStatusType.CanStart; break;
-										case 2: dungeonStartStatus = global::Protocol.DungeonStartStatusType.AlreadyStarted; break;
+										case 0: dungeonStartStatus = global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_INIT; break;
+										case 1: dungeonStartStatus = global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_START; break;
+										case 2: dungeonStartStatus = global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_END; break;
 										default: source.ThrowEnumException(typeof (global::Protocol.DungeonStartStatusType), dungeonValue); break;
 								}
 								value.dungeon_start_status = dungeonStartStatus;
@@ -506,18 +506,18 @@ public sealed partial class NorveLor : TypeModel
 								}
 		
 								var language_type = value.language_type;
-								if(language_type!=global::Protocol.LanguageType.Japanese)
+								if(language_type!=global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH)
 								{
 										ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
 										switch(language_type)
 										{
-												case global::Protocol.LanguageType.None:
+												case global::Protocol.LanguageType.LANGUAGE_TYPE_NONE:
 													ProtoWriter.WriteInt32(0, dest);
 													break;
-												case global::Protocol.LanguageType.Japanese:
+												case global::Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH:
 													ProtoWriter.WriteInt32(1, dest);
 													break;
-												case global::Protocol.LanguageType.English:
+												case global::Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE:
 													ProtoWriter.WriteInt32(2, dest);
 													break;
 												default:
@@ -544,18 +544,18 @@ public sealed partial class NorveLor : TypeModel
 								// NotStarted maps to wire number 0, the reader's default, so
 								// omitting it reads back unchanged. Other members get a header and
 								// their explicit number.
-								if(interrupt_stage_status!=global::Protocol.InterruptStageStatusType.NotStarted)
+								if(interrupt_stage_status!=global::Protocol.InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NONE)
 								{
 										ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
 										switch(interrupt_stage_status)
 										{
-												case global::Protocol.InterruptStageStatusType.NotStarted:
+												case global::Protocol.InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NONE:
 													ProtoWriter.WriteInt32(0, dest);
 													break;
-												case global::Protocol.InterruptStageStatusType.AlreadyBegun:
+												case global::Protocol.InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_OK:
 													ProtoWriter.WriteInt32(1, dest);
 													break;
-												case global::Protocol.InterruptStageStatusType.AlreadyCompleted:
+												case global::Protocol.InterruptStageStatusType.INTERRUPT_STAGE_STATUS_TYPE_NG:
 													ProtoWriter.WriteInt32(2, dest);
 													break;
 												// The header has already been written by the time an
@@ -570,18 +570,18 @@ public sealed partial class NorveLor : TypeModel
 								var dungeon_start_status = value.dungeon_start_status;
 								// CanNotStart maps to wire number 0, so it is omitted and still
 								// reads back as the default.
-								if(dungeon_start_status!=global::Protocol.DungeonStartStatusType.CanNotStart)
+								if(dungeon_start_status!=global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_INIT)
 								{
 										ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
 										switch(dungeon_start_status)
 										{
-												case global::Protocol.DungeonStartStatusType.CanNotStart:
+												case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_INIT:
 													ProtoWriter.WriteInt32(0, dest);
 													break;
-												case global::Protocol.DungeonStartStatusType.CanStart:
+												case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_START:
 													ProtoWriter.WriteInt32(1, dest);
 													break;
-												case global::Protocol.DungeonStartStatusType.AlreadyStarted:
+												case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_END:
 													ProtoWriter.WriteInt32(2, dest);
 													break;
 												default:
@@ -699,78 +699,78 @@ public sealed partial class NorveLor : TypeModel
                     // so a new code needs a case here before it can be read.
                     switch (resultValue)
                     {
-                        case -1: resultCode = global::Protocol.ResultCode.ErrorUnknownCommand; break;
-                        case -3: resultCode = global::Protocol.ResultCode.ErrorInvalidProtocol; break;
-                        case -4: resultCode = global::Protocol.ResultCode.ErrorMakePacket; break;
-                        case -5: resultCode = global::Protocol.ResultCode.ErrorUnexpected; break;
-                        case -20: resultCode = global::Protocol.ResultCode.ErrorParameterUid; break;
-                        case -21: resultCode = global::Protocol.ResultCode.ErrorParameterApi; break;
-                        case -30: resultCode = global::Protocol.ResultCode.ErrorNoUserRecord; break;
-                        case -31: resultCode = global::Protocol.ResultCode.ErrorAuthenticateFailed; break;
-                        case -32: resultCode = global::Protocol.ResultCode.ErrorCreateActiveUser; break;
-                        case -33: resultCode = global::Protocol.ResultCode.ErrorDeleteActiveUser; break;
-                        case -34: resultCode = global::Protocol.ResultCode.ErrorUnmatchGameRev; break;
-                        case 35: resultCode = global::Protocol.ResultCode.ErrorOldApiRev; break;
-                        case -40: resultCode = global::Protocol.ResultCode.ErrorUserDataImportMissDataFail; break;
-                        case -41: resultCode = global::Protocol.ResultCode.ErrorAccessTime; break;
-                        case -42: resultCode = global::Protocol.ResultCode.ErrorAlreadyRecord; break;
-                        case -43: resultCode = global::Protocol.ResultCode.ErrorNoTalkMessage; break;
-                        case -44: resultCode = global::Protocol.ResultCode.ErrorInvalidLogouted; break;
-                        case -45: resultCode = global::Protocol.ResultCode.ErrorEmptyAccessRecord; break;
-                        case -51: resultCode = global::Protocol.ResultCode.ErrorNotHaveCharacter; break;
-                        case -52: resultCode = global::Protocol.ResultCode.ErrorOverHaveCharacter; break;
-                        case -53: resultCode = global::Protocol.ResultCode.ErrorWrongRarity; break;
-                        case -54: resultCode = global::Protocol.ResultCode.ErrorWrongSkillLv; break;
-                        case -55: resultCode = global::Protocol.ResultCode.ErrorMainCharacter; break;
-                        case -56: resultCode = global::Protocol.ResultCode.ErrorShortSlotLvCharacter; break;
-                        case -60: resultCode = global::Protocol.ResultCode.ErrorNotHaveFriend; break;
-                        case -61: resultCode = global::Protocol.ResultCode.ErrorNotFriend; break;
-                        case -62: resultCode = global::Protocol.ResultCode.ErrorUpLimitHaveFriend; break;
-                        case -63: resultCode = global::Protocol.ResultCode.ErrorOverHaveFriend; break;
-                        case 0: resultCode = global::Protocol.ResultCode.Success; break;
-                        case 2: resultCode = global::Protocol.ResultCode.InvalidTicket; break;
-                        case 3: resultCode = global::Protocol.ResultCode.InvalidPacket; break;
-                        case 10: resultCode = global::Protocol.ResultCode.FailedAvatorDelete; break;
-                        case 11: resultCode = global::Protocol.ResultCode.NotPlayedGacha; break;
-                        case 12: resultCode = global::Protocol.ResultCode.AvatorGachaHaveLimit; break;
-                        case 13: resultCode = global::Protocol.ResultCode.NotSlotOpen; break;
-                        case 14: resultCode = global::Protocol.ResultCode.OpenOtherRarity; break;
-                        case 15: resultCode = global::Protocol.ResultCode.CompleteSlotOpen; break;
-                        case 16: resultCode = global::Protocol.ResultCode.CompleteSynthesis; break;
-                        case 17: resultCode = global::Protocol.ResultCode.CompleteDiscard; break;
-                        case 18: resultCode = global::Protocol.ResultCode.CompleteEvolve; break;
-                        case 19: resultCode = global::Protocol.ResultCode.EvolveMaterialLimit; break;
-                        case 20: resultCode = global::Protocol.ResultCode.EvolveAvatorHave; break;
-                        case 21: resultCode = global::Protocol.ResultCode.OriginalEvolveAvatorTrue; break;
-                        case 22: resultCode = global::Protocol.ResultCode.OriginalEvolveAvatorFalse; break;
-                        case 50: resultCode = global::Protocol.ResultCode.ErrorPointShortage; break;
-                        case 51: resultCode = global::Protocol.ResultCode.ErrorOverCost; break;
-                        case 52: resultCode = global::Protocol.ResultCode.ErrorNotHaveDungeonGacha; break;
-                        case 53: resultCode = global::Protocol.ResultCode.ErrorNotHaveStamp; break;
-                        case 54: resultCode = global::Protocol.ResultCode.ErrorOverHaveStamp; break;
-                        case 55: resultCode = global::Protocol.ResultCode.ErrorDifferentFreeStampAvatar; break;
-                        case 56: resultCode = global::Protocol.ResultCode.ErrorInterruptStage; break;
-                        case 57: resultCode = global::Protocol.ResultCode.ErrorBusinessStart; break;
-                        case 58: resultCode = global::Protocol.ResultCode.ErrorNextDay; break;
-                        case 59: resultCode = global::Protocol.ResultCode.ErrorBossBattle; break;
-                        case 60: resultCode = global::Protocol.ResultCode.ErrorUpLimitHaveStamp; break;
-                        case 63: resultCode = global::Protocol.ResultCode.ErrorStampGetButtonStampId; break;
-                        case 64: resultCode = global::Protocol.ResultCode.ErrorStampGetButtonImgId; break;
-                        case 65: resultCode = global::Protocol.ResultCode.ErrorUseStampLimit; break;
-                        case 66: resultCode = global::Protocol.ResultCode.ErrorIncorrectStageId; break;
-                        case 67: resultCode = global::Protocol.ResultCode.ErrorIncorrectGetDay; break;
-                        case 68: resultCode = global::Protocol.ResultCode.ErrorStagePositionAndAvatarPositionIsDifferent; break;
-                        case 69: resultCode = global::Protocol.ResultCode.ErrorDungeonMode; break;
-                        case 70: resultCode = global::Protocol.ResultCode.ErrorStageStatus; break;
-                        case 71: resultCode = global::Protocol.ResultCode.ErrorNotHaveStampGetButton; break;
-                        case 72: resultCode = global::Protocol.ResultCode.ErrorCanNotMove; break;
-                        case 73: resultCode = global::Protocol.ResultCode.ErrorVipStart; break;
-                        case 74: resultCode = global::Protocol.ResultCode.ErrorClearDemandItem; break;
-                        case 75: resultCode = global::Protocol.ResultCode.ErrorUserDataImportWrongDay; break;
-                        case 76: resultCode = global::Protocol.ResultCode.ErrorUserDataImportNumber; break;
-                        case 77: resultCode = global::Protocol.ResultCode.ErrorUserDataImportBonusApproachTime; break;
-                        case 78: resultCode = global::Protocol.ResultCode.ErrorUserDataImportBonusOverTime; break;
-                        case 79: resultCode = global::Protocol.ResultCode.ErrorUserDataDbObsolete; break;
+                        case -1: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_PARAM; break;
+                        case -3: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_AUTH_TICKET; break;
+                        case -4: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE; break;
+                        case -5: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_UNKNOWN; break;
+                        case -20: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_EXIST_NPC; break;
+                        case -21: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_NPC; break;
+                        case -30: resultCode = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_SEQUENCE_NO; break;
+                        case -31: resultCode = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_NOT_CLEAR; break;
+                        case -32: resultCode = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_NOT_APPEAR; break;
+                        case -33: resultCode = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_ALREADY_CLEAR; break;
+                        case -34: resultCode = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_ALREADY_APPEAR; break;
+                        case 35: resultCode = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_ALREADY_CLEARED; break;
+                        case -40: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GOLD; break;
+                        case -41: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GEM; break;
+                        case -42: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_LEVEL; break;
+                        case -43: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_STAMINA; break;
+                        case -44: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_ITEM; break;
+                        case -45: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_FRIEND_PONT; break;
+                        case -51: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_GOLD; break;
+                        case -52: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_GEM; break;
+                        case -53: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_LEVEL; break;
+                        case -54: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_STAMINA; break;
+                        case -55: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_ITEM; break;
+                        case -56: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_FRIEND_POINT; break;
+                        case -60: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_CURRENCY_MISMATCH; break;
+                        case -61: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_MONSTER; break;
+                        case -62: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_MASTER; break;
+                        case -63: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_HOST; break;
+                        case 0: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_NONE; break;
+                        case 2: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_MENTENANCE; break;
+                        case 3: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_EXCEPTION_HANDLER; break;
+                        case 10: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER; break;
+                        case 11: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_EXIST_USER; break;
+                        case 12: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_PROHIBIT_USER; break;
+                        case 13: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_TIME_OVER; break;
+                        case 14: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND; break;
+                        case 15: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_WAREHOUSE_LIMIT; break;
+                        case 16: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_ITEMBAG_LIMIT; break;
+                        case 17: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_ITEMBOX_LIMIT; break;
+                        case 18: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_BLOCK_LIST_LIMIT; break;
+                        case 19: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_COLLABORATOR_LIMIT; break;
+                        case 20: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_PROHIBIT_APPLY; break;
+                        case 21: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_APPLY; break;
+                        case 22: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL; break;
+                        case 50: resultCode = global::Protocol.ResultCode.RESULT_CODE_SHOP_TIME_OVER; break;
+                        case 51: resultCode = global::Protocol.ResultCode.RESULT_CODE_SHOP_SHORT_OF_ITEM_COUNT; break;
+                        case 52: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_FACEBOOK_CONNECTED; break;
+                        case 53: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_FRIEND; break;
+                        case 54: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_CODE; break;
+                        case 55: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_HSP_AUTH; break;
+                        case 56: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_HSP_PAYMENT; break;
+                        case 57: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SERIAL_INVALID; break;
+                        case 58: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SERIAL_USED; break;
+                        case 59: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_JOB_LEVEL_LIMIT; break;
+                        case 60: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_UNDER_INVESTIGATION; break;
+                        case 63: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_IN_FAVORITE; break;
+                        case 64: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_GACHA_LIMIT; break;
+                        case 65: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_GACHA_TIME_LIMIT; break;
+                        case 66: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_OWN; break;
+                        case 67: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_MONSTER_SIZE_LIMIT; break;
+                        case 68: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LEVEL; break;
+                        case 69: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LUCK; break;
+                        case 70: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_COUNT; break;
+                        case 71: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GOLD_SHOW; break;
+                        case 72: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_DECK_IN; break;
+                        case 73: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_TOO_MANY; break;
+                        case 74: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_SAME; break;
+                        case 75: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_KILLED; break;
+                        case 76: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_NOT_MEMBER; break;
+                        case 77: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_MONSTER_LUCK_LIMIT; break;
+                        case 78: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_HELPED_TOO_MANY; break;
+                        case 79: resultCode = global::Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET; break;
                         default: source.ThrowEnumException(typeof(global::Protocol.ResultCode), resultValue); break;
                     }
                     value.result_code = resultCode;
@@ -805,19 +805,19 @@ public sealed partial class NorveLor : TypeModel
                     // critical_code is set.
                     switch (criticalValue)
                     {
-                        case 0: criticalCode = global::Protocol.CriticalCode.Error; break;
-                        case 1: criticalCode = global::Protocol.CriticalCode.AccountBan; break;
-                        case 2: criticalCode = global::Protocol.CriticalCode.SecurityLogout; break;
-                        case 3: criticalCode = global::Protocol.CriticalCode.ReceiveCaseHappen; break;
-                        case 4: criticalCode = global::Protocol.CriticalCode.AbilitySkillHappen; break;
-                        case 5: criticalCode = global::Protocol.CriticalCode.SomeError404; break;
-                        case 6: criticalCode = global::Protocol.CriticalCode.SwitchNextdateToAdventuring; break;
-                        case 7: criticalCode = global::Protocol.CriticalCode.SwitchStages; break;
-                        case 8: criticalCode = global::Protocol.CriticalCode.NormalSynthesisHappen; break;
-                        case 9: criticalCode = global::Protocol.CriticalCode.DungeonGachaHappen; break;
-                        case 10: criticalCode = global::Protocol.CriticalCode.VipRoomHappen; break;
-                        case 11: criticalCode = global::Protocol.CriticalCode.NotMoveOnBusiness; break;
-                        case 12: criticalCode = global::Protocol.CriticalCode.DemandEventHappen; break;
+                        case 0: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_SUCCESS; break;
+                        case 1: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_PROTBUF; break;
+                        case 2: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_CRYPT; break;
+                        case 3: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_REQUEST; break;
+                        case 4: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_NO_HANDLER; break;
+                        case 5: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_EXCEPTION; break;
+                        case 6: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_NOT_INITIALIZED; break;
+                        case 7: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_CRITICAL; break;
+                        case 8: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE_CRITICAL; break;
+                        case 9: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_M_VERSION; break;
+                        case 10: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_ILLEGAL_REQ_ORDER; break;
+                        case 11: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_DAY_CHANGE; break;
+                        case 12: criticalCode = global::Protocol.CriticalCode.RESULT_CODE_ERROR_REMOVE_TICKET; break;
                         default: source.ThrowEnumException(typeof(global::Protocol.CriticalCode), criticalValue); break;
                     }
                     value.critical_code = criticalCode;

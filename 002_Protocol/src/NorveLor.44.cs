@@ -15,7 +15,7 @@ public sealed partial class NorveLor : TypeModel
         // sees field 1 keeps host_user_id at 0, which gives the same result.
         if(val9 != 0L)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val9, writer);
         }
         int val10 = obj.host_entry_date;
@@ -23,7 +23,7 @@ public sealed partial class NorveLor : TypeModel
         // 10-byte varint, because protobuf sign-extends int32 to 64 bits.
         if(val10 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val10, writer);
         }
         List<PartnerUserResult> list1 = obj.partner_user;
@@ -49,30 +49,30 @@ public sealed partial class NorveLor : TypeModel
         {
             int val14 = list2[loop];
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val14, writer);
             }
         }
         LocationMatchStatusType val16 = obj.locationMatchStatusType;
         // Free is the zero value and acts as the default, so it is never written. That is why the
         // Free case inside the switch below is never reached from this guard.
-        if(val16 != LocationMatchStatusType.Free)
+        if(val16 != LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             // Enum members are mapped to fixed wire numbers: Free 0, OnlyHost 1, ExceptPartner 2,
             // OnlyPartner 3. Reordering the enum in code does not change what goes on the wire.
             switch(val16)
             {
-                case LocationMatchStatusType.Free:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case LocationMatchStatusType.OnlyHost:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case LocationMatchStatusType.ExceptPartner:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case LocationMatchStatusType.OnlyPartner:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -155,7 +155,7 @@ public sealed partial class NorveLor : TypeModel
                     SubItemToken val44 = ProtoReader.StartSubItem(reader);
                     // Inside a packed block, varints are read until the sub-item's length is used
                     // up.
-                    while(ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                    while(ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                     {
                         val42.Add(reader.ReadInt32());
                     }
@@ -172,16 +172,16 @@ public sealed partial class NorveLor : TypeModel
                 switch(val46)
                 {
                     case 0:
-                        val17 = LocationMatchStatusType.Free;
+                        val17 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE;
                         break;
                     case 1:
-                        val17 = LocationMatchStatusType.OnlyHost;
+                        val17 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY;
                         break;
                     case 2:
-                        val17 = LocationMatchStatusType.ExceptPartner;
+                        val17 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT;
                         break;
                     case 3:
-                        val17 = LocationMatchStatusType.OnlyPartner;
+                        val17 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH;
                         break;
                     default:
                         // An unknown wire number throws. The default assignment after it exists
@@ -222,25 +222,25 @@ public sealed partial class NorveLor : TypeModel
         // zero date cannot be told apart from "not sent".
         if(val24 != 0L)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val24, writer);
         }
         int val25 = obj.cancel_host_entry_date;
         if(val25 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val25, writer);
         }
         long val26 = obj.change_status_host_id;
         if(val26 != 0L)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val26, writer);
         }
         int val27 = obj.change_status_host_entry_date;
         if(val27 != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val27, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
@@ -344,14 +344,14 @@ public sealed partial class NorveLor : TypeModel
         {
             int val40 = list4[loop];
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val40, writer);
             }
         }
         long val42 = obj.partner_user_id;
         if(val42 != 0L)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt64(val42, writer);
         }
         string val43 = obj.partner_user_name;
@@ -363,21 +363,21 @@ public sealed partial class NorveLor : TypeModel
         }
         LocationMatchStatusType val45 = obj.locationMatchStatusType;
         // This is the same enum table as in the result message, but it travels under field 7 here.
-        if(val45 != LocationMatchStatusType.Free)
+        if(val45 != LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             switch(val45)
             {
-                case LocationMatchStatusType.Free:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case LocationMatchStatusType.OnlyHost:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case LocationMatchStatusType.ExceptPartner:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case LocationMatchStatusType.OnlyPartner:
+                case LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -450,7 +450,7 @@ public sealed partial class NorveLor : TypeModel
                 else
                 {
                     SubItemToken val15 = ProtoReader.StartSubItem(reader);
-                    while(ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                    while(ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                     {
                         val13.Add(reader.ReadInt32());
                     }
@@ -480,16 +480,16 @@ public sealed partial class NorveLor : TypeModel
                 switch(val19)
                 {
                     case 0:
-                        val20 = LocationMatchStatusType.Free;
+                        val20 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE;
                         break;
                     case 1:
-                        val20 = LocationMatchStatusType.OnlyHost;
+                        val20 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY;
                         break;
                     case 2:
-                        val20 = LocationMatchStatusType.ExceptPartner;
+                        val20 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT;
                         break;
                     case 3:
-                        val20 = LocationMatchStatusType.OnlyPartner;
+                        val20 = LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(LocationMatchStatusType), val19);
@@ -519,7 +519,7 @@ public sealed partial class NorveLor : TypeModel
         {
             long val62 = list5[loop];
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(val62, writer);
             }
         }
@@ -528,49 +528,49 @@ public sealed partial class NorveLor : TypeModel
         // they are zero.
         if(val64 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val64, writer);
         }
         int val65 = obj.gem_art;
         if(val65 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val65, writer);
         }
         int val66 = obj.gold;
         if(val66 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val66, writer);
         }
         int val67 = obj.gold_art;
         if(val67 != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val67, writer);
         }
         int val68 = obj.stamina;
         if(val68 != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val68, writer);
         }
         int val69 = obj.stamina_max;
         if(val69 != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val69, writer);
         }
         int val70 = obj.recover_stamina_sec;
         if(val70 != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val70, writer);
         }
         int val71 = obj.friend_point;
         if(val71 != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val71, writer);
         }
         List<ItemInfo> list6 = obj.item_info;
@@ -602,7 +602,7 @@ public sealed partial class NorveLor : TypeModel
         {
             long val75 = list8[loop];
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(val75, writer);
             }
         }
@@ -613,7 +613,7 @@ public sealed partial class NorveLor : TypeModel
             {
                 // New monster ids use field 13 in this message, not field 4 as in the gacha
                 // messages.
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val77, writer);
             }
         }

@@ -280,17 +280,17 @@ public sealed partial class NorveLor : TypeModel
         Protocol.LocationMatchStatusType locationMatchStatusType = obj.locationMatchStatusType;
         // NO_MATCH is the zero default and is never written. Any other value goes out as its wire
         // number.
-        if(locationMatchStatusType != Protocol.LocationMatchStatusType.NO_MATCH)
+        if(locationMatchStatusType != Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
             // Wire numbers are fixed here rather than taken from the enum's underlying values. For
             // example, MATCH_SP is always sent as 2, even if the C# enum is renumbered.
             switch(locationMatchStatusType)
             {
-                case Protocol.LocationMatchStatusType.NO_MATCH: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                case Protocol.LocationMatchStatusType.MATCH: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case Protocol.LocationMatchStatusType.MATCH_SP: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                case Protocol.LocationMatchStatusType.MATCH_LP: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
                 // A value outside the four known members throws instead of writing an undefined
                 // number.
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, locationMatchStatusType); break;
@@ -387,10 +387,10 @@ public sealed partial class NorveLor : TypeModel
                 int num2 = reader.ReadInt32();
                 switch(num2)
                 {
-                    case 0: locationMatchStatusType = Protocol.LocationMatchStatusType.NO_MATCH; break;
-                    case 1: locationMatchStatusType = Protocol.LocationMatchStatusType.MATCH; break;
-                    case 2: locationMatchStatusType = Protocol.LocationMatchStatusType.MATCH_SP; break;
-                    case 3: locationMatchStatusType = Protocol.LocationMatchStatusType.MATCH_LP; break;
+                    case 0: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE; break;
+                    case 1: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY; break;
+                    case 2: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT; break;
+                    case 3: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH; break;
                     default: reader.ThrowEnumException(typeof(Protocol.LocationMatchStatusType), num2); break;
                 }
                 obj.locationMatchStatusType = locationMatchStatusType;
@@ -430,17 +430,17 @@ public sealed partial class NorveLor : TypeModel
                 ProtoBuf.ProtoWriter.WriteInt32(current2, writer);
             }
         Protocol.LocationMatchStatusType locationMatchStatusType = obj.locationMatchStatusType;
-        if(locationMatchStatusType != Protocol.LocationMatchStatusType.NO_MATCH)
+        if(locationMatchStatusType != Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             // Uses the same fixed wire mapping as the single-location writer. Both sides must
             // agree on these numbers.
             switch(locationMatchStatusType)
             {
-                case Protocol.LocationMatchStatusType.NO_MATCH: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
-                case Protocol.LocationMatchStatusType.MATCH: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-                case Protocol.LocationMatchStatusType.MATCH_SP: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-                case Protocol.LocationMatchStatusType.MATCH_LP: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY: ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT: ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH: ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, locationMatchStatusType); break;
             }
         }
@@ -501,10 +501,10 @@ public sealed partial class NorveLor : TypeModel
                 int num2 = reader.ReadInt32();
                 switch(num2)
                 {
-                    case 0: locationMatchStatusType = Protocol.LocationMatchStatusType.NO_MATCH; break;
-                    case 1: locationMatchStatusType = Protocol.LocationMatchStatusType.MATCH; break;
-                    case 2: locationMatchStatusType = Protocol.LocationMatchStatusType.MATCH_SP; break;
-                    case 3: locationMatchStatusType = Protocol.LocationMatchStatusType.MATCH_LP; break;
+                    case 0: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE; break;
+                    case 1: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY; break;
+                    case 2: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT; break;
+                    case 3: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH; break;
                     default: reader.ThrowEnumException(typeof(Protocol.LocationMatchStatusType), num2); break;
                 }
                 obj.locationMatchStatusType = locationMatchStatusType;

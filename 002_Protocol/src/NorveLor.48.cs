@@ -162,7 +162,7 @@ public sealed partial class NorveLor : TypeModel
         global::Protocol.RaidEndStatus raidEndStatus = instance.raidEndStatus;
         // Playing maps to 0 on the wire and is the default, so it is never written. That makes the
         // Playing case inside the switch unreachable.
-        if (raidEndStatus != global::Protocol.RaidEndStatus.Playing)
+        if (raidEndStatus != global::Protocol.RaidEndStatus.RAID_END_STATUS_NONE)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             // Enum members are mapped to wire numbers explicitly. If a member is renumbered in C#,
@@ -170,19 +170,19 @@ public sealed partial class NorveLor : TypeModel
             // throw.
             switch (raidEndStatus)
             {
-                case global::Protocol.RaidEndStatus.Playing:
+                case global::Protocol.RaidEndStatus.RAID_END_STATUS_NONE:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::Protocol.RaidEndStatus.Win:
+                case global::Protocol.RaidEndStatus.RAID_END_STATUS_PROGRESS:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::Protocol.RaidEndStatus.Lose:
+                case global::Protocol.RaidEndStatus.RAID_END_STATUS_CLEAR:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::Protocol.RaidEndStatus.GiveUp:
+                case global::Protocol.RaidEndStatus.RAID_END_STATUS_ALREADY_CLEAR:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::Protocol.RaidEndStatus.TimeUp:
+                case global::Protocol.RaidEndStatus.RAID_END_STATUS_END:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:
@@ -308,19 +308,19 @@ public sealed partial class NorveLor : TypeModel
                     switch (statusValue)
                     {
                         case 0:
-                            raidEndStatus = global::Protocol.RaidEndStatus.Playing;
+                            raidEndStatus = global::Protocol.RaidEndStatus.RAID_END_STATUS_NONE;
                             break;
                         case 1:
-                            raidEndStatus = global::Protocol.RaidEndStatus.Win;
+                            raidEndStatus = global::Protocol.RaidEndStatus.RAID_END_STATUS_PROGRESS;
                             break;
                         case 2:
-                            raidEndStatus = global::Protocol.RaidEndStatus.Lose;
+                            raidEndStatus = global::Protocol.RaidEndStatus.RAID_END_STATUS_CLEAR;
                             break;
                         case 3:
-                            raidEndStatus = global::Protocol.RaidEndStatus.GiveUp;
+                            raidEndStatus = global::Protocol.RaidEndStatus.RAID_END_STATUS_ALREADY_CLEAR;
                             break;
                         case 4:
-                            raidEndStatus = global::Protocol.RaidEndStatus.TimeUp;
+                            raidEndStatus = global::Protocol.RaidEndStatus.RAID_END_STATUS_END;
                             break;
                         default:
                             // ThrowEnumException stops the read, so the assignment below is never
@@ -569,21 +569,21 @@ public sealed partial class NorveLor : TypeModel
         global::Protocol.StageStatusType best_stage_status_type = instance.best_stage_status_type;
         // None_Order is the zero member and is left out. The remaining members are mapped
         // explicitly, and an unknown value throws.
-        if (best_stage_status_type != global::Protocol.StageStatusType.None_Order)
+        if (best_stage_status_type != global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE)
         {
             ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
             switch (best_stage_status_type)
             {
-                case global::Protocol.StageStatusType.None_Order:
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case global::Protocol.StageStatusType.Locked:
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::Protocol.StageStatusType.Releasable:
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::Protocol.StageStatusType.Clear:
+                case global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:

@@ -391,16 +391,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 switch (value)
                 {
                     case 0:
-                        stageStatus = Protocol.StageStatusType.NOT_CLEARED;
+                        stageStatus = Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE;
                         break;
                     case 1:
-                        stageStatus = Protocol.StageStatusType.CLEARED;
+                        stageStatus = Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW;
                         break;
                     case 2:
-                        stageStatus = Protocol.StageStatusType.APPEAL;
+                        stageStatus = Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
                         break;
                     case 3:
-                        stageStatus = Protocol.StageStatusType.NOT_APPEAL;
+                        stageStatus = Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(Protocol.StageStatusType), value);

@@ -55,14 +55,14 @@ public sealed partial class NorveLor : TypeModel {
             // empty one.
             foreach (int val in obj.serial_ids)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(val, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest);
             }
         }
         if (obj.remove_serial_ids != null)
         {
             foreach (int val in obj.remove_serial_ids)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteInt32(val, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest);
             }
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -93,7 +93,7 @@ public sealed partial class NorveLor : TypeModel {
                             // a length of 3 followed by the bytes for 3 (one byte) and 300 (two
                             // bytes).
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) list.Add(source.ReadInt32());
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) list.Add(source.ReadInt32());
                             ProtoReader.EndSubItem(token, source);
                         }
                         else
@@ -119,7 +119,7 @@ public sealed partial class NorveLor : TypeModel {
                         if (source.WireType == WireType.String)
                         {
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source)) list.Add(source.ReadInt32());
+                            while (ProtoReader.HasSubValue(WireType.Variant, source)) list.Add(source.ReadInt32());
                             ProtoReader.EndSubItem(token, source);
                         }
                         else
@@ -152,7 +152,7 @@ public sealed partial class NorveLor : TypeModel {
             // therefore not sent, and reads back as 0 because the field is absent.
             if (val != default(Int64))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(val, dest);
             }
         }
@@ -165,7 +165,7 @@ public sealed partial class NorveLor : TypeModel {
             // field 3.
             if (val)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -223,7 +223,7 @@ public sealed partial class NorveLor : TypeModel {
             Int64 val = obj.user_id;
             if (val != default(Int64))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(val, dest);
             }
         }
@@ -234,7 +234,7 @@ public sealed partial class NorveLor : TypeModel {
             Boolean val = obj.is_get;
             if (val)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -353,19 +353,19 @@ public sealed partial class NorveLor : TypeModel {
             // or reordering the enum does not change the encoding.
             if (val != default(Protocol.PlayerAgeType))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 switch (val)
                 {
-                    case Protocol.PlayerAgeType.Adult:
+                    case Protocol.PlayerAgeType.PLAYER_AGE_TYPE_NONE:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case Protocol.PlayerAgeType.TopAdult:
+                    case Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_16:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case Protocol.PlayerAgeType.Minor:
+                    case Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_20:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case Protocol.PlayerAgeType.InfantMinor:
+                    case Protocol.PlayerAgeType.PLAYER_AGE_TYPE_OVER_20:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
                     default:
@@ -397,16 +397,16 @@ public sealed partial class NorveLor : TypeModel {
                             switch (tmp)
                             {
                                 case 0:
-                                    val = Protocol.PlayerAgeType.Adult;
+                                    val = Protocol.PlayerAgeType.PLAYER_AGE_TYPE_NONE;
                                     break;
                                 case 1:
-                                    val = Protocol.PlayerAgeType.TopAdult;
+                                    val = Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_16;
                                     break;
                                 case 2:
-                                    val = Protocol.PlayerAgeType.Minor;
+                                    val = Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_20;
                                     break;
                                 case 3:
-                                    val = Protocol.PlayerAgeType.InfantMinor;
+                                    val = Protocol.PlayerAgeType.PLAYER_AGE_TYPE_OVER_20;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(Protocol.PlayerAgeType), tmp);
@@ -487,7 +487,7 @@ public sealed partial class NorveLor : TypeModel {
             // 3 on input lands in extension data.
             if (val != default(Int64))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(val, dest);
             }
         }
@@ -496,7 +496,7 @@ public sealed partial class NorveLor : TypeModel {
             Int32 val = obj.map_id;
             if (val != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -505,7 +505,7 @@ public sealed partial class NorveLor : TypeModel {
             Int32 val = obj.stage_id;
             if (val != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -514,7 +514,7 @@ public sealed partial class NorveLor : TypeModel {
             Int32 val = obj.dungeon_id;
             if (val != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -523,24 +523,24 @@ public sealed partial class NorveLor : TypeModel {
             Protocol.StartFloorType val = obj.start_floor_type;
             if (val != default(Protocol.StartFloorType))
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 // The wire numbers follow the order shown here, not the enum's declaration order.
                 // For example, Continuation is sent as 2.
                 switch (val)
                 {
-                    case Protocol.StartFloorType.NonSelect:
+                    case Protocol.StartFloorType.START_FLOOR_TYPE_NONE:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case Protocol.StartFloorType.Select:
+                    case Protocol.StartFloorType.START_FLOOR_TYPE_1ST:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case Protocol.StartFloorType.Continuation:
+                    case Protocol.StartFloorType.START_FLOOR_TYPE_2ND:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case Protocol.StartFloorType.Auto:
+                    case Protocol.StartFloorType.START_FLOOR_TYPE_3RD:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case Protocol.StartFloorType.Sp:
+                    case Protocol.StartFloorType.START_FLOOR_TYPE_4TH:
                         ProtoWriter.WriteInt32(4, dest);
                         break;
                     default:
@@ -554,24 +554,24 @@ public sealed partial class NorveLor : TypeModel {
             Protocol.StartLevelType val = obj.start_level_type;
             if (val != default(Protocol.StartLevelType))
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 // The order differs from StartFloorType: in this enum Continuation is 4 and Auto
                 // is 2. The two mappings must not be copied between each other.
                 switch (val)
                 {
-                    case Protocol.StartLevelType.NonSelect:
+                    case Protocol.StartLevelType.START_LEVEL_TYPE_NONE:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case Protocol.StartLevelType.Select:
+                    case Protocol.StartLevelType.START_LEVEL_TYPE_1ST:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case Protocol.StartLevelType.Auto:
+                    case Protocol.StartLevelType.START_LEVEL_TYPE_2ND:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case Protocol.StartLevelType.Sp:
+                    case Protocol.StartLevelType.START_LEVEL_TYPE_3RD:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case Protocol.StartLevelType.Continuation:
+                    case Protocol.StartLevelType.START_LEVEL_TYPE_4TH:
                         ProtoWriter.WriteInt32(4, dest);
                         break;
                     default:
@@ -586,16 +586,16 @@ public sealed partial class NorveLor : TypeModel {
             // single-value enum fields, list elements are never skipped for being default.
             foreach (Protocol.StartOptionType val in obj.start_option_type)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 switch (val)
                 {
-                    case Protocol.StartOptionType.None:
+                    case Protocol.StartOptionType.START_OPTION_TYPE_NONE:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case Protocol.StartOptionType.CandySweet:
+                    case Protocol.StartOptionType.START_OPTION_TYPE_SATIETY:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case Protocol.StartOptionType.ItemSoul:
+                    case Protocol.StartOptionType.START_OPTION_TYPE_AUTO:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
@@ -610,7 +610,7 @@ public sealed partial class NorveLor : TypeModel {
             // included.
             foreach (Int64 val in obj.collabo_user_id)
             {
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(val, dest);
             }
         }
@@ -619,7 +619,7 @@ public sealed partial class NorveLor : TypeModel {
             Int32 val = obj.start_floor_id;
             if (val != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -628,7 +628,7 @@ public sealed partial class NorveLor : TypeModel {
             Int32 val = obj.event_dungeon_id;
             if (val != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }

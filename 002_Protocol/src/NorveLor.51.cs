@@ -400,37 +400,37 @@ public sealed partial class NorveLor : TypeModel
         // always 1 and GameProgress_Error always 10.
         switch (game_status)
         {
-            case Protocol.GameProgressStatusType.GameProgress_Running:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_Clear:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_GameOver:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_TimeOver:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RETIRE_END:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_GiveUp:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_DEATH_END:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_RaidWin:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NORMAL_MOVE:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_RaidLose:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_WARP_MOVE:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_RaidTimeOver:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_PAY_MOVE:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_PlayTimeOver:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RESTART_END:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_Continue:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART:
                 ProtoWriter.WriteInt32(9, dest);
                 break;
-            case Protocol.GameProgressStatusType.GameProgress_Error:
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART_TOO_OLD:
                 ProtoWriter.WriteInt32(10, dest);
                 break;
             // A status outside these eleven members throws instead of writing a value. The field-2

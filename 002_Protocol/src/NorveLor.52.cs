@@ -346,37 +346,37 @@ public sealed partial class NorveLor : TypeModel
 					switch (num2)
 					{
 					case 0:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_FIRST_PLAY;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NONE;
 						break;
 					case 1:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_TUTORIAL;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END;
 						break;
 					case 2:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_DESIREDESIRE;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END;
 						break;
 					case 3:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_TUTORIAL_SEVERANCHURCH;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RETIRE_END;
 						break;
 					case 4:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_DESIREDESIRE_COMPLETE;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_DEATH_END;
 						break;
 					case 5:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_SEVERANCHURCH;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NORMAL_MOVE;
 						break;
 					case 6:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_SEVERANCHURCH_COMPLETE;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_WARP_MOVE;
 						break;
 					case 7:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_ETERNALLOVER;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_PAY_MOVE;
 						break;
 					case 8:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_ETERNALLOVER_COMPLETE;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RESTART_END;
 						break;
 					case 9:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_DUSKDAWNHOLY;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART;
 						break;
 					case 10:
-						gameProgressStatusType = GameProgressStatusType.GAME_PLAY_STATUS_COMPLETE;
+						gameProgressStatusType = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART_TOO_OLD;
 						break;
 					default:
 						source.ThrowEnumException(typeof(GameProgressStatusType), num2);
@@ -416,16 +416,16 @@ public sealed partial class NorveLor : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case SelectDeckType.DECK_GROUP_1:
+		case SelectDeckType.SELECT_DECK_TYPE_NONE:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case SelectDeckType.DECK_GROUP_2:
+		case SelectDeckType.SELECT_DECK_TYPE_ALL:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case SelectDeckType.DECK_GROUP_3:
+		case SelectDeckType.SELECT_DECK_TYPE_DECK_INDEX:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case SelectDeckType.DECK_GROUP_4:
+		case SelectDeckType.SELECT_DECK_TYPE_MAIN:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
 		default:
@@ -445,16 +445,16 @@ public sealed partial class NorveLor : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = SelectDeckType.DECK_GROUP_1;
+			result = SelectDeckType.SELECT_DECK_TYPE_NONE;
 			break;
 		case 1:
-			result = SelectDeckType.DECK_GROUP_2;
+			result = SelectDeckType.SELECT_DECK_TYPE_ALL;
 			break;
 		case 2:
-			result = SelectDeckType.DECK_GROUP_3;
+			result = SelectDeckType.SELECT_DECK_TYPE_DECK_INDEX;
 			break;
 		case 3:
-			result = SelectDeckType.DECK_GROUP_4;
+			result = SelectDeckType.SELECT_DECK_TYPE_MAIN;
 			break;
 		default:
 			source.ThrowEnumException(typeof(SelectDeckType), num);
@@ -900,16 +900,16 @@ public sealed partial class NorveLor : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (buy_spell_type)
 			{
-			case BuySpellType.BUY_SPELL_HEAL_MEDIUM_HP:
+			case BuySpellType.BUY_SPELL_TYPE_NONE:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case BuySpellType.BUY_SPELL_REVIVE_TERIM:
+			case BuySpellType.BUY_SPELL_TYPE_RECOVER:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case BuySpellType.BUY_SPELL_RENACY_TERIM:
+			case BuySpellType.BUY_SPELL_TYPE_ESCAPE:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case BuySpellType.BUY_SPELL_TRANSFER_TERIM:
+			case BuySpellType.BUY_SPELL_TYPE_DESTORY:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
 			default:
@@ -993,16 +993,16 @@ public sealed partial class NorveLor : TypeModel
 				switch (num2)
 				{
 				case 0:
-					buy_spell_type = BuySpellType.BUY_SPELL_HEAL_MEDIUM_HP;
+					buy_spell_type = BuySpellType.BUY_SPELL_TYPE_NONE;
 					break;
 				case 1:
-					buy_spell_type = BuySpellType.BUY_SPELL_REVIVE_TERIM;
+					buy_spell_type = BuySpellType.BUY_SPELL_TYPE_RECOVER;
 					break;
 				case 2:
-					buy_spell_type = BuySpellType.BUY_SPELL_RENACY_TERIM;
+					buy_spell_type = BuySpellType.BUY_SPELL_TYPE_ESCAPE;
 					break;
 				case 3:
-					buy_spell_type = BuySpellType.BUY_SPELL_TRANSFER_TERIM;
+					buy_spell_type = BuySpellType.BUY_SPELL_TYPE_DESTORY;
 					break;
 				default:
 					source.ThrowEnumException(typeof(BuySpellType), num2);
@@ -1029,22 +1029,22 @@ public sealed partial class NorveLor : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case StageBonusType.BLESSING_BONUS_NOTHING:
+		case StageBonusType.STAGE_BONUS_TYPE_NONE:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case StageBonusType.BLESSING_BONUS_HP:
+		case StageBonusType.STAGE_BONUS_TYPE_CHAIN:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case StageBonusType.BLESSING_BONUS_ATTACK:
+		case StageBonusType.STAGE_BONUS_TYPE_SPEED:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case StageBonusType.BLESSING_BONUS_AGILE:
+		case StageBonusType.STAGE_BONUS_TYPE_CONTINUE:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
-		case StageBonusType.BLESSING_BONUS_ALL:
+		case StageBonusType.STAGE_BONUS_TYPE_LUCK:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
-		case StageBonusType.END_OF_BLESSING_BONUS:
+		case StageBonusType.STAGE_BONUS_TYPE_LUCK_MAX:
 			ProtoWriter.WriteInt32(5, dest);
 			break;
 		default:
@@ -1064,22 +1064,22 @@ public sealed partial class NorveLor : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = StageBonusType.BLESSING_BONUS_NOTHING;
+			result = StageBonusType.STAGE_BONUS_TYPE_NONE;
 			break;
 		case 1:
-			result = StageBonusType.BLESSING_BONUS_HP;
+			result = StageBonusType.STAGE_BONUS_TYPE_CHAIN;
 			break;
 		case 2:
-			result = StageBonusType.BLESSING_BONUS_ATTACK;
+			result = StageBonusType.STAGE_BONUS_TYPE_SPEED;
 			break;
 		case 3:
-			result = StageBonusType.BLESSING_BONUS_AGILE;
+			result = StageBonusType.STAGE_BONUS_TYPE_CONTINUE;
 			break;
 		case 4:
-			result = StageBonusType.BLESSING_BONUS_ALL;
+			result = StageBonusType.STAGE_BONUS_TYPE_LUCK;
 			break;
 		case 5:
-			result = StageBonusType.END_OF_BLESSING_BONUS;
+			result = StageBonusType.STAGE_BONUS_TYPE_LUCK_MAX;
 			break;
 		default:
 			source.ThrowEnumException(typeof(StageBonusType), num);

@@ -496,16 +496,16 @@ public sealed partial class NorveLor : TypeModel {
         // or renumbering the enum members leaves the wire unchanged, but changing one of these
         // integers breaks agreement with the other side. Read must use the same table.
         switch (value) {
-            case PrpgProtocol.StageStatusType.Completed:
+            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case PrpgProtocol.StageStatusType.Opened:
+            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NEW:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case PrpgProtocol.StageStatusType.Closed:
+            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case PrpgProtocol.StageStatusType.Unplayable:
+            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -522,16 +522,16 @@ public sealed partial class NorveLor : TypeModel {
         // the enum. Any code outside 0 to 3 goes to ThrowEnumException instead of being cast.
         switch (code) {
             case 0:
-                result = PrpgProtocol.StageStatusType.Completed;
+                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NONE;
                 break;
             case 1:
-                result = PrpgProtocol.StageStatusType.Opened;
+                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NEW;
                 break;
             case 2:
-                result = PrpgProtocol.StageStatusType.Closed;
+                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
                 break;
             case 3:
-                result = PrpgProtocol.StageStatusType.Unplayable;
+                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
                 break;
             default:
                 source.ThrowEnumException(typeof(PrpgProtocol.StageStatusType), code);
@@ -614,19 +614,19 @@ public sealed partial class NorveLor : TypeModel {
         // Wire codes 0 to 4 are fixed by this switch. Read maps the same numbers back by name, so
         // any change must be made in both places.
         switch (value) {
-            case PrpgProtocol.StartFloorType.First:
+            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case PrpgProtocol.StartFloorType.Continue:
+            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_1ST:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case PrpgProtocol.StartFloorType.Checkpoint:
+            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_2ND:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case PrpgProtocol.StartFloorType.ContinueExcludeCheckpoint:
+            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_3RD:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case PrpgProtocol.StartFloorType.Back:
+            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_4TH:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -641,19 +641,19 @@ public sealed partial class NorveLor : TypeModel {
         // Codes outside 0 to 4 go to ThrowEnumException rather than being cast to StartFloorType.
         switch (code) {
             case 0:
-                result = PrpgProtocol.StartFloorType.First;
+                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_NONE;
                 break;
             case 1:
-                result = PrpgProtocol.StartFloorType.Continue;
+                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_1ST;
                 break;
             case 2:
-                result = PrpgProtocol.StartFloorType.Checkpoint;
+                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_2ND;
                 break;
             case 3:
-                result = PrpgProtocol.StartFloorType.ContinueExcludeCheckpoint;
+                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_3RD;
                 break;
             case 4:
-                result = PrpgProtocol.StartFloorType.Back;
+                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_4TH;
                 break;
             default:
                 source.ThrowEnumException(typeof(PrpgProtocol.StartFloorType), code);
@@ -668,19 +668,19 @@ public sealed partial class NorveLor : TypeModel {
         // The wire codes 0 to 4 must stay in step with the Read switch below. A new StartLevelType
         // member needs a case in both methods, or writing it hits ThrowEnumException.
         switch (value) {
-            case PrpgProtocol.StartLevelType.Normal:
+            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case PrpgProtocol.StartLevelType.Condition:
+            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_1ST:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case PrpgProtocol.StartLevelType.Expert:
+            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_2ND:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case PrpgProtocol.StartLevelType.Creator:
+            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_3RD:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case PrpgProtocol.StartLevelType.ConditionBoss:
+            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_4TH:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -695,19 +695,19 @@ public sealed partial class NorveLor : TypeModel {
         // Codes outside 0 to 4 go to ThrowEnumException rather than being cast to StartLevelType.
         switch (code) {
             case 0:
-                result = PrpgProtocol.StartLevelType.Normal;
+                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_NONE;
                 break;
             case 1:
-                result = PrpgProtocol.StartLevelType.Condition;
+                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_1ST;
                 break;
             case 2:
-                result = PrpgProtocol.StartLevelType.Expert;
+                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_2ND;
                 break;
             case 3:
-                result = PrpgProtocol.StartLevelType.Creator;
+                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_3RD;
                 break;
             case 4:
-                result = PrpgProtocol.StartLevelType.ConditionBoss;
+                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_4TH;
                 break;
             default:
                 source.ThrowEnumException(typeof(PrpgProtocol.StartLevelType), code);

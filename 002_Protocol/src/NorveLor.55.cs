@@ -8,11 +8,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
       /// match the Read below exactly in both directions.
       /// </summary>
       private static void Write(Protocol.StartOptionType obj, ProtoBuf.ProtoWriter dest) {
-         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
          switch(obj) {
-            case Protocol.StartOptionType.NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-            case Protocol.StartOptionType.PUSH_NOTICE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
-            case Protocol.StartOptionType.PUSH_STAMINA: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
+            case Protocol.StartOptionType.START_OPTION_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
+            case Protocol.StartOptionType.START_OPTION_TYPE_SATIETY: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
+            case Protocol.StartOptionType.START_OPTION_TYPE_AUTO: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
             // A value outside the three members is rejected before anything is written after the
             // header. No unknown number reaches the wire.
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
@@ -27,9 +27,9 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          Protocol.StartOptionType returnValue = default(Protocol.StartOptionType);
          Int32 rawValue = source.ReadInt32();
          switch(rawValue) {
-            case (Int32) 0: returnValue = Protocol.StartOptionType.NONE;break;
-            case (Int32) 1: returnValue = Protocol.StartOptionType.PUSH_NOTICE;break;
-            case (Int32) 2: returnValue = Protocol.StartOptionType.PUSH_STAMINA;break;
+            case (Int32) 0: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_NONE;break;
+            case (Int32) 1: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_SATIETY;break;
+            case (Int32) 2: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_AUTO;break;
             // On an unknown number this throws. The default NONE assigned above is never returned
             // for unrecognised input.
             default: source.ThrowEnumException(typeof(Protocol.StartOptionType), rawValue); break;
@@ -50,12 +50,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          {
          Int32 val1 = (Int32)((Protocol.TreasureBoxDropInfo)obj).floor_id;
          if(val1 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val1, dest);
          }
          Int32 val2 = (Int32)((Protocol.TreasureBoxDropInfo)obj).arrive_counter;
          if(val2 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val2, dest);
          }
          {
@@ -64,14 +64,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             // drop with that reward type therefore round-trips only because the reader's fresh
             // object starts at the same default.
             if(val3 != default(Protocol.RewardType)) {
-               ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+               ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                switch((Protocol.RewardType)val3) {
-                  case Protocol.RewardType.RIDIN: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-                  case Protocol.RewardType.ITEM: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
-                  case Protocol.RewardType.EQUIP: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
-                  case Protocol.RewardType.PARTILE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 3, dest); break;
-                  case Protocol.RewardType.CURRENCY: ProtoBuf.ProtoWriter.WriteInt32((Int32) 4, dest); break;
-                  case Protocol.RewardType.EXP: ProtoBuf.ProtoWriter.WriteInt32((Int32) 5, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_GEM: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_GOLD: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_STAMINA: ProtoBuf.ProtoWriter.WriteInt32((Int32) 3, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_ITEM: ProtoBuf.ProtoWriter.WriteInt32((Int32) 4, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_MONSTER: ProtoBuf.ProtoWriter.WriteInt32((Int32) 5, dest); break;
                   // An undefined RewardType throws after the tag-3 header has already been
                   // written. The writer's output is unusable after that.
                   default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val3); break;
@@ -80,12 +80,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          }
          Int32 val4 = (Int32)((Protocol.TreasureBoxDropInfo)obj).reward_value;
          if(val4 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val4, dest);
          }
          Int32 val5 = (Int32)((Protocol.TreasureBoxDropInfo)obj).treasure_prefab_id;
          if(val5 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val5, dest);
          }
          // Unknown fields captured on read are written back after the known ones. This lets a
@@ -134,12 +134,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   }
                   rawVal = (Int32)source.ReadInt32();
                   switch(rawVal) {
-                     case (Int32) 0: rawVal3 = Protocol.RewardType.RIDIN;break;
-                     case (Int32) 1: rawVal3 = Protocol.RewardType.ITEM;break;
-                     case (Int32) 2: rawVal3 = Protocol.RewardType.EQUIP;break;
-                     case (Int32) 3: rawVal3 = Protocol.RewardType.PARTILE;break;
-                     case (Int32) 4: rawVal3 = Protocol.RewardType.CURRENCY;break;
-                     case (Int32) 5: rawVal3 = Protocol.RewardType.EXP;break;
+                     case (Int32) 0: rawVal3 = Protocol.RewardType.REWARD_TYPE_NONE;break;
+                     case (Int32) 1: rawVal3 = Protocol.RewardType.REWARD_TYPE_GEM;break;
+                     case (Int32) 2: rawVal3 = Protocol.RewardType.REWARD_TYPE_GOLD;break;
+                     case (Int32) 3: rawVal3 = Protocol.RewardType.REWARD_TYPE_STAMINA;break;
+                     case (Int32) 4: rawVal3 = Protocol.RewardType.REWARD_TYPE_ITEM;break;
+                     case (Int32) 5: rawVal3 = Protocol.RewardType.REWARD_TYPE_MONSTER;break;
                      // An out-of-range reward number aborts the read instead of storing an
                      // undefined enum value.
                      default: source.ThrowEnumException(typeof(Protocol.RewardType), rawVal); break;
@@ -193,14 +193,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
       /// as 0, and unknown members throw.
       /// </summary>
       private static void Write(Protocol.UnitAttributeBaseType obj, ProtoBuf.ProtoWriter dest) {
-         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
          switch(obj) {
-            case Protocol.UnitAttributeBaseType.NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-            case Protocol.UnitAttributeBaseType.STR: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
-            case Protocol.UnitAttributeBaseType.AGI: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
-            case Protocol.UnitAttributeBaseType.INT: ProtoBuf.ProtoWriter.WriteInt32((Int32) 3, dest); break;
-            case Protocol.UnitAttributeBaseType.FTH: ProtoBuf.ProtoWriter.WriteInt32((Int32) 4, dest); break;
-            case Protocol.UnitAttributeBaseType.VIT: ProtoBuf.ProtoWriter.WriteInt32((Int32) 5, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_FIRE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_GREEN: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_WATER: ProtoBuf.ProtoWriter.WriteInt32((Int32) 3, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_LIGHT: ProtoBuf.ProtoWriter.WriteInt32((Int32) 4, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_DARK: ProtoBuf.ProtoWriter.WriteInt32((Int32) 5, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
          }
       }
@@ -213,12 +213,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          Protocol.UnitAttributeBaseType returnValue = default(Protocol.UnitAttributeBaseType);
          Int32 rawValue = source.ReadInt32();
          switch(rawValue) {
-            case (Int32) 0: returnValue = Protocol.UnitAttributeBaseType.NONE;break;
-            case (Int32) 1: returnValue = Protocol.UnitAttributeBaseType.STR;break;
-            case (Int32) 2: returnValue = Protocol.UnitAttributeBaseType.AGI;break;
-            case (Int32) 3: returnValue = Protocol.UnitAttributeBaseType.INT;break;
-            case (Int32) 4: returnValue = Protocol.UnitAttributeBaseType.FTH;break;
-            case (Int32) 5: returnValue = Protocol.UnitAttributeBaseType.VIT;break;
+            case (Int32) 0: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_NONE;break;
+            case (Int32) 1: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_FIRE;break;
+            case (Int32) 2: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_GREEN;break;
+            case (Int32) 3: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_WATER;break;
+            case (Int32) 4: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_LIGHT;break;
+            case (Int32) 5: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_DARK;break;
             default: source.ThrowEnumException(typeof(Protocol.UnitAttributeBaseType), rawValue); break;
          }
          return returnValue;
@@ -235,37 +235,37 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          {
          Int32 val1 = (Int32)((Protocol.UserAbilityInfo)obj).job_id;
          if(val1 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val1, dest);
          }
          Int32 val2 = (Int32)((Protocol.UserAbilityInfo)obj).ability_id;
          if(val2 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val2, dest);
          }
          Int32 val3 = (Int32)((Protocol.UserAbilityInfo)obj).ability_level;
          if(val3 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val3, dest);
          }
          Int32 val4 = (Int32)((Protocol.UserAbilityInfo)obj).remaining;
          if(val4 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val4, dest);
          }
          Int32 val5 = (Int32)((Protocol.UserAbilityInfo)obj).tmp_job_id;
          if(val5 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val5, dest);
          }
          Int32 val6 = (Int32)((Protocol.UserAbilityInfo)obj).tmp_ability_id;
          if(val6 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val6, dest);
          }
          Int32 val7 = (Int32)((Protocol.UserAbilityInfo)obj).tmp_ability_level;
          if(val7 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val7, dest);
          }
          ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -452,7 +452,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          {
          Int32 val1 = (Int32)((Protocol.UserChara)obj).chara_id;
          if(val1 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val1, dest);
          }
          ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -665,17 +665,17 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             // whatever the target object already held, which is the type's default for a fresh
             // object.
             if(val1 != default(Protocol.UserGameStatusType)) {
-               ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+               ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                switch((Protocol.UserGameStatusType)val1) {
-                  case Protocol.UserGameStatusType.DUNGEON_CHOICE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-                  case Protocol.UserGameStatusType.SINGLE_TOWER: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
+                  case Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
+                  case Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
                   default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val1); break;
                }
             }
          }
          Int32 val2 = (Int32)((Protocol.UserDungeonStatus)obj).map_id;
          if(val2 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val2, dest);
          }
          Int32 val3 = (Int32)((Protocol.UserDungeonStatus)obj).stage_id;
@@ -683,17 +683,17 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             // Tag 4, not 3, carries stage_id, and the Read method below uses the same tag.
             // Changing either side alone makes stage_id land in the extension data instead of the
             // field.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val3, dest);
          }
          Int32 val4 = (Int32)((Protocol.UserDungeonStatus)obj).dungeon_id;
          if(val4 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val4, dest);
          }
          Int32 val5 = (Int32)((Protocol.UserDungeonStatus)obj).floor_id;
          if(val5 != default(Int32)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32((Int32) val5, dest);
          }
          ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -719,8 +719,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   }
                   rawVal = (Int32)source.ReadInt32();
                   switch(rawVal) {
-                     case (Int32) 0: rawVal1 = Protocol.UserGameStatusType.DUNGEON_CHOICE;break;
-                     case (Int32) 1: rawVal1 = Protocol.UserGameStatusType.SINGLE_TOWER;break;
+                     case (Int32) 0: rawVal1 = Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE;break;
+                     case (Int32) 1: rawVal1 = Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN;break;
                      // An unknown status number aborts the whole read with an exception. The
                      // record is not kept with a fallback value.
                      default: source.ThrowEnumException(typeof(Protocol.UserGameStatusType), rawVal); break;

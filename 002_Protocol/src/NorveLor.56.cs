@@ -18,47 +18,47 @@ public sealed partial class NorveLor : TypeModel {
 
 		int _member_shop_level = ___obj.shop_level;
 		if (_member_shop_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_shop_level, ___writer);
 		}
 		int _member_church_level = ___obj.church_level;
 		if (_member_church_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_church_level, ___writer);
 		}
 		int _member_black_smith_level = ___obj.black_smith_level;
 		if (_member_black_smith_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_black_smith_level, ___writer);
 		}
 		int _member_gacha_level = ___obj.gacha_level;
 		if (_member_gacha_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_gacha_level, ___writer);
 		}
 		int _member_pub_level = ___obj.pub_level;
 		if (_member_pub_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_pub_level, ___writer);
 		}
 		int _member_park_level = ___obj.park_level;
 		if (_member_park_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_park_level, ___writer);
 		}
 		int _member_map_level = ___obj.map_level;
 		if (_member_map_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_map_level, ___writer);
 		}
 		int _member_event_d_level = ___obj.event_d_level;
 		if (_member_event_d_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_event_d_level, ___writer);
 		}
 		int _member_pot_level = ___obj.pot_level;
 		if (_member_pot_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_pot_level, ___writer);
 		}
 		// Fields that an earlier Read did not recognise are written back after the known ones.
@@ -167,11 +167,11 @@ public sealed partial class NorveLor : TypeModel {
 	/// enum members of a message, which are left out when they hold the default.
 	/// </summary>
 	private static void Write(Protocol.UserGameStatusType ___obj, ProtoBuf.ProtoWriter ___writer) {
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, ___writer);
-		if (___obj == Protocol.UserGameStatusType.NONE) {
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, ___writer);
+		if (___obj == Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE) {
 			ProtoBuf.ProtoWriter.WriteInt32(0, ___writer);
 		} else 
-		if (___obj == Protocol.UserGameStatusType.ENTRY) {
+		if (___obj == Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN) {
 			ProtoBuf.ProtoWriter.WriteInt32(1, ___writer);
 		} else {
 			// Any value outside NONE and ENTRY throws. Adding an enum member without a branch here
@@ -187,9 +187,9 @@ public sealed partial class NorveLor : TypeModel {
 		int _raw = ___reader.ReadInt32();
 		switch(_raw) {
 		case 0:
-			return Protocol.UserGameStatusType.NONE;
+			return Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE;
 		case 1:
-			return Protocol.UserGameStatusType.ENTRY;
+			return Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN;
 		default:
 			// ThrowEnumException is expected to throw, and the return after it only satisfies the
 			// compiler. An unknown number from a newer server therefore fails the whole read
@@ -213,7 +213,7 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoBuf.SubItemToken _token;
 		long _member_user_id = ___obj.user_id;
 		if (_member_user_id != default(long)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt64(_member_user_id, ___writer);
 		}
 		string _member_name = ___obj.name;
@@ -225,52 +225,52 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		int _member_level = ___obj.level;
 		if (_member_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_level, ___writer);
 		}
 		int _member_exp = ___obj.exp;
 		if (_member_exp != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_exp, ___writer);
 		}
 		int _member_gold_normal = ___obj.gold_normal;
 		if (_member_gold_normal != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_gold_normal, ___writer);
 		}
 		int _member_gold_art = ___obj.gold_art;
 		if (_member_gold_art != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_gold_art, ___writer);
 		}
 		int _member_gem_normal = ___obj.gem_normal;
 		if (_member_gem_normal != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_gem_normal, ___writer);
 		}
 		int _member_gem_art = ___obj.gem_art;
 		if (_member_gem_art != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_gem_art, ___writer);
 		}
 		int _member_stamina = ___obj.stamina;
 		if (_member_stamina != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_stamina, ___writer);
 		}
 		int _member_free_stamina_max = ___obj.free_stamina_max;
 		if (_member_free_stamina_max != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_free_stamina_max, ___writer);
 		}
 		int _member_recover_stamina_sec = ___obj.recover_stamina_sec;
 		if (_member_recover_stamina_sec != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_recover_stamina_sec, ___writer);
 		}
 		int _member_friend_point = ___obj.friend_point;
 		if (_member_friend_point != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_friend_point, ___writer);
 		}
 		Protocol.UserChara _member_user_chara = ___obj.user_chara;
@@ -297,22 +297,22 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		int _member_best_stage_id = ___obj.best_stage_id;
 		if (_member_best_stage_id != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_best_stage_id, ___writer);
 		}
 		int _member_current_stage_id = ___obj.current_stage_id;
 		if (_member_current_stage_id != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_current_stage_id, ___writer);
 		}
 		int _member_monster_extend_level = ___obj.monster_extend_level;
 		if (_member_monster_extend_level != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_monster_extend_level, ___writer);
 		}
 		int _member_monster_hold_max = ___obj.monster_hold_max;
 		if (_member_monster_hold_max != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_monster_hold_max, ___writer);
 		}
 		Protocol.UserComment _member_user_comment = ___obj.user_comment;
@@ -324,32 +324,32 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		int _member_main_deck_index = ___obj.main_deck_index;
 		if (_member_main_deck_index != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_main_deck_index, ___writer);
 		}
 		int _member_deck_cost_max = ___obj.deck_cost_max;
 		if (_member_deck_cost_max != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_deck_cost_max, ___writer);
 		}
 		int _member_friend_count_max = ___obj.friend_count_max;
 		if (_member_friend_count_max != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_friend_count_max, ___writer);
 		}
 		int _member_base_atk = ___obj.base_atk;
 		if (_member_base_atk != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_base_atk, ___writer);
 		}
 		int _member_base_hp = ___obj.base_hp;
 		if (_member_base_hp != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_base_hp, ___writer);
 		}
 		int _member_total_play_count = ___obj.total_play_count;
 		if (_member_total_play_count != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_total_play_count, ___writer);
 		}
 		Protocol.StageStatusType _member_best_stage_status_type = ___obj.best_stage_status_type;
@@ -357,17 +357,17 @@ public sealed partial class NorveLor : TypeModel {
 		// member. The NONE branch below is reached only if the default is something other than
 		// NONE.
 		if (_member_best_stage_status_type != default(Protocol.StageStatusType)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Varint, ___writer);
-			if (_member_best_stage_status_type == Protocol.StageStatusType.NONE) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Variant, ___writer);
+			if (_member_best_stage_status_type == Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE) {
 				ProtoBuf.ProtoWriter.WriteInt32(0, ___writer);
 			} else 
-			if (_member_best_stage_status_type == Protocol.StageStatusType.PLAYING) {
+			if (_member_best_stage_status_type == Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW) {
 				ProtoBuf.ProtoWriter.WriteInt32(1, ___writer);
 			} else 
-			if (_member_best_stage_status_type == Protocol.StageStatusType.CLEARED) {
+			if (_member_best_stage_status_type == Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS) {
 				ProtoBuf.ProtoWriter.WriteInt32(2, ___writer);
 			} else 
-			if (_member_best_stage_status_type == Protocol.StageStatusType.FAILED) {
+			if (_member_best_stage_status_type == Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR) {
 				ProtoBuf.ProtoWriter.WriteInt32(3, ___writer);
 			} else {
 				// A status without a mapping throws while writing and stops the whole message
@@ -377,7 +377,7 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		int _member_best_stage_cleared_id = ___obj.best_stage_cleared_id;
 		if (_member_best_stage_cleared_id != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_best_stage_cleared_id, ___writer);
 		}
 		// Unknown fields kept from an earlier read follow field 27.
@@ -622,16 +622,16 @@ public sealed partial class NorveLor : TypeModel {
 					// numbers breaks compatibility with data written by the Write mapping above.
 					switch (_raw) {
 					case 0:
-						_value = Protocol.StageStatusType.NONE;
+						_value = Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE;
 						break;
 					case 1:
-						_value = Protocol.StageStatusType.PLAYING;
+						_value = Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW;
 						break;
 					case 2:
-						_value = Protocol.StageStatusType.CLEARED;
+						_value = Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
 						break;
 					case 3:
-						_value = Protocol.StageStatusType.FAILED;
+						_value = Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
 						break;
 					default:
 						___reader.ThrowEnumException(typeof(Protocol.StageStatusType), _raw);
@@ -679,17 +679,17 @@ public sealed partial class NorveLor : TypeModel {
 		// Only true is written, because false is the default and a reader treats an absent field
 		// as false.
 		if (_member_stamina_ready) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(_member_stamina_ready, ___writer);
 		}
 		int _member_stamina_wait_sec = ___obj.stamina_wait_sec;
 		if (_member_stamina_wait_sec != default(int)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt32(_member_stamina_wait_sec, ___writer);
 		}
 		long _member_user_id = ___obj.user_id;
 		if (_member_user_id != default(long)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, ___writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, ___writer);
 			ProtoBuf.ProtoWriter.WriteInt64(_member_user_id, ___writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(___obj, ___writer);
@@ -744,20 +744,20 @@ public sealed partial class NorveLor : TypeModel {
 	/// NAME, INVITE_CODE to match the server's values.
 	/// </summary>
 	private static void Write(Protocol.UserSearchType ___obj, ProtoBuf.ProtoWriter ___writer) {
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, ___writer);
-		if (___obj == Protocol.UserSearchType.NONE) {
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, ___writer);
+		if (___obj == Protocol.UserSearchType.USER_SEARCH_TYPE_NONE) {
 			ProtoBuf.ProtoWriter.WriteInt32(0, ___writer);
 		} else 
-		if (___obj == Protocol.UserSearchType.FOLLOW) {
+		if (___obj == Protocol.UserSearchType.USER_SEARCH_TYPE_FOLLOWER) {
 			ProtoBuf.ProtoWriter.WriteInt32(1, ___writer);
 		} else 
-		if (___obj == Protocol.UserSearchType.FOLLOWER) {
+		if (___obj == Protocol.UserSearchType.USER_SEARCH_TYPE_FACEBOOK) {
 			ProtoBuf.ProtoWriter.WriteInt32(2, ___writer);
 		} else 
-		if (___obj == Protocol.UserSearchType.NAME) {
+		if (___obj == Protocol.UserSearchType.USER_SEARCH_TYPE_FRIEND_CODE) {
 			ProtoBuf.ProtoWriter.WriteInt32(3, ___writer);
 		} else 
-		if (___obj == Protocol.UserSearchType.INVITE_CODE) {
+		if (___obj == Protocol.UserSearchType.USER_SEARCH_TYPE_ACQUAINTANCE) {
 			ProtoBuf.ProtoWriter.WriteInt32(4, ___writer);
 		} else {
 			// Values outside the five mapped members throw instead of writing an unmapped number.

@@ -13,15 +13,15 @@ public sealed partial class NorveLor : TypeModel {
 		@int = source.ReadInt32();
 		value = default(Protocol.UserSearchType);
 		if(@int == 0) {
-			value = Protocol.UserSearchType.BY_USER_ID;
+			value = Protocol.UserSearchType.USER_SEARCH_TYPE_NONE;
 		} else if(@int == 1) {
-			value = Protocol.UserSearchType.BY_USER_NAME;
+			value = Protocol.UserSearchType.USER_SEARCH_TYPE_FOLLOWER;
 		} else if(@int == 2) {
-			value = Protocol.UserSearchType.BY_TITLE;
+			value = Protocol.UserSearchType.USER_SEARCH_TYPE_FACEBOOK;
 		} else if(@int == 3) {
-			value = Protocol.UserSearchType.BY_MONSTER_NAME;
+			value = Protocol.UserSearchType.USER_SEARCH_TYPE_FRIEND_CODE;
 		} else if(@int == 4) {
-			value = Protocol.UserSearchType.BY_RANK;
+			value = Protocol.UserSearchType.USER_SEARCH_TYPE_ACQUAINTANCE;
 		} else {
 			// Any wire value outside 0-4 throws rather than quietly becoming a default search
 			// mode.

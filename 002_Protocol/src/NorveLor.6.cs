@@ -66,19 +66,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					num3 = b.ReadInt32();
 					////checkDefined block
 					if (num3 == 0) {
-						f = Protocol.StartFloorType.Normal;
+						f = Protocol.StartFloorType.START_FLOOR_TYPE_NONE;
 					}
 					else if (num3 == 1) {
-						f = Protocol.StartFloorType.Boss;
+						f = Protocol.StartFloorType.START_FLOOR_TYPE_1ST;
 					}
 					else if (num3 == 2) {
-						f = Protocol.StartFloorType.Pop;
+						f = Protocol.StartFloorType.START_FLOOR_TYPE_2ND;
 					}
 					else if (num3 == 3) {
-						f = Protocol.StartFloorType.GuildlessBoss;
+						f = Protocol.StartFloorType.START_FLOOR_TYPE_3RD;
 					}
 					else if (num3 == 4) {
-						f = Protocol.StartFloorType.GuildBaseBoss;
+						f = Protocol.StartFloorType.START_FLOOR_TYPE_4TH;
 					}
 					else {
 						b.ThrowEnumException(typeof(Protocol.StartFloorType), num3);
@@ -94,19 +94,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					num3 = b.ReadInt32();
 					////checkDefined block
 					if (num3 == 0) {
-						g = Protocol.StartLevelType.Normal;
+						g = Protocol.StartLevelType.START_LEVEL_TYPE_NONE;
 					}
 					else if (num3 == 1) {
-						g = Protocol.StartLevelType.Hard;
+						g = Protocol.StartLevelType.START_LEVEL_TYPE_1ST;
 					}
 					else if (num3 == 2) {
-						g = Protocol.StartLevelType.Ultra;
+						g = Protocol.StartLevelType.START_LEVEL_TYPE_2ND;
 					}
 					else if (num3 == 3) {
-						g = Protocol.StartLevelType.Superhard;
+						g = Protocol.StartLevelType.START_LEVEL_TYPE_3RD;
 					}
 					else if (num3 == 4) {
-						g = Protocol.StartLevelType.Ultimate;
+						g = Protocol.StartLevelType.START_LEVEL_TYPE_4TH;
 					}
 					else {
 						b.ThrowEnumException(typeof(Protocol.StartLevelType), num3);
@@ -131,13 +131,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 								System.Collections.Generic.List<Protocol.StartOptionType> list2 = list;
 								int num4 = b.ReadInt32();
 								if (num4 == 0) {
-									i = Protocol.StartOptionType.Normal;
+									i = Protocol.StartOptionType.START_OPTION_TYPE_NONE;
 								}
 								else if (num4 == 1) {
-									i = Protocol.StartOptionType.LimiteCompanion;
+									i = Protocol.StartOptionType.START_OPTION_TYPE_SATIETY;
 								}
 								else if (num4 == 2) {
-									i = Protocol.StartOptionType.UniqueDepart;
+									i = Protocol.StartOptionType.START_OPTION_TYPE_AUTO;
 								}
 								else {
 									b.ThrowEnumException(typeof(Protocol.StartOptionType), num4);
@@ -152,13 +152,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 								System.Collections.Generic.List<Protocol.StartOptionType> list3 = list;
 								int num5 = b.ReadInt32();
 								if (num5 == 0) {
-									i = Protocol.StartOptionType.Normal;
+									i = Protocol.StartOptionType.START_OPTION_TYPE_NONE;
 								}
 								else if (num5 == 1) {
-									i = Protocol.StartOptionType.LimiteCompanion;
+									i = Protocol.StartOptionType.START_OPTION_TYPE_SATIETY;
 								}
 								else if (num5 == 2) {
-									i = Protocol.StartOptionType.UniqueDepart;
+									i = Protocol.StartOptionType.START_OPTION_TYPE_AUTO;
 								}
 								else {
 									b.ThrowEnumException(typeof(Protocol.StartOptionType), num5);
@@ -556,20 +556,20 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 		}
 		Protocol.PlatformType platform_type = a.platform_type;
 		////checkDefault
-		if (platform_type != Protocol.PlatformType.Windows) {
+		if (platform_type != Protocol.PlatformType.PLATFORM_TYPE_NONE) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
 			////checkDefined block
 			Protocol.PlatformType platformType = platform_type;
-			if (platformType == Protocol.PlatformType.Windows) {
+			if (platformType == Protocol.PlatformType.PLATFORM_TYPE_NONE) {
 				ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			}
-			else if (platformType == Protocol.PlatformType.Android) {
+			else if (platformType == Protocol.PlatformType.PLATFORM_TYPE_ANDROID) {
 				ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			}
-			else if (platformType == Protocol.PlatformType.IOS) {
+			else if (platformType == Protocol.PlatformType.PLATFORM_TYPE_IOS) {
 				ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			}
-			else if (platformType == Protocol.PlatformType.Mac) {
+			else if (platformType == Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER) {
 				ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			}
 			else {
@@ -631,16 +631,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				int num2 = b.ReadInt32();
 				////checkDefined block
 				if (num2 == 0) {
-					platform_type = Protocol.PlatformType.Windows;
+					platform_type = Protocol.PlatformType.PLATFORM_TYPE_NONE;
 				}
 				else if (num2 == 1) {
-					platform_type = Protocol.PlatformType.Android;
+					platform_type = Protocol.PlatformType.PLATFORM_TYPE_ANDROID;
 				}
 				else if (num2 == 2) {
-					platform_type = Protocol.PlatformType.IOS;
+					platform_type = Protocol.PlatformType.PLATFORM_TYPE_IOS;
 				}
 				else if (num2 == 3) {
-					platform_type = Protocol.PlatformType.Mac;
+					platform_type = Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER;
 				}
 				else {
 					b.ThrowEnumException(typeof(Protocol.PlatformType), num2);
@@ -712,17 +712,17 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 		}
 		Protocol.RaidHelperCallType call_helper_type = a.call_helper_type;
 		////checkDefault
-		if (call_helper_type != Protocol.RaidHelperCallType.Free) {
+		if (call_helper_type != Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
 			////checkDefined block
 			Protocol.RaidHelperCallType raidHelperCallType = call_helper_type;
-			if (raidHelperCallType == Protocol.RaidHelperCallType.Free) {
+			if (raidHelperCallType == Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE) {
 				ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			}
-			else if (raidHelperCallType == Protocol.RaidHelperCallType.HalfJewel) {
+			else if (raidHelperCallType == Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND) {
 				ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			}
-			else if (raidHelperCallType == Protocol.RaidHelperCallType.Jewel) {
+			else if (raidHelperCallType == Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM) {
 				ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			}
 			else {

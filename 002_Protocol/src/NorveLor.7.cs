@@ -115,19 +115,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 							switch (num)
 							{
 							case 0:
-								value = global::Protocol.RaidHelperCallType.Nothing;
+								value = global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE;
 								break;
 							case 1:
-								value = global::Protocol.RaidHelperCallType.Call;
+								value = global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND;
 								break;
 							case 2:
-								value = global::Protocol.RaidHelperCallType.Allow;
+								value = global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM;
 								break;
 							default:
 								// ThrowEnumException throws, so the assignment after it is never
 								// reached. It only gives value a definite assignment.
 								source.ThrowEnumException(typeof(global::Protocol.RaidHelperCallType), num);
-								value = global::Protocol.RaidHelperCallType.Nothing;
+								value = global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE;
 								break;
 							}
 							instance.call_helper_type = value;

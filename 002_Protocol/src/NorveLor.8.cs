@@ -100,16 +100,16 @@ public sealed partial class NorveLor : TypeModel {
 			Protocol.ForgingType val = obj.forging_type;
 			// Change is the enum value that maps to wire value 0, so it is treated as the default
 			// and left out, in the same way as a zero int.
-			if(val != Protocol.ForgingType.Change) {
+			if(val != Protocol.ForgingType.FORGING_TYPE_NONE) {
 				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
-					case Protocol.ForgingType.Change:
+					case Protocol.ForgingType.FORGING_TYPE_NONE:
 						ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case Protocol.ForgingType.Random:
+					case Protocol.ForgingType.FORGING_TYPE_NORMAL:
 						ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case Protocol.ForgingType.Challenge:
+					case Protocol.ForgingType.FORGING_TYPE_PREMIOR:
 						ProtoWriter.WriteInt32((int)2, writer);
 						break;
 					default:
@@ -123,22 +123,22 @@ public sealed partial class NorveLor : TypeModel {
 		{
 			Protocol.PayType val = obj.pay_type;
 			// Gem is the member mapped to wire value 0, so it is omitted in the same way.
-			if(val != Protocol.PayType.Gem) {
+			if(val != Protocol.PayType.PAY_TYPE_NONE) {
 				ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
-					case Protocol.PayType.Gem:
+					case Protocol.PayType.PAY_TYPE_NONE:
 						ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case Protocol.PayType.Supply:
+					case Protocol.PayType.PAY_TYPE_GEM:
 						ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case Protocol.PayType.Coop:
+					case Protocol.PayType.PAY_TYPE_GOLD:
 						ProtoWriter.WriteInt32((int)2, writer);
 						break;
-					case Protocol.PayType.Coop2:
+					case Protocol.PayType.PAY_TYPE_FRIEND_POINT:
 						ProtoWriter.WriteInt32((int)3, writer);
 						break;
-					case Protocol.PayType.GemBoostDodomLottery:
+					case Protocol.PayType.PAY_TYPE_FREE:
 						ProtoWriter.WriteInt32((int)4, writer);
 						break;
 					default:
@@ -175,9 +175,9 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				val = reader.ReadInt32();
 				switch(val) {
-				case (int)0: forging_type = Protocol.ForgingType.Change; break;
-				case (int)1: forging_type = Protocol.ForgingType.Random; break;
-				case (int)2: forging_type = Protocol.ForgingType.Challenge; break;
+				case (int)0: forging_type = Protocol.ForgingType.FORGING_TYPE_NONE; break;
+				case (int)1: forging_type = Protocol.ForgingType.FORGING_TYPE_NORMAL; break;
+				case (int)2: forging_type = Protocol.ForgingType.FORGING_TYPE_PREMIOR; break;
 				// An unknown wire number throws, so one unmapped enum value fails the whole
 				// message instead of being kept as an unknown field.
 				default: reader.ThrowEnumException(typeof(Protocol.ForgingType), val); break;
@@ -192,11 +192,11 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				val = reader.ReadInt32();
 				switch(val) {
-				case (int)0: pay_type = Protocol.PayType.Gem; break;
-				case (int)1: pay_type = Protocol.PayType.Supply; break;
-				case (int)2: pay_type = Protocol.PayType.Coop; break;
-				case (int)3: pay_type = Protocol.PayType.Coop2; break;
-				case (int)4: pay_type = Protocol.PayType.GemBoostDodomLottery; break;
+				case (int)0: pay_type = Protocol.PayType.PAY_TYPE_NONE; break;
+				case (int)1: pay_type = Protocol.PayType.PAY_TYPE_GEM; break;
+				case (int)2: pay_type = Protocol.PayType.PAY_TYPE_GOLD; break;
+				case (int)3: pay_type = Protocol.PayType.PAY_TYPE_FRIEND_POINT; break;
+				case (int)4: pay_type = Protocol.PayType.PAY_TYPE_FREE; break;
 				default: reader.ThrowEnumException(typeof(Protocol.PayType), val); break;
 				}
 				obj.pay_type = pay_type;
@@ -254,19 +254,19 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_GetAssetServerInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetAssetServerInfo), obj.GetType());
 		{
 			Protocol.PlatformType val = obj.platform_type;
-			if(val != Protocol.PlatformType.None) {
+			if(val != Protocol.PlatformType.PLATFORM_TYPE_NONE) {
 				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
-					case Protocol.PlatformType.None:
+					case Protocol.PlatformType.PLATFORM_TYPE_NONE:
 						ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case Protocol.PlatformType.Ios:
+					case Protocol.PlatformType.PLATFORM_TYPE_ANDROID:
 						ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case Protocol.PlatformType.Android:
+					case Protocol.PlatformType.PLATFORM_TYPE_IOS:
 						ProtoWriter.WriteInt32((int)2, writer);
 						break;
-					case Protocol.PlatformType.Win:
+					case Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER:
 						ProtoWriter.WriteInt32((int)3, writer);
 						break;
 					default:
@@ -303,10 +303,10 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				val = reader.ReadInt32();
 				switch(val) {
-				case (int)0: platform_type = Protocol.PlatformType.None; break;
-				case (int)1: platform_type = Protocol.PlatformType.Ios; break;
-				case (int)2: platform_type = Protocol.PlatformType.Android; break;
-				case (int)3: platform_type = Protocol.PlatformType.Win; break;
+				case (int)0: platform_type = Protocol.PlatformType.PLATFORM_TYPE_NONE; break;
+				case (int)1: platform_type = Protocol.PlatformType.PLATFORM_TYPE_ANDROID; break;
+				case (int)2: platform_type = Protocol.PlatformType.PLATFORM_TYPE_IOS; break;
+				case (int)3: platform_type = Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER; break;
 				// Wire values above 3 throw here, so a newer platform number is rejected rather
 				// than passed through.
 				default: reader.ThrowEnumException(typeof(Protocol.PlatformType), val); break;
@@ -714,16 +714,16 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		{
 			Protocol.ForgingType val = obj.forging_type;
-			if(val != Protocol.ForgingType.Change) {
+			if(val != Protocol.ForgingType.FORGING_TYPE_NONE) {
 				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
-					case Protocol.ForgingType.Change:
+					case Protocol.ForgingType.FORGING_TYPE_NONE:
 						ProtoWriter.WriteInt32((int)0, writer);
 						break;
-					case Protocol.ForgingType.Random:
+					case Protocol.ForgingType.FORGING_TYPE_NORMAL:
 						ProtoWriter.WriteInt32((int)1, writer);
 						break;
-					case Protocol.ForgingType.Challenge:
+					case Protocol.ForgingType.FORGING_TYPE_PREMIOR:
 						ProtoWriter.WriteInt32((int)2, writer);
 						break;
 					default:

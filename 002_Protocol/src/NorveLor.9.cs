@@ -68,7 +68,7 @@ public sealed partial class NorveLor : TypeModel
             ThrowUnexpectedSubtype(typeof(C2S_GetFlowingMessage), message.GetType());
         }
         LanguageType languageType = message.language_type;
-        if (languageType != LanguageType.Japanese)
+        if (languageType != LanguageType.LANGUAGE_TYPE_ENGLISH)
         {
             // The header for varint field 1 is the single byte 0x08, which is (1 << 3) | 0.
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
@@ -265,7 +265,7 @@ public sealed partial class NorveLor : TypeModel
         }
         InfomationType infomationType = message.infomation_type;
         // News is the default value and is not sent.
-        if (infomationType != InfomationType.News)
+        if (infomationType != InfomationType.INFOMATION_TYPE_NONE)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             int value = (int)infomationType;

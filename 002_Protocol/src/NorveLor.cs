@@ -10,8 +10,8 @@ public sealed partial class NorveLor : TypeModel {
 		// messages, which skip their default.
 		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch (value) {
-			case Protocol.AddDirectType.PresentBox: ProtoWriter.WriteInt32(0, writer); break;
-			case Protocol.AddDirectType.GiftBox: ProtoWriter.WriteInt32(1, writer); break;
+			case Protocol.AddDirectType.ADD_DIRECT_TYPE_NONE: ProtoWriter.WriteInt32(0, writer); break;
+			case Protocol.AddDirectType.ADD_DIRECT_TYPE_TUTORIAL_EVO: ProtoWriter.WriteInt32(1, writer); break;
 			// A value outside the listed members, such as a cast integer, throws instead of
 			// writing its raw number.
 			default: ProtoWriter.ThrowEnumException(writer, value); break;
@@ -27,8 +27,8 @@ public sealed partial class NorveLor : TypeModel {
 		// numeric values. For example, wire 1 always reads as GiftBox.
 		int rawValue = reader.ReadInt32();
 		switch (rawValue) {
-		case 0: result = Protocol.AddDirectType.PresentBox; break;
-		case 1: result = Protocol.AddDirectType.GiftBox; break;
+		case 0: result = Protocol.AddDirectType.ADD_DIRECT_TYPE_NONE; break;
+		case 1: result = Protocol.AddDirectType.ADD_DIRECT_TYPE_TUTORIAL_EVO; break;
 		default: reader.ThrowEnumException(typeof(Protocol.AddDirectType), rawValue); break;
 		}
 		return result;
@@ -47,30 +47,30 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		// UNKNOWN is the default and is omitted from the wire. A reader that sees no field 2 keeps
 		// UNKNOWN.
-		if (value.stage_bonus_type != Protocol.StageBonusType.UNKNOWN) {
+		if (value.stage_bonus_type != Protocol.StageBonusType.STAGE_BONUS_TYPE_NONE) {
 			ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			switch (value.stage_bonus_type) {
-				case Protocol.StageBonusType.UNKNOWN: ProtoWriter.WriteInt32(0, writer); break;
-				case Protocol.StageBonusType.HP: ProtoWriter.WriteInt32(1, writer); break;
-				case Protocol.StageBonusType.ATTACK: ProtoWriter.WriteInt32(2, writer); break;
-				case Protocol.StageBonusType.WEAK: ProtoWriter.WriteInt32(3, writer); break;
-				case Protocol.StageBonusType.SKILL: ProtoWriter.WriteInt32(4, writer); break;
-				case Protocol.StageBonusType.GOLD: ProtoWriter.WriteInt32(5, writer); break;
+				case Protocol.StageBonusType.STAGE_BONUS_TYPE_NONE: ProtoWriter.WriteInt32(0, writer); break;
+				case Protocol.StageBonusType.STAGE_BONUS_TYPE_CHAIN: ProtoWriter.WriteInt32(1, writer); break;
+				case Protocol.StageBonusType.STAGE_BONUS_TYPE_SPEED: ProtoWriter.WriteInt32(2, writer); break;
+				case Protocol.StageBonusType.STAGE_BONUS_TYPE_CONTINUE: ProtoWriter.WriteInt32(3, writer); break;
+				case Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK: ProtoWriter.WriteInt32(4, writer); break;
+				case Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK_MAX: ProtoWriter.WriteInt32(5, writer); break;
 				default: ProtoWriter.ThrowEnumException(writer, value.stage_bonus_type); break;
 			}
 		}
-		if (value.raid_bonus_type != Protocol.RaidBonusType.UNKNOWN) {
+		if (value.raid_bonus_type != Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE) {
 			ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			switch (value.raid_bonus_type) {
-				case Protocol.RaidBonusType.UNKNOWN: ProtoWriter.WriteInt32(0, writer); break;
-				case Protocol.RaidBonusType.GOLD_100_1H: ProtoWriter.WriteInt32(1, writer); break;
-				case Protocol.RaidBonusType.GOLD_200_1H: ProtoWriter.WriteInt32(2, writer); break;
-				case Protocol.RaidBonusType.GOLD_300_1H: ProtoWriter.WriteInt32(3, writer); break;
-				case Protocol.RaidBonusType.GOLD_500_1H: ProtoWriter.WriteInt32(4, writer); break;
-				case Protocol.RaidBonusType.HP_50_1H: ProtoWriter.WriteInt32(5, writer); break;
-				case Protocol.RaidBonusType.HP_100_1H: ProtoWriter.WriteInt32(6, writer); break;
-				case Protocol.RaidBonusType.HP_200_1H: ProtoWriter.WriteInt32(7, writer); break;
-				case Protocol.RaidBonusType.HP_300_1H: ProtoWriter.WriteInt32(8, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE: ProtoWriter.WriteInt32(0, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN: ProtoWriter.WriteInt32(1, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER: ProtoWriter.WriteInt32(2, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK: ProtoWriter.WriteInt32(3, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM: ProtoWriter.WriteInt32(4, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST: ProtoWriter.WriteInt32(5, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE: ProtoWriter.WriteInt32(6, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK: ProtoWriter.WriteInt32(7, writer); break;
+				case Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX: ProtoWriter.WriteInt32(8, writer); break;
 				default: ProtoWriter.ThrowEnumException(writer, value.raid_bonus_type); break;
 			}
 		}
@@ -105,12 +105,12 @@ public sealed partial class NorveLor : TypeModel {
 				// Any wire value outside 0 to 5 throws, so the whole message fails rather than
 				// falling back to UNKNOWN.
 				switch (stageBonusValue) {
-				case 0: stageBonusType = Protocol.StageBonusType.UNKNOWN; break;
-				case 1: stageBonusType = Protocol.StageBonusType.HP; break;
-				case 2: stageBonusType = Protocol.StageBonusType.ATTACK; break;
-				case 3: stageBonusType = Protocol.StageBonusType.WEAK; break;
-				case 4: stageBonusType = Protocol.StageBonusType.SKILL; break;
-				case 5: stageBonusType = Protocol.StageBonusType.GOLD; break;
+				case 0: stageBonusType = Protocol.StageBonusType.STAGE_BONUS_TYPE_NONE; break;
+				case 1: stageBonusType = Protocol.StageBonusType.STAGE_BONUS_TYPE_CHAIN; break;
+				case 2: stageBonusType = Protocol.StageBonusType.STAGE_BONUS_TYPE_SPEED; break;
+				case 3: stageBonusType = Protocol.StageBonusType.STAGE_BONUS_TYPE_CONTINUE; break;
+				case 4: stageBonusType = Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK; break;
+				case 5: stageBonusType = Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK_MAX; break;
 				default: reader.ThrowEnumException(typeof(Protocol.StageBonusType), stageBonusValue); break;
 				}
 				// An explicit wire 0 is stored as UNKNOWN just as an absent field would leave it.
@@ -121,15 +121,15 @@ public sealed partial class NorveLor : TypeModel {
 				int raidBonusValue = reader.ReadInt32();
 				// Any wire value outside 0 to 8 throws, and the partly read message is lost.
 				switch (raidBonusValue) {
-				case 0: raidBonusType = Protocol.RaidBonusType.UNKNOWN; break;
-				case 1: raidBonusType = Protocol.RaidBonusType.GOLD_100_1H; break;
-				case 2: raidBonusType = Protocol.RaidBonusType.GOLD_200_1H; break;
-				case 3: raidBonusType = Protocol.RaidBonusType.GOLD_300_1H; break;
-				case 4: raidBonusType = Protocol.RaidBonusType.GOLD_500_1H; break;
-				case 5: raidBonusType = Protocol.RaidBonusType.HP_50_1H; break;
-				case 6: raidBonusType = Protocol.RaidBonusType.HP_100_1H; break;
-				case 7: raidBonusType = Protocol.RaidBonusType.HP_200_1H; break;
-				case 8: raidBonusType = Protocol.RaidBonusType.HP_300_1H; break;
+				case 0: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE; break;
+				case 1: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN; break;
+				case 2: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER; break;
+				case 3: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK; break;
+				case 4: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM; break;
+				case 5: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST; break;
+				case 6: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE; break;
+				case 7: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK; break;
+				case 8: raidBonusType = Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX; break;
 				default: reader.ThrowEnumException(typeof(Protocol.RaidBonusType), raidBonusValue); break;
 				}
 				// The value is stored on every occurrence, and the last one wins.
@@ -154,10 +154,10 @@ public sealed partial class NorveLor : TypeModel {
 		switch (value) {
 			// Wire numbers 0 to 3 are fixed by these cases, and reordering the C# enum does not
 			// change them.
-			case Protocol.BuySpellType.SD_SPEEDUP: ProtoWriter.WriteInt32(0, writer); break;
-			case Protocol.BuySpellType.SD_DURATIONUP: ProtoWriter.WriteInt32(1, writer); break;
-			case Protocol.BuySpellType.SD_CRITICALUP: ProtoWriter.WriteInt32(2, writer); break;
-			case Protocol.BuySpellType.SD_SPEEDDOWN: ProtoWriter.WriteInt32(3, writer); break;
+			case Protocol.BuySpellType.BUY_SPELL_TYPE_NONE: ProtoWriter.WriteInt32(0, writer); break;
+			case Protocol.BuySpellType.BUY_SPELL_TYPE_RECOVER: ProtoWriter.WriteInt32(1, writer); break;
+			case Protocol.BuySpellType.BUY_SPELL_TYPE_ESCAPE: ProtoWriter.WriteInt32(2, writer); break;
+			case Protocol.BuySpellType.BUY_SPELL_TYPE_DESTORY: ProtoWriter.WriteInt32(3, writer); break;
 			default: ProtoWriter.ThrowEnumException(writer, value); break;
 		}
 	}
@@ -165,10 +165,10 @@ public sealed partial class NorveLor : TypeModel {
 		Protocol.BuySpellType result = default(Protocol.BuySpellType);
 		int rawValue = reader.ReadInt32();
 		switch (rawValue) {
-		case 0: result = Protocol.BuySpellType.SD_SPEEDUP; break;
-		case 1: result = Protocol.BuySpellType.SD_DURATIONUP; break;
-		case 2: result = Protocol.BuySpellType.SD_CRITICALUP; break;
-		case 3: result = Protocol.BuySpellType.SD_SPEEDDOWN; break;
+		case 0: result = Protocol.BuySpellType.BUY_SPELL_TYPE_NONE; break;
+		case 1: result = Protocol.BuySpellType.BUY_SPELL_TYPE_RECOVER; break;
+		case 2: result = Protocol.BuySpellType.BUY_SPELL_TYPE_ESCAPE; break;
+		case 3: result = Protocol.BuySpellType.BUY_SPELL_TYPE_DESTORY; break;
 		// Wire values outside 0 to 3 throw.
 		default: reader.ThrowEnumException(typeof(Protocol.BuySpellType), rawValue); break;
 		}
@@ -178,11 +178,11 @@ public sealed partial class NorveLor : TypeModel {
 		if ((object)(((Protocol.C2S_AddDirectUserData)value).GetType()) != (object)typeof(Protocol.C2S_AddDirectUserData)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AddDirectUserData), ((Protocol.C2S_AddDirectUserData)value).GetType()); }
 		// PresentBox maps to wire 0, the protobuf default, so it is omitted. Only GiftBox produces
 		// a field 1.
-		if (value.add_direct_type != Protocol.AddDirectType.PresentBox) {
+		if (value.add_direct_type != Protocol.AddDirectType.ADD_DIRECT_TYPE_NONE) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (value.add_direct_type) {
-				case Protocol.AddDirectType.PresentBox: ProtoWriter.WriteInt32(0, writer); break;
-				case Protocol.AddDirectType.GiftBox: ProtoWriter.WriteInt32(1, writer); break;
+				case Protocol.AddDirectType.ADD_DIRECT_TYPE_NONE: ProtoWriter.WriteInt32(0, writer); break;
+				case Protocol.AddDirectType.ADD_DIRECT_TYPE_TUTORIAL_EVO: ProtoWriter.WriteInt32(1, writer); break;
 				default: ProtoWriter.ThrowEnumException(writer, value.add_direct_type); break;
 			}
 		}
@@ -198,8 +198,8 @@ public sealed partial class NorveLor : TypeModel {
 				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
 				int addDirectValue = reader.ReadInt32();
 				switch (addDirectValue) {
-				case 0: addDirectType = Protocol.AddDirectType.PresentBox; break;
-				case 1: addDirectType = Protocol.AddDirectType.GiftBox; break;
+				case 0: addDirectType = Protocol.AddDirectType.ADD_DIRECT_TYPE_NONE; break;
+				case 1: addDirectType = Protocol.AddDirectType.ADD_DIRECT_TYPE_TUTORIAL_EVO; break;
 				default: reader.ThrowEnumException(typeof(Protocol.AddDirectType), addDirectValue); break;
 				}
 				value.add_direct_type = addDirectType;
@@ -216,14 +216,14 @@ public sealed partial class NorveLor : TypeModel {
 	private static void Write( Protocol.C2S_AddFriend value, ProtoBuf.ProtoWriter writer) {
 		if ((object)(((Protocol.C2S_AddFriend)value).GetType()) != (object)typeof(Protocol.C2S_AddFriend)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AddFriend), ((Protocol.C2S_AddFriend)value).GetType()); }
 		// UNKNOWN maps to 0 and is omitted.
-		if (value.user_search_type != Protocol.UserSearchType.UNKNOWN) {
+		if (value.user_search_type != Protocol.UserSearchType.USER_SEARCH_TYPE_NONE) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (value.user_search_type) {
-				case Protocol.UserSearchType.UNKNOWN: ProtoWriter.WriteInt32(0, writer); break;
-				case Protocol.UserSearchType.ADDFREIND_CODE: ProtoWriter.WriteInt32(1, writer); break;
-				case Protocol.UserSearchType.USERID: ProtoWriter.WriteInt32(2, writer); break;
-				case Protocol.UserSearchType.MIXIID: ProtoWriter.WriteInt32(3, writer); break;
-				case Protocol.UserSearchType.FACEBOOKID: ProtoWriter.WriteInt32(4, writer); break;
+				case Protocol.UserSearchType.USER_SEARCH_TYPE_NONE: ProtoWriter.WriteInt32(0, writer); break;
+				case Protocol.UserSearchType.USER_SEARCH_TYPE_FOLLOWER: ProtoWriter.WriteInt32(1, writer); break;
+				case Protocol.UserSearchType.USER_SEARCH_TYPE_FACEBOOK: ProtoWriter.WriteInt32(2, writer); break;
+				case Protocol.UserSearchType.USER_SEARCH_TYPE_FRIEND_CODE: ProtoWriter.WriteInt32(3, writer); break;
+				case Protocol.UserSearchType.USER_SEARCH_TYPE_ACQUAINTANCE: ProtoWriter.WriteInt32(4, writer); break;
 				default: ProtoWriter.ThrowEnumException(writer, value.user_search_type); break;
 			}
 		}
@@ -254,11 +254,11 @@ public sealed partial class NorveLor : TypeModel {
 				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 				int userSearchValue = reader.ReadInt32();
 				switch (userSearchValue) {
-				case 0: userSearchType = Protocol.UserSearchType.UNKNOWN; break;
-				case 1: userSearchType = Protocol.UserSearchType.ADDFREIND_CODE; break;
-				case 2: userSearchType = Protocol.UserSearchType.USERID; break;
-				case 3: userSearchType = Protocol.UserSearchType.MIXIID; break;
-				case 4: userSearchType = Protocol.UserSearchType.FACEBOOKID; break;
+				case 0: userSearchType = Protocol.UserSearchType.USER_SEARCH_TYPE_NONE; break;
+				case 1: userSearchType = Protocol.UserSearchType.USER_SEARCH_TYPE_FOLLOWER; break;
+				case 2: userSearchType = Protocol.UserSearchType.USER_SEARCH_TYPE_FACEBOOK; break;
+				case 3: userSearchType = Protocol.UserSearchType.USER_SEARCH_TYPE_FRIEND_CODE; break;
+				case 4: userSearchType = Protocol.UserSearchType.USER_SEARCH_TYPE_ACQUAINTANCE; break;
 				// Wire values outside 0 to 4 throw.
 				default: reader.ThrowEnumException(typeof(Protocol.UserSearchType), userSearchValue); break;
 				}

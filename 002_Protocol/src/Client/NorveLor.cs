@@ -1,5 +1,3 @@
-namespace Client
-{
     using ProtoBuf;
     using ProtoBuf.Meta;
     using Protocol;
@@ -27,33 +25,33 @@ namespace Client
             // writes 0x08 0x01, and false writes no bytes.
             if (serImplTypeParameterValue.in_bag)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(serImplTypeParameterValue.in_bag, writer);
             }
             // NORMAL is treated as the default, so nothing is written for it, and Read then does
             // not touch item_type.
-            if (serImplTypeParameterValue.item_type != ItemType.NORMAL)
+            if (serImplTypeParameterValue.item_type != ItemType.ITEM_TYPE_NONE)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ItemType item_type = serImplTypeParameterValue.item_type;
                 // Each member is mapped to its wire number by hand (ENCHANT→1, APPRAISAL→2,
                 // RUNE_LV9→3, RUNE_LV10→4). The bytes therefore stay fixed even if the enum's
                 // declared values change. Any other value, such as an undefined cast, throws.
                 switch (item_type)
                 {
-                    case ItemType.NORMAL:
+                    case ItemType.ITEM_TYPE_NONE:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case ItemType.ENCHANT:
+                    case ItemType.ITEM_TYPE_NORMAL:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case ItemType.APPRAISAL:
+                    case ItemType.ITEM_TYPE_EQUIP:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case ItemType.RUNE_LV9:
+                    case ItemType.ITEM_TYPE_SKILL:
                         ProtoWriter.WriteInt32(3, writer);
                         break;
-                    case ItemType.RUNE_LV10:
+                    case ItemType.ITEM_TYPE_KEY:
                         ProtoWriter.WriteInt32(4, writer);
                         break;
                     default:
@@ -63,14 +61,14 @@ namespace Client
             }
             if (serImplTypeParameterValue.offset != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 // A negative offset is still written. As a plain varint, a negative int32 is
                 // sign-extended and takes ten bytes.
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
             }
             if (serImplTypeParameterValue.limit != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 // Example: limit 20 is written as 0x20 0x14. The header is (4 << 3) | 0 = 32,
                 // followed by the value 20.
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
@@ -155,19 +153,19 @@ namespace Client
                         switch (itemTypeValue)
                         {
                             case 0:
-                                instance.item_type = ItemType.NORMAL;
+                                instance.item_type = ItemType.ITEM_TYPE_NONE;
                                 break;
                             case 1:
-                                instance.item_type = ItemType.ENCHANT;
+                                instance.item_type = ItemType.ITEM_TYPE_NORMAL;
                                 break;
                             case 2:
-                                instance.item_type = ItemType.APPRAISAL;
+                                instance.item_type = ItemType.ITEM_TYPE_EQUIP;
                                 break;
                             case 3:
-                                instance.item_type = ItemType.RUNE_LV9;
+                                instance.item_type = ItemType.ITEM_TYPE_SKILL;
                                 break;
                             case 4:
-                                instance.item_type = ItemType.RUNE_LV10;
+                                instance.item_type = ItemType.ITEM_TYPE_KEY;
                                 break;
                             default:
                                 protoReader.ThrowEnumException(typeof(ItemType), itemTypeValue);
@@ -247,19 +245,19 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // user_id is a 64-bit varint. Example: 300 is written as 0x08 0xAC 0x02, where 300
                 // = 0x2C | (2 << 7) and the low group carries the continuation bit.
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             if (serImplTypeParameterValue.offset != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
             }
             if (serImplTypeParameterValue.limit != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
@@ -347,7 +345,7 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             if (serImplTypeParameterValue.unique_monster_id != null)
@@ -358,7 +356,7 @@ namespace Client
                 // 0 = 16.
                 foreach (int item in serImplTypeParameterValue.unique_monster_id)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -424,7 +422,7 @@ namespace Client
                             SubItemToken token = ProtoReader.StartSubItem(protoReader);
                             // HasSubValue turns false once the block is used up, so an empty
                             // packed block adds no values.
-                            while (ProtoReader.HasSubValue(WireType.Varint, protoReader))
+                            while (ProtoReader.HasSubValue(WireType.Variant, protoReader))
                             {
                                 list.Add(protoReader.ReadInt32());
                             }
@@ -465,17 +463,17 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             if (serImplTypeParameterValue.offset != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
             }
             if (serImplTypeParameterValue.limit != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
@@ -558,17 +556,17 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             if (serImplTypeParameterValue.npc_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.npc_id, writer);
             }
             if (serImplTypeParameterValue.map_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.map_id, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
@@ -651,7 +649,7 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
@@ -709,7 +707,7 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
@@ -766,41 +764,41 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             if (serImplTypeParameterValue.map_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.map_id, writer);
             }
             if (serImplTypeParameterValue.stage_id != 0)
             {
                 // Tag numbers go from 2 to 4, and Read uses the same numbers. Changing any tag
                 // breaks compatibility with bytes already encoded with the old one.
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.stage_id, writer);
             }
             if (serImplTypeParameterValue.dungeon_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.dungeon_id, writer);
             }
             // Unlike item_type, ranking_type is a plain int32 and is not checked against a list.
             // Any value round-trips, and 0 is left out.
             if (serImplTypeParameterValue.ranking_type != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.ranking_type, writer);
             }
             if (serImplTypeParameterValue.offset != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.offset, writer);
             }
             if (serImplTypeParameterValue.limit != 0)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.limit, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
@@ -940,7 +938,7 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
@@ -997,12 +995,12 @@ namespace Client
             }
             if (serImplTypeParameterValue.user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.user_id, writer);
             }
             if (serImplTypeParameterValue.seller_user_id != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 // This is a 64-bit varint like user_id, and its header byte is (2 << 3) | 0 =
                 // 0x10.
                 ProtoWriter.WriteInt64(serImplTypeParameterValue.seller_user_id, writer);
@@ -1011,17 +1009,16 @@ namespace Client
             // value is written as is.
             if (serImplTypeParameterValue.shop_type != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(serImplTypeParameterValue.shop_type, writer);
             }
             // The flag is written only when true, as 0x20 0x01. A reader that finds field 4
             // missing leaves the flag false on a new instance.
             if (serImplTypeParameterValue.base_shop_flg)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(serImplTypeParameterValue.base_shop_flg, writer);
             }
             ProtoWriter.AppendExtensionData(serImplTypeParameterValue, writer);
         }
     }
-}

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 
 #pragma warning disable CS1591, CS0612, NU1608
-namespace ProtoBuf
-{
+using ProtoBuf;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
   public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
@@ -22,7 +21,7 @@ namespace ProtoBuf
         // because Int32 is sign-extended to 64 bits.
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       // A null monster_info omits field 2 entirely. A present one is length-prefixed, with
@@ -38,7 +37,7 @@ namespace ProtoBuf
       // Only true is written. False is the wire default, so it costs no bytes.
       if (obj.is_reader){ // is_reader
         var val = obj.is_reader;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
       // Fields kept from an earlier read that this type does not know are written back here, so
@@ -100,7 +99,7 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckF
         var val = obj.deck_index_id;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       if (obj.deck_frame_info != null) { // deck_frame_info
@@ -115,7 +114,7 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckF
       }
       if (obj.is_main_deck){ // is_main_deck
         var val = obj.is_main_deck;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -171,63 +170,63 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckI
         var val = obj.unique_monster_id;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // monster_id
         var val = obj.monster_id;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // skill_full_count
         var val = obj.skill_full_count;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // skill_use_count
         var val = obj.skill_use_count;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // reliability
         var val = obj.reliability;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // level
         var val = obj.level;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // atk
         var val = obj.atk;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // hp
         var val = obj.hp;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // def
         var val = obj.def;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // agi
@@ -243,7 +242,7 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckI
         var val = obj.attack_damege;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // user_id
@@ -252,21 +251,21 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckI
         // Int32 would lose the high bits.
         if (val != default(long))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt64(val, writer);
       }}
       { // sp
         var val = obj.sp;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // luck
         var val = obj.luck;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -376,30 +375,30 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckM
     /// </summary>
     private static void Write(global::Protocol.DungeonBuyType obj, ProtoBuf.ProtoWriter writer)
     {switch (obj) { // obj
-case global::Protocol.DungeonBuyType.NONE:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonBuyType.BUY_TYPE_NONE:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
   break;
-case global::Protocol.DungeonBuyType.EXCHANGE_OR_BUY_GOLD_IN_DUNGEON:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonBuyType.BUY_TYPE_HP_RECOVER:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
   break;
-case global::Protocol.DungeonBuyType.BUY_REVIVE_COUNT_IN_DUNGEON:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonBuyType.BUY_TYPE_MONSTER_KILL:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
   break;
-case global::Protocol.DungeonBuyType.ADD_ITEM_USE_COUNT_IN_DUNGEON:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonBuyType.BUY_TYPE_SEND_WAREHOUSE:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
   break;
-case global::Protocol.DungeonBuyType.BUY_DUNGEON_TRY_COUNT:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonBuyType.BUY_TYPE_ESCAPE:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
   break;
 // An undefined value throws. The header has already been written when it does, so the writer's
 // output is incomplete.
 default:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
   break; }
 
@@ -410,11 +409,11 @@ default:
     /// </summary>
     private static global::Protocol.DungeonBuyType Read(global::Protocol.DungeonBuyType obj, ProtoBuf.ProtoReader reader)
     {var value = reader.ReadInt32(); switch(value) {
-case 0: return global::Protocol.DungeonBuyType.NONE;
-case 1: return global::Protocol.DungeonBuyType.EXCHANGE_OR_BUY_GOLD_IN_DUNGEON;
-case 2: return global::Protocol.DungeonBuyType.BUY_REVIVE_COUNT_IN_DUNGEON;
-case 3: return global::Protocol.DungeonBuyType.ADD_ITEM_USE_COUNT_IN_DUNGEON;
-case 4: return global::Protocol.DungeonBuyType.BUY_DUNGEON_TRY_COUNT;
+case 0: return global::Protocol.DungeonBuyType.BUY_TYPE_NONE;
+case 1: return global::Protocol.DungeonBuyType.BUY_TYPE_HP_RECOVER;
+case 2: return global::Protocol.DungeonBuyType.BUY_TYPE_MONSTER_KILL;
+case 3: return global::Protocol.DungeonBuyType.BUY_TYPE_SEND_WAREHOUSE;
+case 4: return global::Protocol.DungeonBuyType.BUY_TYPE_ESCAPE;
 // Values outside 0 to 4 throw. The return after the throw only satisfies the compiler.
 default: reader.ThrowEnumException(typeof(global::Protocol.DungeonBuyType), value); return default(global::Protocol.DungeonBuyType);
 } // switch enum value
@@ -430,49 +429,49 @@ default: reader.ThrowEnumException(typeof(global::Protocol.DungeonBuyType), valu
         var val = obj.ability_emit_count;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // tresure_open_count
         var val = obj.tresure_open_count;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // revive_count
         var val = obj.revive_count;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       // A null list omits the field. An empty list also writes nothing, so the two cannot be told
       // apart on the wire.
       if (obj.kill_monster_count_per_weapon != null) { // kill_monster_count_per_weapon
         var list = obj.kill_monster_count_per_weapon;foreach (var oneof in list) {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(oneof, writer);
         }
 
       }
       if (obj.kill_satan_count_per_weapon != null) { // kill_satan_count_per_weapon
         var list = obj.kill_satan_count_per_weapon;foreach (var oneof in list) {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(oneof, writer);
         }
 
       }
       if (obj.use_skill_count_per_weapon != null) { // use_skill_count_per_weapon
         var list = obj.use_skill_count_per_weapon;foreach (var oneof in list) {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(oneof, writer);
         }
 
       }
       if (obj.break_block_count_per_color != null) { // break_block_count_per_color
         var list = obj.break_block_count_per_color;foreach (var oneof in list) {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(oneof, writer);
         }
 
@@ -510,7 +509,7 @@ case 4: {
   // Packed layout is a String wire type: one length-prefixed block of varints, read until the
   // block is used up. For example, [5, 0, 7] packs into 3 bytes after the header.
   if(reader.WireType == WireType.String) { var token = ProtoBuf.ProtoReader.StartSubItem(reader);
-    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
+    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
     } ProtoBuf.ProtoReader.EndSubItem(token, reader);
   } else { int fieldNumber_1 = reader.FieldNumber;
     do {var oneof = reader.ReadInt32();list.Add(oneof);
@@ -523,7 +522,7 @@ case 5: {
   var list = obj.kill_satan_count_per_weapon;
   if(list == null) list = new List<int>();
   if(reader.WireType == WireType.String) { var token = ProtoBuf.ProtoReader.StartSubItem(reader);
-    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
+    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
     } ProtoBuf.ProtoReader.EndSubItem(token, reader);
   } else { int fieldNumber_1 = reader.FieldNumber;
     do {var oneof = reader.ReadInt32();list.Add(oneof);
@@ -536,7 +535,7 @@ case 6: {
   var list = obj.use_skill_count_per_weapon;
   if(list == null) list = new List<int>();
   if(reader.WireType == WireType.String) { var token = ProtoBuf.ProtoReader.StartSubItem(reader);
-    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
+    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
     } ProtoBuf.ProtoReader.EndSubItem(token, reader);
   } else { int fieldNumber_1 = reader.FieldNumber;
     do {var oneof = reader.ReadInt32();list.Add(oneof);
@@ -549,7 +548,7 @@ case 7: {
   var list = obj.break_block_count_per_color;
   if(list == null) list = new List<int>();
   if(reader.WireType == WireType.String) { var token = ProtoBuf.ProtoReader.StartSubItem(reader);
-    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Varint, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
+    while(ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) { var oneof = reader.ReadInt32();list.Add(oneof);
     } ProtoBuf.ProtoReader.EndSubItem(token, reader);
   } else { int fieldNumber_1 = reader.FieldNumber;
     do {var oneof = reader.ReadInt32();list.Add(oneof);
@@ -570,20 +569,20 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.Dunge
     /// </summary>
     private static void Write(global::Protocol.DungeonStartStatusType obj, ProtoBuf.ProtoWriter writer)
     {switch (obj) { // obj
-case global::Protocol.DungeonStartStatusType.NONE:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_INIT:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
   break;
-case global::Protocol.DungeonStartStatusType.CAN_START:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_START:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
   break;
-case global::Protocol.DungeonStartStatusType.BOSS_BATTLE_HAS_NOT_STARTED_YET:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_END:
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
   break;
 default:
-  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
   ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
   break; }
 
@@ -595,9 +594,9 @@ default:
     /// </summary>
     private static global::Protocol.DungeonStartStatusType Read(global::Protocol.DungeonStartStatusType obj, ProtoBuf.ProtoReader reader)
     {var value = reader.ReadInt32(); switch(value) {
-case 0: return global::Protocol.DungeonStartStatusType.NONE;
-case 1: return global::Protocol.DungeonStartStatusType.CAN_START;
-case 2: return global::Protocol.DungeonStartStatusType.BOSS_BATTLE_HAS_NOT_STARTED_YET;
+case 0: return global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_INIT;
+case 1: return global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_START;
+case 2: return global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_END;
 default: reader.ThrowEnumException(typeof(global::Protocol.DungeonStartStatusType), value); return default(global::Protocol.DungeonStartStatusType);
 } // switch enum value
     }
@@ -612,19 +611,19 @@ default: reader.ThrowEnumException(typeof(global::Protocol.DungeonStartStatusTyp
         var val = obj.killed_monster_id;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       { // killed_gimmic_id
         var val = obj.killed_gimmic_id;
         if (val != default(int))
         {
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
           ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }}
       if (obj.is_continue){ // is_continue
         var val = obj.is_continue;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -664,5 +663,4 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.Event
 
   }
 
-}
 #pragma warning restore CS1591, CS0612, NU1608

@@ -3,8 +3,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Protocol
-{
+using Protocol;
   public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
   {
     private static void Write(global::Protocol.S2C_CreateUserPartnership obj, global::ProtoBuf.ProtoWriter writer)
@@ -21,7 +20,7 @@ namespace Protocol
         // Write. The three calls must stay in this order and always be paired, or the stream is
         // corrupted.
         global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoWriter.StartSubItem((object) user_simple_info, writer);
-        global::Protocol.NorveLor.Write(user_simple_info, writer);
+        global::NorveLor.Write(user_simple_info, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
       }
       // Fields that Read could not map are written back last. A message that is read and then
@@ -55,7 +54,7 @@ namespace Protocol
           // 1 then merges into it instead of replacing it.
           global::Protocol.UserSimpleInfo userSimpleInfo1 = obj.user_simple_info;
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-          global::Protocol.UserSimpleInfo userSimpleInfo2 = global::Protocol.NorveLor.Read(userSimpleInfo1, source);
+          global::Protocol.UserSimpleInfo userSimpleInfo2 = global::NorveLor.Read(userSimpleInfo1, source);
           global::ProtoBuf.ProtoReader.EndSubItem(token, source);
           global::Protocol.UserSimpleInfo userSimpleInfo3 = userSimpleInfo2;
           // This is assigned only when non-null, so a null result never clears a value that is
@@ -167,7 +166,7 @@ namespace Protocol
           // 11 with wire type String encodes as the single header byte (11 << 3) | 2 = 90.
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) current, writer);
-          global::Protocol.NorveLor.Write(current, writer);
+          global::NorveLor.Write(current, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
@@ -285,7 +284,7 @@ namespace Protocol
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
               // Each entry is read into a fresh object (null is passed in), so separate entries
               // never merge into one another.
-              global::Protocol.DailyMissionInfo missionInfo = global::Protocol.NorveLor.Read((global::Protocol.DailyMissionInfo) null, source);
+              global::Protocol.DailyMissionInfo missionInfo = global::NorveLor.Read((global::Protocol.DailyMissionInfo) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               infoList.Add(missionInfo);
             }
@@ -430,7 +429,7 @@ namespace Protocol
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) current, writer);
-          global::Protocol.NorveLor.Write(current, writer);
+          global::NorveLor.Write(current, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
@@ -486,7 +485,7 @@ namespace Protocol
             {
               List<global::Protocol.PartnerUser> partnerUserList = partnerUser;
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              global::Protocol.PartnerUser partnerUser1 = global::Protocol.NorveLor.Read((global::Protocol.PartnerUser) null, source);
+              global::Protocol.PartnerUser partnerUser1 = global::NorveLor.Read((global::Protocol.PartnerUser) null, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);
               partnerUserList.Add(partnerUser1);
             }
@@ -551,7 +550,7 @@ namespace Protocol
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoWriter.StartSubItem((object) user_info, writer);
-        global::Protocol.NorveLor.Write(user_info, writer);
+        global::NorveLor.Write(user_info, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
@@ -575,7 +574,7 @@ namespace Protocol
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
           // The current user_info is passed in so that repeated occurrences of field 1 merge into
           // one object.
-          global::Protocol.UserInfo userInfo2 = global::Protocol.NorveLor.Read(userInfo1, source);
+          global::Protocol.UserInfo userInfo2 = global::NorveLor.Read(userInfo1, source);
           global::ProtoBuf.ProtoReader.EndSubItem(token, source);
           global::Protocol.UserInfo userInfo3 = userInfo2;
           if (userInfo3 != null)
@@ -752,4 +751,3 @@ namespace Protocol
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
     }
   }
-}

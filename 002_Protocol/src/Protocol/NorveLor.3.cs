@@ -1,5 +1,4 @@
-namespace Protocol
-{
+using Protocol;
 	public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -966,4 +965,3 @@ namespace Protocol
 			}
 		}
 	}
-}

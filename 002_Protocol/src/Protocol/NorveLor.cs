@@ -5,8 +5,7 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-namespace Protocol
-{
+using Protocol;
 	sealed public partial class NorveLor : global::ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -26,7 +25,7 @@ namespace Protocol
 				// apart from "not set".
 				if (val != (long)0)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					// Worked example: user_id 300 goes out as 08 AC 02. That is header byte 0x08
 					// (field 1 shifted left 3, wire type 0), then 300 in 7-bit groups, low group
 					// first with the continuation bit (0xAC, 0x02). A negative id always takes ten
@@ -41,7 +40,7 @@ namespace Protocol
 				{
 					// A negative list_count, for example -1, is written as ten varint bytes,
 					// because WriteInt32 sign-extends negatives to 64 bits on the wire.
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -50,7 +49,7 @@ namespace Protocol
 				Protocol.PartnerSelectType val = (Protocol.PartnerSelectType)o.select_type;
 				if (val != default(Protocol.PartnerSelectType))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 					// Each member's wire number is written explicitly, so the bytes sent are 0, 1
 					// or 2 whatever numeric values the C# enum itself holds. A new
 					// PartnerSelectType member needs its own case here and in Read; otherwise
@@ -63,13 +62,13 @@ namespace Protocol
 						default:
 							global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
 							break;
-						case Protocol.PartnerSelectType.NO_VALUE_PartnerSelectType:
+						case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_NONE:
 							global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 							break;
-						case Protocol.PartnerSelectType.PARTNER_USERID_SELECTED_ASC:
+						case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_FACEBOOK:
 							global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 							break;
-						case Protocol.PartnerSelectType.PARTNER_USERID_SELECTED_DESC:
+						case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_RANDOM:
 							global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 							break;
 					}
@@ -143,10 +142,10 @@ namespace Protocol
 							// cannot tell that ThrowEnumException ends the read. So this branch
 							// still assigns NO_VALUE_PartnerSelectType. Any incoming number
 							// outside 0..2, for example 3, lands here.
-							default: reader.ThrowEnumException(typeof(Protocol.PartnerSelectType), enumval); val = Protocol.PartnerSelectType.NO_VALUE_PartnerSelectType; break;
-							case 0: val = Protocol.PartnerSelectType.NO_VALUE_PartnerSelectType; break;
-							case 1: val = Protocol.PartnerSelectType.PARTNER_USERID_SELECTED_ASC; break;
-							case 2: val = Protocol.PartnerSelectType.PARTNER_USERID_SELECTED_DESC; break;
+							default: reader.ThrowEnumException(typeof(Protocol.PartnerSelectType), enumval); val = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_NONE; break;
+							case 0: val = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_NONE; break;
+							case 1: val = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_FACEBOOK; break;
+							case 2: val = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_RANDOM; break;
 						}
 						o.select_type = val;
 						break;
@@ -192,7 +191,7 @@ namespace Protocol
 				// id, negative included, is sent.
 				if (val != (long)0)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
 				}
 			}
@@ -201,7 +200,7 @@ namespace Protocol
 				int val = (int)o.raid_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -210,7 +209,7 @@ namespace Protocol
 				int val = (int)o.raid_index;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -295,7 +294,7 @@ namespace Protocol
 				int val = (int)o.offset;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -304,7 +303,7 @@ namespace Protocol
 				int val = (int)o.limit;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -371,7 +370,7 @@ namespace Protocol
 				int val = (int)o.raid_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -380,7 +379,7 @@ namespace Protocol
 				int val = (int)o.raid_index;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -391,7 +390,7 @@ namespace Protocol
 				Protocol.RaidHelperCallType val = (Protocol.RaidHelperCallType)o.call_helper_type;
 				if (val != default(Protocol.RaidHelperCallType))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 					// This is the same fixed mapping as PartnerSelectType: CALL_NONE goes out as 1
 					// and CALL_HELPER_ONLY_RAID_OUTCAST as 2. An undefined RaidHelperCallType
 					// value throws after the header for field 3 is already written.
@@ -400,13 +399,13 @@ namespace Protocol
 						default:
 							global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
 							break;
-						case Protocol.RaidHelperCallType.NO_VALUE_RaidHelperCallType:
+						case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE:
 							global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 							break;
-						case Protocol.RaidHelperCallType.CALL_NONE:
+						case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND:
 							global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 							break;
-						case Protocol.RaidHelperCallType.CALL_HELPER_ONLY_RAID_OUTCAST:
+						case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM:
 							global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 							break;
 					}
@@ -460,10 +459,10 @@ namespace Protocol
 						{
 							// As with PartnerSelectType, this assignment only satisfies definite
 							// assignment. Numbers other than 0, 1 and 2 end up in this branch.
-							default: reader.ThrowEnumException(typeof(Protocol.RaidHelperCallType), enumval); val = Protocol.RaidHelperCallType.NO_VALUE_RaidHelperCallType; break;
-							case 0: val = Protocol.RaidHelperCallType.NO_VALUE_RaidHelperCallType; break;
-							case 1: val = Protocol.RaidHelperCallType.CALL_NONE; break;
-							case 2: val = Protocol.RaidHelperCallType.CALL_HELPER_ONLY_RAID_OUTCAST; break;
+							default: reader.ThrowEnumException(typeof(Protocol.RaidHelperCallType), enumval); val = Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE; break;
+							case 0: val = Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE; break;
+							case 1: val = Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND; break;
+							case 2: val = Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM; break;
 						}
 						o.call_helper_type = val;
 						break;
@@ -497,7 +496,7 @@ namespace Protocol
 				long val = (long)o.raid_user_id;
 				if (val != (long)0)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
 				}
 			}
@@ -506,7 +505,7 @@ namespace Protocol
 				int val = (int)o.raid_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -515,7 +514,7 @@ namespace Protocol
 				int val = (int)o.raid_index;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -594,7 +593,7 @@ namespace Protocol
 				int val = (int)o.offset;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -603,7 +602,7 @@ namespace Protocol
 				int val = (int)o.limit;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -742,7 +741,7 @@ namespace Protocol
 				long val = (long)o.user_id;
 				if (val != (long)0)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
 				}
 			}
@@ -831,7 +830,7 @@ namespace Protocol
 				long val = (long)o.user_id;
 				if (val != (long)0)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
 				}
 			}
@@ -890,7 +889,7 @@ namespace Protocol
 				long val = (long)o.user_id;
 				if (val != (long)0)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
 				}
 			}
@@ -899,7 +898,7 @@ namespace Protocol
 				int val = (int)o.map_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -966,7 +965,7 @@ namespace Protocol
 				long val = (long)o.user_id;
 				if (val != (long)0)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
 				}
 			}
@@ -975,7 +974,7 @@ namespace Protocol
 				int val = (int)o.map_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -987,7 +986,7 @@ namespace Protocol
 				int val = (int)o.stage_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -996,7 +995,7 @@ namespace Protocol
 				int val = (int)o.dungeon_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -1005,7 +1004,7 @@ namespace Protocol
 				int val = (int)o.floor_id;
 				if (val != default(int))
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -1013,4 +1012,3 @@ namespace Protocol
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
 		}
 	}
-}

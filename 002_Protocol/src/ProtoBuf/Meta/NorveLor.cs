@@ -1,7 +1,6 @@
 #pragma warning disable CS1591, CS0612
 
-namespace ProtoBuf.Meta
-{
+using ProtoBuf.Meta;
     public sealed partial class NorveLor : TypeModel
     {
         /// <summary>
@@ -83,229 +82,229 @@ namespace ProtoBuf.Meta
             // The header is written before the value is checked. An unmapped value still throws in
             // the default case, but only after the header has gone out, so the writer should be
             // treated as unusable after that exception.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::Protocol.ResultCode.RES_UNPACK_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_PARAM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-1, writer);
                     break;
-                case global::Protocol.ResultCode.RES_UNKNOWN_CMD:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_AUTH_TICKET:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-3, writer);
                     break;
-                case global::Protocol.ResultCode.RES_INVALID_CMD:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-4, writer);
                     break;
-                case global::Protocol.ResultCode.RES_HANDLE_EXCEPTION:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_UNKNOWN:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-5, writer);
                     break;
-                case global::Protocol.ResultCode.RES_NOT_LOGIN:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_EXIST_NPC:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-20, writer);
                     break;
-                case global::Protocol.ResultCode.RES_PLAYER_NOT_FOUND:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_NPC:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-21, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ROOM_NOT_INIT:
+                case global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_SEQUENCE_NO:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-30, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_STATUS_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_NOT_CLEAR:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-31, writer);
                     break;
-                case global::Protocol.ResultCode.RES_PASSWORD_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_NOT_APPEAR:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-32, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ALREADY_IN_ROOM:
+                case global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_ALREADY_CLEAR:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-33, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ROOM_IS_FULL:
+                case global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_ALREADY_APPEAR:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-34, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ROOM_IS_DESTROY:
+                case global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_ALREADY_CLEARED:
                     // This member is written as 35, not as a negative number, and Read below
                     // accepts only 35 for it. Both sides must change together if this number ever
                     // changes.
                     global::ProtoBuf.ProtoWriter.WriteInt32(35, writer);
                     break;
-                case global::Protocol.ResultCode.RES_DB_QUERY_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GOLD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-40, writer);
                     break;
-                case global::Protocol.ResultCode.RES_DB_UPDATE_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-41, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ACCOUNT_FORMAT_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_LEVEL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-42, writer);
                     break;
-                case global::Protocol.ResultCode.RES_EMAIL_FORMAT_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_STAMINA:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-43, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USERID_FORMAT_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_ITEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-44, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_NO_EQUIP:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_FRIEND_PONT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-45, writer);
                     break;
-                case global::Protocol.ResultCode.RES_EQUIP_NOEXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_GOLD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-51, writer);
                     break;
-                case global::Protocol.ResultCode.RES_NOT_EQUIP:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_GEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-52, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ITEM_NOEXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_LEVEL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-53, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ITEM_INVALID_USE:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_STAMINA:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-54, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ITEM_USE_FORBIDDEN:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_ITEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-55, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ITEM_NOT_ENOUGH:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_FRIEND_POINT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-56, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_EXP_EMPTY:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_CURRENCY_MISMATCH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-60, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_EXP_FULL:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_MONSTER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-61, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_HP_EMPTY:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_MASTER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-62, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_HP_FULL:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_HOST:
                     global::ProtoBuf.ProtoWriter.WriteInt32(-63, writer);
                     break;
                 // Zero is the success code, and it is also the default a reader produces for an
                 // absent enum field. An absent field and an explicit success are therefore
                 // indistinguishable on the wire.
-                case global::Protocol.ResultCode.RES_SUCC:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_NONE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::Protocol.ResultCode.RES_FAIL:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_MENTENANCE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::Protocol.ResultCode.RES_PARAM_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_EXCEPTION_HANDLER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ACCOUNT_EXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ACCOUNT_NOEXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_EXIST_USER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ACCOUNT_LOCKED:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_PROHIBIT_USER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USERID_EXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_TIME_OVER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                     break;
-                case global::Protocol.ResultCode.RES_EMAIL_EXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND:
                     global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                     break;
-                case global::Protocol.ResultCode.RES_OLD_PWD_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_WAREHOUSE_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USERID_NOEXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_ITEMBAG_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                     break;
-                case global::Protocol.ResultCode.RES_INVALID_IP:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_ITEMBOX_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ACCEPT_REGISTER_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_BLOCK_LIST_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                     break;
-                case global::Protocol.ResultCode.RES_EMAIL_NOEXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_COLLABORATOR_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ALREADY_LOGIN:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_PROHIBIT_APPLY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                     break;
-                case global::Protocol.ResultCode.RES_GONHT_ADD_FRIEND:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_APPLY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(21, writer);
                     break;
-                case global::Protocol.ResultCode.RES_OLD_PWD_SAME:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(22, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_NO_ITEM:
+                case global::Protocol.ResultCode.RESULT_CODE_SHOP_TIME_OVER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(50, writer);
                     break;
-                case global::Protocol.ResultCode.RES_USER_NO_DEPOT:
+                case global::Protocol.ResultCode.RESULT_CODE_SHOP_SHORT_OF_ITEM_COUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(51, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ALREADY_IN_DEPOT:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_FACEBOOK_CONNECTED:
                     global::ProtoBuf.ProtoWriter.WriteInt32(52, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ITEM_OF_USE_EXIST:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_FRIEND:
                     global::ProtoBuf.ProtoWriter.WriteInt32(53, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ALREADY_IN_EMentOT:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_CODE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(54, writer);
                     break;
-                case global::Protocol.ResultCode.RES_BATH_ITEM_MISSING:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_HSP_AUTH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(55, writer);
                     break;
-                case global::Protocol.ResultCode.RES_NOT_BOX:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_HSP_PAYMENT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(56, writer);
                     break;
-                case global::Protocol.ResultCode.RES_SKILL_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SERIAL_INVALID:
                     global::ProtoBuf.ProtoWriter.WriteInt32(57, writer);
                     break;
-                case global::Protocol.ResultCode.RES_SKILL_POINT_UNENOUGH:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SERIAL_USED:
                     global::ProtoBuf.ProtoWriter.WriteInt32(58, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ALREADY_NORMAL_IN_EQUIPMENT:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_JOB_LEVEL_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(59, writer);
                     break;
-                case global::Protocol.ResultCode.RES_ALREADY_NORMAL_IN_DEPOT:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_UNDER_INVESTIGATION:
                     global::ProtoBuf.ProtoWriter.WriteInt32(60, writer);
                     break;
-                case global::Protocol.ResultCode.RES_SHOP_ITEM_NOT_EXISTS:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_IN_FAVORITE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(63, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_SHOP_ITEM_SOLD:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_GACHA_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(64, writer);
                     break;
-                case global::Protocol.ResultCode.RES_SHOP_NOT_EXISTS:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_GACHA_TIME_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(65, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_SHOP_ITEM_SIZE_ERROR:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_OWN:
                     global::ProtoBuf.ProtoWriter.WriteInt32(66, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_SHOP_PRI_LESS_ZERO:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_MONSTER_SIZE_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(67, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_ROLE_NOT_EXISTS:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LEVEL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(68, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_ITEM_NOT_NEED_FREE:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LUCK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(69, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_ITEM_NOT_IN_CURR_DEPOT:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_COUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(70, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_ITEM_FREE_MONEY_NOT_ENOUGH:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GOLD_SHOW:
                     global::ProtoBuf.ProtoWriter.WriteInt32(71, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_ITEM_FREE_FAIL:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_DECK_IN:
                     global::ProtoBuf.ProtoWriter.WriteInt32(72, writer);
                     break;
-                case global::Protocol.ResultCode.RES_CALLBACK_NOT_ENOUGH:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_TOO_MANY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(73, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_KEY_NOT_EXISTS:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_SAME:
                     global::ProtoBuf.ProtoWriter.WriteInt32(74, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_RECHARGE_OVER:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_KILLED:
                     global::ProtoBuf.ProtoWriter.WriteInt32(75, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_ACCOUNT_OVER_PERSON:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_NOT_MEMBER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(76, writer);
                     break;
-                case global::Protocol.ResultCode.RES_THIS_ACCOUNT_OVER_WEEK:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_MONSTER_LUCK_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(77, writer);
                     break;
-                case global::Protocol.ResultCode.RES_YOUR_NOT_FECK_TIME:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_HELPED_TOO_MANY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(78, writer);
                     break;
-                case global::Protocol.ResultCode.RES_RECHARGE_SUCCESS:
+                case global::Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET:
                     global::ProtoBuf.ProtoWriter.WriteInt32(79, writer);
                     break;
                 // Any ResultCode value not listed above, including a numeric cast with no matching
@@ -330,224 +329,224 @@ namespace ProtoBuf.Meta
             switch (num)
             {
                 case -1:
-                    result = global::Protocol.ResultCode.RES_UNPACK_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_PARAM;
                     break;
                 case -3:
-                    result = global::Protocol.ResultCode.RES_UNKNOWN_CMD;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_AUTH_TICKET;
                     break;
                 case -4:
-                    result = global::Protocol.ResultCode.RES_INVALID_CMD;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE;
                     break;
                 case -5:
-                    result = global::Protocol.ResultCode.RES_HANDLE_EXCEPTION;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_UNKNOWN;
                     break;
                 case -20:
-                    result = global::Protocol.ResultCode.RES_NOT_LOGIN;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_EXIST_NPC;
                     break;
                 case -21:
-                    result = global::Protocol.ResultCode.RES_PLAYER_NOT_FOUND;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_NPC;
                     break;
                 case -30:
-                    result = global::Protocol.ResultCode.RES_ROOM_NOT_INIT;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_SEQUENCE_NO;
                     break;
                 case -31:
-                    result = global::Protocol.ResultCode.RES_USER_STATUS_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_NOT_CLEAR;
                     break;
                 case -32:
-                    result = global::Protocol.ResultCode.RES_PASSWORD_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_NOT_APPEAR;
                     break;
                 case -33:
-                    result = global::Protocol.ResultCode.RES_ALREADY_IN_ROOM;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_ALREADY_CLEAR;
                     break;
                 case -34:
-                    result = global::Protocol.ResultCode.RES_ROOM_IS_FULL;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_PHASE_ALREADY_APPEAR;
                     break;
                 // Accepts positive 35 for this member, matching what Write emits.
                 case 35:
-                    result = global::Protocol.ResultCode.RES_ROOM_IS_DESTROY;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SEQUENCE_ALREADY_CLEARED;
                     break;
                 case -40:
-                    result = global::Protocol.ResultCode.RES_DB_QUERY_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GOLD;
                     break;
                 case -41:
-                    result = global::Protocol.ResultCode.RES_DB_UPDATE_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GEM;
                     break;
                 case -42:
-                    result = global::Protocol.ResultCode.RES_ACCOUNT_FORMAT_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_LEVEL;
                     break;
                 case -43:
-                    result = global::Protocol.ResultCode.RES_EMAIL_FORMAT_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_STAMINA;
                     break;
                 case -44:
-                    result = global::Protocol.ResultCode.RES_USERID_FORMAT_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_ITEM;
                     break;
                 case -45:
-                    result = global::Protocol.ResultCode.RES_USER_NO_EQUIP;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_FRIEND_PONT;
                     break;
                 case -51:
-                    result = global::Protocol.ResultCode.RES_EQUIP_NOEXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_GOLD;
                     break;
                 case -52:
-                    result = global::Protocol.ResultCode.RES_NOT_EQUIP;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_GEM;
                     break;
                 case -53:
-                    result = global::Protocol.ResultCode.RES_ITEM_NOEXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_LEVEL;
                     break;
                 case -54:
-                    result = global::Protocol.ResultCode.RES_ITEM_INVALID_USE;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_STAMINA;
                     break;
                 case -55:
-                    result = global::Protocol.ResultCode.RES_ITEM_USE_FORBIDDEN;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_ITEM;
                     break;
                 case -56:
-                    result = global::Protocol.ResultCode.RES_ITEM_NOT_ENOUGH;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_OVER_FRIEND_POINT;
                     break;
                 case -60:
-                    result = global::Protocol.ResultCode.RES_USER_EXP_EMPTY;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_CURRENCY_MISMATCH;
                     break;
                 case -61:
-                    result = global::Protocol.ResultCode.RES_USER_EXP_FULL;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_MONSTER;
                     break;
                 case -62:
-                    result = global::Protocol.ResultCode.RES_USER_HP_EMPTY;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_MASTER;
                     break;
                 case -63:
-                    result = global::Protocol.ResultCode.RES_USER_HP_FULL;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_HOST;
                     break;
                 // Zero maps to success. Because default(ResultCode) is also what result starts as,
                 // the explicit case keeps the mapping visible and independent of the enum's
                 // declared values.
                 case 0:
-                    result = global::Protocol.ResultCode.RES_SUCC;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_NONE;
                     break;
                 case 2:
-                    result = global::Protocol.ResultCode.RES_FAIL;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_MENTENANCE;
                     break;
                 case 3:
-                    result = global::Protocol.ResultCode.RES_PARAM_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_EXCEPTION_HANDLER;
                     break;
                 case 10:
-                    result = global::Protocol.ResultCode.RES_ACCOUNT_EXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER;
                     break;
                 case 11:
-                    result = global::Protocol.ResultCode.RES_ACCOUNT_NOEXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_EXIST_USER;
                     break;
                 case 12:
-                    result = global::Protocol.ResultCode.RES_ACCOUNT_LOCKED;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_PROHIBIT_USER;
                     break;
                 case 13:
-                    result = global::Protocol.ResultCode.RES_USERID_EXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_TIME_OVER;
                     break;
                 case 14:
-                    result = global::Protocol.ResultCode.RES_EMAIL_EXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND;
                     break;
                 case 15:
-                    result = global::Protocol.ResultCode.RES_OLD_PWD_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_WAREHOUSE_LIMIT;
                     break;
                 case 16:
-                    result = global::Protocol.ResultCode.RES_USERID_NOEXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_ITEMBAG_LIMIT;
                     break;
                 case 17:
-                    result = global::Protocol.ResultCode.RES_INVALID_IP;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_ITEMBOX_LIMIT;
                     break;
                 case 18:
-                    result = global::Protocol.ResultCode.RES_ACCEPT_REGISTER_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_BLOCK_LIST_LIMIT;
                     break;
                 case 19:
-                    result = global::Protocol.ResultCode.RES_EMAIL_NOEXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_COLLABORATOR_LIMIT;
                     break;
                 case 20:
-                    result = global::Protocol.ResultCode.RES_ALREADY_LOGIN;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_PROHIBIT_APPLY;
                     break;
                 case 21:
-                    result = global::Protocol.ResultCode.RES_GONHT_ADD_FRIEND;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_APPLY;
                     break;
                 case 22:
-                    result = global::Protocol.ResultCode.RES_OLD_PWD_SAME;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL;
                     break;
                 case 50:
-                    result = global::Protocol.ResultCode.RES_USER_NO_ITEM;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SHOP_TIME_OVER;
                     break;
                 case 51:
-                    result = global::Protocol.ResultCode.RES_USER_NO_DEPOT;
+                    result = global::Protocol.ResultCode.RESULT_CODE_SHOP_SHORT_OF_ITEM_COUNT;
                     break;
                 case 52:
-                    result = global::Protocol.ResultCode.RES_ALREADY_IN_DEPOT;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_FACEBOOK_CONNECTED;
                     break;
                 case 53:
-                    result = global::Protocol.ResultCode.RES_ITEM_OF_USE_EXIST;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_FRIEND;
                     break;
                 case 54:
-                    result = global::Protocol.ResultCode.RES_ALREADY_IN_EMentOT;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_CODE;
                     break;
                 case 55:
-                    result = global::Protocol.ResultCode.RES_BATH_ITEM_MISSING;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_HSP_AUTH;
                     break;
                 case 56:
-                    result = global::Protocol.ResultCode.RES_NOT_BOX;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_HSP_PAYMENT;
                     break;
                 case 57:
-                    result = global::Protocol.ResultCode.RES_SKILL_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SERIAL_INVALID;
                     break;
                 case 58:
-                    result = global::Protocol.ResultCode.RES_SKILL_POINT_UNENOUGH;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SERIAL_USED;
                     break;
                 case 59:
-                    result = global::Protocol.ResultCode.RES_ALREADY_NORMAL_IN_EQUIPMENT;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_JOB_LEVEL_LIMIT;
                     break;
                 case 60:
-                    result = global::Protocol.ResultCode.RES_ALREADY_NORMAL_IN_DEPOT;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_UNDER_INVESTIGATION;
                     break;
                 case 63:
-                    result = global::Protocol.ResultCode.RES_SHOP_ITEM_NOT_EXISTS;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_IN_FAVORITE;
                     break;
                 case 64:
-                    result = global::Protocol.ResultCode.RES_THIS_SHOP_ITEM_SOLD;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_GACHA_LIMIT;
                     break;
                 case 65:
-                    result = global::Protocol.ResultCode.RES_SHOP_NOT_EXISTS;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_GACHA_TIME_LIMIT;
                     break;
                 case 66:
-                    result = global::Protocol.ResultCode.RES_THIS_SHOP_ITEM_SIZE_ERROR;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_OWN;
                     break;
                 case 67:
-                    result = global::Protocol.ResultCode.RES_THIS_SHOP_PRI_LESS_ZERO;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_MONSTER_SIZE_LIMIT;
                     break;
                 case 68:
-                    result = global::Protocol.ResultCode.RES_THIS_ROLE_NOT_EXISTS;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LEVEL;
                     break;
                 case 69:
-                    result = global::Protocol.ResultCode.RES_THIS_ITEM_NOT_NEED_FREE;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LUCK;
                     break;
                 case 70:
-                    result = global::Protocol.ResultCode.RES_THIS_ITEM_NOT_IN_CURR_DEPOT;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_COUNT;
                     break;
                 case 71:
-                    result = global::Protocol.ResultCode.RES_THIS_ITEM_FREE_MONEY_NOT_ENOUGH;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_SHORT_OF_GOLD_SHOW;
                     break;
                 case 72:
-                    result = global::Protocol.ResultCode.RES_THIS_ITEM_FREE_FAIL;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_DECK_IN;
                     break;
                 case 73:
-                    result = global::Protocol.ResultCode.RES_CALLBACK_NOT_ENOUGH;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_TOO_MANY;
                     break;
                 case 74:
-                    result = global::Protocol.ResultCode.RES_THIS_KEY_NOT_EXISTS;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_SAME;
                     break;
                 case 75:
-                    result = global::Protocol.ResultCode.RES_THIS_RECHARGE_OVER;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_KILLED;
                     break;
                 case 76:
-                    result = global::Protocol.ResultCode.RES_THIS_ACCOUNT_OVER_PERSON;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_NOT_MEMBER;
                     break;
                 case 77:
-                    result = global::Protocol.ResultCode.RES_THIS_ACCOUNT_OVER_WEEK;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_MONSTER_LUCK_LIMIT;
                     break;
                 case 78:
-                    result = global::Protocol.ResultCode.RES_YOUR_NOT_FECK_TIME;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_RAID_HELPED_TOO_MANY;
                     break;
                 case 79:
-                    result = global::Protocol.ResultCode.RES_RECHARGE_SUCCESS;
+                    result = global::Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET;
                     break;
                 // An unrecognised number is reported together with the enum type, so newer codes
                 // from the server fail loudly here until a case is added on both the read and
@@ -566,61 +565,61 @@ namespace ProtoBuf.Meta
         /// </summary>
         private static void Write(global::Protocol.ResultDungeon value, global::ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::Protocol.ResultDungeon.RES_DUNGEON_OK:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R000:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NOT_UNLOCK:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R010:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_MISS_ITEM:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R020:
                     global::ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_LENGTH_NOT_UNLOCK:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R030:
                     global::ProtoBuf.ProtoWriter.WriteInt32(30, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_USE_ITEM_ERROR:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R040:
                     global::ProtoBuf.ProtoWriter.WriteInt32(40, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_USE_MORE_ITEM:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R050:
                     global::ProtoBuf.ProtoWriter.WriteInt32(50, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_MISS:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R060:
                     global::ProtoBuf.ProtoWriter.WriteInt32(60, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_COUNT_NO_TIMES:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R070:
                     global::ProtoBuf.ProtoWriter.WriteInt32(70, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NOT_UNLOCK_LAST:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R080:
                     global::ProtoBuf.ProtoWriter.WriteInt32(80, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NOT_FINISH_THIS:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R090:
                     global::ProtoBuf.ProtoWriter.WriteInt32(90, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NO_INFO:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R100:
                     global::ProtoBuf.ProtoWriter.WriteInt32(100, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NO_TOOL:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R110:
                     global::ProtoBuf.ProtoWriter.WriteInt32(110, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NO_CARD_COUNT:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R120:
                     global::ProtoBuf.ProtoWriter.WriteInt32(120, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NO_CARD_FREE:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R130:
                     global::ProtoBuf.ProtoWriter.WriteInt32(130, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_NO_CARD_SOLT:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R140:
                     global::ProtoBuf.ProtoWriter.WriteInt32(140, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_END:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R150:
                     global::ProtoBuf.ProtoWriter.WriteInt32(150, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_END_BY_EXECUTION:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R151:
                     global::ProtoBuf.ProtoWriter.WriteInt32(151, writer);
                     break;
-                case global::Protocol.ResultDungeon.RES_DUNGEON_END_BY_TIMEOUT:
+                case global::Protocol.ResultDungeon.TX_DG_RESULT_R152:
                     global::ProtoBuf.ProtoWriter.WriteInt32(152, writer);
                     break;
                 // Values outside the listed members raise an enum exception after the field header
@@ -642,58 +641,58 @@ namespace ProtoBuf.Meta
             switch (num)
             {
                 case 0:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_OK;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R000;
                     break;
                 case 10:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NOT_UNLOCK;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R010;
                     break;
                 case 20:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_MISS_ITEM;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R020;
                     break;
                 case 30:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_LENGTH_NOT_UNLOCK;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R030;
                     break;
                 case 40:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_USE_ITEM_ERROR;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R040;
                     break;
                 case 50:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_USE_MORE_ITEM;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R050;
                     break;
                 case 60:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_MISS;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R060;
                     break;
                 case 70:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_COUNT_NO_TIMES;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R070;
                     break;
                 case 80:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NOT_UNLOCK_LAST;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R080;
                     break;
                 case 90:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NOT_FINISH_THIS;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R090;
                     break;
                 case 100:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NO_INFO;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R100;
                     break;
                 case 110:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NO_TOOL;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R110;
                     break;
                 case 120:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NO_CARD_COUNT;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R120;
                     break;
                 case 130:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NO_CARD_FREE;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R130;
                     break;
                 case 140:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_NO_CARD_SOLT;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R140;
                     break;
                 case 150:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_END;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R150;
                     break;
                 case 151:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_END_BY_EXECUTION;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R151;
                     break;
                 case 152:
-                    result = global::Protocol.ResultDungeon.RES_DUNGEON_END_BY_TIMEOUT;
+                    result = global::Protocol.ResultDungeon.TX_DG_RESULT_R152;
                     break;
                 // Unknown dungeon codes throw instead of falling back to RES_DUNGEON_OK, which is
                 // also the zero default.
@@ -712,55 +711,55 @@ namespace ProtoBuf.Meta
         /// </summary>
         private static void Write(global::Protocol.ResultDungeonSituation value, global::ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_DONE:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S000:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_BEING_DONE:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S010:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_MONEY:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S020:
                     global::ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_HP:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S030:
                     global::ProtoBuf.ProtoWriter.WriteInt32(30, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_SP:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S040:
                     global::ProtoBuf.ProtoWriter.WriteInt32(40, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_STAMINA:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S050:
                     global::ProtoBuf.ProtoWriter.WriteInt32(50, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_ITEM:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S060:
                     global::ProtoBuf.ProtoWriter.WriteInt32(60, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_TIMES:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S070:
                     global::ProtoBuf.ProtoWriter.WriteInt32(70, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_UNLOCK_LAST:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S080:
                     global::ProtoBuf.ProtoWriter.WriteInt32(80, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_FINISH_THIS:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S090:
                     global::ProtoBuf.ProtoWriter.WriteInt32(90, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_INFO:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S100:
                     global::ProtoBuf.ProtoWriter.WriteInt32(100, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_TOOL:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S110:
                     global::ProtoBuf.ProtoWriter.WriteInt32(110, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_CARD_COUNT:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S120:
                     global::ProtoBuf.ProtoWriter.WriteInt32(120, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_CARD_FREE:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S130:
                     global::ProtoBuf.ProtoWriter.WriteInt32(130, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_PROPERTY:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S140:
                     global::ProtoBuf.ProtoWriter.WriteInt32(140, writer);
                     break;
-                case global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_MONSTER:
+                case global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S150:
                     global::ProtoBuf.ProtoWriter.WriteInt32(150, writer);
                     break;
                 // Unlisted values raise an enum exception after the header has been written.
@@ -781,52 +780,52 @@ namespace ProtoBuf.Meta
             switch (num)
             {
                 case 0:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_DONE;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S000;
                     break;
                 case 10:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_BEING_DONE;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S010;
                     break;
                 case 20:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_MONEY;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S020;
                     break;
                 case 30:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_HP;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S030;
                     break;
                 case 40:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_SP;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S040;
                     break;
                 case 50:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_STAMINA;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S050;
                     break;
                 case 60:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_ITEM;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S060;
                     break;
                 case 70:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_TIMES;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S070;
                     break;
                 case 80:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_UNLOCK_LAST;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S080;
                     break;
                 case 90:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_FINISH_THIS;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S090;
                     break;
                 case 100:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_INFO;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S100;
                     break;
                 case 110:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_TOOL;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S110;
                     break;
                 case 120:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_CARD_COUNT;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S120;
                     break;
                 case 130:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_CARD_FREE;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S130;
                     break;
                 case 140:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_PROPERTY;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S140;
                     break;
                 case 150:
-                    result = global::Protocol.ResultDungeonSituation.RES_DUNGEON_SITUATION_NO_MONSTER;
+                    result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S150;
                     break;
                 // Unknown situation codes throw instead of defaulting to
                 // RES_DUNGEON_SITUATION_DONE, which is the zero value.
@@ -838,6 +837,5 @@ namespace ProtoBuf.Meta
         }
     }
 
-}
 
 #pragma warning restore CS1591, CS0612
