@@ -36,7 +36,7 @@ public class AcAgeVerificationWindow : AcWindowBase<AcAgeVerificationWindow>
 
 		m_checkBuyGemResponse = aRes;
 
-		if( aHeader.Header.result_code == Protocol.ResultCode.SUCCESS ){
+		if( aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE ){
 			m_state = EState.OK;
 		} else {
 			m_state = EState.WAIT;
@@ -92,15 +92,15 @@ public class AcAgeVerificationWindow : AcWindowBase<AcAgeVerificationWindow>
 
 
 	void _underSixteen() {
-		StartCoroutine( _checkBuyGem( Protocol.PlayerAgeType.UNDER_16 ) );
+		StartCoroutine( _checkBuyGem( Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_16 ) );
 	}
 
 	void _underTwenty() {
-		StartCoroutine( _checkBuyGem( Protocol.PlayerAgeType.UNDER_19 ) );
+		StartCoroutine( _checkBuyGem( Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_20 ) );
 	}
 
 	void _overTwenty() {
-		StartCoroutine( _checkBuyGem( Protocol.PlayerAgeType.OTHER ) );
+		StartCoroutine( _checkBuyGem( Protocol.PlayerAgeType.PLAYER_AGE_TYPE_OVER_20 ) );
 	}
 
 	void _buttonYes() {
@@ -164,7 +164,7 @@ public class AcAgeVerificationWindow : AcWindowBase<AcAgeVerificationWindow>
 
 		} else {
 			switch( aPlayerAgeType ) {
-				case Protocol.PlayerAgeType.UNDER_16:
+				case Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_16:
 					string textUnderSixteen = AcMasterDataText.GetText( "TX_VERIFY_AGE_UNDER_16_TEXT" );
 					textUnderSixteen = textUnderSixteen.Replace("#Param1", m_checkBuyGemResponse.rest_charge_value.ToString());
 
@@ -173,7 +173,7 @@ public class AcAgeVerificationWindow : AcWindowBase<AcAgeVerificationWindow>
 						textUnderSixteen, _buttonYes, _buttonNo );
 					break;
 
-				case Protocol.PlayerAgeType.UNDER_19:
+				case Protocol.PlayerAgeType.PLAYER_AGE_TYPE_UNDER_20:
 					
 					string textUnderTwenty = AcMasterDataText.GetText( "TX_VERIFY_AGE_UNDER_19_TEXT" );
 					textUnderTwenty = textUnderTwenty.Replace("#Param1", m_checkBuyGemResponse.rest_charge_value.ToString());
@@ -185,7 +185,7 @@ public class AcAgeVerificationWindow : AcWindowBase<AcAgeVerificationWindow>
 
 				// This group needs no confirmation, so the answer is set directly and the wait
 				// below ends on the next check.
-				case Protocol.PlayerAgeType.OTHER:
+				case Protocol.PlayerAgeType.PLAYER_AGE_TYPE_OVER_20:
 					m_result = true;
 					m_select = true;
 					break;

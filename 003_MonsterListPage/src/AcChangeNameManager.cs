@@ -29,7 +29,7 @@ public class AcChangeNameManager : MonoBehaviour {
 	EState m_state = EState.WAIT;
 
 	ENetworkReceiveCallbackResult callbackChangeUserNameResponse( AcReceiveHeader aHeader, Protocol.S2C_ChangeUserName aRes ) {
-		if (aHeader.Header.result_code == Protocol.ResultCode.SUCCESS) {
+		if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE) {
 			m_state = EState.OK;
 		}else {
 			// A failed result leaves the state at WAIT, so the waiting loop keeps looping after a

@@ -103,7 +103,7 @@ public class AcCreateNameWindow : AcWindowBase<AcCreateNameWindow>
     {
         // Ignored unless the window is fully closed, so a second open request during a tween or
         // while shown does nothing.
-        if (m_sequence != ESequence.None)
+        if (m_sequence != ESequence.Hide)
         {
             return;
         }

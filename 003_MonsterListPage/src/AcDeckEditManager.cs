@@ -398,7 +398,7 @@ public class AcDeckEditManager : MonoBehaviour
 			//------------------------------------
 			// 結果チェック
 			//------------------------------------
-			if ( m_headerChangeUserDeck.Header.result_code != Protocol.ResultCode.ALL_OK )
+			if ( m_headerChangeUserDeck.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE )
 			{
 				LcLogger.Error( string.Format( "sale error : critical:{0}, header:{1}", m_headerChangeUserDeck.Header.critical_code.ToString(), m_headerChangeUserDeck.Header.result_code.ToString() ) );
 				yield break;
@@ -443,7 +443,7 @@ public class AcDeckEditManager : MonoBehaviour
 			//------------------------------------
 			// 結果チェック
 			//------------------------------------
-			if ( m_headerChangeUserMainDeckIdx.Header.result_code != Protocol.ResultCode.ALL_OK )
+			if ( m_headerChangeUserMainDeckIdx.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE )
 			{
 				LcLogger.Error( string.Format( "sale error : critical:{0}, header:{1}", m_headerChangeUserMainDeckIdx.Header.critical_code.ToString(), m_headerChangeUserMainDeckIdx.Header.result_code.ToString() ) );
 				yield break;

@@ -2,7 +2,6 @@ using Protocol;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class AcDeckListWindow : MonoBehaviour
 {

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class AcDeckListWindowManager : MonoBehaviour
 {
@@ -317,7 +316,7 @@ public class AcDeckListWindowManager : MonoBehaviour
             yield return null;
         }
 
-        if (m_headerChangeUserMainDeckIdx.Header.result_code != ResultCode.SUCCESS)
+        if (m_headerChangeUserMainDeckIdx.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE)
         {
             LcLogger.Error(string.Format("sale error : critical:{0}, header:{1}", m_headerChangeUserMainDeckIdx.Header.critical_code.ToString(), m_headerChangeUserMainDeckIdx.Header.result_code.ToString()));
             // On failure the error is logged and the callback is never called.

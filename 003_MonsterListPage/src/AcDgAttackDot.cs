@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using Hashtable = System.Collections.Hashtable;
-using Nmw2;
 
 public class AcDgAttackDot : LcMonoBehaviour
 {
@@ -128,10 +127,10 @@ public class AcDgAttackDot : LcMonoBehaviour
                                 m_AfterConvergenceCoroutine = StartCoroutine(this._afterConvergenceCoroutine(m_twConvergence.delay+m_twConvergence.duration));
                                      
                                 if(m_dotType == EDgAttackDotType.Kill &&
-                                        (Nmw2.Singleton<AcDgAttackLine>.Instance.IsRush))
+                                        (Singleton<AcDgAttackLine>.Instance.IsRush))
                                 {                                        
                                         m_goRush.SetActive(true);
-                                        m_lbRushNum.text = Nmw2.Singleton<AcDgAttackLine>.Instance.RushKillMonsterNum.ToString();
+                                        m_lbRushNum.text = Singleton<AcDgAttackLine>.Instance.RushKillMonsterNum.ToString();
                                         // The rush count starts at zero scale so its tween grows
                                         // it in from nothing; the count is read from the attack
                                         // line when the tween starts, not updated afterwards.

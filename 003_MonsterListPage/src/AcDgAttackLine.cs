@@ -973,9 +973,9 @@ public class AcDgAttackLine : Singleton<AcDgAttackLine>
 
 		foreach (var blockObject in blockList)
 		{
-			// A block matching the chain colour shows the Link look after it leaves the chain;
-			// other blocks go back to Normal.
-			blockObject.SetBlockColorMode(aColorType == blockObject.ColorType ? EDgBlockColorMode.Link : EDgBlockColorMode.Normal, true);
+			// A block matching the chain colour shows the SELECTABLE look after it leaves the chain;
+			// other blocks go back to NORMAL.
+			blockObject.SetBlockColorMode(aColorType == blockObject.ColorType ? EDgBlockColorMode.SELECTABLE : EDgBlockColorMode.NORMAL, true);
 		}
 	}
 	

@@ -91,7 +91,7 @@ public class AcDgDamage : Singleton<AcDgDamage>
 				// 完了側コルーチンを維持するために　GetWaitTime() をチェックして削除。
 				if ( AcDgTurnEnemy.GetWaitTime() <= 0f )
 				{
-					AcDgUtility.RemoveGridAndDestroyGameObject( flrObj );
+					AcDgUtility.RemoveGridAndDestroyGameObject( flrObj, 0.0f );
 				}
 				continue;
 			}
@@ -184,7 +184,7 @@ public class AcDgDamage : Singleton<AcDgDamage>
 	/// <summary>
 	/// スキル回復計算
 	/// </summary>
-	public static int CalcSkillRecover( AcMasterDataSkillRecord aSkillRecord, int aBlockCount )
+	public static int CalcSkillRecover( AcMasterDataSkillRecord aSkillRecord, int aBlockCount = 0 )
 	{
 		// This follows the same rules as CalcSkillDamage: a null record uses a base of 0, and a
 		// Recover of 0 or less returns 0.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using FromTableToData;
 
 /// <summary> 定型ダンジョンの行動です. </summary>
 public class AcDgDefinedDungeonOperation : Singleton<AcDgDefinedDungeonOperation>

@@ -126,7 +126,7 @@ public class AcDgDropManager : Singleton<AcDgDropManager>
         // 演出検証用
         if (Singleton<AcDgSetting>.Instance.AlwaysDropMode)
         {
-            dropInfo = new MonsterDropInfo() { reward_type = RewardType.Ms, reward_value = aMonsterId };
+            dropInfo = new MonsterDropInfo() { reward_type = RewardType.REWARD_TYPE_MONSTER, reward_value = aMonsterId };
             StartCoroutine(this._onDropMonster(dropInfo, aTfMonster, 0.0f, false));
         }
         else if (dropInfo != null && m_totalMsDrop < m_msDropLimit)
@@ -167,16 +167,16 @@ public class AcDgDropManager : Singleton<AcDgDropManager>
 
         switch (aTreasureInfo.DropInfo.reward_type)
         {
-            case RewardType.Gem:
+            case RewardType.REWARD_TYPE_GEM:
                 StartCoroutine(this._onOpenTreasureGem(aTreasureInfo.DropInfo.reward_value, aTfTreasure, aDelay));
                 break;
-            case RewardType.Gold:
+            case RewardType.REWARD_TYPE_GOLD:
                 StartCoroutine(this._onOpenTreasureGold(aTreasureInfo.DropInfo.reward_value, aTfTreasure, aDelay));
                 break;
-            case RewardType.Ms:
+            case RewardType.REWARD_TYPE_MONSTER:
                 // Chest Ms rewards go through the monster drop path with aIsTreasure true, so they
                 // skip the kill counter and the drop limit but still raise m_totalMsDrop.
-                var lDropInfo = new MonsterDropInfo() { reward_type = RewardType.Ms, reward_value = aTreasureInfo.DropInfo.reward_value };
+                var lDropInfo = new MonsterDropInfo() { reward_type = RewardType.REWARD_TYPE_MONSTER, reward_value = aTreasureInfo.DropInfo.reward_value };
                 StartCoroutine(this._onDropMonster(lDropInfo, aTfTreasure, aDelay, true));
                 break;
             default:
@@ -207,7 +207,7 @@ public class AcDgDropManager : Singleton<AcDgDropManager>
     {
         // Only Ms rewards fly to the monster counters; other types are logged and dropped without
         // changing any count.
-        if (aMsDropInfo.reward_type != RewardType.Ms)
+        if (aMsDropInfo.reward_type != RewardType.REWARD_TYPE_MONSTER)
         {
             LcLogger.Error("invalid reward type : " + aMsDropInfo.reward_type);
             yield break;

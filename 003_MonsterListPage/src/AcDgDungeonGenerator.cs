@@ -171,9 +171,9 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
         , int aLife
         , int aLevel
         , int aSkillTurn
-        , EDgBuffDebuffFlag aBuffDebuffFlag
-        , bool aIsDuplicate
-        , bool aIsMidBoss
+        , EDgBuffDebuffFlag aBuffDebuffFlag = EDgBuffDebuffFlag.NONE
+        , bool aIsDuplicate = false
+        , bool aIsMidBoss = false
 		, bool aIsPopup = false)
     {
         UnityEngine.Vector3 coord = AcDgGridManager.GridToCoord(aGridX, aGridY);

@@ -83,7 +83,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 	/// </summary>
 	public static float InvokeFire(
 		AcDgFloorObject aFloorObject, int aDamage, EDamagedBy aDamageBy, EDgDir aDir, float aFirePosOffsetY,
-		AcMasterDataMonsterRecord aAttackerMonsterRecord, int aAttackerObjectId,
+		AcMasterDataMonsterRecord aAttackerMonsterRecord = null, int aAttackerObjectId = 0,
 		bool aIsHeroBatEnable = true, bool aIsFixBlockStop = true
 		)
 	{
@@ -541,7 +541,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 
 	public static void InvokeSkillEmit(Transform aTfParent, bool aIsHeroSkill, System.Action<GameObject> aCallbackStart)
 	{
-		EDgEffectId effectId = (EDgEffectId)(aIsHeroSkill ? EDgEffectId.Effect_Player_SkillEmitHero : EDgEffectId.Effect_Player_SkillEmitEnemy);
+		EDgEffectId effectId = (EDgEffectId)(aIsHeroSkill ? EDgEffectId.Effect_Player_Skill_Emit_h2d : EDgEffectId.Effect_Monster_Skill_Emit_h2d);
 
 		InvokeEffectByEffectId(effectId, aTfParent, Vector3.zero, true, Quaternion.identity, 0.0f, aCallbackStart, 0, null);
 	}
@@ -786,7 +786,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 	/// <param name="aWaitTime">完了後の次の処理までの時間</param>
 	/// <param name="aCallbackFinish">完了後に呼び出されるデリゲート</param>
 	/// <param name="aLocalRotation"></param>
-	public static void InvokeEffect(string aPrefabName, Transform aParent, Vector3 aPosition, bool aIsLocal, Quaternion aLocalRotation, float aDelayTime, System.Action<GameObject> aCallbackStart, float aWaitTime, System.Action aCallbackFinish, bool aIsLifeTimeWait = false)
+	public static void InvokeEffect(string aPrefabName, Transform aParent, Vector3 aPosition, bool aIsLocal = true, Quaternion aLocalRotation = default(Quaternion), float aDelayTime = 0f, System.Action<GameObject> aCallbackStart = null, float aWaitTime = 0f, System.Action aCallbackFinish = null, bool aIsLifeTimeWait = false)
 	{
 		// With an empty name, both callbacks still run immediately, with a null GameObject, so
 		// callers chained on aCallbackFinish are not left waiting. Start callbacks must accept
@@ -814,7 +814,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 	/// </summary>
 	/// <param name="aEffectId">再生させるエフェクトID.</param>
 	public static void InvokeEffectByEffectId(
-		EDgEffectId aEffectId, Transform aParent, Vector3 aPosition, bool aIsLocal, Quaternion aLocalRotation, float aDelayTime, System.Action<GameObject> aCallbackStart, float aWaitTime, System.Action aCallbackFinish, bool aIsLifeTimeWait = false)
+		EDgEffectId aEffectId, Transform aParent, Vector3 aPosition = default(Vector3), bool aIsLocal = true, Quaternion aLocalRotation = default(Quaternion), float aDelayTime = 0f, System.Action<GameObject> aCallbackStart = null, float aWaitTime = 0f, System.Action aCallbackFinish = null, bool aIsLifeTimeWait = false)
 	{
 		if (!IsValid)
 		{
@@ -825,7 +825,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 	}
 
 	public static void InvokeSkillEffectByEffectId(
-		EDgEffectId aEffectId, Transform aParent, Vector3 aPosition, bool aIsLocal, Quaternion aLocalRotation, float aDelayTime, System.Action<GameObject> aCallbackStart, float aWaitTime, System.Action aCallbackFinish, bool aIsLifeTimeWait = false)
+		EDgEffectId aEffectId, Transform aParent, Vector3 aPosition = default(Vector3), bool aIsLocal = true, Quaternion aLocalRotation = default(Quaternion), float aDelayTime = 0f, System.Action<GameObject> aCallbackStart = null, float aWaitTime = 0f, System.Action aCallbackFinish = null, bool aIsLifeTimeWait = false)
 	{
 		if (!IsValid)
 		{
@@ -836,7 +836,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 	}
 
 	public static void InvokeSkillEffect(
-		string aEffectName, Transform aParent, Vector3 aPosition, bool aIsLocal, Quaternion aLocalRotation, float aDelayTime, System.Action<GameObject> aCallbackStart, float aWaitTime, System.Action aCallbackFinish, bool aIsLifeTimeWait = false)
+		string aEffectName, Transform aParent, Vector3 aPosition, bool aIsLocal = true, Quaternion aLocalRotation = default(Quaternion), float aDelayTime = 0f, System.Action<GameObject> aCallbackStart = null, float aWaitTime = 0f, System.Action aCallbackFinish = null, bool aIsLifeTimeWait = false)
 	{
 		if (!IsValid)
 		{
@@ -851,7 +851,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
     /// </summary>
     /// <param name="aEffectId">再生させるエフェクトID.</param>
     public static void InvokeRaidEffectByEffectId(
-		EDgEffectId aEffectId, Transform aParent, Vector3 aPosition, bool aIsLocal, Quaternion aLocalRotation, float aDelayTime, System.Action<GameObject> aCallbackStart, float aWaitTime, System.Action aCallbackFinish, bool aIsLifeTimeWait = false)
+		EDgEffectId aEffectId, Transform aParent, Vector3 aPosition = default(Vector3), bool aIsLocal = true, Quaternion aLocalRotation = default(Quaternion), float aDelayTime = 0f, System.Action<GameObject> aCallbackStart = null, float aWaitTime = 0f, System.Action aCallbackFinish = null, bool aIsLifeTimeWait = false)
 	{
 		if (!IsValid) { return; }
 

@@ -71,7 +71,7 @@ public class AcDgFloorBlock : AcDgFloorObject {
 		}
 		set {
 			m_isSelected = value;
-			_setColor(m_colorType, value?EDgBlockColorMode.SELECT:EDgBlockColorMode.NORMAL);
+			_setColor(m_colorType, value?EDgBlockColorMode.SELECTED:EDgBlockColorMode.NORMAL);
 		}
 	}
 

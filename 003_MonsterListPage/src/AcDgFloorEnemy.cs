@@ -681,7 +681,7 @@ public class AcDgFloorEnemy : AcDgFloorMonster
 
 	public void CurveMove(Vector3 aMovePos, float aDuration)
 	{
-		m_curveTween.SetPoint(transform.localPosition, aMovePos, transform.parent);
+		m_curveTween.SetPoint(transform.localPosition, aMovePos, transform.parent, 0f, 0f);
 		m_curveTween.Play(aDuration, false, null, null, LcThreePointCurveTween.EaseType.EaseOut);
 	}
 

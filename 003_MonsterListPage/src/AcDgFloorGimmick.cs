@@ -207,7 +207,7 @@ public class AcDgFloorGimmick : AcDgFloorObject
     }
 
 
-	public EResultCodeGame PlayAnimationList(string[] aAnimationNameList, float[] aTimeList, string aFinalizeAnimationName, System.Action aCallback)
+	public EResultCodeGame PlayAnimationList(string[] aAnimationNameList, float[] aTimeList, string aFinalizeAnimationName, System.Action aCallback = null)
 	{
         // Stops a previous list run; this works only because the coroutine is started by a method
         // that shares that name.

@@ -428,6 +428,18 @@ public class AcDgFloorHero : AcDgFloorMonster
 	}//fn
 
 
+	/// <summary>
+	/// Requests the model of the deck unit at aDeckPos, loaded like an enemy from its monster
+	/// record onto this hero; aCallback receives the resource, possibly after this coroutine ends.
+	/// </summary>
+	public IEnumerator LoadUnitAvatarFileAsync( EDeckPos aDeckPos, Action<AcDgFloorObjectResourceBase> aCallback )
+	{
+		AcUnitInfo unitInfo = SingletonDontDestroyGameObject<DataHolderNew>.Instance.DeckManager.GetUnitCurrent( aDeckPos );
+		AcDgFloorEnemyFactory.LoadResourceAsync( unitInfo.MasterDataLink, this, aCallback );
+		yield break;
+	}//fn
+
+
 	public void ChangeNextUnit()
 	{
 		StartCoroutine( _changeNextUnit() );

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using PS.Zukan;
-using TsGame.Enumerations;
-using LcCommand;
 
 /// <summary>
 /// 구멍, 몬스터, 아이템, 블럭 등
@@ -200,8 +197,8 @@ public class AcDgFloorObject : LcMonoBehaviour
 
 	public static bool IsPlayerCanPutItem(EFloorObjectType aFloorObjectType)
 	{
-		// Items may be placed on empty cells, NONE and GM_PUSH, but not on other gimmicks.
-		return (aFloorObjectType == EFloorObjectType.BLANK || aFloorObjectType == EFloorObjectType.NONE || aFloorObjectType == EFloorObjectType.GM_PUSH);
+		// Items may be placed on empty cells, HERO and GM_PUSH, but not on other gimmicks.
+		return (aFloorObjectType == EFloorObjectType.BLANK || aFloorObjectType == EFloorObjectType.HERO || aFloorObjectType == EFloorObjectType.GM_PUSH);
 	}
 
 	public static bool IsEnemyCanEnter(EFloorObjectType aFloorObjectType)
@@ -246,7 +243,7 @@ public class AcDgFloorObject : LcMonoBehaviour
 
 	public static bool IsDamageable(EFloorObjectType aFloorObjectType)
 	{
-		return 	(aFloorObjectType == EFloorObjectType.NONE || 
+		return 	(aFloorObjectType == EFloorObjectType.HERO || 
 				 aFloorObjectType == EFloorObjectType.ENEMY || 
 				 aFloorObjectType == EFloorObjectType.ENEMY_MIMICRY || 
 				 aFloorObjectType == EFloorObjectType.ITEM || 
@@ -258,7 +255,7 @@ public class AcDgFloorObject : LcMonoBehaviour
 
 	public static bool IsDamageableFallCeiling(EFloorObjectType aFloorObjectType)
 	{
-		return 	(aFloorObjectType == EFloorObjectType.NONE || 
+		return 	(aFloorObjectType == EFloorObjectType.HERO || 
 				 aFloorObjectType == EFloorObjectType.ENEMY || 
 				 aFloorObjectType == EFloorObjectType.ENEMY_MIMICRY || 
 				 aFloorObjectType == EFloorObjectType.ITEM || 
@@ -276,7 +273,7 @@ public class AcDgFloorObject : LcMonoBehaviour
 
 	public static bool IsPopupable(EFloorObjectType aFloorObjectType)
 	{
-		return 	(aFloorObjectType == EFloorObjectType.NONE || 
+		return 	(aFloorObjectType == EFloorObjectType.HERO || 
 				 aFloorObjectType == EFloorObjectType.ENEMY || 
 				 aFloorObjectType == EFloorObjectType.ENEMY_MIMICRY || 
 				 aFloorObjectType == EFloorObjectType.ITEM || 
@@ -320,7 +317,7 @@ public class AcDgFloorObject : LcMonoBehaviour
 	public static bool IsLiftable(EFloorObjectType aFloorObjectType)
 	{
 		return 	(aFloorObjectType == EFloorObjectType.BLANK ||
-				 aFloorObjectType == EFloorObjectType.NONE ||
+				 aFloorObjectType == EFloorObjectType.HERO ||
 				 aFloorObjectType == EFloorObjectType.ENEMY || 
 				 aFloorObjectType == EFloorObjectType.ENEMY_MIMICRY || 
 				 aFloorObjectType == EFloorObjectType.ITEM || 
@@ -332,7 +329,7 @@ public class AcDgFloorObject : LcMonoBehaviour
 
 	public static bool IsGimmickFixDamageable(EFloorObjectType aFloorObjectType)
 	{
-		return 	(aFloorObjectType == EFloorObjectType.NONE || 
+		return 	(aFloorObjectType == EFloorObjectType.HERO || 
 				 aFloorObjectType == EFloorObjectType.ENEMY || 
 				 aFloorObjectType == EFloorObjectType.ENEMY_MIMICRY);
 	}
@@ -455,8 +452,8 @@ public class AcDgFloorObject : LcMonoBehaviour
 		GridY = aGridY;
 	}
 
-	public virtual void SetDamage(int aDamage, float aDelay, EDamagedBy aDamagedBy, AcMasterDataMonsterRecord aAttackerMonsterRecord, int aAttackerObjectId, int aDamageBlockChainCount, 
-								EColorType aAttackerColor, EDgAttackAttrType aAttackAttr, bool aIsIgnoreDefense = false)
+	public virtual void SetDamage(int aDamage, float aDelay, EDamagedBy aDamagedBy, AcMasterDataMonsterRecord aAttackerMonsterRecord, int aAttackerObjectId = 0, int aDamageBlockChainCount = 0, 
+								EColorType aAttackerColor = EColorType.Color06, EDgAttackAttrType aAttackAttr = EDgAttackAttrType.None, bool aIsIgnoreDefense = false)
 	{
 		// Subclasses may change the raw amount here (defense, color, ignore-defense) before it is
 		// added to the pending total.

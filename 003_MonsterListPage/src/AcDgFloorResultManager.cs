@@ -406,7 +406,7 @@ public class AcDgFloorResultManager : Singleton<AcDgFloorResultManager> {
     /// <param name="aMonsterId">A monster identifier.</param>
     /// <param name="aGimmickId">A gimmick identifier.</param>
     /// <param name="aIsContinue">If set to <c>true</c> a is continue.</param>
-    public void Dead(int aMonsterId, int aGimmickId, bool aIsContinue) {
+    public void Dead(int aMonsterId, int aGimmickId, bool aIsContinue = false) {
         if (!_availableUpdateResult()) return;
 
         Protocol.EventData eventData = new Protocol.EventData();

@@ -630,20 +630,20 @@ public class AcDgGameController : Singleton<AcDgGameController>
 			}
 
 			// A null header counts as success, and the task moves on.
-			if( m_headerStartStage != null && m_headerStartStage.Header.result_code != Protocol.ResultCode.SUCCESS ) {
+			if( m_headerStartStage != null && m_headerStartStage.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE ) {
 
 				bool isErrorEventEnd = false;
 				string title = string.Empty;
 				string message = string.Empty;
 
-				if ( m_headerStartStage.Header.result_code == Protocol.ResultCode.ERROR_MULTIPLE_DUNGEON
-					|| m_headerStartStage.Header.result_code == Protocol.ResultCode.ERROR_DUNGEON_END )
+				if ( m_headerStartStage.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_TIME_OVER
+					|| m_headerStartStage.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_RAID_KILLED )
 				{
 					isErrorEventEnd = true;
 					title = AcMasterDataText.GetText( "TX_DG_RAID_END_BATTLE_TITLE" );
 					message = AcMasterDataText.GetText( "TX_DG_RAID_END_BATTLE_INFO" );
 				}
-				else if ( m_headerStartStage.Header.result_code == Protocol.ResultCode.DUNGEON_TOO_MANY_RANKING )
+				else if ( m_headerStartStage.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_RAID_TOO_MANY )
 				{
 					isErrorEventEnd = true;
 					title = AcMasterDataText.GetText( "TX_DG_RAID_TOO_MANY_TITLE" );
@@ -826,17 +826,17 @@ public class AcDgGameController : Singleton<AcDgGameController>
 	private void _requestNetworkSetStageResultProgressDataLoadError()
 	{
 		ScoreDetail scoreDetail = new ScoreDetail();
-		scoreDetail.game_status = GameProgressStatusType.FATAL_ERROR;
+		scoreDetail.game_status = GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END;
 	}
 	
 	private FailedData _getFailData(int aFlrHeroGridX, int aFlrHeroGridY)
 	{
 		FailedData failData = new FailedData();
-		failData.result_dungeon				= Protocol.ResultDungeon.GAMEOVER;
+		failData.result_dungeon				= Protocol.ResultDungeon.TX_DG_RESULT_R000;
 		failData.result_dungeon_param		= 0;
 		failData.death_position_x			= aFlrHeroGridX;
 		failData.death_position_y			= aFlrHeroGridY;
-		failData.result_dungeon_situation	= Protocol.ResultDungeonSituation.NONE;
+		failData.result_dungeon_situation	= Protocol.ResultDungeonSituation.TX_DG_RESULT_S000;
 		failData.result_dungeon_situation_param = 0;
 		
 		return failData;
@@ -921,8 +921,8 @@ public class AcDgGameController : Singleton<AcDgGameController>
 		AcDgGuiTurnChange.SetIsVisible( false );
 		Singleton<AcDgGuiDangerSignal>.Instance.StopAll();
 		SingletonDontDestroyGameObject<DataHolderNew>.Instance.DungeonOption.Helpmate = null;
-		// The exit-death flag is set only when the progress status is GAMEOVER.
-		SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.IsDungeonExitDeath = (aGameProgressStatusType == GameProgressStatusType.GAMEOVER) ? true : false;
+		// The exit-death flag is set only when the progress status is DEATH_END.
+		SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.IsDungeonExitDeath = (aGameProgressStatusType == GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_DEATH_END) ? true : false;
 		
 		// GoHome hides the floor UI at once. The result request and the scene change then run in
 		// the coroutine after the optional wait.
@@ -936,7 +936,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 		}
 		
 		//	敗北ヘルプ
-		if( aGameEndStatusType == GameEndStatusType.GAMEOVER || aGameEndStatusType == GameEndStatusType.FAILED ) {
+		if( aGameEndStatusType == GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP || aGameEndStatusType == GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN ) {
 			AcMasterDataStageRecord stageRecord		= Singleton<AcMasterDataStage>.Instance.GetRecordByStageId( (uint) SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.StageId );
 			
 			// A LoseHelpId of 0 means no defeat help. Otherwise the result waits until the help
@@ -999,7 +999,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 		}
 		else {
 			//	既に終了したダンジョンの場合
-			if ( resHeaderStageResult != null && ( resHeaderStageResult.Header.result_code == ResultCode.ERROR_MULTIPLE_DUNGEON || resHeaderStageResult.Header.result_code == ResultCode.ERROR_DUNGEON_END ) ) {
+			if ( resHeaderStageResult != null && ( resHeaderStageResult.Header.result_code == ResultCode.RESULT_CODE_ERROR_TIME_OVER || resHeaderStageResult.Header.result_code == ResultCode.RESULT_CODE_ERROR_RAID_KILLED ) ) {
 				Singleton<AcYesNoWindow>.Instance.OpenYesOnly( AcMasterDataText.GetText( "TX_DG_RAID_END_BATTLE_TITLE" ), AcMasterDataText.GetText( "TX_DG_RAID_END_BATTLE_INFO" ), ( bool aIsYes ) => {
 					
 					_changeScene( returnSceneName, true, true );
@@ -1008,9 +1008,9 @@ public class AcDgGameController : Singleton<AcDgGameController>
 				yield break;
 			}
 			
-			// The result window is shown only for a normal END or a raid battle. Other endings
+			// The result window is shown only for a WIN or a raid battle. Other endings
 			// change scene at once.
-			if( aGameEndStatusType == Protocol.GameEndStatusType.END || AcDgInfoManager.IsSatanBattle() ) {
+			if( aGameEndStatusType == Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN || AcDgInfoManager.IsSatanBattle() ) {
 				Singleton<AcMonsterDetailWindow>.Instance.gameObject.SetActive(true);
 				Singleton<AcDgGuiResult>.Instance.WindowOpen( m_playerLevel, () => {
 					
@@ -1034,7 +1034,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 	/// </param>
 	private void _tutorialEndProc(Protocol.GameEndStatusType aGameEndStatusType)
 	{
-		if ( aGameEndStatusType == Protocol.GameEndStatusType.END )
+		if ( aGameEndStatusType == Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN )
 		{//クリアしたとき
 			Singleton<AcMonsterDetailWindow>.Instance.gameObject.SetActive(true);
 			Singleton<AcDgGuiResult>.Instance.WindowOpen( m_playerLevel, () => {
@@ -1280,7 +1280,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 		yield return new WaitForSeconds(1f);
 		// The clear effect and cheer sound are removed after GoHome is called. GoHome only starts
 		// the result coroutine, so these lines run on the same frame.
-		GoHome(	GameEndStatusType.END,
+		GoHome(	GameEndStatusType.GAME_END_STATUS_TYPE_WIN,
 				AcDgUtility.GetGameProgressStatusTypeEnd(),
 				0f
 		);
@@ -1422,7 +1422,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 		while( isPlayingEffect ) { yield return null; }
 		yield return new WaitForSeconds( Singleton<AcDgSetting>.Instance.RaidDefeatLwfAfterWait );
 		
-		GoHome(	GameEndStatusType.END, AcDgUtility.GetGameProgressStatusTypeEnd(), 0f );
+		GoHome(	GameEndStatusType.GAME_END_STATUS_TYPE_WIN, AcDgUtility.GetGameProgressStatusTypeEnd(), 0f );
 	}
 
 	/// <summary>
@@ -1497,9 +1497,9 @@ public class AcDgGameController : Singleton<AcDgGameController>
 			m_currentHero.PlayDeadAnimation();
 		}
 
-		// A mid-boss escape ends the dungeon as FAILED with TERMINATE. The failure help panel can
+		// A mid-boss escape ends the dungeon as LOSE_TURN with FORCE_END. The failure help panel can
 		// still show through _coroutineStageResult.
-		GoHome( GameEndStatusType.FAILED, GameProgressStatusType.TERMINATE, 0f );
+		GoHome( GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN, GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END, 0f );
 	}
 
 	/// <summary>
@@ -1533,7 +1533,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 			m_currentHero.PlayDeadAnimation();
 		}
 		
-		GoHome( GameEndStatusType.FAILED, GameProgressStatusType.TERMINATE, 0f );
+		GoHome( GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN, GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END, 0f );
 	}
 
 	/// <summary>
@@ -1658,7 +1658,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 			Singleton<AcDgFloorResultManager>.Instance.Dead(0, AcDgHero.FloorHero.AttackerObjectId);
 		}
 
-		GoHome( GameEndStatusType.GAMEOVER, GameProgressStatusType.GAMEOVER, 0f );
+		GoHome( GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP, GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_DEATH_END, 0f );
 	}
 	
 	//	宝石が足りないので、宝石購入の確認を出す
@@ -2035,8 +2035,8 @@ public class AcDgGameController : Singleton<AcDgGameController>
 	//	強制処理
 	private void _cbForceEnd( bool aIsYes )
 	{
-		// An expired event dungeon ends with TIMEOUT whatever the dialog answer.
-		AcDgGameController.Instance.GoHome( GameEndStatusType.TIMEOUT, GameProgressStatusType.NO_CONDITION, 0f );
+		// An expired event dungeon ends with RETIRE whatever the dialog answer.
+		AcDgGameController.Instance.GoHome( GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE, GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END, 0f );
 	}
 
 	private long[] _getOwnItemUniqueIdList()

@@ -68,7 +68,7 @@ public class AcDgGrid : MonoBehaviour
     /// <summary>
     /// 配置オブジェクト全消し
     /// </summary>
-    public void RemoveObjectAll(bool aIsDestroyGameObject, int[] aIgnoreObjectIdList = null)
+    public void RemoveObjectAll(bool aIsDestroyGameObject = false, int[] aIgnoreObjectIdList = null)
     {
         // A null or empty ignore array means nothing is kept.
         bool isIgnore = !aIgnoreObjectIdList.IsNullOrEmptyArray();
@@ -167,7 +167,7 @@ public class AcDgGrid : MonoBehaviour
     /// <summary>
     /// ダメージを与える
     /// </summary>
-    public void SetDamage(int aDamage, float aDelay, EDamagedBy aDamagedBy, AcMasterDataMonsterRecord aAttackerMonsterRecord, int aAttackerObjectId, int aDamageChainCount, EColorType aAttackerColor, EDgAttackAttrType aAttackAttr, bool aIsIgnoreDefense)
+    public void SetDamage(int aDamage, float aDelay, EDamagedBy aDamagedBy, AcMasterDataMonsterRecord aAttackerMonsterRecord, int aAttackerObjectId, int aDamageChainCount = 0, EColorType aAttackerColor = EColorType.Color06, EDgAttackAttrType aAttackAttr = EDgAttackAttrType.None, bool aIsIgnoreDefense = false)
     {
         // Hero damage goes to objects the player can damage, any other source to damageable
         // objects, so the two filters decide who is hit.

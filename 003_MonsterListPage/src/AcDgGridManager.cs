@@ -18,7 +18,7 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 	/// </summary>
 	private Dictionary<int, AcDgFloorObject> m_floorObjectList	= null;
 	private int				m_objectIndexCounter = 1;
-	private int				m_colorType			= (int)EColorType.NONE;
+	private int				m_colorType			= AcGameDefine.FR_INVALID_COLOR_ID;
 		
 
 	// ランダム処理でgridを保持しておくリスト
@@ -1073,7 +1073,7 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 	/// <param name="aRangeTop">Range top.</param>
 	/// <param name="aRangeBottom">Range bottom.</param>
 	/// <param name="aGridY">A grid y.</param>
-	public static List<AcDgGrid> GetGridHorizon(int aGridY, bool aIsIncludeTargetGridY, int aRangeTop, int aRangeBottom)
+	public static List<AcDgGrid> GetGridHorizon(int aGridY, bool aIsIncludeTargetGridY = true, int aRangeTop = 0, int aRangeBottom = 0)
 	{
 		if(!IsValid) {
 			AcResultCodeGame.ReturnError(EResultCodeGame.ERR_NOT_INSTANCED);
@@ -1114,7 +1114,7 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 	/// <param name="aIsIncludeTargetGridX">If set to <c>true</c> a is include target grid x.</param>
 	/// <param name="aRangeLeft">Range left.</param>
 	/// <param name="aRangeRight">Range right.</param>
-	public static List<AcDgGrid> GetGridVirtical(int aGridX, bool aIsIncludeTargetGridX, int aRangeLeft, int aRangeRight)
+	public static List<AcDgGrid> GetGridVirtical(int aGridX, bool aIsIncludeTargetGridX = true, int aRangeLeft = 0, int aRangeRight = 0)
 	{
 		if(!IsValid) {
 			AcResultCodeGame.ReturnError(EResultCodeGame.ERR_NOT_INSTANCED);
@@ -1695,7 +1695,7 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 		// Blocks are recoloured only when the colour actually changes. A new colour greys every
 		// breakable block of another colour and flashes the matching ones. Going back to NONE
 		// restores all of them.
-		if(aColorType != (int)EColorType.NONE && Instance.m_colorType != aColorType) {
+		if(aColorType != AcGameDefine.FR_INVALID_COLOR_ID && Instance.m_colorType != aColorType) {
 			foreach(AcDgFloorObject floorObject in objDict.Values) {
 				if(!floorObject.IsBreakableBlock()) {
 					continue;
@@ -1707,10 +1707,10 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 					}
 					bool isDisactive = floorBlock.ColorType != aColorType;
 					floorBlock.IsDisactive = isDisactive;
-					floorBlock.SetBlockColorMode(isDisactive ? EDgBlockColorMode.GRAY : EDgBlockColorMode.FLASH);
+					floorBlock.SetBlockColorMode(isDisactive ? EDgBlockColorMode.DISACTIVE : EDgBlockColorMode.SELECTABLE);
 				}
 			}
-		} else if(aColorType == (int)EColorType.NONE && Instance.m_colorType != (int)EColorType.NONE) {
+		} else if(aColorType == AcGameDefine.FR_INVALID_COLOR_ID && Instance.m_colorType != AcGameDefine.FR_INVALID_COLOR_ID) {
 			foreach(AcDgFloorObject floorObject in objDict.Values) {
 				if(!floorObject.IsBreakableBlock()) {
 					continue;
@@ -1751,7 +1751,7 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 		m_objectIndexCounter = 1;
 		// The colour starts at NONE, so the first SetColorType with a real colour always recolours
 		// blocks.
-		m_colorType = (int)EColorType.NONE;
+		m_colorType = AcGameDefine.FR_INVALID_COLOR_ID;
 	}
 			
 	/// <summary>

@@ -5,10 +5,8 @@
 #region Usings
 
 using System;
-using TsPgGameParam;
 using UnityEngine;
 
-using PrpgServer;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using emotionTable;
 using UnityEngine;
 
 /// <summary>

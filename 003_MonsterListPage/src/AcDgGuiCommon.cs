@@ -1,7 +1,5 @@
 #region @using
 
-using Deresute;
-using Deresute.Dungeon;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -187,14 +185,14 @@ public class AcDgGuiCommon : Singleton<AcDgGuiCommon>
         {
             // Any touch state other than NONE fades the UI and releasing returns it to NORMAL, so
             // this has to be polled every frame to follow the finger.
-            if (AcDgTouchManager.GetTouchState() != ETouchState.NONE)
+            if (AcDgTouchManager.GetTouchState() != EDgTouchState.NONE)
             {
                 _changeUiPanelMode(EDgAlphaTweenerMode.FADE);
             }
         }
         else if (m_uiPanelMode == EDgAlphaTweenerMode.FADE)
         {
-            if (AcDgTouchManager.GetTouchState() == ETouchState.NONE)
+            if (AcDgTouchManager.GetTouchState() == EDgTouchState.NONE)
             {
                 _changeUiPanelMode(EDgAlphaTweenerMode.NORMAL);
             }

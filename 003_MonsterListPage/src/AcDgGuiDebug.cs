@@ -1,7 +1,5 @@
 #region @using
 
-using Deresute;
-using Deresute.Dungeon;
 using UnityEngine;
 
 #endregion

@@ -1,6 +1,5 @@
 #region @using
 
-using Deresute;
 using System;
 using System.Collections;
 using UnityEngine;

@@ -1,6 +1,5 @@
 #region @using
 
-using Deresute;
 using UnityEngine;
 
 #endregion

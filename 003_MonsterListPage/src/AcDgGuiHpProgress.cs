@@ -131,7 +131,7 @@ public class AcDgGuiHpProgress : MonoBehaviour
 	/// </summary>
 	/// <param name="aHp">設定するHP</param>
 	/// <param name="aIsRecover">回復中かどうか ダメージアニメーション用のバーを操作する</param>
-	public void SetDispHp(int aHp, bool aIsRecover)
+	public void SetDispHp(int aHp, bool aIsRecover = false)
 	{
 		if (m_isAdaptColor)
 		{

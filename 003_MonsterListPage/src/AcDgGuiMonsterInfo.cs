@@ -39,7 +39,7 @@ public class AcDgGuiMonsterInfo : Singleton<AcDgGuiMonsterInfo>
 	/// <param name="aStatus">モンスターのデータ</param>
 	/// <param name="aSkillRecord">モンスターのスキルデータ</param>
 	/// <param name="aOnCloseCallback">閉じられた時のコールバック</param>
-	public void Open(AcUnitInfo aUnitInfo, AcDgBuffDebuff aStatus, AcMasterDataSkillRecord aSkillRecord, Action aOnCloseCallback)
+	public void Open(AcUnitInfo aUnitInfo, AcDgBuffDebuff aStatus, AcMasterDataSkillRecord aSkillRecord, Action aOnCloseCallback = null)
 	{
 		IsOpen = true;
 

@@ -112,7 +112,7 @@ public class AcDgGuiOptionNew : AcWindowBase<AcDgGuiOptionNew>
 			}
 
 			yield return new WaitForSeconds(Singleton<AcDgSetting>.Instance.QuestRetireLwfAfterWait);
-			Singleton<AcDgGameController>.Instance.GoHome(GameEndStatusType.GAME_END_STATUS_TYPE_FORFEITURE);
+			Singleton<AcDgGameController>.Instance.GoHome(GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE, GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RETIRE_END);
 		}
 	}
 

@@ -106,7 +106,7 @@ public class AcDgGuiRbActionDetail : AcWindowBase<AcDgGuiRbActionDetail>
     string _getDetailTxt(AcMasterDataRaidBossActionRecord aActionRecord, AcDgFloorEnemy aFlrBoss)
     {
         string aActionDetailStr = string.Empty;
-        switch (aActionRecord.ActionType)
+        switch ((EDgUnitSkillType)aActionRecord.ActionType)
         {
             case EDgUnitSkillType.Enemy_NormalAttack:
             case EDgUnitSkillType.Enemy_SuperAttack:

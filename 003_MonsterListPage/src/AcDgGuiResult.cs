@@ -62,7 +62,7 @@ public class AcDgGuiResult : AcWindowBase<AcDgGuiResult>
 
 	IEnumerator _windowOpen(System.Action aCallback)
 	{
-		AcIndicatorBase<AcActivityIndicator>.Begin(isImmediately: false);
+		AcIndicatorBase<AcActivityIndicator>.Begin(aIsImmediatePlay: false);
 		Singleton<AcGuiBg>.Instance.gameObject.SetActive(true);
 		// The gacha-result background is loaded and waited on before the result background, so
 		// both textures are ready before the indicator ends.

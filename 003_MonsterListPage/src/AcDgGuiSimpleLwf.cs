@@ -249,7 +249,7 @@ public class AcDgGuiSimpleLwf : Singleton<AcDgGuiSimpleLwf>
     /// プレイヤーのランクアップ.
     /// </summary>
     /// <param name="aFinishedCallback">Finished callback.</param>
-    public void PlayPlayerRankUp(Action aFinishedCallback)
+    public void PlayPlayerRankUp(Action aFinishedCallback = null)
     {
         m_lwfPlayerRankUp = AcGameUtility.PlayLwf(m_pfbLwfPlayerRankUp, m_lwfPlayerRankUp, transform, aFinishedCallback);
         
@@ -285,7 +285,7 @@ public class AcDgGuiSimpleLwf : Singleton<AcDgGuiSimpleLwf>
     /// レイドターンLWFを再生.
     /// </summary>
     /// <param name="aFinishedCallback">再生終了時に呼ばれるコールバック.</param>
-    public void PlayRaidTurn(Action aFinishedCallback)
+    public void PlayRaidTurn(Action aFinishedCallback = null)
     {
         m_lwfRaidTurn = AcGameUtility.PlayLwf(m_pfbLwfRaidTurn, m_lwfRaidTurn, transform, aFinishedCallback);
     }
@@ -357,7 +357,7 @@ public class AcDgGuiSimpleLwf : Singleton<AcDgGuiSimpleLwf>
     /// </summary>
     /// <param name="aTurnNumber">Turn number.</param>
     /// <param name="aFinishedCallback">Finished callback.</param>
-    public void PlayTurnWarning(int aTurnNumber, Action aFinishedCallback)
+    public void PlayTurnWarning(int aTurnNumber, Action aFinishedCallback = null)
     {
         int tmpTurnNumber = aTurnNumber - 1;
         

@@ -195,7 +195,7 @@ public class AcDgGuiSkillCutIn : Singleton<AcDgGuiSkillCutIn>
         // カットインエフェクトのプリロードを行う（フリーズ回避のため）.
         foreach (EColorType colorType in Enum.GetValues(typeof(EColorType)))
         {
-            string path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_LWF) +
+            string path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_LWF) +
                 ELwfName.EfCutIn.ToString() + "/" + ELwfName.EfCutIn + colorType.ToString();
             bool isLoading = true;
             

@@ -135,8 +135,8 @@ public class AcDgGuiUnit : MonoBehaviour
 		obj.transform.SetParent(base.transform, worldPositionStays: false);
 		m_monsterIcon = obj.GetComponent<AcMonsterIcon>();
 		m_monsterIcon.Initialize(unitCurrent, _monsterIconTapCallback);
-		m_monsterIcon.SetEnableMsIcon(aIsActive: false);
-		m_monsterIcon.SetEnableAttribute(aIsActive: true);
+		m_monsterIcon.SetEnableMsIcon(aEnable: false);
+		m_monsterIcon.SetEnableAttribute(aEnable: true);
 		m_monsterIcon.SetOnLongPress(_monsterIconLongPressCallback);
 		m_monsterIcon.SetOnPressRelease(aOnPressReleaseIcon);
 		AcMasterDataHeroRecord record = AcMasterDataHero.GetRecord((uint)SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Level);
@@ -235,7 +235,7 @@ public class AcDgGuiUnit : MonoBehaviour
 	/// </summary>
 	public void ResetSkillCount()
 	{
-		m_monsterIcon.SetDisable(aIsDisable: false);
+		m_monsterIcon.SetDisable(aDisable: false);
 		if (ActiveSkillRecordLink != null)
 		{
 			m_skillWaitTurnCountTemp = m_skillWaitTurnCount;
@@ -253,7 +253,7 @@ public class AcDgGuiUnit : MonoBehaviour
 	/// </summary>
 	public void TurnElapsed()
 	{
-		m_monsterIcon.SetDisable(aIsDisable: false);
+		m_monsterIcon.SetDisable(aDisable: false);
 		if (ActiveSkillRecordLink != null)
 		{
 			m_skillWaitTurnCount = m_skillWaitTurnCountTemp;

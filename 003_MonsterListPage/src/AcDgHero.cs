@@ -247,8 +247,8 @@ public class AcDgHero : Singleton<AcDgHero>
     private IEnumerator _loadUnitAsync()
     {
         IEnumerator l_loadCoroutine;
-        EDeckPos l_avatarPos = EDeckPos.POS1;
-        // Only the POS1 deck unit is loaded as the avatar.
+        EDeckPos l_avatarPos = EDeckPos.Unit1;
+        // Only the Unit1 deck unit is loaded as the avatar.
         AcUnitInfo l_avatarInfoLink = (AcDgHero.FloorHero == null) ? null : AcDgUtility.GetAvatarUnit(AcDgHero.FloorHero.UserDataLink);
         bool l_isLoading = true;
 

@@ -39,7 +39,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 		{
 			yield return null;
 		}
-		if (this.m_headerStartStage.Header.result_code == Protocol.ResultCode.SUCCESS && this.m_resStartStage != null)
+		if (this.m_headerStartStage.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE && this.m_resStartStage != null)
 		{
 			// The server's total_play_count is kept, and the result requests later send it back
 			// through m_resStartStage.
@@ -78,7 +78,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 		System.Collections.Generic.List<Protocol.FloorResult> floorResultList = new System.Collections.Generic.List<Protocol.FloorResult>();
 		// Only a GOAL end reports the stage's gold. Any other end sends 0 gold and first strips
 		// gains from the floor results.
-		if (aGameEndStatusType == Protocol.GameEndStatusType.GOAL)
+		if (aGameEndStatusType == Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN)
 		{
 			getGold = (int)stageRecord.Gold;
 		}
@@ -99,7 +99,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 		{
 			yield return null;
 		}
-		if (this.m_headerSetStageResult.Header.result_code == Protocol.ResultCode.SUCCESS && this.m_resSetStageResult != null)
+		if (this.m_headerSetStageResult.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE && this.m_resSetStageResult != null)
 		{
 			// This value must be read before line 94 overwrites it. _setStageProgress compares old
 			// and new values to detect a first clear.
@@ -113,7 +113,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 			DataHolderNew.Instance.UserData.BestStageClearedId = this.m_resSetStageResult.best_stage_cleared_id;
 			// Stamina goes through the timer, not UserData, so that regeneration restarts from the
 			// server's value and its recovery seconds.
-			Singleton<AcGameStaminaTimer>.Instance.UpdateStamina((float)this.m_resSetStageResult.have_stamina, this.m_resSetStageResult.recover_stamina_sec);
+			Singleton<AcGameStaminaTimer>.Instance.UpdateStamina(this.m_resSetStageResult.have_stamina, this.m_resSetStageResult.recover_stamina_sec);
 			DataHolderNew.Instance.UserData.Gem = this.m_resSetStageResult.after_gem_normal;
 			DataHolderNew.Instance.UserData.GemArt = this.m_resSetStageResult.after_gem_art;
 			foreach (Protocol.MonsterInfo mon in this.m_resSetStageResult.get_monster_info)
@@ -175,16 +175,16 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 			yield return null;
 		}
 		Protocol.ResultCode resultCode = this.m_headerSetRaidStageResult.Header.result_code;
-		if (resultCode == Protocol.ResultCode.SUCCESS && this.m_resSetRaidStageResult != null)
+		if (resultCode == Protocol.ResultCode.RESULT_CODE_ERROR_NONE && this.m_resSetRaidStageResult != null)
 		{
 			int beforeBestStageClearedId = DataHolderNew.Instance.UserData.BestStageClearedId;
 			DataHolderNew.Instance.UserData.Level = this.m_resSetRaidStageResult.after_player_level;
 			DataHolderNew.Instance.UserData.Exp = this.m_resSetRaidStageResult.after_player_exp;
 			DataHolderNew.Instance.UserData.Gold = this.m_resSetRaidStageResult.after_gold_normal;
 			DataHolderNew.Instance.UserData.GoldArt = this.m_resSetRaidStageResult.after_gold_art;
-			Singleton<AcGameStaminaTimer>.Instance.UpdateStamina((float)this.m_resSetRaidStageResult.have_stamina, this.m_resSetRaidStageResult.recover_stamina_sec);
-			// Any end status other than FAILURE counts as completion.
-			if (this.m_resSetRaidStageResult.raidEndStatus == Protocol.RaidEndStatus.FAILURE)
+			Singleton<AcGameStaminaTimer>.Instance.UpdateStamina(this.m_resSetRaidStageResult.have_stamina, this.m_resSetRaidStageResult.recover_stamina_sec);
+			// Any end status other than PROGRESS counts as completion.
+			if (this.m_resSetRaidStageResult.raidEndStatus == Protocol.RaidEndStatus.RAID_END_STATUS_PROGRESS)
 			{
 				DataHolderNew.Instance.RaidData.Completion = false;
 			}
@@ -193,7 +193,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 				DataHolderNew.Instance.RaidData.Completion = true;
 			}
 		}
-		else if (resultCode == Protocol.ResultCode.RAID_END || resultCode == Protocol.ResultCode.RAID_COMPLETION)
+		else if (resultCode == Protocol.ResultCode.RESULT_CODE_ERROR_TIME_OVER || resultCode == Protocol.ResultCode.RESULT_CODE_ERROR_RAID_KILLED)
 		{
 			DataHolderNew.Instance.RaidData.Completion = true;
 		}
@@ -223,7 +223,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 		{
 			yield return null;
 		}
-		if (this.m_headerCheckUserStock.Header.result_code == Protocol.ResultCode.SUCCESS && this.m_resCheckUserStock != null)
+		if (this.m_headerCheckUserStock.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE && this.m_resCheckUserStock != null)
 		{
 			DataHolderNew.Instance.UserData.FriendPoint = this.m_resCheckUserStock.have_friend_point;
 		}
@@ -250,7 +250,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 		{
 			yield return null;
 		}
-		if (this.m_headerContinueStage.Header.result_code == Protocol.ResultCode.SUCCESS && this.m_resContinueStage != null)
+		if (this.m_headerContinueStage.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE && this.m_resContinueStage != null)
 		{
 			// Only the gem balances change on a successful continue.
 			DataHolderNew.Instance.UserData.Gem = this.m_resContinueStage.have_gem;
@@ -418,20 +418,20 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 	/// </summary>
 	private void _setStageProgress(AcMasterDataStageRecord aStageRecord, Protocol.GameEndStatusType aGameEndStatusType, int aBeforeBestStageClearedId)
 	{
-		if (DataHolderNew.Instance.DungeonOption.DgType == AcDungeonOption.EDgType.Stage)
+		if (DataHolderNew.Instance.DungeonOption.DgType == AcDungeonOption.EDgType.Normal)
 		{
-			if (aGameEndStatusType == Protocol.GameEndStatusType.GOAL)
+			if (aGameEndStatusType == Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN)
 			{
 				AcMasterDataStageRecord nextStage = Singleton<AcMasterDataStage>.Instance.GetNextStage(aStageRecord.Id);
 				// When there is no next stage, or the next stage is this one, the last stage has
-				// been reached and the status becomes FREE_PLAY.
+				// been reached and the status becomes CLEAR.
 				if (nextStage == null || nextStage.Id == aStageRecord.Id)
 				{
-					DataHolderNew.Instance.UserData.BestStageStatusType = Protocol.StageStatusType.FREE_PLAY;
+					DataHolderNew.Instance.UserData.BestStageStatusType = Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
 				}
 				else
 				{
-					DataHolderNew.Instance.UserData.BestStageStatusType = Protocol.StageStatusType.NORMAL;
+					DataHolderNew.Instance.UserData.BestStageStatusType = Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
 					// The next stage is saved as unlocked only when the best cleared id went up.
 					// Replaying an old stage does not unlock it again.
 					if (DataHolderNew.Instance.UserData.BestStageClearedId > aBeforeBestStageClearedId)
@@ -456,7 +456,7 @@ public class AcDgNetworkManager : Singleton<AcDgNetworkManager>
 			}
 			else
 			{
-				DataHolderNew.Instance.UserData.BestStageStatusType = Protocol.StageStatusType.GAME_OVER;
+				DataHolderNew.Instance.UserData.BestStageStatusType = Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
 			}
 		}
 	}

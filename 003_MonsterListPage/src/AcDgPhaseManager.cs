@@ -1,4 +1,3 @@
-using PRPG.Protocol;
 using System;
 using System.Collections;
 using System.Collections.Generic;

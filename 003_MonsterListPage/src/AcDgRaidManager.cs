@@ -189,7 +189,7 @@ public class AcDgRaidManager : Singleton<AcDgRaidManager> {
 
 	//------------------------------
 	//●すべての次アクションを再抽選
-	public void ReadyNextAction( bool aIsResetRandomRange, System.Action aCallback ) {
+	public void ReadyNextAction( bool aIsResetRandomRange = false, System.Action aCallback = null ) {
 		m_raidBoss.ReadyNextAction( aIsResetRandomRange, aCallback );
 	}
 

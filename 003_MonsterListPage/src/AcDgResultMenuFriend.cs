@@ -63,7 +63,7 @@ public class AcDgResultMenuFriend : AcDgResultMenuBase
 			yield return null;
 		}
 
-		if (headerApplyFriend.Header.result_code == (Protocol.ResultCode.RESULT_SUCCESS) && resApplyFriend != null)
+		if (headerApplyFriend.Header.result_code == (Protocol.ResultCode.RESULT_CODE_ERROR_NONE) && resApplyFriend != null)
 		{
 			// If have_application is set, the request is agreed through _applyFriend. Otherwise
 			// the same "request sent" notice is shown straight away.
@@ -90,7 +90,7 @@ public class AcDgResultMenuFriend : AcDgResultMenuBase
 			string dialogBody = AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_COMMON");
 			switch (headerApplyFriend.Header.result_code)
 			{
-			case Protocol.ResultCode.RESULT_ERROR_TOO_MANY_FRIEND:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND:
 				dialogBody = AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_TOO_MANY_FRIEND");
 				break;
 			}
@@ -132,7 +132,7 @@ public class AcDgResultMenuFriend : AcDgResultMenuBase
 
 		// Both success and an already-closed application show the named-friend notice. Too many
 		// friends on either side share one message.
-		if (headerAgreeFriend.Header.result_code == Protocol.ResultCode.RESULT_SUCCESS && resAgreeFriend != null)
+		if (headerAgreeFriend.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE && resAgreeFriend != null)
 		{
 			bool isWaitInput = true;
 			Singleton<AcYesNoWindow>.Instance.OpenYesOnly(
@@ -150,11 +150,11 @@ public class AcDgResultMenuFriend : AcDgResultMenuBase
 			string dialogBody = AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_COMMON");
 			switch (headerAgreeFriend.Header.result_code)
 			{
-			case Protocol.ResultCode.RESULT_ERROR_TOO_MANY_FRIEND:	
-			case Protocol.ResultCode.RESULT_ERROR_TARGET_USER_TOO_MANY_FRIEND:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND:	
+			case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET:
 				dialogBody = AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_TOO_MANY_FRIEND");
 				break;
-			case Protocol.ResultCode.RESULT_ERROR_APPLICATION_HAS_ALREADY_CLOSED:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL:
 				dialogTitle = AcMasterDataText.GetText("TX_FRIEND_SEACH_INFO_06_TITLE");
 				dialogBody = AcMasterDataText.GetText("TX_FRIEND_SEACH_INFO_06").Replace("#[FRIEND_NAME]", SingletonDontDestroyGameObject<DataHolderNew>.Instance.DungeonOption.HelperInfo.user_name);
 				break;

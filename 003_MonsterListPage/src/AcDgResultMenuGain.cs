@@ -71,7 +71,7 @@ public class AcDgResultMenuGain : AcDgResultMenuBase
 		m_state = EMenuGainState.Init;
 		// The bonus slots are walked in this order, so it fixes the reveal order of the bonus
 		// slots in both bonus passes.
-		m_bonusTypeList = new List<Protocol.StageBonusType>() { Protocol.StageBonusType.AFTER_HALF, Protocol.StageBonusType.LUCK, Protocol.StageBonusType.LUCK_MAX };
+		m_bonusTypeList = new List<Protocol.StageBonusType>() { Protocol.StageBonusType.STAGE_BONUS_TYPE_SPEED, Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK, Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK_MAX };
 		m_stageResult = Singleton<AcDgNetworkManager>.Instance.GetResSetStageResult();
 		m_monsterIconList = new List<AcDgBonusInfo>();
 		m_newDirectionExecuted = new List<int>();
@@ -102,7 +102,7 @@ public class AcDgResultMenuGain : AcDgResultMenuBase
 					icon.SetEnableEggRoot(false);
 					bonusInfo.MonsterIcon = icon;
 					m_dictBonusMonsterInfo[stageBonusType] = bonusInfo;
-					if (stageBonusType == Protocol.StageBonusType.LUCK)
+					if (stageBonusType == Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK)
 					{
 						// Only the LUCK bonus sets this flag; it decides whether the luck help
 						// page can open during the initial wait.
@@ -268,15 +268,15 @@ public class AcDgResultMenuGain : AcDgResultMenuBase
 		AcDgBonusInfo bonusInfo = new AcDgBonusInfo();
 		switch (aStageBonusType)
 		{
-			case Protocol.StageBonusType.AFTER_HALF:
+			case Protocol.StageBonusType.STAGE_BONUS_TYPE_SPEED:
 				bonusInfo.Transform = m_tfBonusSpeed;
 				m_spBonusSpeed.spriteName = aIsGet ? "ui_result_Ebase01" : "ui_result_Ebase02";
 				break;
-			case Protocol.StageBonusType.LUCK:
+			case Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK:
 				bonusInfo.Transform = m_tfBonusLuck;
 				m_spBonusLuck.spriteName = aIsGet ? "ui_result_Ebase01" : "ui_result_Ebase02";
 				break;
-			case Protocol.StageBonusType.LUCK_MAX:
+			case Protocol.StageBonusType.STAGE_BONUS_TYPE_LUCK_MAX:
 				bonusInfo.Transform = m_tfBonusLuckMax;
 				m_spBonusLuckMax.spriteName = aIsGet ? "ui_result_Ebase01" : "ui_result_Ebase02";
 				break;

@@ -831,7 +831,7 @@ public class AcDgSkill : Singleton<AcDgSkill>
         }
 
         EColorType attackColor = (EColorType)aSkillRecord.ColorType;
-        EDamagedBy damagedBy = aIsHeroSkill ? EDamagedBy.SKILL : EDamagedBy.SKILL_ENEMY;
+        EDamagedBy damagedBy = aIsHeroSkill ? EDamagedBy.HeroSkill : EDamagedBy.EnemySkill;
         if (aIsBreakBlock)
         {
             foreach (var targetGrid in aTargetGridList.Where(elm => elm.HasTypeList(new EFloorObjectType[] { EFloorObjectType.BLOCK, EFloorObjectType.ITEM, EFloorObjectType.ENEMY_MIMICRY })))
@@ -943,7 +943,7 @@ public class AcDgSkill : Singleton<AcDgSkill>
         EColorType attackColor = (EColorType)aSkillRecord.ColorType;
         int skillRecoverValue = 0;
         float skillRecoverRate = aSkillRecord.FloatParam1;
-        EDamagedBy damagedBy = aIsHeroSkill ? EDamagedBy.SKILL : EDamagedBy.SKILL_ENEMY;
+        EDamagedBy damagedBy = aIsHeroSkill ? EDamagedBy.HeroSkill : EDamagedBy.EnemySkill;
 
         float delayDmgFlyingEf = aDelay;
 

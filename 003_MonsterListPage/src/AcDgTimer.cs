@@ -11,7 +11,7 @@ public class AcDgTimer : Singleton<AcDgTimer>
 	/// <returns></returns>
 	public static float GetDeltaTime(EDgTimerType aTimerType)
 	{
-		if(aTimerType > EDgTimerType.Max)
+		if(aTimerType > EDgTimerType.SIZE_OF)
 		{
 			return 0;
 		}
@@ -24,7 +24,7 @@ public class AcDgTimer : Singleton<AcDgTimer>
 	/// <param name="aTimerType"></param>
 	public static void Pause(EDgTimerType aTimerType)
 	{
-		if(aTimerType > EDgTimerType.Max)
+		if(aTimerType > EDgTimerType.SIZE_OF)
 		{
 			return;
 		}
@@ -39,7 +39,7 @@ public class AcDgTimer : Singleton<AcDgTimer>
 	/// <param name="aIsForce"></param>
 	public static bool Resume(EDgTimerType aTimerType, bool aIsForce = false)
 	{
-		if(aTimerType > EDgTimerType.Max)
+		if(aTimerType > EDgTimerType.SIZE_OF)
 		{
 			return true;
 		}
@@ -57,10 +57,10 @@ public class AcDgTimer : Singleton<AcDgTimer>
 	{
 		base.Awake();
 
-		// Max is used as the count, so the arrays cover every timer type below Max.
-		m_deltaTimeList = new float[(int)(EDgTimerType.Max)];
-		m_pauseRefCounterList = new LcRefCounter[(int)(EDgTimerType.Max)];
-		for(int i = 0; i < (int)(EDgTimerType.Max); ++i)
+		// SIZE_OF is used as the count, so the arrays cover every timer type below SIZE_OF.
+		m_deltaTimeList = new float[(int)(EDgTimerType.SIZE_OF)];
+		m_pauseRefCounterList = new LcRefCounter[(int)(EDgTimerType.SIZE_OF)];
+		for(int i = 0; i < (int)(EDgTimerType.SIZE_OF); ++i)
 		{
 			m_pauseRefCounterList[i] = new LcRefCounter();
 		}
@@ -72,7 +72,7 @@ public class AcDgTimer : Singleton<AcDgTimer>
 	{
 		// Values are refreshed every frame, so GetDeltaTime reports the state as of the last
 		// Update.
-		for(int i = 0; i < (int)(EDgTimerType.Max); ++i)
+		for(int i = 0; i < (int)(EDgTimerType.SIZE_OF); ++i)
 		{
 			// A timer stays paused while any Pause remains unmatched by a Resume. Each Pause needs
 			// its own Resume unless forced.

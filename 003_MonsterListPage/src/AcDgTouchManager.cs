@@ -2,7 +2,6 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GameDataEnum;
 using LcLib.Event;
 using Protocol;
 
@@ -2169,7 +2168,7 @@ public class AcDgTouchManager : Singleton<AcDgTouchManager>
 		}
 		else
 		{	// 次の階へ
-			AcDgGameController.Instance.SetFloorComplete(GameProgressStatusType.NEXT_FLOOR, aSkipFloorCount);
+			AcDgGameController.Instance.SetFloorComplete(GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NORMAL_MOVE, aSkipFloorCount);
 		}
 	}
 
@@ -2184,11 +2183,11 @@ public class AcDgTouchManager : Singleton<AcDgTouchManager>
 			AcDgCameraTarget.Instance.ExitMoveToHeroDirect();
 			AcDgTurnHero.ResumeProcess();
 			
-			AcDgGameController.Instance.SetFloorComplete(GameProgressStatusType.NEXT_FLOOR, m_skipFloorCount);
+			AcDgGameController.Instance.SetFloorComplete(GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_NORMAL_MOVE, m_skipFloorCount);
 		}
 		else
 		{
-			AcDgGameController.Instance.GoHome(GameEndStatusType.NORMAL, AcDgUtility.GetGameProgressStatusTypeEnd(), 0f);
+			AcDgGameController.Instance.GoHome(GameEndStatusType.GAME_END_STATUS_TYPE_WIN, AcDgUtility.GetGameProgressStatusTypeEnd(), 0f);
 		}
 	}
 
@@ -2204,7 +2203,7 @@ public class AcDgTouchManager : Singleton<AcDgTouchManager>
 	private void _playTutorialDungeonEnd()
 	{
 		_playDungeonEndCommon();
-		AcDgGameController.Instance.GoHome(GameEndStatusType.NORMAL, AcDgUtility.GetGameProgressStatusTypeEnd(), 2);
+		AcDgGameController.Instance.GoHome(GameEndStatusType.GAME_END_STATUS_TYPE_WIN, AcDgUtility.GetGameProgressStatusTypeEnd(), 2);
 	}
 
 	private void _playFloorStarGetClearEffectEscapeConfirm()
@@ -2664,7 +2663,7 @@ public class AcDgTouchManager : Singleton<AcDgTouchManager>
 		int lExitFloor = (int)AcDgFloorNoManager.GetCurrentFloorNo() + (aSkipCount - 1);
 		if( Singleton<AcDgClearManager>.Instance.IsLastFloor( lExitFloor ) )
 		{
-			AcDgGameController.Instance.GoHome(GameEndStatusType.NORMAL, AcDgUtility.GetGameProgressStatusTypeEnd(), 0f);
+			AcDgGameController.Instance.GoHome(GameEndStatusType.GAME_END_STATUS_TYPE_WIN, AcDgUtility.GetGameProgressStatusTypeEnd(), 0f);
 
 		}
 		else

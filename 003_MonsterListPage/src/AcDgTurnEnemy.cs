@@ -536,7 +536,7 @@ public class AcDgTurnEnemy : Singleton<AcDgTurnEnemy>
                 ++procMonster.ActionCount;
 
                 // 現在のカウント
-                ActionCountLeft = procMonster.RecordLink.MoveStep - procMonster.ActionCount;
+                ActionCountLeft = (int)procMonster.RecordLink.MoveStep - procMonster.ActionCount;
 
                 // Ends the loop so this action plays out through ACTIONING, DAMAGING and FALLING
                 // before the next one is chosen.
@@ -1028,7 +1028,7 @@ public class AcDgTurnEnemy : Singleton<AcDgTurnEnemy>
             // skill runs with this monster's data.
             Singleton<AcDgSkill>.Instance.MonsterRecord = aFlrEnemy.RecordLink;
             Singleton<AcDgSkill>.Instance.SkillRecord = aFlrEnemy.SkillRecordLink;
-            AcDgSkill.ExecSkill( aFlrEnemy, grid );
+            AcDgSkill.ExecSkill( aFlrEnemy, grid, false );
             Singleton<AcDgFloorResultManager>.Instance.EnemyUseSkill( aFlrEnemy );
             m_isRunSkill = true;
             return true;
@@ -1474,7 +1474,7 @@ public class AcDgTurnEnemy : Singleton<AcDgTurnEnemy>
             {
                 // Enemies and items are damaged too, and breakable blocks only when the attacker's
                 // AttackDig is set.
-                if ( floorObj.FloorObjectType == EFloorObjectType.NULL ||
+                if ( floorObj.FloorObjectType == EFloorObjectType.HERO ||
                      floorObj.FloorObjectType == EFloorObjectType.ENEMY ||
                      floorObj.FloorObjectType == EFloorObjectType.ITEM ||
                      floorObj.FloorObjectType == EFloorObjectType.COFFIN ||
@@ -1539,7 +1539,7 @@ public class AcDgTurnEnemy : Singleton<AcDgTurnEnemy>
 
             foreach ( AcDgFloorObject floorObj in grid.ObjectList )
             {
-                if ( floorObj.FloorObjectType == EFloorObjectType.NULL ||
+                if ( floorObj.FloorObjectType == EFloorObjectType.HERO ||
                      floorObj.FloorObjectType == EFloorObjectType.ENEMY ||
                      floorObj.FloorObjectType == EFloorObjectType.ITEM ||
                      floorObj.FloorObjectType == EFloorObjectType.COFFIN ||

@@ -96,7 +96,7 @@ public class AcDgTurnGimmick : Singleton<AcDgTurnGimmick>
 		EDgProcessState tProcess = Singleton<AcDgGameController>.Instance.GetProcessState();
 		switch ( tProcess )
 		{
-		case EDgProcessState.NONE :			// 準備
+		case EDgProcessState.BEGIN :			// 準備
 			{
 				// ギミックIDリストを現在フロアのギミックから取得
 				m_actionGimmickIdList = AcDgGridManager.GetSortedFloorGimmickIdList();
@@ -469,8 +469,8 @@ public class AcDgTurnGimmick : Singleton<AcDgTurnGimmick>
 
 		// 反射元
 		EDamagedBy tReflectedBy = ( aFlrGimmick.FloorObjectGeneratedBy == EDgFloorObjectGeneratedBy.Hero )
-										? EDamagedBy.HeroDamageReflection
-										: EDamagedBy.MonsterDamageReflection;
+										? EDamagedBy.HeroBomb
+										: EDamagedBy.GimmickTimeBomb;
 
 		// オブジェクトが存在したかどうかのフラグ
 		bool tExistObject = false;

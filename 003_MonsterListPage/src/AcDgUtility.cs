@@ -183,6 +183,14 @@ public static class AcDgUtility
         return result;
     }
 
+    /// <summary>
+    /// The hero's avatar is the unit in the Unit1 slot of the user's current deck.
+    /// </summary>
+    public static AcUnitInfo GetAvatarUnit( AcUserData aUserData )
+    {
+        return SingletonDontDestroyGameObject<DataHolderNew>.Instance.DeckManager.GetUnitCurrent( EDeckPos.Unit1 );
+    }
+
     public static void RemoveGridAndDestroyGameObject( AcDgFloorObject aFloorObject, float aDelay)
     {
 
@@ -845,12 +853,12 @@ public static class AcDgUtility
     {
         switch( aGameProgressStatusType )
         {
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_GIVE_UP: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_COMPLETE: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_RESUME_FLOWN: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_RESUME_SAVED: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_RESUME: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_RESUME_AUTO: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RETIRE_END: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART_TOO_OLD: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_CANCEL_RESTART: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RESTART_END: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END: return true;
         }
 
         return false;
@@ -863,11 +871,11 @@ public static class AcDgUtility
     {
         switch (aGameProgressStatusType)
         {
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_GIVE_UP: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_DEAD: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_COMPLETE: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_UNDONE: return true;
-            case Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_RESUME: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RETIRE_END: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_DEATH_END: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_FORCE_END: return true;
+            case Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RESTART_END: return true;
         }
 
         return false;
@@ -875,18 +883,18 @@ public static class AcDgUtility
 
     public static Protocol.GameProgressStatusType GetGameProgressStatusTypeEnd()
     {
-        // Defaults to COMPLETE when no game controller exists.
+        // Defaults to END when no game controller exists.
         if( ! Singleton<AcDgGameController>.IsValid )
         {
-            return Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_COMPLETE;
+            return Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END;
         }
 
         if( Singleton<AcDgGameController>.Instance.IsFloorResume() )
         {
-            return Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_RESUME;
+            return Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_RESTART_END;
         }
 
-        return Protocol.GameProgressStatusType.GAMEPROGRESSSTATUSTYPE_COMPLETE;
+        return Protocol.GameProgressStatusType.GAME_PROGRESS_STATUS_TYPE_END;
     }
 
     public static bool IsDefineDungeonOperationCode( string aToken )
@@ -1199,19 +1207,19 @@ public static class AcDgUtility
     public static Protocol.StageEvaluateRankType ClRankToSvRank(EDgReview aDgReview)
     {
         // Any review other than S, A or B maps to NONE.
-        Protocol.StageEvaluateRankType result = Protocol.StageEvaluateRankType.NONE;
+        Protocol.StageEvaluateRankType result = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_NONE;
         switch (aDgReview)
         {
             case EDgReview.S:
-                result = Protocol.StageEvaluateRankType.STAR3;
+                result = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_S;
                 break;
 
             case EDgReview.A:
-                result = Protocol.StageEvaluateRankType.STAR2;
+                result = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_A;
                 break;
 
             case EDgReview.B:
-                result = Protocol.StageEvaluateRankType.STAR1;
+                result = Protocol.StageEvaluateRankType.STAGE_EVALUATE_RANK_TYPE_B;
                 break;
         }
         return result;

@@ -101,7 +101,7 @@ public class AcEventSelectWindowManager : MonoBehaviour
         m_getEventMapInfoResponse = aRes;
         // Any non-OK result leaves the state at WAIT, so the coroutine waiting on it keeps polling
         // and the screen never advances on an error.
-        if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_OK)
+        if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             m_state = EState.OK;
         }
@@ -123,7 +123,7 @@ public class AcEventSelectWindowManager : MonoBehaviour
         // Only the stage coroutine polls m_state at this point, so this response is what releases
         // it.
         m_getEventStageInfoResponse = aRes;
-        if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_OK)
+        if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             m_state = EState.OK;
         }

@@ -76,13 +76,13 @@ public class AcEventStageListItem : MonoBehaviour
     {
         switch (aStatusType)
         {
-            case Protocol.StageStatusType.CLEAR:
+            case Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR:
                 m_spriteMark.spriteName = "ui_font_clear";
                 break;
-            case Protocol.StageStatusType.NEW:
+            case Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW:
                 _newStartTween();
                 break;
-            case Protocol.StageStatusType.OPEN:
+            case Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS:
                 m_spriteMark.spriteName = string.Empty;
                 break;
             default:

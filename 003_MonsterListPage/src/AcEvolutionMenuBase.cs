@@ -90,7 +90,7 @@ public abstract class AcEvolutionMenuBase : AcWindowBaseMultiple
 		Singleton<AcUITouchManager>.Instance.UnregistWindow(this);
 		// The window destroys itself only after the close tween. Callers must not reuse it after
 		// Close.
-		if (NowSequence == EWindowSequenceBase.CLOSE)
+		if (NowSequence == ESequence.Hide)
 		{
 			//アニメーション終了に応じて削除
 			Destroy(gameObject);

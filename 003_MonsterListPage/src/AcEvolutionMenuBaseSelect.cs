@@ -152,7 +152,7 @@ public class AcEvolutionMenuBaseSelect : AcEvolutionMenuBase {
                 yield return 0;
             }
 
-            if (receiveData.Header.Header.result_code != ResultCode.Success) {
+            if (receiveData.Header.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE) {
                 LcLogger.Error(string.Format("MonsterEvolution Error : critical:{0}, header:{1}",
                     receiveData.Header.Header.critical_code.ToString(),
                     receiveData.Header.Header.result_code.ToString()));
@@ -340,7 +340,7 @@ public class AcEvolutionMenuBaseSelect : AcEvolutionMenuBase {
             yield return 0;
         }
 
-        if (evolutionInfo.Header.Header.result_code != ResultCode.Success) {
+        if (evolutionInfo.Header.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE) {
             LcLogger.Error(string.Format("GetMonsterEvolutionInfo Error : critical:{0}, header:{1}",
                 evolutionInfo.Header.Header.critical_code.ToString(),
                 evolutionInfo.Header.Header.result_code.ToString()));

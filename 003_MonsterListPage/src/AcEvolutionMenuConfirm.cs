@@ -262,16 +262,16 @@ public partial class AcEvolutionMenuConfirm : AcEvolutionMenuBase {
         }
 
         //エラー
-        if (receiveData.Header.Header.result_code != ResultCode.Success) {
+        if (receiveData.Header.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE) {
             AcIndicatorBase<AcActivityIndicator>.End();
             Singleton<AcUITouchManager>.Instance.UnregistWindow(this);
 
             // Only these result codes show a message and go back to base selection. Any other
             // error is logged and the screen stays where it is.
             var errorMessage = new Dictionary<ResultCode, string> {
-                { ResultCode.MonsterEvolutionScopeOver  , "TX_MS_EVO_ERROR_LEVEL_MAX" },
-                { ResultCode.CannotPay                  , "TX_MS_EVO_ERROR_NOT_ENOUGH_GOLD" },
-                { ResultCode.MonsterEvolutionScopeUnder , "TX_MS_EVO_ERROR_NOT_ENOUGH_LUCK" }
+                { ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LEVEL  , "TX_MS_EVO_ERROR_LEVEL_MAX" },
+                { ResultCode.RESULT_CODE_ERROR_SHORT_OF_GOLD                  , "TX_MS_EVO_ERROR_NOT_ENOUGH_GOLD" },
+                { ResultCode.RESULT_CODE_ERROR_SHORT_OF_MONSTER_LUCK , "TX_MS_EVO_ERROR_NOT_ENOUGH_LUCK" }
             };
             if (errorMessage.ContainsKey(receiveData.Header.Header.result_code)) {
                 bool isOpen = true;

@@ -194,7 +194,7 @@ public class AcEvolutionMenuResult : AcEvolutionMenuBase
         yield return StartCoroutine(_setBg(m_bgPathOld));
 
         foreach (string filename in m_replacedTextureList) {
-            m_lwfMainAnimation.ReplaceTexture(filename, null);
+            m_lwfMainAnimation.ReplaceTexture(filename, (Texture)null);
         }
 
         yield return 0;

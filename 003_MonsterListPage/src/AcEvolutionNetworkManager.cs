@@ -124,7 +124,7 @@ public class AcEvolutionNetworkManager : Singleton<AcEvolutionNetworkManager>
     {
         m_callbackAddDirectUserData = aCallback;
         // Only the monster direct-holding type is requested from this screen.
-        AcNetworkManager.RequestNetworkAddDirectUserData(AddDirectType.DIRECT_MONSTER, null);
+        AcNetworkManager.RequestNetworkAddDirectUserData(AddDirectType.ADD_DIRECT_TYPE_TUTORIAL_EVO, null);
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ public class AcFade : Singleton<AcFade>
 	/// フェードイン。
 	/// </summary>
 	/// <param name="aCallback">完了時コールバック。</param>
-	public void FadeIn(System.Action aCallback)
+	public void FadeIn(System.Action aCallback = null)
 	{
 		// Calling with a fade of the same kind already running invokes the callback at once
 		// instead of waiting for that fade to end.
@@ -33,7 +33,7 @@ public class AcFade : Singleton<AcFade>
 	/// フェードアウト。
 	/// </summary>
 	/// <param name="aCallback">完了時コールバック。</param>
-	public void FadeOut(System.Action aCallback)
+	public void FadeOut(System.Action aCallback = null)
 	{
 		if (m_fadeState == EFadeState.FadeOut) {
 			if (aCallback != null) {

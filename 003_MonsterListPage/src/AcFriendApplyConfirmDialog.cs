@@ -120,7 +120,7 @@ public class AcFriendApplyConfirmDialog : AcWindowBase<AcFriendApplyConfirmDialo
 	{
 		// Runs only once the window has gone back to IDLE, i.e. after the close, so the callback
 		// does not fire at open.
-		if(this.NowSequence != ESequence.IDLE) return;
+		if(this.NowSequence != ESequence.Hide) return;
 
 		// フレンド情報が生成されている場合は削除しておく
 		if(m_objFriendInfo != null)

@@ -75,7 +75,7 @@ public class AcFriendChooseWindow : AcWindowBase<AcFriendChooseWindow>
         m_getHelperUserListResponse = aRes;
         m_getHelperUserListResHeader = aHeader;
 
-        if (aHeader.Header.result_code == Protocol.ResultCode.SUCCESS)
+        if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             m_state = STATE.OK;
         }
@@ -277,7 +277,7 @@ public class AcFriendChooseWindow : AcWindowBase<AcFriendChooseWindow>
         base.WindowClose();
 
         // ボタンの処理が終わるのを待ってあげる必要がある
-        while (this.NowSequence != EWindowSequence.NONE)
+        while (this.NowSequence != ESequence.Hide)
         {
             yield return null;
         }

@@ -163,7 +163,7 @@ public class AcFriendMenuApproval : AcFriendMenuBase
 		}
 
 		//エラー時にエラーダイアログ表示
-		if( receiveData.ReceiveHeader.Header.result_code != Protocol.ResultCode.SUCCESS )
+		if( receiveData.ReceiveHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE )
 		{
 			// The indicator ends before the error dialog so it does not stay up over the dialog.
 			AcActivityIndicator.End();
@@ -174,17 +174,17 @@ public class AcFriendMenuApproval : AcFriendMenuBase
 			switch( receiveData.ReceiveHeader.Header.result_code )
 			{
 			// フレンド申請取消
-			case Protocol.ResultCode.NO_FRIEND_APPLICATION:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL:
 				dialogText = AcMasterDataText.GetText( "TX_FRIEND_APPROVAL_ERROR_FRIEND_CANCEL" );
 				break;
 
 			//自分が回答者のフレンド数のエラー
-			case Protocol.ResultCode.TOO_MUCH_FRIENDS:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND:
 				dialogText = AcMasterDataText.GetText( "TX_FRIEND_SEACH_ERROR_TOO_MANY_FRIEND" );
 				break;
 
 			//申請者のフレンド数のエラー
-			case Protocol.ResultCode.TARGET_TOO_MUCH_FRIENDS:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET:
 				dialogText = AcMasterDataText.GetText( "TX_FRIEND_APPROVAL_ERROR_TOO_MANY_FRIEND_TARGET" );
 				break;
 
@@ -207,7 +207,7 @@ public class AcFriendMenuApproval : AcFriendMenuBase
 
 			// NO_FRIEND_APPLICATION means the request is no longer on the server, so the entry is
 			// removed here too; after other errors it stays so the player can retry.
-			if( receiveData.ReceiveHeader.Header.result_code == Protocol.ResultCode.NO_FRIEND_APPLICATION )
+			if( receiveData.ReceiveHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL )
 			{
 				m_friendList.RemoveItem( aInfo );
 				_removePlayerApprovalList( aInfo.user_id );

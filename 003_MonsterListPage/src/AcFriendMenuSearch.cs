@@ -100,7 +100,7 @@ public class AcFriendMenuSearch : AcFriendMenuBase
 		AcIndicatorBase<AcActivityIndicator>.End();
 
 		// ngword の存在チェック
-		if(receiveData.ReceiveHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_NGWORD_NOT_FOUND ||
+		if(receiveData.ReceiveHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER ||
 		   receiveData.SearchUserData.user_simple_info.Count == 0)
 		{
 			// ダイアログ表示

@@ -100,7 +100,7 @@ public class AcFriendMenuSearchConfirm : AcFriendMenuBase
 		}
 
 		// レスポンスコードで場合分け
-		if(receiveData.ReceiveHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_SUCCESS)
+		if(receiveData.ReceiveHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			// When the server reports an application already pending in the other direction, it is
 			// accepted at once with RequestAgreeFriend.
@@ -139,16 +139,16 @@ public class AcFriendMenuSearchConfirm : AcFriendMenuBase
 			string dialogText = string.Empty;
 			switch(receiveData.ReceiveHeader.Header.result_code)
 			{
-			case Protocol.ResultCode.RESULT_CODE_ERR_ALREADY_APPLY_FRIEND:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_APPLY:
 				dialogText = AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_ALREADY_APPLY");
 				break;
-			case Protocol.ResultCode.RESULT_CODE_ERR_QWN:
+			case Protocol.ResultCode.RESULT_CODE_ERROR_OWN:
 				dialogText = AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_QWN");
 				break;
-			case Protocol.ResultCode.RESULT_CODE_ERR_TOO_MANY_APPLY_FRIEND:		// 申請中
+			case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND:		// 申請中
 				dialogText = AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_TOO_MANY_APPLY_FRIEND");
 				break;
-			case Protocol.ResultCode.RESULT_CODE_ERR_TOO_MANY_FRIEND_TARGET:	// フレンドの方の件数オーバー
+			case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET:	// フレンドの方の件数オーバー
 				dialogText = AcMasterDataText.GetText("TX_FRIEND_APPROVAL_ERROR_TOO_MANY_FRIEND_TARGET");
 				break;
 			// Any result code not listed here gets the common error text.

@@ -254,7 +254,7 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	{
 		// Errors are only logged; the caller still gets the reply and must check result_code
 		// itself.
-		if( aReceiveHeader.Header.result_code != ResultCode.SUCCESS ) {
+		if( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE ) {
 			var errorLog = string.Format ("ERROR:_callbackGetUserFriendList: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
 			LcLogger.Error (errorLog);
 		}
@@ -278,7 +278,7 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	//フレンド解除受信
 	ENetworkReceiveCallbackResult _callbackRemoveUserFriendList( AcReceiveHeader aReceiveHeader, S2C_RemoveUserFriendList aArg )
 	{
-		if( aReceiveHeader.Header.result_code != ResultCode.SUCCESS ) {
+		if( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE ) {
 			var errorLog = string.Format ("ERROR:_callbackRemoveUserFriendList: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
 			LcLogger.Error (errorLog);
 		}
@@ -301,11 +301,11 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	{
 		// These result codes are expected outcomes that callers report to the player, so they are
 		// not logged as errors.
-		if ( aReceiveHeader.Header.result_code != ResultCode.SUCCESS &&
-			 aReceiveHeader.Header.result_code != ResultCode.FIREND_CODE_NOT_EXIST_ID &&
-			 aReceiveHeader.Header.result_code != ResultCode.FRIEND_CODE_ALREADY_SENT_APPLY &&
-			 aReceiveHeader.Header.result_code != ResultCode.TOO_MUCH_FRIENDS &&
-			 aReceiveHeader.Header.result_code != ResultCode.TARGET_TOO_MUCH_FRIENDS ) {
+		if ( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE &&
+			 aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER &&
+			 aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_ALREADY_APPLY &&
+			 aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND &&
+			 aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET ) {
 			var errorLog = string.Format ("ERROR:_callbackApplyFriend: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
 			LcLogger.Error (errorLog);
 		}
@@ -326,7 +326,7 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	//フレンド申請キャンセル受信
 	ENetworkReceiveCallbackResult _callbackCancelApplyFriend( AcReceiveHeader aReceiveHeader, S2C_CancelApplyFriend aArg )
 	{
-		if( aReceiveHeader.Header.result_code != ResultCode.SUCCESS ) {
+		if( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE ) {
 			var errorLog = string.Format ("ERROR:_callbackCancelApplyFriend: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
 			LcLogger.Error (errorLog);
 		}
@@ -347,7 +347,7 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	//フレンド申請一覧受信
 	ENetworkReceiveCallbackResult _callbackGetFriendApplicationList( AcReceiveHeader aReceiveHeader, S2C_GetFriendApplicationList aArg )
 	{
-		if( aReceiveHeader.Header.result_code != ResultCode.SUCCESS ) {
+		if( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE ) {
 			var errorLog = string.Format ("ERROR:_callbackGetFriendApplicationList: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
 			LcLogger.Error (errorLog);
 		}
@@ -370,10 +370,10 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	{
 		// Expected outcomes of answering a request; callers show a dialog for these instead of an
 		// error log.
-		if ( aReceiveHeader.Header.result_code != ResultCode.SUCCESS &&
-			 aReceiveHeader.Header.result_code != ResultCode.NO_FRIEND_APPLICATION &&
-			 aReceiveHeader.Header.result_code != ResultCode.TOO_MUCH_FRIENDS &&
-			 aReceiveHeader.Header.result_code != ResultCode.TARGET_TOO_MUCH_FRIENDS ) {
+		if ( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE &&
+			 aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL &&
+			 aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND &&
+			 aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND_TARGET ) {
 			// The log text names the application list handler, not this one, so search logs under
 			// that name.
 			var errorLog = string.Format ("ERROR:_callbackGetFriendApplicationList: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
@@ -396,7 +396,7 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	//友達ID受信
 	ENetworkReceiveCallbackResult _callbackGetUserFriendCode( AcReceiveHeader aReceiveHeader, S2C_GetUserFriendCode aArg )
 	{
-		if( aReceiveHeader.Header.result_code != ResultCode.SUCCESS ) {
+		if( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE ) {
 			var errorLog = string.Format ("ERROR:_callbackGetUserFriendCode: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
 			LcLogger.Error (errorLog);
 		}
@@ -418,8 +418,8 @@ public class AcFriendNetworkManager : Singleton<AcFriendNetworkManager>
 	ENetworkReceiveCallbackResult _callbackSearchUserData( AcReceiveHeader aReceiveHeader, S2C_SearchUserData aArg )
 	{
 		// NOT_EXIST_USER is an ordinary search miss and is not logged.
-		if ( aReceiveHeader.Header.result_code != ResultCode.SUCCESS &&
-		     aReceiveHeader.Header.result_code != ResultCode.NOT_EXIST_USER ) {
+		if ( aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE &&
+		     aReceiveHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER ) {
 			var errorLog = string.Format ("ERROR:_callbackSearchUserData: critical:{0}, header:{1}", aReceiveHeader.Header.critical_code.ToString (), aReceiveHeader.Header.result_code.ToString ());
 			LcLogger.Error (errorLog);
 		}

@@ -174,15 +174,15 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 
 		switch(aHeader.Header.result_code)
 		{
-		case Protocol.ResultCode.STANDARD_OK:
+		case Protocol.ResultCode.RESULT_CODE_ERROR_NONE:
 			// Any result code not listed maps to WAIT, which keeps the receive loop in
 			// _matchingStart polling.
 			m_stateRunResponse = EState.OK;
 			break;
-		case Protocol.ResultCode.GACHA_LIMIT_OVER:
+		case Protocol.ResultCode.RESULT_CODE_ERROR_GACHA_LIMIT:
 			m_stateRunResponse = EState.ERROR_GACHA_LIMIT;
 			break;
-		case Protocol.ResultCode.INVALID_PARAM:
+		case Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_PARAM:
 			m_stateRunResponse = EState.ERROR_INVALID_PARAM;
 			break;
 		default:
@@ -203,7 +203,7 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 		// Status notices are ignored until the entry response has arrived, and are matched to this
 		// session by host id and host entry date so notices about other sessions do nothing. A
 		// cancel match is checked before a partner change.
-		if (aHeader.Header.result_code == Protocol.ResultCode.STANDARD_OK && m_entryLocationGachaMulti != null)
+		if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE && m_entryLocationGachaMulti != null)
 		{
 			// ゲーム開始のエントリー情報
 			if (m_entryLocationGachaMulti.host_entry_date == aRes.cancel_host_entry_date
@@ -234,7 +234,7 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 		// ホストの実行
 		m_playLocationGachaMulti = aRes;
 
-		if (aHeader.Header.result_code == Protocol.ResultCode.STANDARD_OK)
+		if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_stateFainalResponse = EState.OK;
 		}
@@ -255,7 +255,7 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 		// キャンセルの実行
 		m_callbackCancelLocationGachaMulti = aRes;
 
-		if (aHeader.Header.result_code == Protocol.ResultCode.STANDARD_OK)
+		if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_stateCancel = EState.OK;
 		}
@@ -275,7 +275,7 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 		// ホスト以外の実行
 		m_notifyLocationGachaMultiResult = aRes;
 
-		if (aHeader.Header.result_code == Protocol.ResultCode.STANDARD_OK)
+		if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_stateFainalResponse = EState.OK;
 		}

@@ -78,7 +78,7 @@ public class AcGachaFacility : MonoBehaviour
 	{
 		m_playGachatResponse = aRes;
 		m_playGachatResHeader = aHeader;
-		if (aHeader.Header.result_code == ResultCode.SUCCESS)
+		if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = AcGachaFacility.EState.OK;
 		}
@@ -127,7 +127,7 @@ public class AcGachaFacility : MonoBehaviour
 		// been made.
 		Action<ESceneName> backup = Singleton<AcMenuButton>.Instance.GetOnTapCallback();
 		Singleton<AcMenuButton>.Instance.SetOnTapCallback(_onTapAreaMenu);
-		if (m_gachaInfo.pay_type == PayType.FRIENDPOINT)
+		if (m_gachaInfo.pay_type == PayType.PAY_TYPE_FRIEND_POINT)
 		{
 			// pay_1_play must be non-zero. For example, 2350 points at a cost of 200 gives 11
 			// plays, which is capped at 10.
@@ -146,9 +146,9 @@ public class AcGachaFacility : MonoBehaviour
 				isSelected = true;
 			});
 		}
-		else if (m_gachaInfo.pay_type == PayType.GEM)
+		else if (m_gachaInfo.pay_type == PayType.PAY_TYPE_GEM)
 		{
-			if (m_gachaInfo.gacha_type == GachaType.FIVE)
+			if (m_gachaInfo.gacha_type == GachaType.GACHA_TYPE_NORMAL)
 			{
 				if (SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem / m_gachaInfo.pay_1_play > 0)
 				{
@@ -182,7 +182,7 @@ public class AcGachaFacility : MonoBehaviour
 		{
 			yield return null;
 		}
-		if (m_gachaInfo.pay_type == PayType.FRIENDPOINT)
+		if (m_gachaInfo.pay_type == PayType.PAY_TYPE_FRIEND_POINT)
 		{
 			m_count = Singleton<AcGachaConfirmFriend>.Instance.GetCount;
 		}
@@ -330,10 +330,10 @@ public class AcGachaFacility : MonoBehaviour
 		}
 		switch (m_gachaInfo.gacha_type)
 		{
-		case GachaType.FIVE:
+		case GachaType.GACHA_TYPE_NORMAL:
 			switch (m_gachaInfo.pay_type)
 			{
-			case PayType.FRIENDPOINT:
+			case PayType.PAY_TYPE_FRIEND_POINT:
 				Lwfplayer[0].lwfName += "friend_intro";
 				Lwfplayer[1].lwfName += "friend_wait";
 				// Friend draws pick a result movie by egg count, for example 7 monsters gives
@@ -341,7 +341,7 @@ public class AcGachaFacility : MonoBehaviour
 				Lwfplayer[2].lwfName += string.Format("friend_end_{0:D2}egg", aMonsterInfo.Count);
 				path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_BG) + EBgName.BgGacha;
 				break;
-			case PayType.GEM:
+			case PayType.PAY_TYPE_GEM:
 				Lwfplayer[0].lwfName += "premium_intro";
 				Lwfplayer[1].lwfName += "premium_wait";
 				Lwfplayer[2].lwfName += "premium_end_01egg";
@@ -349,16 +349,16 @@ public class AcGachaFacility : MonoBehaviour
 				break;
 			}
 			break;
-		case GachaType.TEN:
+		case GachaType.GACHA_TYPE_CONCECUTIVE:
 			switch (m_gachaInfo.pay_type)
 			{
-			case PayType.FRIENDPOINT:
+			case PayType.PAY_TYPE_FRIEND_POINT:
 				Lwfplayer[0].lwfName += "friend_intro";
 				Lwfplayer[1].lwfName += "friend_wait";
 				Lwfplayer[2].lwfName += string.Format("friend_end_{0:D2}egg", aMonsterInfo.Count);
 				path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_BG) + EBgName.BgGacha;
 				break;
-			case PayType.GEM:
+			case PayType.PAY_TYPE_GEM:
 				path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_BG) + EBgName.BgGachaGem;
 				Lwfplayer[0].lwfName += "premium_intro";
 				Lwfplayer[1].lwfName += "premium_wait";

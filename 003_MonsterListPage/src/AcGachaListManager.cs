@@ -28,7 +28,7 @@ using System.Collections.Generic;
 				SingletonDontDestroyGameObject<DataHolderNew>.Instance.SceneChangeOption.FurfurGachaStart = false;
 				foreach(Protocol.GachaInfo gachaInfo in aGachaList)
 				{
-					if(gachaInfo.pay_type == Protocol.PayType.FURFUR)
+					if(gachaInfo.pay_type == Protocol.PayType.PAY_TYPE_FREE)
 					{
 						m_furfurGachaFacility.NowFurfurGacha (gachaInfo);
 						bifFurfurGachaON = true;
@@ -44,22 +44,22 @@ using System.Collections.Generic;
 			}
 
 			foreach(Protocol.GachaInfo  gachaItem in aGachaList) {
-				if(gachaItem.pay_type == Protocol.PayType.FRIEND) {
+				if(gachaItem.pay_type == Protocol.PayType.PAY_TYPE_FRIEND_POINT) {
 					AddFriendGachaListItem(gachaItem);
 				}
 
-				if(gachaItem.pay_type == Protocol.PayType.GEM) {
+				if(gachaItem.pay_type == Protocol.PayType.PAY_TYPE_GEM) {
 					// A single premium item must be added before its multiple counterpart, since
 					// the multiple offer is merged into an existing item by matching id.
-					if(gachaItem.gacha_type ==  Protocol.GachaType.SINGLE) {
+					if(gachaItem.gacha_type ==  Protocol.GachaType.GACHA_TYPE_NORMAL) {
 						AddPremiumSingleGachaListItem(gachaItem);
 					}
-					else if(gachaItem.gacha_type == Protocol.GachaType.MULTIPLE) {
+					else if(gachaItem.gacha_type == Protocol.GachaType.GACHA_TYPE_CONCECUTIVE) {
 						AddPremiumPluralGachaListItem(gachaItem);
 					}
 				}
 
-				if(gachaItem.pay_type == Protocol.PayType.FURFUR) {
+				if(gachaItem.pay_type == Protocol.PayType.PAY_TYPE_FREE) {
 					AddFurfurGachaListItem(gachaItem);
 				}
 			}
@@ -82,7 +82,7 @@ using System.Collections.Generic;
 		/// フレンドガチャのアイテムを追加
 		/// </summary>
 		private void AddFriendGachaListItem(Protocol.GachaInfo aGachaInfo) {
-			if(aGachaInfo.pay_type == Protocol.PayType.FRIEND) {
+			if(aGachaInfo.pay_type == Protocol.PayType.PAY_TYPE_FRIEND_POINT) {
 				GameObject goGachaListItem = (GameObject)Instantiate(m_prefabFriendGachaListItem);
 				goGachaListItem.transform.parent = m_friendGrid.transform;
 				goGachaListItem.transform.localPosition = Vector3.zero;

@@ -54,7 +54,7 @@ public class AcGachaSelectWindowManager : MonoBehaviour
 		
 		// The response and header are stored even on error, but only success leaves the waiting
 		// state.
-		if ( aHeader.Header.result_code == ResultCode.ERROR_NONE )
+		if ( aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE )
 			m_state = EState.OK;
 		else
 			m_state = EState.OK_WAIT;
@@ -73,7 +73,7 @@ public class AcGachaSelectWindowManager : MonoBehaviour
 		}
 		else 
 		{
-			if (!Singleton<AcHelpPanel>.Instance.IsReadHelp((uint)HelpFlag.EGG_START_SELECT_TICKET))
+			if (!Singleton<AcHelpPanel>.Instance.IsReadHelp((int)HelpFlag.EGG_START_SELECT_TICKET))
 			{
 				Singleton<AcHelpPanel>.Instance.OpenHelp((int)HelpFlag.EGG_START_SELECT_TICKET);
 			}

@@ -20,6 +20,14 @@ public class AcHelpPanel : Singleton<AcHelpPanel>
 		Close,
 	}
 
+	/// <summary>
+	/// ヘルプID (空のレイド一覧 = 合同レイド, AcHelpId.EmptyRaidJoint)
+	/// </summary>
+	public static class eHelpId
+	{
+		public const int RAID_NOT_LIST = AcHelpId.EmptyRaidJoint;
+	}
+
 	[SerializeField]
 	private GameObject m_prefabHelpList;
 

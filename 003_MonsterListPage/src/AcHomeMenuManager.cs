@@ -119,10 +119,10 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 			switch(selection)
 			{
 				case AcHomeStageSelectPanel.ESelection.Event:
-					StartCoroutine(_changeSceneWithEffect(ESceneName.EventSelect));
+					StartCoroutine(_changeSceneWithEffect(ESceneName.EventSelect.ToString()));
 					break;
 				case AcHomeStageSelectPanel.ESelection.Normal:
-					StartCoroutine(_changeSceneWithEffect(ESceneName.StageSelect));
+					StartCoroutine(_changeSceneWithEffect(ESceneName.StageSelect.ToString()));
 					break;
 			}
 		});
@@ -233,13 +233,13 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
         // Flag read by the gacha scene so that it opens straight into the gacha.
         option.FurfurGachaStart = true;
 
-		Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Gacha);
+		Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Gacha.ToString());
 	}
 	
 	// ミッションボタン押下時
 	public void CallbackButtonMission()
 	{
-        Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Mission);
+        Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Mission.ToString());
 	}
 	
 	// おしらせボタン押下時
@@ -256,13 +256,13 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 		// can read them after this one is unloaded.
 		SingletonDontDestroyGameObject<DataHolderNew>.Instance.SceneChangeOption.RaidSelect = true;
 		
-		Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Raid);
+		Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Raid.ToString());
 	}
 	
 	public void CallbackButtonFriend()
 	{
 		SingletonDontDestroyGameObject<DataHolderNew>.Instance.SceneChangeOption.FriendSceneStartFunction = FriendDefine.EFunctionMenu.Approval;
-		Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Friend);
+		Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Friend.ToString());
 	}
 
 	#endregion
@@ -364,7 +364,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 		
 		// On failure this only logs and carries on; the response and its helper_info are then used
 		// anyway.
-		if(m_getHelperUserListResHeader.Header.result_code != Protocol.ResultCode.SUCCESS)
+		if(m_getHelperUserListResHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			LcLogger.Error(string.Format("sale error : critical:{0}, header:{1}", m_getHelperUserListResHeader.Header.critical_code,  m_getHelperUserListResHeader.Header.result_code), 1);
 		}
@@ -381,7 +381,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 			
 			while(receiveData == null){ yield return 0; }
 			
-			if(receiveData.Header.Header.result_code != Protocol.ResultCode.SUCCESS)
+			if(receiveData.Header.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 			{
                 LcLogger.Error(string.Format("GetMissionList error : critical:{0}, header:{1}", receiveData.Header.Header.critical_code, receiveData.Header.Header.result_code), 1);
 				AcIndicatorBase<AcActivityIndicator>.End();
@@ -399,7 +399,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 		{
             LcLogger.Debug(string.Format("*** Mission ID: {0}", info.mission_id));
 			// 達成カウント
-			if(info.mission_status == Protocol.MissionStatusType.FULFILLED){ countReward++; }
+			if(info.mission_status == Protocol.MissionStatusType.MISSION_STATUS_TYPE_END){ countReward++; }
             // 未読カウント
             if(info.is_new) { countNew++; }
 		}
@@ -421,7 +421,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 			
 			while(receiveData == null){ yield return 0; }
 			
-			if(receiveData.Header.Header.result_code != Protocol.ResultCode.SUCCESS)
+			if(receiveData.Header.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 			{
                 LcLogger.Error(string.Format("GetMissionSetList error : critical:{0}, header:{1}", receiveData.Header.Header.critical_code, receiveData.Header.Header.result_code), 1);
 				AcIndicatorBase<AcActivityIndicator>.End();
@@ -438,7 +438,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 		AcNetworkManager.RequestNetworkGetRaidList(offset, limit, null);
 		while(m_getGetRaidListResHeader == null){ yield return 0; }
 		
-		if(m_getGetRaidListResHeader.Header.result_code != Protocol.ResultCode.SUCCESS)
+		if(m_getGetRaidListResHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
             LcLogger.Error(string.Format("GetMissionSetList error : critical:{0}, header:{1}", m_getGetRaidListResHeader.Header.critical_code, m_getGetRaidListResHeader.Header.result_code), 1);
 			AcIndicatorBase<AcActivityIndicator>.End();

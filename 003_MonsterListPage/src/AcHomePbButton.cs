@@ -45,7 +45,7 @@ public class AcHomePbButton : Singleton<AcHomePbButton>
 		}
 
 		// プレゼントリストがあるか
-		if (m_headerCheckNewArrivals.Header.result_code == Protocol.ResultCode.SUCCESS &&
+		if (m_headerCheckNewArrivals.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE &&
 		    m_resCheckNewArrivals != null &&
 		    m_resCheckNewArrivals.item_box_count > 0)
 		{

@@ -1,10 +1,9 @@
-using HSPCore;
 
 /// <summary>
 /// コード連携
 /// 引き継ぎコード入力コールバック
 /// </summary>
-public class AcHspInputMovingCodeCb : HSPRequestChangeGuestMemberNoCB
+public class AcHspInputMovingCodeCb : HSPCore.HSPRequestChangeGuestMemberNoCB
 {
 	// 引き継ぎ成功時コールバック
 	private static System.Action<bool> s_successCallback = null;

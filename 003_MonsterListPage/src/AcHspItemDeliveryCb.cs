@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using HSPCore;
 
 /// <summary>
 /// 決済連携

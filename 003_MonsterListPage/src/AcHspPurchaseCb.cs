@@ -1,4 +1,3 @@
-using HSPCore;
 
 /// <summary>
 /// 決済連携

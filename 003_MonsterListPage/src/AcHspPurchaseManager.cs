@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using HSPCore;
 
 /// <summary>
 /// 購入実行

@@ -315,7 +315,7 @@ public class AcHspPurchaseManagerImpl
     {
         LcLogger.Debug("##### AcPurchaseManagerImpl._callbackBuyGemResponse() start");
         // Any result code other than success is reported as FAILED with no gem data.
-        if (aHeader.Header.result_code == ResultCode.RESULT_SUCCESS )
+        if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE )
         {
             _execPurchaseCallback( AcHspPurchaseManagerImpl.EItemDeliveryResult.SUCCESS, aArg );
             return ENetworkReceiveCallbackResult.SUCCESS;

@@ -379,7 +379,7 @@ public class AcLoginManagerOld : MonoBehaviour
 		if (m_state == STATE.LOGIN_FAILED)
 		{
 			ResultCode resultCode = m_loginResHeader.Header.result_code;
-			if (resultCode == ResultCode.TIMEOUT)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_TIME_OVER)
 			{
 				// The first five timeouts restart this coroutine and keep m_retryCount. The sixth
 				// resets the count and goes to character creation without a session.
@@ -400,7 +400,7 @@ public class AcLoginManagerOld : MonoBehaviour
 			}
 			else
 			{
-				if (resultCode == ResultCode.PROHIBIT_USER)
+				if (resultCode == ResultCode.RESULT_CODE_ERROR_PROHIBIT_USER)
 				{
 					AcIndicatorBase<AcActivityIndicator>.End();
 					string title = AcGameUtility.ConvertText("TX_UI_PROHIBIT_USER_TITLE");
@@ -413,7 +413,7 @@ public class AcLoginManagerOld : MonoBehaviour
 						yield return null;
 					}
 				}
-				if (resultCode == ResultCode.SUSPEND_USER)
+				if (resultCode == ResultCode.RESULT_CODE_ERROR_UNDER_INVESTIGATION)
 				{
 					AcIndicatorBase<AcActivityIndicator>.End();
 					string title2 = AcGameUtility.ConvertText("TX_UI_SUSPEND_USER_TITLE");
@@ -425,7 +425,7 @@ public class AcLoginManagerOld : MonoBehaviour
 					}
 				}
 				// A missing user or character is the normal path for a new player, not an error.
-				if (resultCode == ResultCode.NO_USER || resultCode == ResultCode.NO_CHARACTER)
+				if (resultCode == ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER || resultCode == ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER)
 				{
 					LcLogger.Debug("Login : Character is not exists.");
 					m_progressStep = PROGRESS_STEP.FINISH;
@@ -540,7 +540,7 @@ public class AcLoginManagerOld : MonoBehaviour
 		if (m_state == STATE.USERINFO_FAILED)
 		{
 			ResultCode resultCode = m_userInfoResHeader.Header.result_code;
-			if (resultCode == ResultCode.TIMEOUT)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_TIME_OVER)
 			{
 				// Once five retries are used up, the count goes back to zero and the request
 				// starts again. Timeouts here therefore retry forever, in rounds of five. The same
@@ -556,7 +556,7 @@ public class AcLoginManagerOld : MonoBehaviour
 				StartCoroutine("StateGetUserInfo", aUserId);
 				yield break;
 			}
-			if (resultCode == ResultCode.AUTH_ERROR)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_AUTH_TICKET)
 			{
 				LcLogger.Warning("GetUserInfo : AUTH ERROR. relogin.");
 				StartCoroutine("StateLogin");
@@ -599,7 +599,7 @@ public class AcLoginManagerOld : MonoBehaviour
 		if (m_state == STATE.SIMPLEINFO_FAILED)
 		{
 			ResultCode resultCode = m_userSimpleDataHeader.Header.result_code;
-			if (resultCode == ResultCode.TIMEOUT)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_TIME_OVER)
 			{
 				if (m_retryCount < 5)
 				{
@@ -612,7 +612,7 @@ public class AcLoginManagerOld : MonoBehaviour
 				StartCoroutine("StateGetUserSimpleData", aUserId);
 				yield break;
 			}
-			if (resultCode == ResultCode.AUTH_ERROR)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_AUTH_TICKET)
 			{
 				LcLogger.Warning("GetUserInfo : AUTH ERROR. relogin.");
 				StartCoroutine("StateLogin");
@@ -641,7 +641,7 @@ public class AcLoginManagerOld : MonoBehaviour
 		if (m_state == STATE.JOBLIST_FAILED)
 		{
 			ResultCode resultCode = m_userJobListHeader.Header.result_code;
-			if (resultCode == ResultCode.TIMEOUT)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_TIME_OVER)
 			{
 				if (m_retryCount < 5)
 				{
@@ -654,7 +654,7 @@ public class AcLoginManagerOld : MonoBehaviour
 				StartCoroutine("StateGetUserJobList");
 				yield break;
 			}
-			if (resultCode == ResultCode.AUTH_ERROR)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_AUTH_TICKET)
 			{
 				LcLogger.Warning("GetUserJobList : AUTH ERROR. relogin.");
 				StartCoroutine("StateLogin");
@@ -682,7 +682,7 @@ public class AcLoginManagerOld : MonoBehaviour
 		if (m_state == STATE.ABILITY_FAILED)
 		{
 			ResultCode resultCode = m_userAbilityHeader.Header.result_code;
-			if (resultCode == ResultCode.TIMEOUT)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_TIME_OVER)
 			{
 				if (m_retryCount < 5)
 				{
@@ -695,7 +695,7 @@ public class AcLoginManagerOld : MonoBehaviour
 				StartCoroutine("StateGetUserAbility");
 				yield break;
 			}
-			if (resultCode == ResultCode.AUTH_ERROR)
+			if (resultCode == ResultCode.RESULT_CODE_ERROR_AUTH_TICKET)
 			{
 				LcLogger.Warning("GetUserAbility : AUTH ERROR. relogin.");
 				StartCoroutine("StateLogin");
@@ -784,9 +784,9 @@ public class AcLoginManagerOld : MonoBehaviour
 			StartCoroutine("StateDungeonResumeConfirm");
 			yield break;
 		}
-		// NONE and MAP both open on the title level of the map. Other scene IDs keep the level set
+		// DEFAULT and MAP both open on the title level of the map. Other scene IDs keep the level set
 		// above.
-		if (SingletonDontDestroyGameObject<DataHolderNew>.Instance.StartData.NextSceneId == EStartSceneID.SSID_NONE || SingletonDontDestroyGameObject<DataHolderNew>.Instance.StartData.NextSceneId == EStartSceneID.SSID_MAP)
+		if (SingletonDontDestroyGameObject<DataHolderNew>.Instance.StartData.NextSceneId == EStartSceneID.SSID_DEFAULT || SingletonDontDestroyGameObject<DataHolderNew>.Instance.StartData.NextSceneId == EStartSceneID.SSID_MAP)
 		{
 			SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.Level = AcMapData.ELevel.TITLE;
 		}
@@ -802,7 +802,7 @@ public class AcLoginManagerOld : MonoBehaviour
 
 	private void callbackSequenceInitialize(ResultCode aErrorCode)
 	{
-		if (aErrorCode == ResultCode.SUCCESS)
+		if (aErrorCode == ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = STATE.TO_TITLE;
 		}
@@ -854,7 +854,7 @@ public class AcLoginManagerOld : MonoBehaviour
 	{
 		m_loginResponse = aRes;
 		m_loginResHeader = aHeader;
-		if (aHeader.Header.result_code == ResultCode.SUCCESS)
+		if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = STATE.LOGIN_SUCCESS;
 		}
@@ -869,7 +869,7 @@ public class AcLoginManagerOld : MonoBehaviour
 	{
 		m_userInfoResponse = aRes;
 		m_userInfoResHeader = aHeader;
-		if (aHeader.Header.result_code == ResultCode.SUCCESS)
+		if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = STATE.USERINFO_SUCCESS;
 		}
@@ -884,7 +884,7 @@ public class AcLoginManagerOld : MonoBehaviour
 	{
 		m_userSimpleData = aData;
 		m_userSimpleDataHeader = aHeader;
-		if (aHeader.Header.result_code == ResultCode.SUCCESS)
+		if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = STATE.SIMPLEINFO_SUCCESS;
 		}
@@ -899,7 +899,7 @@ public class AcLoginManagerOld : MonoBehaviour
 	{
 		m_userJobList = aData;
 		m_userJobListHeader = aHeader;
-		if (aHeader.Header.result_code == ResultCode.SUCCESS)
+		if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = STATE.JOBLIST_SUCCESS;
 		}
@@ -914,7 +914,7 @@ public class AcLoginManagerOld : MonoBehaviour
 	{
 		m_userAbility = aData;
 		m_userAbilityHeader = aHeader;
-		if (aHeader.Header.result_code == ResultCode.SUCCESS)
+		if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = STATE.ABILITY_SUCCESS;
 		}

@@ -40,7 +40,7 @@ public class AcMapDataManager : LcDisposable
             // A request stays at PROGRESS until a receive handler sets SUCCEED or FAILED, and the
             // queue stalls on it until then.
             result = REQUEST_RESULT.PROGRESS;
-            result_code = Protocol.ResultCode.SUCCEED;
+            result_code = Protocol.ResultCode.RESULT_CODE_ERROR_NONE;
             data = null;
             callback = null;
         }
@@ -64,7 +64,7 @@ public class AcMapDataManager : LcDisposable
         {
             request_id = 0;
             result = REQUEST_RESULT.PROGRESS;
-            result_code = Protocol.ResultCode.SUCCEED;
+            result_code = Protocol.ResultCode.RESULT_CODE_ERROR_NONE;
         }
     }
 
@@ -579,7 +579,7 @@ public class AcMapDataManager : LcDisposable
             return ENetworkReceiveCallbackResult.ERROR_IGNORE;
         }
 
-        if (aHeader.Header.result_code == Protocol.ResultCode.SUCCEED)
+        if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             m_curStageReq.result = REQUEST_RESULT.SUCCEED;
             return ENetworkReceiveCallbackResult.SUCCESS;
@@ -605,7 +605,7 @@ public class AcMapDataManager : LcDisposable
             return ENetworkReceiveCallbackResult.ERROR_IGNORE;
         }
 
-        if (aHeader.Header.result_code != Protocol.ResultCode.SUCCEED)
+        if (aHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             LcLogger.Debug("AcMapDataManager : Failed to recieve user stage data.[ " + aHeader.Header.result_code + " ]");
             if (m_curStageReq != null)
@@ -662,7 +662,7 @@ public class AcMapDataManager : LcDisposable
 
         m_curScoreReq.result_code = aHeader.Header.result_code;
 
-        if (aHeader.Header.result_code != Protocol.ResultCode.SUCCEED)
+        if (aHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             LcLogger.Debug("AcMapDataManager : Failed to recieve user star list.[ " + aHeader.Header.result_code + " ]");
             if (m_curScoreReq != null)

@@ -204,7 +204,7 @@ public class AcMasterDataMap :
     /// </summary>
     public AcMasterDataMapRecord GetPrevNormalRecord(uint id)
     {
-        List<AcMasterDataMapRecord> list = GetRecordListByMapType((uint)EMapType.Normal);
+        List<AcMasterDataMapRecord> list = GetRecordListByMapType((uint)EMapType.NORMAL);
 
         // The first Normal map, or an id that is not Normal, has no predecessor and gives null.
         if (LcUtility.IsNullOrEmptyList(list) || id == list[0].Id)

@@ -30,11 +30,11 @@ public class AcMasterDataText : Singleton<AcMasterDataText>
     {
         // Only Japanese and English are supported; for any other language this always returns
         // false.
-        if (Protocol.LanguageType.Japanese == Singleton<LocalizationManager>.Instance.currentLanguage)
+        if (Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE == Singleton<LocalizationManager>.Instance.currentLanguage)
         {
             return (Singleton<AcMasterDataTextJapanese>.Instance.IsReady());
         }
-        else if (Protocol.LanguageType.English == Singleton<LocalizationManager>.Instance.currentLanguage)
+        else if (Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH == Singleton<LocalizationManager>.Instance.currentLanguage)
         {
             return (Singleton<AcMasterDataTextEnglish>.Instance.IsReady());
         }

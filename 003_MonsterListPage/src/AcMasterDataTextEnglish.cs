@@ -147,7 +147,7 @@ public class AcMasterDataTextEnglish : AcMasterDataBase<AcMasterDataTextEnglish>
 
         // When the current language is not English, no table is loaded and the state is set to
         // COMPLETE, so IsReady turns true even though m_dict is empty.
-        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.English)
+        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH)
         {
             m_masterDataLoadState = EMasterDataLoadState.COMPLETE;
             return;
@@ -169,7 +169,7 @@ public class AcMasterDataTextEnglish : AcMasterDataBase<AcMasterDataTextEnglish>
         }
 
         // データ投入
-        if (Singleton<LocalizationManager>.Instance.currentLanguage == Protocol.LanguageType.English)
+        if (Singleton<LocalizationManager>.Instance.currentLanguage == Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH)
         {
             // The table is pushed to Localization only if English is still the language when
             // parsing ends.
@@ -221,7 +221,7 @@ public class AcMasterDataTextEnglish : AcMasterDataBase<AcMasterDataTextEnglish>
             yield return null;
         }
 
-        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.English)
+        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH)
         {
             m_masterDataLoadState = EMasterDataLoadState.COMPLETE;
             yield break;

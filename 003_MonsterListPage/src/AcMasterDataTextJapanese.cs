@@ -165,7 +165,7 @@ public class AcMasterDataTextJapanese : AcMasterDataBase<AcMasterDataTextJapanes
         _clear();
 
         // When the current language is not Japanese, this is marked COMPLETE without any data.
-        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.Japanese)
+        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE)
         {
             m_masterDataLoadState = EMasterDataLoadState.COMPLETE;
             return;
@@ -186,7 +186,7 @@ public class AcMasterDataTextJapanese : AcMasterDataBase<AcMasterDataTextJapanes
         }
 
         // データ投入
-        if (Singleton<LocalizationManager>.Instance.currentLanguage == Protocol.LanguageType.Japanese)
+        if (Singleton<LocalizationManager>.Instance.currentLanguage == Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE)
         {
             // Applied only when Japanese is still the current language after parsing.
             Localization.Set("Japanese", m_dict);
@@ -234,7 +234,7 @@ public class AcMasterDataTextJapanese : AcMasterDataBase<AcMasterDataTextJapanes
             yield return null;
         }
 
-        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.Japanese)
+        if (Singleton<LocalizationManager>.Instance.currentLanguage != Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE)
         {
             m_masterDataLoadState = EMasterDataLoadState.COMPLETE;
             yield break;

@@ -91,24 +91,25 @@ public class AcMatchingHero : MonoBehaviour {
 
     private IEnumerator StateChoiceYes()
     {
-        ResultCode resultCode = ResultCode.RESULT_SUCCESS;
+        ResultCode resultCode = ResultCode.RESULT_CODE_ERROR_NONE;
         long userId = m_info.user_id;
         bool isWaitReceive = false;
         // フレンドを申請する
-        AcNetworkManager.RequestUserFriendPartnership(
-            userId,
-            (AcReceiveHeader aHeader, S2C_FriendPartnership aArg) =>
+        AcNetworkManager.DgNetworkCallbackApplyFriend callback =
+            (AcReceiveHeader aHeader, S2C_ApplyFriend aArg) =>
             {
                 resultCode = aHeader.Header.result_code;
                 isWaitReceive = true;
                 return ENetworkReceiveCallbackResult.SUCCESS;
-            }
-        );
+            };
+        AcNetworkManager.RegistNetworkCallbackApplyFriend(callback);
+        AcNetworkManager.RequestNetworkApplyFriend(userId, string.Empty);
 
         while (!isWaitReceive)
         {
             yield return null;
         }
+        AcNetworkManager.UnregistNetworkCallbackApplyFriend(callback);
         
         bool isDestroy = true;
         string title = string.Empty;
@@ -116,7 +117,7 @@ public class AcMatchingHero : MonoBehaviour {
 
         // A request already pending is treated like a new success, so the player sees the same
         // sent message.
-        if (resultCode == ResultCode.RESULT_SUCCESS || resultCode == ResultCode.RESULT_ERR_FRIEND_ALREADY_REQUESTING)
+        if (resultCode == ResultCode.RESULT_CODE_ERROR_NONE || resultCode == ResultCode.RESULT_CODE_ERROR_ALREADY_APPLY)
         {
             message = AcGameUtility.ConvertText("TX_TW_FRIEND_00",
                 "name", m_labelName.text);
@@ -130,7 +131,7 @@ public class AcMatchingHero : MonoBehaviour {
         }
         else
         {
-            if (resultCode != ResultCode.RESULT_SUCCESS)
+            if (resultCode != ResultCode.RESULT_CODE_ERROR_NONE)
             {
                 LcLogger.Warning("AcMatchingHero : CreatePartnership is failed[ " + resultCode.ToString() + " ]");
             }
@@ -143,17 +144,17 @@ public class AcMatchingHero : MonoBehaviour {
             switch (resultCode)
             {
             // フレンド数の上限数に達しています。
-            case Protocol.ResultCode.RESULT_ERR_FRIEND_FULL:
+            case Protocol.ResultCode.RESULT_CODE_ERROR_TOO_MANY_FRIEND:
                 title = AcGameUtility.ConvertText("TX_MP_SY_000010_TITLE");
                 message = AcGameUtility.ConvertText("TX_MP_SY_000010_TEXT");
                 break;
             // 既にフレンド
-            case Protocol.ResultCode.RESULT_ERR_FRIEND_ALREADY_FRIEND:
+            case Protocol.ResultCode.RESULT_CODE_ERROR_ALREADY_FRIEND:
                 title = AcGameUtility.ConvertText("TX_MP_SY_000000_TITLE");
                 message = AcGameUtility.ConvertText("TX_MP_SY_000000_TEXT");
                 isDestroy = true;
                 break;
-            case Protocol.ResultCode.RESULT_ERR_MATCHINGHERO_NG:
+            case Protocol.ResultCode.RESULT_CODE_ERROR_PROHIBIT_APPLY:
                 title = AcGameUtility.ConvertText("TX_MP_SY_000000_TITLE");
                 message = AcGameUtility.ConvertText("TX_MP_SY_000000_TEXT");
                 isDestroy = true;

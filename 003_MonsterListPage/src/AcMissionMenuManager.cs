@@ -59,8 +59,8 @@ public class AcMissionMenuManager : Singleton<AcMissionMenuManager>
 		this.m_dictMissionInfo[EReceiveType.Received] = new List<MissionInfo>();
 		foreach (MissionInfo info in SingletonDontDestroyGameObject<DataHolderNew>.Instance.MissionData.MissionList)
 		{
-			// Every status other than RECEIVED lands in the unclaimed list.
-			if (info.mission_status == MissionStatusType.RECEIVED)
+			// Every status other than GAIN lands in the unclaimed list.
+			if (info.mission_status == MissionStatusType.MISSION_STATUS_TYPE_GAIN)
 			{
 				this.m_dictMissionInfo[EReceiveType.Received].Add(info);
 			}
@@ -160,7 +160,7 @@ public class AcMissionMenuManager : Singleton<AcMissionMenuManager>
 			yield return 0;
 		}
 		// On failure nothing changes locally and the mission stays in the unclaimed list.
-		if (receiveData.Header.Header.result_code != ResultCode.SUCCESS)
+		if (receiveData.Header.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			LcLogger.Error(string.Format("GetMissionReward error : critical:{0}, header:{1}", receiveData.Header.Header.critical_code.ToString(), receiveData.Header.Header.result_code.ToString()), 1);
 			AcIndicatorBase<AcActivityIndicator>.End();
@@ -171,9 +171,9 @@ public class AcMissionMenuManager : Singleton<AcMissionMenuManager>
 		yield return 0;
 		Dictionary<InventoryType, ESeName> dictSE = new Dictionary<InventoryType, ESeName>
 		{
-			{ InventoryType.GEM, ESeName.se_get_gem },
-			{ InventoryType.GOLD, ESeName.se_get_gold },
-			{ InventoryType.MONSTER, ESeName.se_get_item }
+			{ InventoryType.INVENTORY_TYPE_GEM, ESeName.se_get_gem },
+			{ InventoryType.INVENTORY_TYPE_GOLD, ESeName.se_get_gold },
+			{ InventoryType.INVENTORY_TYPE_MONSTER, ESeName.se_get_item }
 		};
 		foreach (MissionReward reward in receiveData.Data.missonReward)
 		{
@@ -218,7 +218,7 @@ public class AcMissionMenuManager : Singleton<AcMissionMenuManager>
 		}
 		// The mission moves lists and its status changes only after the server confirms the claim.
 		this.m_dictMissionList[EReceiveType.NotReceived].RemoveItem(aMissionInfo);
-		aMissionInfo.mission_status = MissionStatusType.RECEIVED;
+		aMissionInfo.mission_status = MissionStatusType.MISSION_STATUS_TYPE_GAIN;
 		this.m_dictMissionList[EReceiveType.Received].AddItem(aMissionInfo, null);
 	}
 
@@ -229,17 +229,17 @@ public class AcMissionMenuManager : Singleton<AcMissionMenuManager>
 	public string CreateRewardString(MissionReward mission_reward)
 	{
 		string result = string.Empty;
-		if (mission_reward != null && mission_reward.inventory_type != InventoryType.NONE)
+		if (mission_reward != null && mission_reward.inventory_type != InventoryType.INVENTORY_TYPE_NONE)
 		{
-			if (mission_reward.inventory_type != InventoryType.GEM)
+			if (mission_reward.inventory_type != InventoryType.INVENTORY_TYPE_GEM)
 			{
-				if (mission_reward.inventory_type != InventoryType.GOLD)
+				if (mission_reward.inventory_type != InventoryType.INVENTORY_TYPE_GOLD)
 				{
-					if (mission_reward.inventory_type != InventoryType.STAMINA)
+					if (mission_reward.inventory_type != InventoryType.INVENTORY_TYPE_STAMINA)
 					{
-						if (mission_reward.inventory_type != InventoryType.FRIEND_POINT)
+						if (mission_reward.inventory_type != InventoryType.INVENTORY_TYPE_FRIEND_POINT)
 						{
-							if (mission_reward.inventory_type == InventoryType.MONSTER)
+							if (mission_reward.inventory_type == InventoryType.INVENTORY_TYPE_MONSTER)
 							{
 								AcMasterDataMonsterRecord monsterData = AcMasterDataMonster.GetMonsterData((uint)mission_reward.monster_info.monster_id);
 								result = AcMasterDataText.GetText("TX_MI_ITEM_COUNT_MONSTER");

@@ -73,7 +73,7 @@ public class AcMissionSceneList : MonoBehaviour
                 //メインイベント外
 
                 // 達成済（未受け取り）
-                if (missionInfo.mission_status == Protocol.MissionStatusType.NOT_RECEIVED)
+                if (missionInfo.mission_status == Protocol.MissionStatusType.MISSION_STATUS_TYPE_END)
                 {
                     listReachMain.Add(missionInfo);
 
@@ -87,7 +87,7 @@ public class AcMissionSceneList : MonoBehaviour
                 //メインイベント
 
                 // 達成済（未受け取り）
-                if (missionInfo.mission_status == Protocol.MissionStatusType.NOT_RECEIVED)
+                if (missionInfo.mission_status == Protocol.MissionStatusType.MISSION_STATUS_TYPE_END)
                 {
                     listReach.Add(missionInfo);
 
@@ -101,7 +101,7 @@ public class AcMissionSceneList : MonoBehaviour
                 //デイリー登場
 
                 // 達成済（未受け取り）
-                if (missionInfo.mission_status == Protocol.MissionStatusType.NOT_RECEIVED)
+                if (missionInfo.mission_status == Protocol.MissionStatusType.MISSION_STATUS_TYPE_END)
                 {
                     listReachDaily.Add(missionInfo);
                     continue;

@@ -160,7 +160,7 @@ public class AcMissionSceneListItem : MonoBehaviour
         m_spriteComplete.spriteName = keyIconComplete;
 
         // ボタンとラベル
-        if (aMissionInfo.mission_status == Protocol.MissionStatusType.CLEARED)
+        if (aMissionInfo.mission_status == Protocol.MissionStatusType.MISSION_STATUS_TYPE_GAIN)
         {
             // 受け取り済み
             m_buttonReceive.gameObject.SetActive(false);
@@ -170,7 +170,7 @@ public class AcMissionSceneListItem : MonoBehaviour
         else
         {
             // 受け取りボタン
-            m_buttonReceive.isEnabled = (aMissionInfo.mission_status == Protocol.MissionStatusType.NOT_RECEIVED) ? true : false;
+            m_buttonReceive.isEnabled = (aMissionInfo.mission_status == Protocol.MissionStatusType.MISSION_STATUS_TYPE_END) ? true : false;
 
             if (m_buttonReceive.isEnabled == false)
             {
@@ -209,29 +209,29 @@ public class AcMissionSceneListItem : MonoBehaviour
         MissionReward missionReward = m_missionInfo.mission_reward;
         switch (missionReward.inventory_type)
         {
-            case InventoryType.GEM:
+            case InventoryType.INVENTORY_TYPE_GEM:
                 sum = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem + missionReward.gem;
                 max = Singleton<AcMasterDataAll>.Instance.GetValue("GEM_MAX");
                 break;
 
-            case InventoryType.GOLD:
+            case InventoryType.INVENTORY_TYPE_GOLD:
                 sum = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold + missionReward.gold;
                 max = Singleton<AcMasterDataAll>.Instance.GetValue("GOLD_MAX");
                 break;
 
-            case InventoryType.STAMINA:
+            case InventoryType.INVENTORY_TYPE_STAMINA:
                 sum = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold + missionReward.stamina;
                 max = Singleton<AcMasterDataAll>.Instance.GetValue("STAMINA_MAX");
                 break;
 
-            case InventoryType.FRIEND_POINT:
+            case InventoryType.INVENTORY_TYPE_FRIEND_POINT:
                 sum = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.FriendPoint + missionReward.friend_point;
                 // Friend points and monsters get max = sum + 1, so they never trip the limit
                 // check.
                 max = sum + 1;
                 break;
 
-            case InventoryType.MONSTER:
+            case InventoryType.INVENTORY_TYPE_MONSTER:
                 sum = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UnitManager.GetUnitNum() + missionReward.monster_info.monster_count;
                 max = sum + 1;
                 break;
@@ -261,7 +261,7 @@ public class AcMissionSceneListItem : MonoBehaviour
         // 報酬テキスト
         MissionReward missionReward = m_missionInfo.mission_reward;
 
-        if (missionReward.inventory_type == InventoryType.GEM)
+        if (missionReward.inventory_type == InventoryType.INVENTORY_TYPE_GEM)
         {
             Singleton<AcAreaStatus>.Instance.PlayEffectGetGem(m_buttonReceive.gameObject.transform.position);
 

@@ -295,7 +295,7 @@ public class AcMonsterDetailWindow : AcWindowBase<AcMonsterDetailWindow> {
         foreach(var aIcon in monsterIconList) {
             AcUnitInfo unitInfo = aIcon.GetUnitInfo();
             AcMonsterIcon aMonsterIcon = aIcon;
-            AcMasterDataSkillRecord aSkillRecord = aIcon.GetUnitSkillRecord();
+            AcMasterDataSkillRecord aSkillRecord = AcMasterDataSkill.GetRecord(unitInfo.MasterDataLink.SkillId1);
             bool isGacha = true;
 
             m_isGacha = isGacha;
@@ -366,7 +366,7 @@ public class AcMonsterDetailWindow : AcWindowBase<AcMonsterDetailWindow> {
         UITweener[] uiTweens =  gameObject.GetComponentsInChildren<UITweener>();
         foreach (var gameObject in uiTweens) {
             if(gameObject.tweenGroup == 99 || gameObject.tweenGroup == 96)
-                gameObject.StartTween();
+                AcGameUtility.PlayTweenBeginning(gameObject);
         }
 
         if (m_onCloseCallback != null) {

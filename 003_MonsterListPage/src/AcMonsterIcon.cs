@@ -152,7 +152,7 @@ public class AcMonsterIcon : MonoBehaviour
 	/// </summary>
 	/// <param name="aUnitInfo">ユニット情報</param>
 	/// <param name="aOnTapCallback">タップ時コールバック</param>
-	public void Initialize(AcUnitInfo aUnitInfo, Action<AcMonsterIcon> aOnTapCallback)
+	public void Initialize(AcUnitInfo aUnitInfo, Action<AcMonsterIcon> aOnTapCallback = null)
 	{
 		// 内部クリア
 		this.Clear();
@@ -573,7 +573,7 @@ public class AcMonsterIcon : MonoBehaviour
 	}
 
 	/// <summary> レアリティ演出再生 </summary>
-	public void PlayRarityEffect(Action aCallback)
+	public void PlayRarityEffect(Action aCallback = null)
 	{
 		// After the first load only the existing effects are reactivated, so hiding and showing
 		// again does not reload them.

@@ -723,7 +723,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		// No application pause option is set to begin with.
 		m_applicationPauseOption = EApplicationPauseOption.None;
 		// No critical code has been recorded yet.
-		m_lastCriticalCode = Protocol.CriticalCode.NONE;
+		m_lastCriticalCode = Protocol.CriticalCode.RESULT_CODE_SUCCESS;
 		// The auth ticket error is not forced at the start.
 		m_forceAuthTicketError = false;
 	}

@@ -9,12 +9,6 @@ using WebSocketSharp;
 // ネットワーク管理クラス。
 internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 {
-    // デバッグモード
-    private enum EDebugMode
-    {
-        OFF,
-        ON,
-    }
 
 	public bool m_isDebugAuthTicket { get; set; }
 	public bool m_forceAuthTicketError { get; set; }
@@ -23,141 +17,118 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
     /// <summary>
     /// コールバック関数 : サンプルAPI
     /// </summary>
-    public delegate void DgNetworkCallbackSample(AcSampleData aReceiveData);
     private event DgNetworkCallbackSample m_networkCallbackSample;
 
     /// <summary>
     /// コールバック関数 : エコーバック
     /// </summary>
-    public delegate void DgNetworkCallbackEcho(AcEchoData aReceiveData);
     private event DgNetworkCallbackEcho m_networkCallbackEcho;
 
     /// <summary>
     /// コールバック関数 : ログイン
     /// </summary>
-    public delegate void DgNetworkCallbackLogin(AcLoginData aReceiveData);
     private event DgNetworkCallbackLogin m_networkCallbackLogin;
 
     /// <summary>
     /// コールバック関数 : キャラ作成
     /// </summary>
-    public delegate void DgNetworkCallbackCreateChara(AcCreateCharaData aReceiveData);
     private event DgNetworkCallbackCreateChara m_networkCallbackCreateChara;
 
     /// <summary>
     /// コールバック関数 : ユーザーデータ情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserInfo(AcGetUserInfoData aReceiveData);
     private event DgNetworkCallbackGetUserInfo m_networkCallbackGetUserInfo;
 
     /// <summary>
     /// コールバック関数 : ユーザーモンスターリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserMonsterList(AcGetUserMonsterListData aReceiveData);
     private event DgNetworkCallbackGetUserMonsterList m_networkCallbackGetUserMonsterList;
 
     /// <summary>
     /// コールバック関数 : ユーザーモンスター情報リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserMonsterInfoList(AcGetUserMonsterInfoListData aReceiveData);
     private event DgNetworkCallbackGetUserMonsterInfoList m_networkCallbackGetUserMonsterInfoList;
 
     /// <summary>
     /// コールバック関数 : ユーザーモンスター獲得済みリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserMonsterCollectionList(AcGetUserMonsterCollectionListData aReceiveData);
     private event DgNetworkCallbackGetUserMonsterCollectionList m_networkCallbackGetUserMonsterCollectionList;
 
     /// <summary>
     /// コールバック関数 : モンスター売却
     /// </summary>
-    public delegate void DgNetworkCallbackSaleUserMonster(AcSaleUserMonsterData aReceiveData);
     private event DgNetworkCallbackSaleUserMonster m_networkCallbackSaleUserMonster;
 
     /// <summary>
     /// コールバック関数 : ユーザーモンスター合成
     /// </summary>
-    public delegate void DgNetworkCallbackSynthesisUserMonster(AcSynthesisUserMonsterData aReceiveData);
     private event DgNetworkCallbackSynthesisUserMonster m_networkCallbackSynthesisUserMonster;
 
     /// <summary>
     /// コールバック関数 : ユーザーモンスタースキル強化
     /// </summary>
-    public delegate void DgNetworkCallbackSynthesisUserMonsterSkill(AcSynthesisUserMonsterSkillData aReceiveData);
     private event DgNetworkCallbackSynthesisUserMonsterSkill m_networkCallbackSynthesisUserMonsterSkill;
 
     /// <summary>
     /// コールバック関数 : モンスター進化情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetMonsterEvolutionInfo(AcGetMonsterEvolutionInfoData aReceiveData);
     private event DgNetworkCallbackGetMonsterEvolutionInfo m_networkCallbackGetMonsterEvolutionInfo;
 
     /// <summary>
     /// コールバック関数 : ユーザーモンスター進化
     /// </summary>
-    public delegate void DgNetworkCallbackSynthesisUserMonsterEvolution(AcSynthesisUserMonsterEvolutionData aReceiveData);
     private event DgNetworkCallbackSynthesisUserMonsterEvolution m_networkCallbackSynthesisUserMonsterEvolution;
 
     /// <summary>
     /// コールバック関数 : ユーザーデッキリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserDeckList(AcGetUserDeckListData aReceiveData);
     private event DgNetworkCallbackGetUserDeckList m_networkCallbackGetUserDeckList;
 
     /// <summary>
     /// コールバック関数 : ユーザーデッキ変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserDeck(AcChangeUserDeckData aReceiveData);
     private event DgNetworkCallbackChangeUserDeck m_networkCallbackChangeUserDeck;
 
     /// <summary>
     /// コールバック関数 : ユーザーメインデッキ変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserMainDeckIdx(AcChangeUserMainDeckIdxData aReceiveData);
     private event DgNetworkCallbackChangeUserMainDeckIdx m_networkCallbackChangeUserMainDeckIdx;
 
     /// <summary>
     /// コールバック関数 : ガチャラインナップ情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetGachaList(AcGetGachaListData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackGetGachaList m_networkCallbackGetGachaList;
 
     /// <summary>
     /// コールバック関数 : ガチャ実行
     /// </summary>
-    public delegate void DgNetworkCallbackPlayGacha(AcPlayGachaData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackPlayGacha m_networkCallbackPlayGacha;
 
     /// <summary>
     /// コールバック関数 : ヘルパーユーザリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetHelperUserList(AcGetHelperUserListData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackGetHelperUserList m_networkCallbackGetHelperUserList;
 
     /// <summary>
     /// コールバック関数 : ユーザーデータ変更デバッグ
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserDataDebug(AcChangeUserDataDebugData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackChangeUserDataDebug m_networkCallbackChangeUserDataDebug;
 
     /// <summary>
     /// コールバック関数 : 所在地ガチャのプレイ通知
     /// </summary>
-    public delegate void DgNetworkCallbackPlayLocationGacha(AcPlayLocationGachaData aReceiveData);
     private event DgNetworkCallbackPlayLocationGacha m_networkCallbackPlayLocationGacha;
     /// <summary>
     /// コールバック関数 : 所在地ガチャの再セットアップが完了を通知
     /// </summary>
-    public delegate void DgNetworkCallbackNotifyPlayLocationGacha(AcNotifyPlayLocationGachaData aReceiveData);
     private event DgNetworkCallbackNotifyPlayLocationGacha m_networkCallbackNotifyPlayLocationGacha;
     /// <summary>
     /// コールバック関数 : 所在地ガチャのキャンセル通知
     /// </summary>
-    public delegate void DgNetworkCallbackCancelLocationGacha(AcCancelLocationGachaData aReceiveData);
     private event DgNetworkCallbackCancelLocationGacha m_networkCallbackCancelLocationGacha;
 
 
@@ -165,649 +136,542 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
     /// <summary>
     /// コールバック関数 : 所在地ガチャのみんなで挑戦に参加
     /// </summary>
-    public delegate void DgNetworkCallbackEntryLocationGachaMulti(AcEntryLocationGachaMultiData aReceiveData);
     private event DgNetworkCallbackEntryLocationGachaMulti m_networkCallbackEntryLocationGachaMulti;
     /// <summary>
     /// コールバック関数 : 所在地ガチャの再セットアップ完了を通知
     /// </summary>
-    public delegate void DgNetworkCallbackPlayLocationGachaMulti(AcPlayLocationGachaMultiData aReceiveData);
     private event DgNetworkCallbackPlayLocationGachaMulti m_networkCallbackPlayLocationGachaMulti;
     /// <summary>
     /// コールバック関数 : 所在地ガチャのみんなで挑戦のキャンセルを通知
     /// </summary>
-    public delegate void DgNetworkCallbackCancelLocationGachaMulti(AcCancelLocationGachaMultiData aReceiveData);
     private event DgNetworkCallbackCancelLocationGachaMulti m_networkCallbackCancelLocationGachaMulti;
     /// <summary>
     /// コールバック関数 : 所在地ガチャのみんなで挑戦のガチャ結果を通知
     /// </summary>
-    public delegate void DgNetworkCallbackNotifyLocationGachaMultiResult(AcNotifyLocationGachaMultiResultData aReceiveData);
     private event DgNetworkCallbackNotifyLocationGachaMultiResult m_networkCallbackNotifyLocationGachaMultiResult;
     /// <summary>
     /// コールバック関数 : 所在地ガチャのみんなで挑戦のガチャステータスを通知
     /// </summary>
-    public delegate void DgNetworkCallbackNotifyLocationGachaMultiStatus(AcNotifyLocationGachaMultiStatusData aReceiveData);
     private event DgNetworkCallbackNotifyLocationGachaMultiStatus m_networkCallbackNotifyLocationGachaMultiStatus;
 
     /// <summary>
     /// コールバック関数 : 所持数チェック
     /// </summary>
-    public delegate void DgNetworkCallbackCheckUserStock(AcCheckUserStockData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackCheckUserStock m_networkCallbackCheckUserStock;
 
     /// <summary>
     /// コールバック関数 : モンスター所持数増加
     /// </summary>
-    public delegate void DgNetworkCallbackExtendUserMonsterHoldMax(AcExtendUserMonsterHoldMaxData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackExtendUserMonsterHoldMax m_networkCallbackExtendUserMonsterHoldMax;
 
     /// <summary>
     /// コールバック関数 : フレンド一覧取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserFriendList(AcGetUserFriendListData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackGetUserFriendList m_networkCallbackGetUserFriendList;
 
     /// <summary>
     /// コールバック関数 : 友だち削除
     /// </summary>
-    public delegate void DgNetworkCallbackRemoveUserFriendList(AcRemoveUserFriendListData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackRemoveUserFriendList m_networkCallbackRemoveUserFriendList;
 
     /// <summary>
     /// コールバック関数 : 友達申請
     /// </summary>
-    public delegate void DgNetworkCallbackApplyFriend(AcApplyFriendData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackApplyFriend m_networkCallbackApplyFriend;
 
     /// <summary>
     /// コールバック関数 : 友達申請取消
     /// </summary>
-    public delegate void DgNetworkCallbackCancelApplyFriend(AcCancelApplyFriendData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackCancelApplyFriend m_networkCallbackCancelApplyFriend;
 
     /// <summary>
     /// コールバック関数 : 申請中一覧取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetFriendApplicationList(AcGetFriendApplicationListData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackGetFriendApplicationList m_networkCallbackGetFriendApplicationList;
 
     /// <summary>
     /// コールバック関数 : 友だち承認
     /// </summary>
-    public delegate void DgNetworkCallbackAgreeFriend(AcAgreeFriendData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackAgreeFriend m_networkCallbackAgreeFriend;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテム情報リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserItemInfo(AcGetUserItemInfoData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackGetUserItemInfo m_networkCallbackGetUserItemInfo;
 
     /// <summary>
     /// コールバック関数 : ログアウト
     /// </summary>
-    public delegate void DgNetworkCallbackLogout(AcLogoutData aReceiveData);
     // コールバック登録用の関数
     private event DgNetworkCallbackLogout m_networkCallbackLogout;
 
     /// <summary>
     /// コールバック関数 : ユーザークリアスコア情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserStageScore(AcGetUserStageScoreData aReceiveData);
     private event DgNetworkCallbackGetUserStageScore m_networkCallbackGetUserStageScore;
 
     /// <summary>
     /// コールバック関数 : ランキング情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserRanking(AcGetUserRankingData aReceiveData);
     private event DgNetworkCallbackGetUserRanking m_networkCallbackGetUserRanking;
 
     /// <summary>
     /// コールバック関数 : 期間限定イベントマップ一覧情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetEventMapInfo(AcGetEventMapInfoData aReceiveData);
     private event DgNetworkCallbackGetEventMapInfo m_networkCallbackGetEventMapInfo;
 
     /// <summary>
     /// コールバック関数 : 期間限定イベントステージ情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetEventStageInfo(AcGetEventStageInfoData aReceiveData);
     private event DgNetworkCallbackGetEventStageInfo m_networkCallbackGetEventStageInfo;
 
     /// <summary>
     /// コールバック関数 : ステージ開始判定
     /// </summary>
-    public delegate void DgNetworkCallbackCheckStartStage(AcCheckStartStageData aReceiveData);
     private event DgNetworkCallbackCheckStartStage m_networkCallbackCheckStartStage;
 
     /// <summary>
     /// コールバック関数 : ステージ開始
     /// </summary>
-    public delegate void DgNetworkCallbackStartStage(AcStartStageData aReceiveData);
     private event DgNetworkCallbackStartStage m_networkCallbackStartStage;
 
     /// <summary>
     /// コールバック関数 : ステージ結果保存
     /// </summary>
-    public delegate void DgNetworkCallbackSetStageResult(AcSetStageResultData aReceiveData);
     private event DgNetworkCallbackSetStageResult m_networkCallbackSetStageResult;
 
     /// <summary>
     /// コールバック関数 : レイドステージ結果保存
     /// </summary>
-    public delegate void DgNetworkCallbackSetRaidStageResult(AcSetRaidStageResultData aReceiveData);
     private event DgNetworkCallbackSetRaidStageResult m_networkCallbackSetRaidStageResult;
 
     /// <summary>
     /// コールバック関数 : ステージ継続
     /// </summary>
-    public delegate void DgNetworkCallbackContinueStage(AcContinueStageData aReceiveData);
     private event DgNetworkCallbackContinueStage m_networkCallbackContinueStage;
 
     /// <summary>
     /// コールバック関数 : ユーザー名前変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserName(AcChangeUserNameData aReceiveData);
     private event DgNetworkCallbackChangeUserName m_networkCallbackChangeUserName;
 
     /// <summary>
     /// コールバック関数 : レイドマップ情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetRaidList(AcGetRaidListData aReceiveData);
     private event DgNetworkCallbackGetRaidList m_networkCallbackGetRaidList;
 
     /// <summary>
     /// コールバック関数 : レイドステージ情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetRaidInfo(AcGetRaidInfoData aReceiveData);
     private event DgNetworkCallbackGetRaidInfo m_networkCallbackGetRaidInfo;
 
     /// <summary>
     /// コールバック関数 : レイドステージ結果情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetRaidEndList(AcGetRaidEndListData aReceiveData);
     private event DgNetworkCallbackGetRaidEndList m_networkCallbackGetRaidEndList;
 
     /// <summary>
     /// コールバック関数 : 終了イベントレイド受け取り
     /// </summary>
-    public delegate void DgNetworkCallbackGetRaidEndInfo(AcGetRaidEndInfoData aReceiveData);
     private event DgNetworkCallbackGetRaidEndInfo m_networkCallbackGetRaidEndInfo;
 
     /// <summary>
     /// コールバック関数 : レイド召喚ボス情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetRaidSummonList(AcGetRaidSummonListData aReceiveData);
     private event DgNetworkCallbackGetRaidSummonList m_networkCallbackGetRaidSummonList;
 
     /// <summary>
     /// コールバック関数 : レイドヘルパー募集
     /// </summary>
-    public delegate void DgNetworkCallbackGetRaidHelperCandidate(AcGetRaidHelperCandidateData aReceiveData);
     private event DgNetworkCallbackGetRaidHelperCandidate m_networkCallbackGetRaidHelperCandidate;
 
     /// <summary>
     /// コールバック関数 : レイドヘルパー出航要請
     /// </summary>
-    public delegate void DgNetworkCallbackCallRaidHelper(AcCallRaidHelperData aReceiveData);
     private event DgNetworkCallbackCallRaidHelper m_networkCallbackCallRaidHelper;
 
     /// <summary>
     /// コールバック関数 : レイド出航
     /// </summary>
-    public delegate void DgNetworkCallbackCreateRaid(AcCreateRaidData aReceiveData);
     private event DgNetworkCallbackCreateRaid m_networkCallbackCreateRaid;
 
     /// <summary>
     /// コールバック関数 : レイド報酬受け取り
     /// </summary>
-    public delegate void DgNetworkCallbackReceiveRaidReward(AcReceiveRaidRewardData aReceiveData);
     private event DgNetworkCallbackReceiveRaidReward m_networkCallbackReceiveRaidReward;
 
     /// <summary>
     /// コールバック関数 : 棺おけ贈答
     /// </summary>
-    public delegate void DgNetworkCallbackSendCoffinItem(AcSendCoffinItemData aReceiveData);
     private event DgNetworkCallbackSendCoffinItem m_networkCallbackSendCoffinItem;
 
     /// <summary>
     /// コールバック関数 : ユーザー棺おけ情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserCoffinData(AcGetUserCoffinDataData aReceiveData);
     private event DgNetworkCallbackGetUserCoffinData m_networkCallbackGetUserCoffinData;
 
     /// <summary>
     /// コールバック関数 : ユーザー交友記録
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserFellowshipRecord(AcGetUserFellowshipRecordData aReceiveData);
     private event DgNetworkCallbackGetUserFellowshipRecord m_networkCallbackGetUserFellowshipRecord;
 
     /// <summary>
     /// コールバック関数 : ユーザーNPC作成
     /// </summary>
-    public delegate void DgNetworkCallbackCreateUserNpc(AcCreateUserNpcData aReceiveData);
     private event DgNetworkCallbackCreateUserNpc m_networkCallbackCreateUserNpc;
 
     /// <summary>
     /// コールバック関数 : ユーザーNPCデータ
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserNpcData(AcGetUserNpcDataData aReceiveData);
     private event DgNetworkCallbackGetUserNpcData m_networkCallbackGetUserNpcData;
 
     /// <summary>
     /// コールバック関数 : ユーザーNPCキャンセル
     /// </summary>
-    public delegate void DgNetworkCallbackCancelUserNpc(AcCancelUserNpcData aReceiveData);
     private event DgNetworkCallbackCancelUserNpc m_networkCallbackCancelUserNpc;
 
     /// <summary>
     /// コールバック関数 : ユーザー相棒
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserPartnershipData(AcGetUserPartnershipDataData aReceiveData);
     private event DgNetworkCallbackGetUserPartnershipData m_networkCallbackGetUserPartnershipData;
 
     /// <summary>
     /// コールバック関数 : ユーザー相棒作成
     /// </summary>
-    public delegate void DgNetworkCallbackCreateUserPartnership(AcCreateUserPartnershipData aReceiveData);
     private event DgNetworkCallbackCreateUserPartnership m_networkCallbackCreateUserPartnership;
 
     /// <summary>
     /// コールバック関数 : ユーザー相棒キャンセル
     /// </summary>
-    public delegate void DgNetworkCallbackCancelUserPartnership(AcCancelUserPartnershipData aReceiveData);
     private event DgNetworkCallbackCancelUserPartnership m_networkCallbackCancelUserPartnership;
 
     /// <summary>
     /// コールバック関数 : ユーザー簡易データ
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserSimpleData(AcGetUserSimpleDataData aReceiveData);
     private event DgNetworkCallbackGetUserSimpleData m_networkCallbackGetUserSimpleData;
 
     /// <summary>
     /// コールバック関数 : ユーザーシーケンスリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserSequenceList(AcGetUserSequenceListData aReceiveData);
     private event DgNetworkCallbackGetUserSequenceList m_networkCallbackGetUserSequenceList;
 
     /// <summary>
     /// コールバック関数 : ユーザーシーケンス進行ステータス
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserSequenceStatus(AcChangeUserSequenceStatusData aReceiveData);
     private event DgNetworkCallbackChangeUserSequenceStatus m_networkCallbackChangeUserSequenceStatus;
 
     /// <summary>
     /// コールバック関数 : オープンシーケンス情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetOpenSequenceInfoList(AcGetOpenSequenceInfoListData aReceiveData);
     private event DgNetworkCallbackGetOpenSequenceInfoList m_networkCallbackGetOpenSequenceInfoList;
 
     /// <summary>
     /// コールバック関数 : ユーザー終了シーケンスリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserEndSequenceList(AcGetUserEndSequenceListData aReceiveData);
     private event DgNetworkCallbackGetUserEndSequenceList m_networkCallbackGetUserEndSequenceList;
 
     /// <summary>
     /// コールバック関数 : ユーザーシーケンスリセット
     /// </summary>
-    public delegate void DgNetworkCallbackResetUserSequenceList(AcResetUserSequenceListData aReceiveData);
     private event DgNetworkCallbackResetUserSequenceList m_networkCallbackResetUserSequenceList;
 
     /// <summary>
     /// コールバック関数 : ユーザークエストリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserQuestList(AcGetUserQuestListData aReceiveData);
     private event DgNetworkCallbackGetUserQuestList m_networkCallbackGetUserQuestList;
 
     /// <summary>
     /// コールバック関数 : ユーザークエストステータス
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserQuestStatus(AcChangeUserQuestStatusData aReceiveData);
     private event DgNetworkCallbackChangeUserQuestStatus m_networkCallbackChangeUserQuestStatus;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテム変化
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserItemBag(AcChangeUserItemBagData aReceiveData);
     private event DgNetworkCallbackChangeUserItemBag m_networkCallbackChangeUserItemBag;
 
     /// <summary>
     /// コールバック関数 : ユーザー倉庫変化
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserWarehouse(AcChangeUserWarehouseData aReceiveData);
     private event DgNetworkCallbackChangeUserWarehouse m_networkCallbackChangeUserWarehouse;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテムボックス取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserItemBox(AcGetUserItemBoxData aReceiveData);
     private event DgNetworkCallbackGetUserItemBox m_networkCallbackGetUserItemBox;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテムボックスの開封
     /// </summary>
-    public delegate void DgNetworkCallbackOpenUserItemBox(AcOpenUserItemBoxData aReceiveData);
     private event DgNetworkCallbackOpenUserItemBox m_networkCallbackOpenUserItemBox;
 
     /// <summary>
     /// コールバック関数 : 新着情報チェック
     /// </summary>
-    public delegate void DgNetworkCallbackCheckNewArrivals(AcCheckNewArrivalsData aReceiveData);
     private event DgNetworkCallbackCheckNewArrivals m_networkCallbackCheckNewArrivals;
 
     /// <summary>
     /// コールバック関数 : ユーザーステージステータス登録
     /// </summary>
-    public delegate void DgNetworkCallbackSetUserStageData(AcSetUserStageDataData aReceiveData);
     private event DgNetworkCallbackSetUserStageData m_networkCallbackSetUserStageData;
 
     /// <summary>
     /// コールバック関数 : ユーザーステージステータス取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserStageData(AcGetUserStageDataData aReceiveData);
     private event DgNetworkCallbackGetUserStageData m_networkCallbackGetUserStageData;
 
     /// <summary>
     /// コールバック関数 : ユーザーチャプターステータス登録
     /// </summary>
-    public delegate void DgNetworkCallbackSetUserChapterData(AcSetUserChapterDataData aReceiveData);
     private event DgNetworkCallbackSetUserChapterData m_networkCallbackSetUserChapterData;
 
     /// <summary>
     /// コールバック関数 : ユーザーチャプターステータス取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserChapterData(AcGetUserChapterDataData aReceiveData);
     private event DgNetworkCallbackGetUserChapterData m_networkCallbackGetUserChapterData;
 
     /// <summary>
     /// コールバック関数 : ユーザー装備変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserEquip(AcChangeUserEquipData aReceiveData);
     private event DgNetworkCallbackChangeUserEquip m_networkCallbackChangeUserEquip;
 
     /// <summary>
     /// コールバック関数 : ユーザー装備お気に入り変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserFavorite(AcChangeUserFavoriteData aReceiveData);
     private event DgNetworkCallbackChangeUserFavorite m_networkCallbackChangeUserFavorite;
 
     /// <summary>
     /// コールバック関数 : ユーザージェム消費
     /// </summary>
-    public delegate void DgNetworkCallbackUseUserGem(AcUseUserGemData aReceiveData);
     private event DgNetworkCallbackUseUserGem m_networkCallbackUseUserGem;
 
     /// <summary>
     /// コールバック関数 : ユーザーショップアイテムリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserShopItemList(AcGetUserShopItemListData aReceiveData);
     private event DgNetworkCallbackGetUserShopItemList m_networkCallbackGetUserShopItemList;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテム購入
     /// </summary>
-    public delegate void DgNetworkCallbackBuyUserItem(AcBuyUserItemData aReceiveData);
     private event DgNetworkCallbackBuyUserItem m_networkCallbackBuyUserItem;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテム売却
     /// </summary>
-    public delegate void DgNetworkCallbackSaleUserItem(AcSaleUserItemData aReceiveData);
     private event DgNetworkCallbackSaleUserItem m_networkCallbackSaleUserItem;
 
     /// <summary>
     /// コールバック関数 : Facebookユーザー情報登録
     /// </summary>
-    public delegate void DgNetworkCallbackEntryFacebookId(AcEntryFacebookIdData aReceiveData);
     private event DgNetworkCallbackEntryFacebookId m_networkCallbackEntryFacebookId;
 
     /// <summary>
     /// コールバック関数 : Facebookユーザー情報削除
     /// </summary>
-    public delegate void DgNetworkCallbackRemoveFacebookId(AcRemoveFacebookIdData aReceiveData);
     private event DgNetworkCallbackRemoveFacebookId m_networkCallbackRemoveFacebookId;
 
     /// <summary>
     /// コールバック関数 : ユーザーFacebook友達リスト更新
     /// </summary>
-    public delegate void DgNetworkCallbackUpdateUserFacebookFriend(AcUpdateUserFacebookFriendData aReceiveData);
     private event DgNetworkCallbackUpdateUserFacebookFriend m_networkCallbackUpdateUserFacebookFriend;
 
     /// <summary>
     /// コールバック関数 : Facebook未プレイ友達リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserFacebookNotFriend(AcGetUserFacebookNotFriendData aReceiveData);
     private event DgNetworkCallbackGetUserFacebookNotFriend m_networkCallbackGetUserFacebookNotFriend;
 
     /// <summary>
     /// コールバック関数 : ユーザー興味ステージステータス
     /// </summary>
-    public delegate void DgNetworkCallbackGetInterestsStageStatus(AcGetInterestsStageStatusData aReceiveData);
     private event DgNetworkCallbackGetInterestsStageStatus m_networkCallbackGetInterestsStageStatus;
 
     /// <summary>
     /// コールバック関数 : ユーザー相棒候補リストデータ
     /// </summary>
-    public delegate void DgNetworkCallbackGetPartnershipCandidateList(AcGetPartnershipCandidateListData aReceiveData);
     private event DgNetworkCallbackGetPartnershipCandidateList m_networkCallbackGetPartnershipCandidateList;
 
     /// <summary>
     /// コールバック関数 : ユーザー検索情報データ
     /// </summary>
-    public delegate void DgNetworkCallbackSearchUserData(AcSearchUserData aReceiveData);
     private event DgNetworkCallbackSearchUserData m_networkCallbackSearchUserData;
 
     /// <summary>
     /// コールバック関数 : ユーザーブロックリストデータ
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserBlockList(AcGetUserBlockListData aReceiveData);
     private event DgNetworkCallbackGetUserBlockList m_networkCallbackGetUserBlockList;
 
     /// <summary>
     /// コールバック関数 : ユーザーブロック登録
     /// </summary>
-    public delegate void DgNetworkCallbackCreateUserBlockList(AcCreateUserBlockListData aReceiveData);
     private event DgNetworkCallbackCreateUserBlockList m_networkCallbackCreateUserBlockList;
 
     /// <summary>
     /// コールバック関数 : ユーザーブロック解除
     /// </summary>
-    public delegate void DgNetworkCallbackCancelUserBlockList(AcCancelUserBlockListData aReceiveData);
     private event DgNetworkCallbackCancelUserBlockList m_networkCallbackCancelUserBlockList;
 
     /// <summary>
     /// コールバック関数 : ユーザースタミナ回復
     /// </summary>
-    public delegate void DgNetworkCallbackRecoverUserStamina(AcRecoverUserStaminaData aReceiveData);
     private event DgNetworkCallbackRecoverUserStamina m_networkCallbackRecoverUserStamina;
 
     /// <summary>
     /// コールバック関数 : ユーザースタミナ拡張
     /// </summary>
-    public delegate void DgNetworkCallbackExpandUserStamina(AcExpandUserStaminaData aReceiveData);
     private event DgNetworkCallbackExpandUserStamina m_networkCallbackExpandUserStamina;
 
     /// <summary>
     /// コールバック関数 : ユーザーフレンドコード
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserFriendCode(AcGetUserFriendCodeData aReceiveData);
     private event DgNetworkCallbackGetUserFriendCode m_networkCallbackGetUserFriendCode;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテム合成
     /// </summary>
-    public delegate void DgNetworkCallbackSynthesisUserItem(AcSynthesisUserItemData aReceiveData);
     private event DgNetworkCallbackSynthesisUserItem m_networkCallbackSynthesisUserItem;
 
     /// <summary>
     /// コールバック関数 : ユーザーアイテム強化
     /// </summary>
-    public delegate void DgNetworkCallbackUpdateUserItem(AcUpdateUserItemData aReceiveData);
     private event DgNetworkCallbackUpdateUserItem m_networkCallbackUpdateUserItem;
 
     /// <summary>
     /// コールバック関数 : ユーザーステージ星獲得数
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserStageStar(AcGetUserStageStarData aReceiveData);
     private event DgNetworkCallbackGetUserStageStar m_networkCallbackGetUserStageStar;
 
     /// <summary>
     /// コールバック関数 : ユーザーアバター変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserAvatar(AcChangeUserAvatarData aReceiveData);
     private event DgNetworkCallbackChangeUserAvatar m_networkCallbackChangeUserAvatar;
 
     /// <summary>
     /// コールバック関数 : ユーザー施設変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserFacilitiesLevel(AcChangeUserFacilitiesLevelData aReceiveData);
     private event DgNetworkCallbackChangeUserFacilitiesLevel m_networkCallbackChangeUserFacilitiesLevel;
 
     /// <summary>
     /// コールバック関数 : 気まぐれ精錬リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetFickleForgingList(AcGetFickleForgingListData aReceiveData);
     private event DgNetworkCallbackGetFickleForgingList m_networkCallbackGetFickleForgingList;
 
     /// <summary>
     /// コールバック関数 : 気まぐれ精錬実行
     /// </summary>
-    public delegate void DgNetworkCallbackForgeFickleItem(AcForgeFickleItemData aReceiveData);
     private event DgNetworkCallbackForgeFickleItem m_networkCallbackForgeFickleItem;
 
     /// <summary>
     /// コールバック関数 : ユーザー秘術購入
     /// </summary>
-    public delegate void DgNetworkCallbackBuyUserSpell(AcBuyUserSpellData aReceiveData);
     private event DgNetworkCallbackBuyUserSpell m_networkCallbackBuyUserSpell;
 
     /// <summary>
     /// コールバック関数 : 秘術ショップリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetSpellShopList(AcGetSpellShopListData aReceiveData);
     private event DgNetworkCallbackGetSpellShopList m_networkCallbackGetSpellShopList;
 
     /// <summary>
     /// コールバック関数 : ユーザー秘術リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserSpellList(AcGetUserSpellListData aReceiveData);
     private event DgNetworkCallbackGetUserSpellList m_networkCallbackGetUserSpellList;
 
     /// <summary>
     /// コールバック関数 : ユーザー情報(秀てる者)
     /// </summary>
-    public delegate void DgNetworkCallbackGetExcellentUserInfo(AcGetExcellentUserInfoData aReceiveData);
     private event DgNetworkCallbackGetExcellentUserInfo m_networkCallbackGetExcellentUserInfo;
 
     /// <summary>
     /// コールバック関数 : ユーザーのチャプター変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserCurrentChapter(AcChangeUserCurrentChapterData aReceiveData);
     private event DgNetworkCallbackChangeUserCurrentChapter m_networkCallbackChangeUserCurrentChapter;
 
     /// <summary>
     /// コールバック関数 : ユーザー購入
     /// </summary>
-    public delegate void DgNetworkCallbackBuyUserGold(AcBuyUserGoldData aReceiveData);
     private event DgNetworkCallbackBuyUserGold m_networkCallbackBuyUserGold;
 
     /// <summary>
     /// コールバック関数 : 星リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserStarList(AcGetUserStarListData aReceiveData);
     private event DgNetworkCallbackGetUserStarList m_networkCallbackGetUserStarList;
 
     /// <summary>
     /// コールバック関数 : ユーザーダンジョン継続
     /// </summary>
-    public delegate void DgNetworkCallbackContinueUserDungeon(AcContinueUserDungeonData aReceiveData);
     private event DgNetworkCallbackContinueUserDungeon m_networkCallbackContinueUserDungeon;
 
     /// <summary>
     /// コールバック関数 : ユーザーヘルプ変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserHelp(AcChangeUserHelpData aReceiveData);
     private event DgNetworkCallbackChangeUserHelp m_networkCallbackChangeUserHelp;
 
     /// <summary>
     /// コールバック関数 : ユーザーメッセージフラグ変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserMessageFlg(AcChangeUserMessageFlgData aReceiveData);
     private event DgNetworkCallbackChangeUserMessageFlg m_networkCallbackChangeUserMessageFlg;
 
     /// <summary>
     /// コールバック関数 : ユーザー装備合成
     /// </summary>
-    public delegate void DgNetworkCallbackSynthesisUserEquip(AcSynthesisUserEquipData aReceiveData);
     private event DgNetworkCallbackSynthesisUserEquip m_networkCallbackSynthesisUserEquip;
 
     /// <summary>
     /// コールバック関数 : 情報取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetInfomation(AcGetInfomationData aReceiveData);
     private event DgNetworkCallbackGetInfomation m_networkCallbackGetInfomation;
 
     /// <summary>
     /// コールバック関数 : アセットサーバー情報
     /// </summary>
-    public delegate void DgNetworkCallbackGetAssetServerInfo(AcGetAssetServerInfoData aReceiveData);
     private event DgNetworkCallbackGetAssetServerInfo m_networkCallbackGetAssetServerInfo;
 
     /// <summary>
     /// コールバック関数 : アイテム所持数増加
     /// </summary>
-    public delegate void DgNetworkCallbackExtendItemBag(AcExtendItemBagData aReceiveData);
     private event DgNetworkCallbackExtendItemBag m_networkCallbackExtendItemBag;
 
     /// <summary>
     /// コールバック関数 : 転職ガチャ実行
     /// </summary>
-    public delegate void DgNetworkCallbackPlayJobGacha(AcPlayJobGachaData aReceiveData);
     private event DgNetworkCallbackPlayJobGacha m_networkCallbackPlayJobGacha;
 
     /// <summary>
     /// コールバック関数 : ユーザー自身の転職実行
     /// </summary>
-    public delegate void DgNetworkCallbackChangeJob(AcChangeJobData aReceiveData);
     private event DgNetworkCallbackChangeJob m_networkCallbackChangeJob;
 
     /// <summary>
     /// コールバック関数 : ユーザー転職リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserJobList(AcGetUserJobListData aReceiveData);
     private event DgNetworkCallbackGetUserJobList m_networkCallbackGetUserJobList;
 
     /// <summary>
     /// コールバック関数 : ユーザー性別変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeGender(AcChangeGenderData aReceiveData);
     private event DgNetworkCallbackChangeGender m_networkCallbackChangeGender;
 
     /// <summary>
     /// コールバック関数 : 旅の仲間に入る
     /// </summary>
-    public delegate void DgNetworkCallbackAddFriend(AcAddFriendData aReceiveData);
     private event DgNetworkCallbackAddFriend m_networkCallbackAddFriend;
 
     /// <summary>
     /// コールバック関数 : フォロワー一覧
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserFollowerList(AcGetUserFollowerListData aReceiveData);
     private event DgNetworkCallbackGetUserFollowerList m_networkCallbackGetUserFollowerList;
 
     /// <summary>
     /// コールバック関数 : スタミナ送信
     /// </summary>
-    public delegate void DgNetworkCallbackSendUserStamina(AcSendUserStaminaData aReceiveData);
     private event DgNetworkCallbackSendUserStamina m_networkCallbackSendUserStamina;
 
     
@@ -815,190 +679,158 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
     /// <summary>
     /// コールバック関数 : シリアルコードを使う
     /// </summary>
-    public delegate void DgNetworkCallbackEntrySerialCode(AcEntrySerialCodeData aReceiveData);
     private event DgNetworkCallbackEntrySerialCode m_networkCallbackEntrySerialCode;
 
     /// <summary>
     /// コールバック関数 : 期間限定ランキング
     /// </summary>
-    public delegate void DgNetworkCallbackGetEventRanking(AcGetEventRankingData aReceiveData);
     private event DgNetworkCallbackGetEventRanking m_networkCallbackGetEventRanking;
 
     /// <summary>
     /// コールバック関数 : 期間限定ランキングリスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetEventRankingList(AcGetEventRankingListData aReceiveData);
     private event DgNetworkCallbackGetEventRankingList m_networkCallbackGetEventRankingList;
 
     /// <summary>
     /// コールバック関数 : 知人リスト
     /// </summary>
-    public delegate void DgNetworkCallbackGetAcquaintanceList(AcGetAcquaintanceListData aReceiveData);
     private event DgNetworkCallbackGetAcquaintanceList m_networkCallbackGetAcquaintanceList;
 
     /// <summary>
     /// コールバック関数 : ジェムショップ購入
     /// </summary>
-    public delegate void DgNetworkCallbackBuyGem(AcBuyGemData aReceiveData);
     private event DgNetworkCallbackBuyGem m_networkCallbackBuyGem;
 
     /// <summary>
     /// コールバック関数 : ジェムショップ購入チェック
     /// </summary>
-    public delegate void DgNetworkCallbackCheckBuyGem(AcCheckBuyGemData aReceiveData);
     private event DgNetworkCallbackCheckBuyGem m_networkCallbackCheckBuyGem;
 
     /// <summary>
     /// コールバック関数 : 壺を壊す
     /// </summary>
-    public delegate void DgNetworkCallbackDestroyPot(AcDestroyPotData aReceiveData);
     private event DgNetworkCallbackDestroyPot m_networkCallbackDestroyPot;
 
     /// <summary>
     /// コールバック関数 : 招待ステータスの取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetInvitationStatus(AcGetInvitationStatusData aReceiveData);
     private event DgNetworkCallbackGetInvitationStatus m_networkCallbackGetInvitationStatus;
 
     /// <summary>
     /// コールバック関数 : 招待報酬の受取り
     /// </summary>
-    public delegate void DgNetworkCallbackSendInvitationReward(AcSendInvitationRewardData aReceiveData);
     private event DgNetworkCallbackSendInvitationReward m_networkCallbackSendInvitationReward;
 
     /// <summary>
     /// コールバック関数 : 特性ガチャ実行
     /// </summary>
-    public delegate void DgNetworkCallbackPlayAbilityGacha(AcPlayAbilityGachaData aReceiveData);
     private event DgNetworkCallbackPlayAbilityGacha m_networkCallbackPlayAbilityGacha;
 
     /// <summary>
     /// コールバック関数 : ユーザー特性情報取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserAbility(AcGetUserAbilityData aReceiveData);
     private event DgNetworkCallbackGetUserAbility m_networkCallbackGetUserAbility;
 
     /// <summary>
     /// コールバック関数 : ユーザー特性設定
     /// </summary>
-    public delegate void DgNetworkCallbackSetUserAbility(AcSetUserAbilityData aReceiveData);
     private event DgNetworkCallbackSetUserAbility m_networkCallbackSetUserAbility;
 
     /// <summary>
     /// コールバック関数 : サーバーのデータ
     /// </summary>
-    public delegate void DgNetworkCallbackGetServerData(AcGetServerData aReceiveData);
     private event DgNetworkCallbackGetServerData m_networkCallbackGetServerData;
 
     /// <summary>
     /// コールバック関数 : ユーザープロフィール変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserProfile(AcChangeUserProfileData aReceiveData);
     private event DgNetworkCallbackChangeUserProfile m_networkCallbackChangeUserProfile;
 
     /// <summary>
     /// コールバック関数 : ユーザーランダムメッセージ変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserRandomMsg(AcChangeUserRandomMsgData aReceiveData);
     private event DgNetworkCallbackChangeUserRandomMsg m_networkCallbackChangeUserRandomMsg;
 
     /// <summary>
     /// コールバック関数 : ユーザーオプション変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeUserOption(AcChangeUserOptionData aReceiveData);
     private event DgNetworkCallbackChangeUserOption m_networkCallbackChangeUserOption;
     
     /// <summary>
     /// コールバック関数 : ユーザーログインボーナスのチェック
     /// </summary>
-    public delegate void DgNetworkCallbackCheckUserLoginReward(AcCheckUserLoginRewardData aReceiveData);
     private event DgNetworkCallbackCheckUserLoginReward m_networkCallbackCheckUserLoginReward;
     
-	public delegate void DgNetworkCallbackCheckAuthTicket (AcCheckAuthTicketData aReceiveData);
 	private event DgNetworkCallbackCheckAuthTicket m_networkCallbackCheckAuthTicket;
 
     /// <summary>
     /// コールバック関数 : 倉庫拡張
     /// </summary>
-    public delegate void DgNetworkCallbackExtendWarehouse(AcExtendWarehouseData aReceiveData);
     private event DgNetworkCallbackExtendWarehouse m_networkCallbackExtendWarehouse;
 
     /// <summary>
     /// コールバック関数 : さとり
     /// </summary>
-    public delegate void DgNetworkCallbackUseSatori(AcUseSatoriData aReceiveData);
     private event DgNetworkCallbackUseSatori m_networkCallbackUseSatori;
 
     /// <summary>
     /// コールバック関数 : カーソル変更　色の変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeJobColor(AcChangeJobColorData aReceiveData);
     private event DgNetworkCallbackChangeJobColor m_networkCallbackChangeJobColor;
 
     /// <summary>
     /// コールバック関数 : 
     /// </summary>
-    public delegate void DgNetworkCallbackGetFlowingMessage(AcGetFlowingMessageData aReceiveData);
     private event DgNetworkCallbackGetFlowingMessage m_networkCallbackGetFlowingMessage;
 
     /// <summary>
     /// コールバック関数 : 
     /// </summary>
-    public delegate void DgNetworkCallbackGetDestroyPotCount(AcGetDestroyPotCountData aReceiveData);
     private event DgNetworkCallbackGetDestroyPotCount m_networkCallbackGetDestroyPotCount;
 
     /// <summary>
     /// コールバック関数 : フォロワー確認
     /// </summary>
-    public delegate void DgNetworkCallbackCheckFollower(AcCheckFollowerData aReceiveData);
     private event DgNetworkCallbackCheckFollower m_networkCallbackCheckFollower;
 
     /// <summary>
     /// コールバック関数 : 常設クエスト情報取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetDailyMissionList(AcGetDailyMissionListData aReceiveData);
     private event DgNetworkCallbackGetDailyMissionList m_networkCallbackGetDailyMissionList;
 
     /// <summary>
     /// コールバック関数 : ミッション情報取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetCoopMissionList(AcGetCoopMissionListData aReceiveData);
     private event DgNetworkCallbackGetCoopMissionList m_networkCallbackGetCoopMissionList;
 
     /// <summary>
     /// コールバック関数 : リレクエ情報取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetMissionList(AcGetMissionListData aReceiveData);
     private event DgNetworkCallbackGetMissionList m_networkCallbackGetMissionList;
 
     /// <summary>
     /// コールバック関数 : ミッションステータス変更
     /// </summary>
-    public delegate void DgNetworkCallbackChangeMissionStatus(AcChangeMissionStatusData aReceiveData);
     private event DgNetworkCallbackChangeMissionStatus m_networkCallbackChangeMissionStatus;
 
     /// <summary>
     /// コールバック関数 : ミッションセット情報取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetMissionSetList(AcGetMissionSetListData aReceiveData);
     private event DgNetworkCallbackGetMissionSetList m_networkCallbackGetMissionSetList;
 
     /// <summary>
     /// コールバック関数 : ミッション報酬取得
     /// </summary>
-    public delegate void DgNetworkCallbackGetMissionReward(AcGetMissionRewardData aReceiveData);
     private event DgNetworkCallbackGetMissionReward m_networkCallbackGetMissionReward;
 
     /// <summary>
     /// コールバック関数 : レイド救助要請
     /// </summary>
-    public delegate void DgNetworkCallbackGetUserFriendListForRaid(AcGetUserFriendListForRaidData aReceiveData);
     private event DgNetworkCallbackGetUserFriendListForRaid m_networkCallbackGetUserFriendListForRaid;
 
     /// <summary>
     /// コールバック関数 : フレンド情報を直で
     /// </summary>
-    public delegate void DgNetworkCallbackAddDirectUserData(AcAddDirectUserData aReceiveData);
     private event DgNetworkCallbackAddDirectUserData m_networkCallbackAddDirectUserData;
 
 
@@ -1044,7 +876,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         m_retryCountMax = aRetryCount;
 
         // とりあえず更新を可能状態にしておく。
-        m_taskController.SetCurrentTask((int)ETaskState.Updating, false);
+        m_taskController.SetCurrentTask((int)ETaskState.Setupping, false);
 
         m_connectionErrorCallbackResume = aConnectionErrorCallbackResume;
         m_connectionErrorCallbackForceLogin = aConnectionErrorCallbackForceLogin;
@@ -1067,7 +899,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         AcNetworkWebSocketManager.InitializeWebSocket(aServerUrl, null, _callbackDataReceived, null, null);
 
         // とりあえず更新を可能状態にしておく。
-        m_taskController.SetCurrentTask( (int)ETaskState.Updating, false );
+        m_taskController.SetCurrentTask( (int)ETaskState.Setupping, false );
     }
 
     public void Update()
@@ -1280,7 +1112,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         // ServerTime : サーバー時間計測 開始
         if ( prpgMessage.msg_id == PrpgMessageID.S2C_GET_SERVER_DATA )
         {
-            m_ServerTime = AcGameUtility.ConvertServerTime( prpgMessage.msg_108.server_unix_time );
+            m_ServerTime = AcGameUtility.ConvertServerTime( prpgMessage.msg_310.server_unix_time );
             m_StartTime = DateTime.Now;
         }
 
@@ -1300,7 +1132,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         // デバッグ用強制認証エラー
         if (m_isDebugAuthTicket || m_forceAuthTicketError)
         {
-            prpgMessage.session_info.header.critical_code = CriticalCode.CRITICAL_ERR_AUTH_TICKET_INVALID;
+            prpgMessage.session_info.header.critical_code = CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_CRITICAL;
             m_forceAuthTicketError = false;
         }
 
@@ -1309,19 +1141,19 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         // cleared and the callback invoked, so any early return here leaves the request in place
         // for the retry or error handling to see.
         CriticalCode cc = prpgMessage.session_info.header.critical_code;
-        if ( cc != CriticalCode.CRITICAL_ERR_NONE )
+        if ( cc != CriticalCode.RESULT_CODE_SUCCESS )
         {
             m_lastCriticalCode = cc;
             // A server that is still initializing answers with RETRY so the request stays queued
             // and goes through the timeout and resend path instead of being shown to the user as
             // an error.
-            if (cc == CriticalCode.CRITICAL_ERR_NOTCH_INIT)
+            if (cc == CriticalCode.RESULT_CODE_ERROR_NOT_INITIALIZED)
             {
                 // 再送信する。通信タイムアウトの処理に入る
                 LcLogger.Debug("server is initializing... wait.");
                 return ENetworkReceiveCallbackResult.RETRY;    
             }
-            else if ( cc == CriticalCode.CRITICAL_ERR_AUTH_TICKET_INVALID )
+            else if ( cc == CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_CRITICAL )
             {
                 LcLogger.Debug("##### AcNetworkManager._receiveS2C() return RE_AUTH");
                 return ENetworkReceiveCallbackResult.RE_AUTH;
@@ -1335,7 +1167,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         // 日付またぎでエラー
         if ( _checkChangeDate(prpgMessage) == true )
         {
-            m_lastCriticalCode = CriticalCode.CRITICAL_CHANGE_DATE;
+            m_lastCriticalCode = CriticalCode.RESULT_CODE_ERROR_DAY_CHANGE;
             return ENetworkReceiveCallbackResult.CRITICAL_ERROR;
         }
 
@@ -1351,17 +1183,17 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         else if (m_sessionInfo.m_version < prpgMessage.session_info.m_version)
         {
             // クライアントのバージョンが古いので更新をうながす。
-            prpgMessage.session_info.header.critical_code = CriticalCode.CRITICAL_ERR_VERSION_OUT_OF_DATE;
+            prpgMessage.session_info.header.critical_code = CriticalCode.RESULT_CODE_ERROR_M_VERSION;
             m_lastCriticalCode = prpgMessage.session_info.header.critical_code;
             // The version goes back to zero so that the next reply after the error handling is
             // taken as the new baseline and does not trip the version check again.
             m_sessionInfo.m_version = 0;
             return ENetworkReceiveCallbackResult.CRITICAL_ERROR;
         } 
-        else if (prpgMessage.session_info.header.result_code < 0 && prpgMessage.session_info.header.result_code != ResultCode.CMN_GACHA_INSUFFICIENT)
+        else if (prpgMessage.session_info.header.result_code < 0 && prpgMessage.session_info.header.result_code != ResultCode.RESULT_CODE_ERROR_SHORT_OF_GEM)
         {
             // サーバーが古い。
-            prpgMessage.session_info.header.critical_code = CriticalCode.CRITICAL_ERR_VERSION_OUT_OF_DATE;
+            prpgMessage.session_info.header.critical_code = CriticalCode.RESULT_CODE_ERROR_M_VERSION;
             m_lastCriticalCode = prpgMessage.session_info.header.critical_code;
             return ENetworkReceiveCallbackResult.CRITICAL_ERROR;
         }

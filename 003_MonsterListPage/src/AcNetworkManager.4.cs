@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using WebSocketSharp;
-using Codeplex.Data;
 using ProtoBuf;
 
 /// <summary>
@@ -58,7 +57,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
             // 直前のリクエスト結果
             // リクエスト結果が不明
-            if ( m_currentPrpgMessageId == Protocol.PrpgMessageID.NONE )
+            if ( m_currentPrpgMessageId == Protocol.PrpgMessageID.UNKNOWN_MESSAGE_ID )
             {
                 return _changeTask( ETaskState.Wait );
             }
@@ -240,7 +239,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
             // The NONE check is already covered by the inequality. Every message id other than
             // S2C_LOGIN takes the plain socket reconnect. Only S2C_LOGIN goes through ReConnect.
-            if ( m_currentPrpgMessageId == Protocol.PrpgMessageID.NONE ||
+            if ( m_currentPrpgMessageId == Protocol.PrpgMessageID.UNKNOWN_MESSAGE_ID ||
                  m_currentPrpgMessageId != Protocol.PrpgMessageID.S2C_LOGIN )
             {
                 LcLogger.Debug("01 try reconnect to " + SingletonDontDestroyGameObject<AcNetworkManagerBehaviour>.Instance.m_connectedServerUrl + "... " + m_errorCloseRetryCount.ToString() + "/" + 3.ToString() );
@@ -398,7 +397,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
     {
         LcLogger.Debug("##### AcNetworkManager.callbackCheckAuthTicketResponse() start");
 
-        if ( aReceiveHeader.Header.result_code == Protocol.ResultCode.SUCCESS )
+        if ( aReceiveHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE )
         {
             LcLogger.Debug("##### AcNetworkManager.callbackCheckAuthTicketResponse() success end");
 
@@ -412,7 +411,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
             // A failed ticket check is reported as an auth error. CRITICAL_ERROR sends the receive
             // handler into ForceLogin.
-            m_lastCriticalCode = Protocol.CriticalCode.SdkAuthError;
+            m_lastCriticalCode = Protocol.CriticalCode.RESULT_CODE_ERROR_AUTH_TICKET_EXPIRE_CRITICAL;
 
             return ENetworkReceiveCallbackResult.CRITICAL_ERROR;
         }
@@ -594,7 +593,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         reqbody.stirng_value = aStirngValue;
 
         return LcSingleton<AcNetworkManager>.Instance._requestC2S
-            (Protocol.PrpgMessageID.C2S_SAMPLE, reqbody, aCallbackRequestError  );
+            (Protocol.PrpgMessageID.REQ_SAMPLE, reqbody, aCallbackRequestError  );
     }
 
     #endregion
@@ -659,7 +658,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         return true;
     }
 
-    public static uint RequestNetworkLogin( string aAccId, Protocol.PlatformType aPlatformType, string aOnetimeAuthTicket, Protocol.InterruptStageData aInterruptstagedata, DgCallbackRequestError aCallbackRequestError ) {
+    public static uint RequestNetworkLogin( string aAccId, Protocol.PlatformType aPlatformType, string aOnetimeAuthTicket, Protocol.InterruptStageData aInterruptstagedata = null, DgCallbackRequestError aCallbackRequestError = null ) {
         if (AcNetworkManager.IsReady() == false)
         {
             return 0;
@@ -697,7 +696,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         return true;
     }
 
-    public static uint RequestNetworkCreateChara( string aAccId, string aUserName, Protocol.PlatformType aPlatformType, string aOnetimeAuthTicket, string aCountryCode, DgCallbackRequestError aCallbackRequestError ) {
+    public static uint RequestNetworkCreateChara( string aAccId, string aUserName, Protocol.PlatformType aPlatformType, string aOnetimeAuthTicket, string aCountryCode, DgCallbackRequestError aCallbackRequestError = null ) {
         if (AcNetworkManager.IsReady() == false)
         {
             return 0;
@@ -711,7 +710,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         reqbody.country_code = aCountryCode;
 
         return LcSingleton<AcNetworkManager>.Instance._requestC2S
-            (Protocol.PrpgMessageID.C2S_CREATE_CHARAL, reqbody, aCallbackRequestError);
+            (Protocol.PrpgMessageID.C2S_CREATE_CHARA, reqbody, aCallbackRequestError);
     }
 
     public static bool RegistNetworkCallbackGetUserInfo( DgNetworkCallbackGetUserInfo aCallback ) {
@@ -736,7 +735,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         return true;
     }
 
-    public static uint RequestNetworkGetUserInfo( long aUserId, DgCallbackRequestError aCallbackRequestError ) {
+    public static uint RequestNetworkGetUserInfo( long aUserId, DgCallbackRequestError aCallbackRequestError = null ) {
         if (AcNetworkManager.IsReady() == false)
         {
             return 0;

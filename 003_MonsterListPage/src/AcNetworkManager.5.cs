@@ -18,7 +18,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.material_unique_monster_id.AddRange(aMaterialUniqueMonsterId);
         request.cl_gold = aClGold;
         request.cl_gem = aClGem;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_SynthesisUserMonsterEvolution, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_SYNTHESIS_USER_MONSTER_EVOLUTION, request, aCallbackRequestError);
     }
     /// <summary>
     /// Adds a handler for deck-list replies. Handlers are multicast: registering the same delegate
@@ -60,7 +60,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         // A null deck index list throws here. An empty list sends no indices, and what the server
         // does with that is decided by select_deck_type on the server side.
         request.deck_index_id.AddRange(aDeckIndexId);
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GetUserDeckList, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GET_USER_DECK_LIST, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackChangeUserDeck(AcNetworkManager.DgNetworkCallbackChangeUserDeck aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -82,14 +82,14 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// objects are added by reference, so changing them after this call and before _requestC2S
     /// serializes them could alter what is sent.
     /// </summary>
-    public static uint RequestNetworkChangeUserDeck(System.Collections.Generic.List<Protocol.DeckInfo> aChangeDeckInfo, int aMainDeckIndexId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkChangeUserDeck(System.Collections.Generic.List<Protocol.DeckInfo> aChangeDeckInfo, int aMainDeckIndexId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_ChangeUserDeck request = new Protocol.C2S_ChangeUserDeck();
         request.change_deck_info.AddRange(aChangeDeckInfo);
         request.main_deck_index_id = aMainDeckIndexId;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_ChangeUserDeck, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CHANGE_USER_DECK, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackChangeUserMainDeckIdx(AcNetworkManager.DgNetworkCallbackChangeUserMainDeckIdx aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -109,13 +109,13 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// Changes only the main deck index. The deck index reaches the server unchecked, so range
     /// checking is left to the server.
     /// </summary>
-    public static uint RequestNetworkChangeUserMainDeckIdx(int aDeckIndexId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkChangeUserMainDeckIdx(int aDeckIndexId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_ChangeUserMainDeckIdx request = new Protocol.C2S_ChangeUserMainDeckIdx();
         request.deck_index_id = aDeckIndexId;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_ChangeUserMainDeckIdx, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CHANGE_USER_MAIN_DECK_IDX, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackGetGachaList(AcNetworkManager.DgNetworkCallbackGetGachaList aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -135,12 +135,12 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// Takes no parameters beyond the error callback. The empty message is still sent, because the
     /// message id alone identifies the request.
     /// </summary>
-    public static uint RequestNetworkGetGachaList(AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkGetGachaList(AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_GetGachaList request = new Protocol.C2S_GetGachaList();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GetGachaList, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GET_GACHA_LIST, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackPlayGacha(AcNetworkManager.DgNetworkCallbackPlayGacha aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -162,7 +162,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// goes to the server as is. gacha_play_count is also passed through unchecked, so zero or
     /// negative counts are not caught here.
     /// </summary>
-    public static uint RequestNetworkPlayGacha(int aGachaId, int aGachaPlayCount, int aCurrentGem, int aCurrentFriendPoint, int aCurrentGold, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkPlayGacha(int aGachaId, int aGachaPlayCount, int aCurrentGem, int aCurrentFriendPoint, int aCurrentGold, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
@@ -172,7 +172,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.current_gem = aCurrentGem;
         request.current_friend_point = aCurrentFriendPoint;
         request.current_gold = aCurrentGold;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_PlayGacha, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_PLAY_GACHA, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackGetHelperUserList(AcNetworkManager.DgNetworkCallbackGetHelperUserList aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -191,12 +191,12 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// <summary>
     /// Fetches the helper user list. The request message has no fields.
     /// </summary>
-    public static uint RequestNetworkGetHelperUserList(AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkGetHelperUserList(AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_GetHelperUserList request = new Protocol.C2S_GetHelperUserList();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GetHelperUserList, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GET_HELPER_USER_LIST, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackChangeUserDataDebug(AcNetworkManager.DgNetworkCallbackChangeUserDataDebug aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -218,7 +218,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// here prevents that. How those two flags combine with set_stage_id_number is decided by the
     /// server.
     /// </summary>
-    public static uint RequestNetworkChangeUserDataDebug(int aAddGold, int aAddGem, int aAddFriendPoint, int aAddStamina, bool aResetBestStageId, bool aSetBestStageIdMax, int aSetStageIdNumber, int aSendMonsterId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkChangeUserDataDebug(int aAddGold, int aAddGem, int aAddFriendPoint, int aAddStamina, bool aResetBestStageId = false, bool aSetBestStageIdMax = false, int aSetStageIdNumber = 0, int aSendMonsterId = 0, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
@@ -231,7 +231,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.set_best_stage_id_max = aSetBestStageIdMax;
         request.set_stage_id_number = aSetStageIdNumber;
         request.send_monster_id = aSendMonsterId;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_ChangeUserDataDebug, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CHANGE_USER_DATA_DEBUG, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackPlayLocationGacha(AcNetworkManager.DgNetworkCallbackPlayLocationGacha aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -263,7 +263,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.current_gem = aCurrentGem;
         request.current_friend_point = aCurrentFriendPoint;
         request.current_gold = aCurrentGold;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_PlayLocationGacha, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_PLAY_LOCATION_GACHA, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackNotifyPlayLocationGacha(AcNetworkManager.DgNetworkCallbackNotifyPlayLocationGacha aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -288,7 +288,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
             return 0u;
         }
         Protocol.C2S_NotifyPlayLocationGacha request = new Protocol.C2S_NotifyPlayLocationGacha();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_NotifyPlayLocationGacha, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_NOTIFY_PLAY_LOCATION_GACHA, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackCancelLocationGacha(AcNetworkManager.DgNetworkCallbackCancelLocationGacha aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -313,7 +313,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
             return 0u;
         }
         Protocol.C2S_CancelLocationGacha request = new Protocol.C2S_CancelLocationGacha();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CancelLocationGacha, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CANCEL_LOCATION_GACHA, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackEntryLocationGachaMulti(AcNetworkManager.DgNetworkCallbackEntryLocationGachaMulti aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -333,7 +333,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// Joins a group location draw at the given coordinates. Unlike the single-player draw, it
     /// sends no balances. Balances are sent later by RequestNetworkPlayLocationGachaMulti.
     /// </summary>
-    public static uint RequestNetworkEntryLocationGachaMulti(int aGachaId, double aLatitude, double aLongitude, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkEntryLocationGachaMulti(int aGachaId, double aLatitude, double aLongitude, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
@@ -341,7 +341,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.gacha_id = aGachaId;
         request.latitude = aLatitude;
         request.longitude = aLongitude;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_EntryLocationGachaMulti, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_ENTRY_LOCATION_GACHA_MULTI, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackPlayLocationGachaMulti(AcNetworkManager.DgNetworkCallbackPlayLocationGachaMulti aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -361,7 +361,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// Plays the group draw that was joined through RequestNetworkEntryLocationGachaMulti. Its
     /// message has no coordinates, because only the entry request sends a position.
     /// </summary>
-    public static uint RequestNetworkPlayLocationGachaMulti(int aGachaId, int aCurrentGem, int aCurrentFriendPoint, int aCurrentGold, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkPlayLocationGachaMulti(int aGachaId, int aCurrentGem, int aCurrentFriendPoint, int aCurrentGold, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
@@ -370,7 +370,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.current_gem = aCurrentGem;
         request.current_friend_point = aCurrentFriendPoint;
         request.current_gold = aCurrentGold;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_PlayLocationGachaMulti, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_PLAY_LOCATION_GACHA_MULTI, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackCancelLocationGachaMulti(AcNetworkManager.DgNetworkCallbackCancelLocationGachaMulti aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -389,12 +389,12 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// <summary>
     /// Leaves or cancels the group draw. The request has no fields.
     /// </summary>
-    public static uint RequestNetworkCancelLocationGachaMulti(AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkCancelLocationGachaMulti(AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_CancelLocationGachaMulti request = new Protocol.C2S_CancelLocationGachaMulti();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CancelLocationGachaMulti, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CANCEL_LOCATION_GACHA_MULTI, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackNotifyLocationGachaMultiResult(AcNetworkManager.DgNetworkCallbackNotifyLocationGachaMultiResult aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -418,7 +418,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
             return 0u;
         }
         Protocol.C2S_NotifyLocationGachaMultiResult request = new Protocol.C2S_NotifyLocationGachaMultiResult();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_NotifyLocationGachaMultiResult, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_NOTIFY_LOCATION_GACHA_MULTI_RESULT, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackNotifyLocationGachaMultiStatus(AcNetworkManager.DgNetworkCallbackNotifyLocationGachaMultiStatus aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -442,7 +442,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
             return 0u;
         }
         Protocol.C2S_NotifyLocationGachaMultiStatus request = new Protocol.C2S_NotifyLocationGachaMultiStatus();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_NotifyLocationGachaMultiStatus, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_NOTIFY_LOCATION_GACHA_MULTI_STATUS, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackCheckUserStock(AcNetworkManager.DgNetworkCallbackCheckUserStock aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -466,7 +466,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
             return 0u;
         }
         Protocol.C2S_CheckUserStock request = new Protocol.C2S_CheckUserStock();
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CheckUserStock, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CHECK_USER_STOCK, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackExtendUserMonsterHoldMax(AcNetworkManager.DgNetworkCallbackExtendUserMonsterHoldMax aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -493,7 +493,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         Protocol.C2S_ExtendUserMonsterHoldMax request = new Protocol.C2S_ExtendUserMonsterHoldMax();
         request.cl_gold = aClGold;
         request.cl_gem = aClGem;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_ExtendUserMonsterHoldMax, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_EXTEND_USER_MONSTER_HOLD_MAX, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackGetUserFriendList(AcNetworkManager.DgNetworkCallbackGetUserFriendList aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -514,7 +514,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// or negative values are sent as given. For example, limit 20 with offset 40 asks for the
     /// third page of 20. update_new_flg is passed straight through.
     /// </summary>
-    public static uint RequestNetworkGetUserFriendList(int aLimit, int aOffset, bool aUpdateNewFlg, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkGetUserFriendList(int aLimit, int aOffset, bool aUpdateNewFlg, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
@@ -522,7 +522,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.limit = aLimit;
         request.offset = aOffset;
         request.update_new_flg = aUpdateNewFlg;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GetUserFriendList, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GET_USER_FRIEND_LIST, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackRemoveUserFriendList(AcNetworkManager.DgNetworkCallbackRemoveUserFriendList aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -541,13 +541,13 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// <summary>
     /// Removes a friend by user id. The id is a long, matching user_id in the deck-list request.
     /// </summary>
-    public static uint RequestNetworkRemoveUserFriendList(long aTargetUserId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkRemoveUserFriendList(long aTargetUserId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_RemoveUserFriendList request = new Protocol.C2S_RemoveUserFriendList();
         request.target_user_id = aTargetUserId;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_RemoveUserFriendList, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_REMOVE_USER_FRIEND_LIST, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackApplyFriend(AcNetworkManager.DgNetworkCallbackApplyFriend aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -568,14 +568,14 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// how it is handled when the message is serialized depends on the protobuf-net message
     /// definition.
     /// </summary>
-    public static uint RequestNetworkApplyFriend(long aTargetUserId, string aComment, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkApplyFriend(long aTargetUserId, string aComment, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_ApplyFriend request = new Protocol.C2S_ApplyFriend();
         request.target_user_id = aTargetUserId;
         request.comment = aComment;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_ApplyFriend, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_APPLY_FRIEND, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackCancelApplyFriend(AcNetworkManager.DgNetworkCallbackCancelApplyFriend aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -594,13 +594,13 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// <summary>
     /// Withdraws a friend request that was sent earlier to the target user.
     /// </summary>
-    public static uint RequestNetworkCancelApplyFriend(long aTargetUserId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkCancelApplyFriend(long aTargetUserId, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
         Protocol.C2S_CancelApplyFriend request = new Protocol.C2S_CancelApplyFriend();
         request.target_user_id = aTargetUserId;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CancelApplyFriend, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_CANCEL_APPLY_FRIEND, request, aCallbackRequestError);
     }
     public static bool RegistNetworkCallbackGetFriendApplicationList(AcNetworkManager.DgNetworkCallbackGetFriendApplicationList aCallback) {
         if (!LcSingleton<AcNetworkManager>.Instance._isValidNetworkCallback(aCallback)) {
@@ -620,7 +620,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
     /// Lists friend requests. is_offered selects which set is returned, and paging uses the same
     /// limit and offset pair as the friend list.
     /// </summary>
-    public static uint RequestNetworkGetFriendApplicationList(bool aIsOffered, int aLimit, int aOffset, AcNetworkManager.DgCallbackRequestError aCallbackRequestError) {
+    public static uint RequestNetworkGetFriendApplicationList(bool aIsOffered, int aLimit, int aOffset, AcNetworkManager.DgCallbackRequestError aCallbackRequestError = null) {
         if (!IsReady()) {
             return 0u;
         }
@@ -628,6 +628,6 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
         request.is_offered = aIsOffered;
         request.limit = aLimit;
         request.offset = aOffset;
-        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GetFriendApplicationList, request, aCallbackRequestError);
+        return LcSingleton<AcNetworkManager>.Instance._requestC2S(Protocol.PrpgMessageID.C2S_GET_FRIEND_APPLICATION_LIST, request, aCallbackRequestError);
     }
 }

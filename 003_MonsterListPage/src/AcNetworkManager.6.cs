@@ -28,7 +28,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		return true;
 	}
 
-	public static uint RequestNetworkAgreeFriend(System.Int64 aTargetUserId, System.Boolean aIsAgree, DgCallbackRequestError aCallbackRequestError)
+	public static uint RequestNetworkAgreeFriend(System.Int64 aTargetUserId, System.Boolean aIsAgree, DgCallbackRequestError aCallbackRequestError = null)
 	{
 		if ( !IsReady() )
 		{
@@ -40,7 +40,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.target_user_id = aTargetUserId;
 		lReqMsg.is_agree = aIsAgree;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_AGREE_FRIEND, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_AGREE_FRIEND, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -80,7 +80,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.offset = aOffset;
 		lReqMsg.limit = aLimit;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_USER_ITEM_INFO, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_USER_ITEM_INFO, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -117,7 +117,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
 		lReqMsg.user_id = aUserId;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_LOGOUT, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_LOGOUT, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -157,7 +157,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.stage_id = aStageId;
 		lReqMsg.dungeon_id = aDungeonId;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_USER_STAGE_SCORE, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_USER_STAGE_SCORE, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -200,7 +200,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.offset = aOffset;
 		lReqMsg.limit = aLimit;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_USER_RANKING, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_USER_RANKING, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -235,7 +235,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
 		C2S_GetEventMapInfo lReqMsg = new C2S_GetEventMapInfo();
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_EVENT_MAP_INFO, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_EVENT_MAP_INFO, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -273,7 +273,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.map_id = aMapId;
 		lReqMsg.event_id = aEventId;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_EVENT_STAGE_INFO, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_EVENT_STAGE_INFO, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -320,7 +320,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.event_dungeon_id = aEventDungeonId;
 		lReqMsg.start_use_item_info.AddRange( aStartUseItemInfo );
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_CHECK_START_STAGE, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_CHECK_START_STAGE, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -365,7 +365,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.total_play_count = aTotalPlayCount;
 		lReqMsg.raid_unique = aRaidUnique;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_START_STAGE, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_START_STAGE, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -415,7 +415,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.raid_stage_data = aRaidStageData;
 		lReqMsg.max_chain_count = aMaxChainCount;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_SET_STAGE_RESULT, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_SET_STAGE_RESULT, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -463,7 +463,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.deck_monster_result_data.AddRange( aDeckMonsterResultData );
 		lReqMsg.floor_result = aFloorResult;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_SET_RAID_STAGE_RESULT, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_SET_RAID_STAGE_RESULT, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -505,7 +505,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.cl_gold = aClGold;
 		lReqMsg.cl_gem = aClGem;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_CONTINUE_STAGE, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_CONTINUE_STAGE, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -542,7 +542,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
 		lReqMsg.name = aName;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_CHANGE_USER_NAME, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_CHANGE_USER_NAME, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -568,7 +568,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		return true;
 	}
 
-	public static uint RequestNetworkGetRaidList(System.Int32 aOffset, System.Int32 aLimit, DgCallbackRequestError aCallbackRequestError)
+	public static uint RequestNetworkGetRaidList(System.Int32 aOffset, System.Int32 aLimit, DgCallbackRequestError aCallbackRequestError = null)
 	{
 		if ( !IsReady() )
 		{
@@ -580,7 +580,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.offset = aOffset;
 		lReqMsg.limit = aLimit;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_RAID_LIST, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_RAID_LIST, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -606,7 +606,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		return true;
 	}
 
-	public static uint RequestNetworkGetRaidInfo(System.Int64 aRaidUserId, System.Int32 aRaidId, System.Int32 aRaidIndex, DgCallbackRequestError aCallbackRequestError)
+	public static uint RequestNetworkGetRaidInfo(System.Int64 aRaidUserId, System.Int32 aRaidId, System.Int32 aRaidIndex, DgCallbackRequestError aCallbackRequestError = null)
 	{
 		if ( !IsReady() )
 		{
@@ -619,7 +619,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.raid_id = aRaidId;
 		lReqMsg.raid_index = aRaidIndex;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_RAID_INFO, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_RAID_INFO, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -645,7 +645,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		return true;
 	}
 
-	public static uint RequestNetworkGetRaidEndList(System.Int32 aOffset, System.Int32 aLimit, DgCallbackRequestError aCallbackRequestError)
+	public static uint RequestNetworkGetRaidEndList(System.Int32 aOffset, System.Int32 aLimit, DgCallbackRequestError aCallbackRequestError = null)
 	{
 		if ( !IsReady() )
 		{
@@ -657,7 +657,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.offset = aOffset;
 		lReqMsg.limit = aLimit;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_RAID_END_LIST, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_RAID_END_LIST, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -683,7 +683,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		return true;
 	}
 
-	public static uint RequestNetworkGetRaidEndInfo(System.Int64 aRaidUserId, System.Int32 aRaidId, System.Int32 aRaidIndex, DgCallbackRequestError aCallbackRequestError)
+	public static uint RequestNetworkGetRaidEndInfo(System.Int64 aRaidUserId, System.Int32 aRaidId, System.Int32 aRaidIndex, DgCallbackRequestError aCallbackRequestError = null)
 	{
 		if ( !IsReady() )
 		{
@@ -696,7 +696,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.raid_id = aRaidId;
 		lReqMsg.raid_index = aRaidIndex;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_RAID_END_INFO, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_RAID_END_INFO, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -731,7 +731,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
 		C2S_GetRaidSummonList lReqMsg = new C2S_GetRaidSummonList();
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_RAID_SUMMON_LIST, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_RAID_SUMMON_LIST, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -770,7 +770,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.raid_index = aRaidIndex;
 		lReqMsg.call_helper_type = aCallHelperType;
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_GET_RAID_HELPER_CANDIDATE, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_GET_RAID_HELPER_CANDIDATE, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------
@@ -810,7 +810,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 		lReqMsg.call_helper_type = aCallHelperType;
 		lReqMsg.user_id_list.AddRange( aUserIdList );
 
-		return Instance._requestC2S( PrpgMessageID.PRPG_REQ_CALL_RAID_HELPER, lReqMsg, aCallbackRequestError );
+		return Instance._requestC2S( PrpgMessageID.C2S_CALL_RAID_HELPER, lReqMsg, aCallbackRequestError );
 	}
 
 	//-----------------------------------------------------------

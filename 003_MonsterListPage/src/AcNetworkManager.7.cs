@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
 using Protocol;
 
 /// <summary>
@@ -30,7 +29,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 	/// <summary>
 	/// ログイン報酬の確認をリクエストします.
 	/// </summary>
-	public static uint RequestNetworkCheckUserLoginReward(DgCallbackRequestError aCallbackRequestError) {
+	public static uint RequestNetworkCheckUserLoginReward(DgCallbackRequestError aCallbackRequestError = null) {
 		// A return value of 0 means the request was never sent because the manager is not ready.
 		// Callers must treat 0 as "not sent", because the error callback is not used on this path.
 		if (!IsReady()) {
@@ -44,7 +43,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 
 		// The value from _requestC2S is returned as is. Apart from the 0 above, this method does
 		// not decide what it means.
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_CheckUserLoginReward, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_CHECK_USER_LOGIN_REWARD, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -92,7 +91,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		req.acc_id = aAccId;
 		req.onetime_auth_ticket = aOnetimeAuthTicket;
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_CheckAuthTicket, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_CHECK_AUTH_TICKET, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -136,7 +135,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		req.extension_level = aExtensionLevel;
 		req.current_gem = aCurrentGem;
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_ExtendWarehouse, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_EXTEND_WAREHOUSE, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -181,7 +180,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		req.unique_id = aUniqueId;
 		req.in_bag_flg = aInBagFlg;
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_UseSatori, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_USE_SATORI, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -224,7 +223,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// after this line does not change the request. An empty list sends a request with no jobs.
 		req.job_list.AddRange(aJobList);
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_ChangeJobColor, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_CHANGE_JOB_COLOR, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -267,7 +266,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// language.
 		req.language_type = aLanguageType;
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetFlowingMessage, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_FLOWING_MESSAGE, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -307,7 +306,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// This is an empty message. The request carries no parameters, only its message id.
 		C2S_GetDestroyPotCount req = new C2S_GetDestroyPotCount();
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetDestroyPotCount, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_DESTROY_POT_COUNT, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -347,7 +346,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// This is an empty message with no parameters.
 		C2S_CheckFollower req = new C2S_CheckFollower();
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_CheckFollower, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_CHECK_FOLLOWER, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -387,7 +386,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// This is an empty message with no parameters.
 		C2S_GetDailyMissionList req = new C2S_GetDailyMissionList();
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetDailyMissionList, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_DAILY_MISSION_LIST, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -427,7 +426,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// This is an empty message with no parameters.
 		C2S_GetCoopMissionList req = new C2S_GetCoopMissionList();
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetCoopMissionList, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_COOP_MISSION_LIST, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -467,7 +466,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// This is an empty message with no parameters.
 		C2S_GetMissionList req = new C2S_GetMissionList();
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetMissionList, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_MISSION_LIST, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -510,7 +509,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// request, with no entries.
 		req.missioin_id_and_event.AddRange(aMissioinIdAndEvent);
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_ChangeMissionStatus, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_CHANGE_MISSION_STATUS, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -550,7 +549,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// This is an empty message with no parameters.
 		C2S_GetMissionSetList req = new C2S_GetMissionSetList();
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetMissionSetList, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_MISSION_SET_LIST, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -593,7 +592,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// request with no entries.
 		req.missionIdAndEvent.AddRange(aMissionidandevent);
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetMissionReward, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_MISSION_REWARD, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -637,7 +636,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		req.limit = aLimit;
 		req.offset = aOffset;
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_GetUserFriendListForRaid, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_GET_USER_FRIEND_LIST_FOR_RAID, req, aCallbackRequestError);
 	}
 	
 	/// <summary>
@@ -680,7 +679,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager> {
 		// added.
 		req.add_direct_type = aAddDirectType;
 
-		return Instance._requestC2S(PrpgMessageID.PRPGMSG_ID_AddDirectUserData, req, aCallbackRequestError);
+		return Instance._requestC2S(PrpgMessageID.C2S_ADD_DIRECT_USER_DATA, req, aCallbackRequestError);
 	}
 	
 }

@@ -15,661 +15,661 @@ partial class AcNetworkManager:LcSingleton<AcNetworkManager>
         switch(aPrpgMessageId){
           // Unlike every other case, this reply type carries no "S2C_" prefix. It is used here by
           // its own name and must not be renamed to fit the pattern.
-          case Protocol.PrpgMessageID.ISample:
+          case Protocol.PrpgMessageID.REQ_SAMPLE:
             // oS2cPrpgMessageId is a ref parameter, not out, so it is written only in the cases
             // that match. On the false path, the caller's own value comes back unchanged. A caller
             // that reads it after a false return sees whatever it passed in.
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.Sample;
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.RES_SAMPLE;
             oMessageInstance = new Protocol.ResSample();
             return true;
-          case Protocol.PrpgMessageID.IEcho:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.Echo;
+          case Protocol.PrpgMessageID.C2S_ECHO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_ECHO;
             oMessageInstance = new Protocol.S2C_Echo();
             return true;
-          case Protocol.PrpgMessageID.ILogin:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.Login;
+          case Protocol.PrpgMessageID.C2S_LOGIN:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_LOGIN;
             oMessageInstance = new Protocol.S2C_Login();
             return true;
-          case Protocol.PrpgMessageID.ICreateChara:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CreateChara;
+          case Protocol.PrpgMessageID.C2S_CREATE_CHARA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CREATE_CHARA;
             oMessageInstance = new Protocol.S2C_CreateChara();
             return true;
-          case Protocol.PrpgMessageID.IGetUserInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserInfo;
+          case Protocol.PrpgMessageID.C2S_GET_USER_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_INFO;
             oMessageInstance = new Protocol.S2C_GetUserInfo();
             return true;
-          case Protocol.PrpgMessageID.IGetUserMonsterList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserMonsterList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_MONSTER_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_MONSTER_LIST;
             oMessageInstance = new Protocol.S2C_GetUserMonsterList();
             return true;
-          case Protocol.PrpgMessageID.IGetUserMonsterInfoList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserMonsterInfoList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_MONSTER_INFO_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_MONSTER_INFO_LIST;
             oMessageInstance = new Protocol.S2C_GetUserMonsterInfoList();
             return true;
-          case Protocol.PrpgMessageID.IGetUserMonsterCollectionList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserMonsterCollectionList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_MONSTER_COLLECTION_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_MONSTER_COLLECTION_LIST;
             oMessageInstance = new Protocol.S2C_GetUserMonsterCollectionList();
             return true;
-          case Protocol.PrpgMessageID.ISaleUserMonster:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SaleUserMonster;
+          case Protocol.PrpgMessageID.C2S_SALE_USER_MONSTER:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SALE_USER_MONSTER;
             oMessageInstance = new Protocol.S2C_SaleUserMonster();
             return true;
-          case Protocol.PrpgMessageID.ISynthesisUserMonster:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SynthesisUserMonster;
+          case Protocol.PrpgMessageID.C2S_SYNTHESIS_USER_MONSTER:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SYNTHESIS_USER_MONSTER;
             oMessageInstance = new Protocol.S2C_SynthesisUserMonster();
             return true;
-          case Protocol.PrpgMessageID.ISynthesisUserMonsterSkill:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SynthesisUserMonsterSkill;
+          case Protocol.PrpgMessageID.C2S_SYNTHESIS_USER_MONSTER_SKILL:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SYNTHESIS_USER_MONSTER_SKILL;
             oMessageInstance = new Protocol.S2C_SynthesisUserMonsterSkill();
             return true;
-          case Protocol.PrpgMessageID.IGetMonsterEvolutionInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetMonsterEvolutionInfo;
+          case Protocol.PrpgMessageID.C2S_GET_MONSTER_EVOLUTION_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_MONSTER_EVOLUTION_INFO;
             oMessageInstance = new Protocol.S2C_GetMonsterEvolutionInfo();
             return true;
-          case Protocol.PrpgMessageID.ISynthesisUserMonsterEvolution:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SynthesisUserMonsterEvolution;
+          case Protocol.PrpgMessageID.C2S_SYNTHESIS_USER_MONSTER_EVOLUTION:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SYNTHESIS_USER_MONSTER_EVOLUTION;
             oMessageInstance = new Protocol.S2C_SynthesisUserMonsterEvolution();
             return true;
-          case Protocol.PrpgMessageID.IGetUserDeckList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserDeckList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_DECK_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_DECK_LIST;
             oMessageInstance = new Protocol.S2C_GetUserDeckList();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserDeck:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserDeck;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_DECK:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_DECK;
             oMessageInstance = new Protocol.S2C_ChangeUserDeck();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserMainDeckIdx:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserMainDeckIdx;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_MAIN_DECK_IDX:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_MAIN_DECK_IDX;
             oMessageInstance = new Protocol.S2C_ChangeUserMainDeckIdx();
             return true;
-          case Protocol.PrpgMessageID.IGetGachaList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetGachaList;
+          case Protocol.PrpgMessageID.C2S_GET_GACHA_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_GACHA_LIST;
             oMessageInstance = new Protocol.S2C_GetGachaList();
             return true;
-          case Protocol.PrpgMessageID.IPlayGacha:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.PlayGacha;
+          case Protocol.PrpgMessageID.C2S_PLAY_GACHA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_PLAY_GACHA;
             oMessageInstance = new Protocol.S2C_PlayGacha();
             return true;
-          case Protocol.PrpgMessageID.IGetHelperUserList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetHelperUserList;
+          case Protocol.PrpgMessageID.C2S_GET_HELPER_USER_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_HELPER_USER_LIST;
             oMessageInstance = new Protocol.S2C_GetHelperUserList();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserDataDebug:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserDataDebug;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_DATA_DEBUG:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_DATA_DEBUG;
             oMessageInstance = new Protocol.S2C_ChangeUserDataDebug();
             return true;
-          case Protocol.PrpgMessageID.IPlayLocationGacha:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.PlayLocationGacha;
+          case Protocol.PrpgMessageID.C2S_PLAY_LOCATION_GACHA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_PLAY_LOCATION_GACHA;
             oMessageInstance = new Protocol.S2C_PlayLocationGacha();
             return true;
           // Here the request id and the reply id keep the same name apart from the prefix, just as
           // in the other cases. The mapping is purely by name, one request to one reply. No case
           // maps two request ids to the same reply.
-          case Protocol.PrpgMessageID.INotifyPlayLocationGacha:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.NotifyPlayLocationGacha;
+          case Protocol.PrpgMessageID.C2S_NOTIFY_PLAY_LOCATION_GACHA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_NOTIFY_PLAY_LOCATION_GACHA;
             oMessageInstance = new Protocol.S2C_NotifyPlayLocationGacha();
             return true;
-          case Protocol.PrpgMessageID.ICancelLocationGacha:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CancelLocationGacha;
+          case Protocol.PrpgMessageID.C2S_CANCEL_LOCATION_GACHA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CANCEL_LOCATION_GACHA;
             oMessageInstance = new Protocol.S2C_CancelLocationGacha();
             return true;
-          case Protocol.PrpgMessageID.IEntryLocationGachaMulti:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.EntryLocationGachaMulti;
+          case Protocol.PrpgMessageID.C2S_ENTRY_LOCATION_GACHA_MULTI:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_ENTRY_LOCATION_GACHA_MULTI;
             oMessageInstance = new Protocol.S2C_EntryLocationGachaMulti();
             return true;
-          case Protocol.PrpgMessageID.IPlayLocationGachaMulti:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.PlayLocationGachaMulti;
+          case Protocol.PrpgMessageID.C2S_PLAY_LOCATION_GACHA_MULTI:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_PLAY_LOCATION_GACHA_MULTI;
             oMessageInstance = new Protocol.S2C_PlayLocationGachaMulti();
             return true;
-          case Protocol.PrpgMessageID.ICancelLocationGachaMulti:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CancelLocationGachaMulti;
+          case Protocol.PrpgMessageID.C2S_CANCEL_LOCATION_GACHA_MULTI:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CANCEL_LOCATION_GACHA_MULTI;
             oMessageInstance = new Protocol.S2C_CancelLocationGachaMulti();
             return true;
-          case Protocol.PrpgMessageID.INotifyLocationGachaMultiResult:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.NotifyLocationGachaMultiResult;
+          case Protocol.PrpgMessageID.C2S_NOTIFY_LOCATION_GACHA_MULTI_RESULT:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_NOTIFY_LOCATION_GACHA_MULTI_RESULT;
             oMessageInstance = new Protocol.S2C_NotifyLocationGachaMultiResult();
             return true;
-          case Protocol.PrpgMessageID.INotifyLocationGachaMultiStatus:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.NotifyLocationGachaMultiStatus;
+          case Protocol.PrpgMessageID.C2S_NOTIFY_LOCATION_GACHA_MULTI_STATUS:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_NOTIFY_LOCATION_GACHA_MULTI_STATUS;
             oMessageInstance = new Protocol.S2C_NotifyLocationGachaMultiStatus();
             return true;
-          case Protocol.PrpgMessageID.ICheckUserStock:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CheckUserStock;
+          case Protocol.PrpgMessageID.C2S_CHECK_USER_STOCK:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHECK_USER_STOCK;
             oMessageInstance = new Protocol.S2C_CheckUserStock();
             return true;
-          case Protocol.PrpgMessageID.IExtendUserMonsterHoldMax:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ExtendUserMonsterHoldMax;
+          case Protocol.PrpgMessageID.C2S_EXTEND_USER_MONSTER_HOLD_MAX:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_EXTEND_USER_MONSTER_HOLD_MAX;
             oMessageInstance = new Protocol.S2C_ExtendUserMonsterHoldMax();
             return true;
-          case Protocol.PrpgMessageID.IGetUserFriendList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserFriendList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_FRIEND_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_FRIEND_LIST;
             oMessageInstance = new Protocol.S2C_GetUserFriendList();
             return true;
-          case Protocol.PrpgMessageID.IRemoveUserFriendList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.RemoveUserFriendList;
+          case Protocol.PrpgMessageID.C2S_REMOVE_USER_FRIEND_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_REMOVE_USER_FRIEND_LIST;
             oMessageInstance = new Protocol.S2C_RemoveUserFriendList();
             return true;
-          case Protocol.PrpgMessageID.IApplyFriend:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ApplyFriend;
+          case Protocol.PrpgMessageID.C2S_APPLY_FRIEND:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_APPLY_FRIEND;
             oMessageInstance = new Protocol.S2C_ApplyFriend();
             return true;
-          case Protocol.PrpgMessageID.ICancelApplyFriend:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CancelApplyFriend;
+          case Protocol.PrpgMessageID.C2S_CANCEL_APPLY_FRIEND:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CANCEL_APPLY_FRIEND;
             oMessageInstance = new Protocol.S2C_CancelApplyFriend();
             return true;
-          case Protocol.PrpgMessageID.IGetFriendApplicationList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetFriendApplicationList;
+          case Protocol.PrpgMessageID.C2S_GET_FRIEND_APPLICATION_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_FRIEND_APPLICATION_LIST;
             oMessageInstance = new Protocol.S2C_GetFriendApplicationList();
             return true;
-          case Protocol.PrpgMessageID.IAgreeFriend:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.AgreeFriend;
+          case Protocol.PrpgMessageID.C2S_AGREE_FRIEND:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_AGREE_FRIEND;
             oMessageInstance = new Protocol.S2C_AgreeFriend();
             return true;
-          case Protocol.PrpgMessageID.IGetUserItemInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserItemInfo;
+          case Protocol.PrpgMessageID.C2S_GET_USER_ITEM_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_ITEM_INFO;
             oMessageInstance = new Protocol.S2C_GetUserItemInfo();
             return true;
-          case Protocol.PrpgMessageID.ILogout:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.Logout;
+          case Protocol.PrpgMessageID.C2S_LOGOUT:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_LOGOUT;
             oMessageInstance = new Protocol.S2C_Logout();
             return true;
-          case Protocol.PrpgMessageID.IGetUserStageScore:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserStageScore;
+          case Protocol.PrpgMessageID.C2S_GET_USER_STAGE_SCORE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_STAGE_SCORE;
             oMessageInstance = new Protocol.S2C_GetUserStageScore();
             return true;
-          case Protocol.PrpgMessageID.IGetUserRanking:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserRanking;
+          case Protocol.PrpgMessageID.C2S_GET_USER_RANKING:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_RANKING;
             oMessageInstance = new Protocol.S2C_GetUserRanking();
             return true;
-          case Protocol.PrpgMessageID.IGetEventMapInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetEventMapInfo;
+          case Protocol.PrpgMessageID.C2S_GET_EVENT_MAP_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_EVENT_MAP_INFO;
             oMessageInstance = new Protocol.S2C_GetEventMapInfo();
             return true;
-          case Protocol.PrpgMessageID.IGetEventStageInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetEventStageInfo;
+          case Protocol.PrpgMessageID.C2S_GET_EVENT_STAGE_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_EVENT_STAGE_INFO;
             oMessageInstance = new Protocol.S2C_GetEventStageInfo();
             return true;
-          case Protocol.PrpgMessageID.ICheckStartStage:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CheckStartStage;
+          case Protocol.PrpgMessageID.C2S_CHECK_START_STAGE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHECK_START_STAGE;
             oMessageInstance = new Protocol.S2C_CheckStartStage();
             return true;
-          case Protocol.PrpgMessageID.IStartStage:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.StartStage;
+          case Protocol.PrpgMessageID.C2S_START_STAGE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_START_STAGE;
             oMessageInstance = new Protocol.S2C_StartStage();
             return true;
-          case Protocol.PrpgMessageID.ISetStageResult:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SetStageResult;
+          case Protocol.PrpgMessageID.C2S_SET_STAGE_RESULT:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SET_STAGE_RESULT;
             oMessageInstance = new Protocol.S2C_SetStageResult();
             return true;
-          case Protocol.PrpgMessageID.ISetRaidStageResult:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SetRaidStageResult;
+          case Protocol.PrpgMessageID.C2S_SET_RAID_STAGE_RESULT:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SET_RAID_STAGE_RESULT;
             oMessageInstance = new Protocol.S2C_SetRaidStageResult();
             return true;
-          case Protocol.PrpgMessageID.IContinueStage:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ContinueStage;
+          case Protocol.PrpgMessageID.C2S_CONTINUE_STAGE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CONTINUE_STAGE;
             oMessageInstance = new Protocol.S2C_ContinueStage();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserName:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserName;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_NAME:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_NAME;
             oMessageInstance = new Protocol.S2C_ChangeUserName();
             return true;
-          case Protocol.PrpgMessageID.IGetRaidList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetRaidList;
+          case Protocol.PrpgMessageID.C2S_GET_RAID_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_RAID_LIST;
             oMessageInstance = new Protocol.S2C_GetRaidList();
             return true;
-          case Protocol.PrpgMessageID.IGetRaidInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetRaidInfo;
+          case Protocol.PrpgMessageID.C2S_GET_RAID_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_RAID_INFO;
             oMessageInstance = new Protocol.S2C_GetRaidInfo();
             return true;
-          case Protocol.PrpgMessageID.IGetRaidEndList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetRaidEndList;
+          case Protocol.PrpgMessageID.C2S_GET_RAID_END_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_RAID_END_LIST;
             oMessageInstance = new Protocol.S2C_GetRaidEndList();
             return true;
-          case Protocol.PrpgMessageID.IGetRaidEndInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetRaidEndInfo;
+          case Protocol.PrpgMessageID.C2S_GET_RAID_END_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_RAID_END_INFO;
             oMessageInstance = new Protocol.S2C_GetRaidEndInfo();
             return true;
-          case Protocol.PrpgMessageID.IGetRaidSummonList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetRaidSummonList;
+          case Protocol.PrpgMessageID.C2S_GET_RAID_SUMMON_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_RAID_SUMMON_LIST;
             oMessageInstance = new Protocol.S2C_GetRaidSummonList();
             return true;
-          case Protocol.PrpgMessageID.IGetRaidHelperCandidate:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetRaidHelperCandidate;
+          case Protocol.PrpgMessageID.C2S_GET_RAID_HELPER_CANDIDATE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_RAID_HELPER_CANDIDATE;
             oMessageInstance = new Protocol.S2C_GetRaidHelperCandidate();
             return true;
-          case Protocol.PrpgMessageID.ICallRaidHelper:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CallRaidHelper;
+          case Protocol.PrpgMessageID.C2S_CALL_RAID_HELPER:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CALL_RAID_HELPER;
             oMessageInstance = new Protocol.S2C_CallRaidHelper();
             return true;
-          case Protocol.PrpgMessageID.ICreateRaid:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CreateRaid;
+          case Protocol.PrpgMessageID.C2S_CREATE_RAID:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CREATE_RAID;
             oMessageInstance = new Protocol.S2C_CreateRaid();
             return true;
-          case Protocol.PrpgMessageID.IReceiveRaidReward:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ReceiveRaidReward;
+          case Protocol.PrpgMessageID.C2S_RECEIVE_RAID_REWARD:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_RECEIVE_RAID_REWARD;
             oMessageInstance = new Protocol.S2C_ReceiveRaidReward();
             return true;
-          case Protocol.PrpgMessageID.ISendCoffinItem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SendCoffinItem;
+          case Protocol.PrpgMessageID.C2S_SEND_COFFIN_ITEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SEND_COFFIN_ITEM;
             oMessageInstance = new Protocol.S2C_SendCoffinItem();
             return true;
-          case Protocol.PrpgMessageID.IGetUserCoffinData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserCoffinData;
+          case Protocol.PrpgMessageID.C2S_GET_USER_COFFIN_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_COFFIN_DATA;
             oMessageInstance = new Protocol.S2C_GetUserCoffinData();
             return true;
-          case Protocol.PrpgMessageID.IGetUserFellowshipRecord:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserFellowshipRecord;
+          case Protocol.PrpgMessageID.C2S_GET_USER_FELLOWSHIP_RECORD:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_FELLOWSHIP_RECORD;
             oMessageInstance = new Protocol.S2C_GetUserFellowshipRecord();
             return true;
-          case Protocol.PrpgMessageID.ICreateUserNpc:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CreateUserNpc;
+          case Protocol.PrpgMessageID.C2S_CREATE_USER_NPC:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CREATE_USER_NPC;
             oMessageInstance = new Protocol.S2C_CreateUserNpc();
             return true;
-          case Protocol.PrpgMessageID.IGetUserNpcData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserNpcData;
+          case Protocol.PrpgMessageID.C2S_GET_USER_NPC_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_NPC_DATA;
             oMessageInstance = new Protocol.S2C_GetUserNpcData();
             return true;
-          case Protocol.PrpgMessageID.ICancelUserNpc:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CancelUserNpc;
+          case Protocol.PrpgMessageID.C2S_CANCEL_USER_NPC:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CANCEL_USER_NPC;
             oMessageInstance = new Protocol.S2C_CancelUserNpc();
             return true;
-          case Protocol.PrpgMessageID.IGetUserPartnershipData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserPartnershipData;
+          case Protocol.PrpgMessageID.C2S_GET_USER_PARTNERSHIP_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_PARTNERSHIP_DATA;
             oMessageInstance = new Protocol.S2C_GetUserPartnershipData();
             return true;
-          case Protocol.PrpgMessageID.ICreateUserPartnership:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CreateUserPartnership;
+          case Protocol.PrpgMessageID.C2S_CREATE_USER_PARTNERSHIP:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CREATE_USER_PARTNERSHIP;
             oMessageInstance = new Protocol.S2C_CreateUserPartnership();
             return true;
-          case Protocol.PrpgMessageID.ICancelUserPartnership:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CancelUserPartnership;
+          case Protocol.PrpgMessageID.C2S_CANCEL_USER_PARTNERSHIP:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CANCEL_USER_PARTNERSHIP;
             oMessageInstance = new Protocol.S2C_CancelUserPartnership();
             return true;
-          case Protocol.PrpgMessageID.IGetUserSimpleData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserSimpleData;
+          case Protocol.PrpgMessageID.C2S_GET_USER_SIMPLE_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_SIMPLE_DATA;
             oMessageInstance = new Protocol.S2C_GetUserSimpleData();
             return true;
-          case Protocol.PrpgMessageID.IGetUserSequenceList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserSequenceList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_SEQUENCE_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_SEQUENCE_LIST;
             oMessageInstance = new Protocol.S2C_GetUserSequenceList();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserSequenceStatus:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserSequenceStatus;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_SEQUENCE_STATUS:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_SEQUENCE_STATUS;
             oMessageInstance = new Protocol.S2C_ChangeUserSequenceStatus();
             return true;
-          case Protocol.PrpgMessageID.IGetOpenSequenceInfoList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetOpenSequenceInfoList;
+          case Protocol.PrpgMessageID.C2S_GET_OPEN_SEQUENCE_INFO_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_OPEN_SEQUENCE_INFO_LIST;
             oMessageInstance = new Protocol.S2C_GetOpenSequenceInfoList();
             return true;
-          case Protocol.PrpgMessageID.IGetUserEndSequenceList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserEndSequenceList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_END_SEQUENCE_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_END_SEQUENCE_LIST;
             oMessageInstance = new Protocol.S2C_GetUserEndSequenceList();
             return true;
-          case Protocol.PrpgMessageID.IResetUserSequenceList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ResetUserSequenceList;
+          case Protocol.PrpgMessageID.C2S_RESET_USER_SEQUENCE_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_RESET_USER_SEQUENCE_LIST;
             oMessageInstance = new Protocol.S2C_ResetUserSequenceList();
             return true;
-          case Protocol.PrpgMessageID.IGetUserQuestList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserQuestList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_QUEST_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_QUEST_LIST;
             oMessageInstance = new Protocol.S2C_GetUserQuestList();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserQuestStatus:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserQuestStatus;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_QUEST_STATUS:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_QUEST_STATUS;
             oMessageInstance = new Protocol.S2C_ChangeUserQuestStatus();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserItemBag:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserItemBag;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_ITEM_BAG:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_ITEM_BAG;
             oMessageInstance = new Protocol.S2C_ChangeUserItemBag();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserWarehouse:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserWarehouse;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_WAREHOUSE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_WAREHOUSE;
             oMessageInstance = new Protocol.S2C_ChangeUserWarehouse();
             return true;
-          case Protocol.PrpgMessageID.IGetUserItemBox:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserItemBox;
+          case Protocol.PrpgMessageID.C2S_GET_USER_ITEM_BOX:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_ITEM_BOX;
             oMessageInstance = new Protocol.S2C_GetUserItemBox();
             return true;
-          case Protocol.PrpgMessageID.IOpenUserItemBox:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.OpenUserItemBox;
+          case Protocol.PrpgMessageID.C2S_OPEN_USER_ITEM_BOX:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_OPEN_USER_ITEM_BOX;
             oMessageInstance = new Protocol.S2C_OpenUserItemBox();
             return true;
-          case Protocol.PrpgMessageID.ICheckNewArrivals:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CheckNewArrivals;
+          case Protocol.PrpgMessageID.C2S_CHECK_NEW_ARRIVALS:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHECK_NEW_ARRIVALS;
             oMessageInstance = new Protocol.S2C_CheckNewArrivals();
             return true;
-          case Protocol.PrpgMessageID.ISetUserStageData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SetUserStageData;
+          case Protocol.PrpgMessageID.C2S_SET_USER_STAGE_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SET_USER_STAGE_DATA;
             oMessageInstance = new Protocol.S2C_SetUserStageData();
             return true;
-          case Protocol.PrpgMessageID.IGetUserStageData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserStageData;
+          case Protocol.PrpgMessageID.C2S_GET_USER_STAGE_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_STAGE_DATA;
             oMessageInstance = new Protocol.S2C_GetUserStageData();
             return true;
-          case Protocol.PrpgMessageID.ISetUserChapterData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SetUserChapterData;
+          case Protocol.PrpgMessageID.C2S_SET_USER_CHAPTER_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SET_USER_CHAPTER_DATA;
             oMessageInstance = new Protocol.S2C_SetUserChapterData();
             return true;
-          case Protocol.PrpgMessageID.IGetUserChapterData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserChapterData;
+          case Protocol.PrpgMessageID.C2S_GET_USER_CHAPTER_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_CHAPTER_DATA;
             oMessageInstance = new Protocol.S2C_GetUserChapterData();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserEquip:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserEquip;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_EQUIP:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_EQUIP;
             oMessageInstance = new Protocol.S2C_ChangeUserEquip();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserFavorite:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserFavorite;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_FAVORITE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_FAVORITE;
             oMessageInstance = new Protocol.S2C_ChangeUserFavorite();
             return true;
-          case Protocol.PrpgMessageID.IUseUserGem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.UseUserGem;
+          case Protocol.PrpgMessageID.C2S_USE_USER_GEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_USE_USER_GEM;
             oMessageInstance = new Protocol.S2C_UseUserGem();
             return true;
-          case Protocol.PrpgMessageID.IGetUserShopItemList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserShopItemList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_SHOP_ITEM_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_SHOP_ITEM_LIST;
             oMessageInstance = new Protocol.S2C_GetUserShopItemList();
             return true;
-          case Protocol.PrpgMessageID.IBuyUserItem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.BuyUserItem;
+          case Protocol.PrpgMessageID.C2S_BUY_USER_ITEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_BUY_USER_ITEM;
             oMessageInstance = new Protocol.S2C_BuyUserItem();
             return true;
-          case Protocol.PrpgMessageID.ISaleUserItem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SaleUserItem;
+          case Protocol.PrpgMessageID.C2S_SALE_USER_ITEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SALE_USER_ITEM;
             oMessageInstance = new Protocol.S2C_SaleUserItem();
             return true;
-          case Protocol.PrpgMessageID.IEntryFacebookId:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.EntryFacebookId;
+          case Protocol.PrpgMessageID.C2S_ENTRY_FACEBOOK_ID:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_ENTRY_FACEBOOK_ID;
             oMessageInstance = new Protocol.S2C_EntryFacebookId();
             return true;
-          case Protocol.PrpgMessageID.IRemoveFacebookId:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.RemoveFacebookId;
+          case Protocol.PrpgMessageID.C2S_REMOVE_FACEBOOK_ID:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_REMOVE_FACEBOOK_ID;
             oMessageInstance = new Protocol.S2C_RemoveFacebookId();
             return true;
-          case Protocol.PrpgMessageID.IUpdateUserFacebookFriend:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.UpdateUserFacebookFriend;
+          case Protocol.PrpgMessageID.C2S_UPDATE_USER_FACEBOOK_FRIEND:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_UPDATE_USER_FACEBOOK_FRIEND;
             oMessageInstance = new Protocol.S2C_UpdateUserFacebookFriend();
             return true;
-          case Protocol.PrpgMessageID.IGetUserFacebookNotFriend:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserFacebookNotFriend;
+          case Protocol.PrpgMessageID.C2S_GET_USER_FACEBOOK_NOT_FRIEND:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_FACEBOOK_NOT_FRIEND;
             oMessageInstance = new Protocol.S2C_GetUserFacebookNotFriend();
             return true;
-          case Protocol.PrpgMessageID.IGetInterestsStageStatus:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetInterestsStageStatus;
+          case Protocol.PrpgMessageID.C2S_GET_INTERESTS_STAGE_STATUS:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_INTERESTS_STAGE_STATUS;
             oMessageInstance = new Protocol.S2C_GetInterestsStageStatus();
             return true;
-          case Protocol.PrpgMessageID.IGetPartnershipCandidateList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetPartnershipCandidateList;
+          case Protocol.PrpgMessageID.C2S_GET_PARTNERSHIP_CANDIDATE_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_PARTNERSHIP_CANDIDATE_LIST;
             oMessageInstance = new Protocol.S2C_GetPartnershipCandidateList();
             return true;
-          case Protocol.PrpgMessageID.ISearchUserData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SearchUserData;
+          case Protocol.PrpgMessageID.C2S_SEARCH_USER_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SEARCH_USER_DATA;
             oMessageInstance = new Protocol.S2C_SearchUserData();
             return true;
-          case Protocol.PrpgMessageID.IGetUserBlockList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserBlockList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_BLOCK_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_BLOCK_LIST;
             oMessageInstance = new Protocol.S2C_GetUserBlockList();
             return true;
-          case Protocol.PrpgMessageID.ICreateUserBlockList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CreateUserBlockList;
+          case Protocol.PrpgMessageID.C2S_CREATE_USER_BLOCK_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CREATE_USER_BLOCK_LIST;
             oMessageInstance = new Protocol.S2C_CreateUserBlockList();
             return true;
-          case Protocol.PrpgMessageID.ICancelUserBlockList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CancelUserBlockList;
+          case Protocol.PrpgMessageID.C2S_CANCEL_USER_BLOCK_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CANCEL_USER_BLOCK_LIST;
             oMessageInstance = new Protocol.S2C_CancelUserBlockList();
             return true;
-          case Protocol.PrpgMessageID.IRecoverUserStamina:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.RecoverUserStamina;
+          case Protocol.PrpgMessageID.C2S_RECOVER_USER_STAMINA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_RECOVER_USER_STAMINA;
             oMessageInstance = new Protocol.S2C_RecoverUserStamina();
             return true;
-          case Protocol.PrpgMessageID.IExpandUserStamina:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ExpandUserStamina;
+          case Protocol.PrpgMessageID.C2S_EXPAND_USER_STAMINA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_EXPAND_USER_STAMINA;
             oMessageInstance = new Protocol.S2C_ExpandUserStamina();
             return true;
-          case Protocol.PrpgMessageID.IGetUserFriendCode:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserFriendCode;
+          case Protocol.PrpgMessageID.C2S_GET_USER_FRIEND_CODE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_FRIEND_CODE;
             oMessageInstance = new Protocol.S2C_GetUserFriendCode();
             return true;
-          case Protocol.PrpgMessageID.ISynthesisUserItem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SynthesisUserItem;
+          case Protocol.PrpgMessageID.C2S_SYNTHESIS_USER_ITEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SYNTHESIS_USER_ITEM;
             oMessageInstance = new Protocol.S2C_SynthesisUserItem();
             return true;
-          case Protocol.PrpgMessageID.IUpdateUserItem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.UpdateUserItem;
+          case Protocol.PrpgMessageID.C2S_UPDATE_USER_ITEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_UPDATE_USER_ITEM;
             oMessageInstance = new Protocol.S2C_UpdateUserItem();
             return true;
-          case Protocol.PrpgMessageID.IGetUserStageStar:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserStageStar;
+          case Protocol.PrpgMessageID.C2S_GET_USER_STAGE_STAR:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_STAGE_STAR;
             oMessageInstance = new Protocol.S2C_GetUserStageStar();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserAvatar:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserAvatar;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_AVATAR:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_AVATAR;
             oMessageInstance = new Protocol.S2C_ChangeUserAvatar();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserFacilitiesLevel:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserFacilitiesLevel;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_FACILITIES_LEVEL:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_FACILITIES_LEVEL;
             oMessageInstance = new Protocol.S2C_ChangeUserFacilitiesLevel();
             return true;
-          case Protocol.PrpgMessageID.IGetFickleForgingList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetFickleForgingList;
+          case Protocol.PrpgMessageID.C2S_GET_FICKLE_FORGING_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_FICKLE_FORGING_LIST;
             oMessageInstance = new Protocol.S2C_GetFickleForgingList();
             return true;
-          case Protocol.PrpgMessageID.IForgeFickleItem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ForgeFickleItem;
+          case Protocol.PrpgMessageID.C2S_FORGE_FICKLE_ITEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_FORGE_FICKLE_ITEM;
             oMessageInstance = new Protocol.S2C_ForgeFickleItem();
             return true;
-          case Protocol.PrpgMessageID.IBuyUserSpell:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.BuyUserSpell;
+          case Protocol.PrpgMessageID.C2S_BUY_USER_SPELL:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_BUY_USER_SPELL;
             oMessageInstance = new Protocol.S2C_BuyUserSpell();
             return true;
-          case Protocol.PrpgMessageID.IGetSpellShopList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetSpellShopList;
+          case Protocol.PrpgMessageID.C2S_GET_SPELL_SHOP_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_SPELL_SHOP_LIST;
             oMessageInstance = new Protocol.S2C_GetSpellShopList();
             return true;
-          case Protocol.PrpgMessageID.IGetUserSpellList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserSpellList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_SPELL_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_SPELL_LIST;
             oMessageInstance = new Protocol.S2C_GetUserSpellList();
             return true;
-          case Protocol.PrpgMessageID.IGetExcellentUserInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetExcellentUserInfo;
+          case Protocol.PrpgMessageID.C2S_GET_EXCELLENT_USER_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_EXCELLENT_USER_INFO;
             oMessageInstance = new Protocol.S2C_GetExcellentUserInfo();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserCurrentChapter:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserCurrentChapter;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_CURRENT_CHAPTER:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_CURRENT_CHAPTER;
             oMessageInstance = new Protocol.S2C_ChangeUserCurrentChapter();
             return true;
-          case Protocol.PrpgMessageID.IBuyUserGold:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.BuyUserGold;
+          case Protocol.PrpgMessageID.C2S_BUY_USER_GOLD:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_BUY_USER_GOLD;
             oMessageInstance = new Protocol.S2C_BuyUserGold();
             return true;
-          case Protocol.PrpgMessageID.IGetUserStarList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserStarList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_STAR_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_STAR_LIST;
             oMessageInstance = new Protocol.S2C_GetUserStarList();
             return true;
-          case Protocol.PrpgMessageID.IContinueUserDungeon:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ContinueUserDungeon;
+          case Protocol.PrpgMessageID.C2S_CONTINUE_USER_DUNGEON:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CONTINUE_USER_DUNGEON;
             oMessageInstance = new Protocol.S2C_ContinueUserDungeon();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserHelp:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserHelp;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_HELP:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_HELP;
             oMessageInstance = new Protocol.S2C_ChangeUserHelp();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserMessageFlg:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserMessageFlg;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_MESSAGE_FLG:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_MESSAGE_FLG;
             oMessageInstance = new Protocol.S2C_ChangeUserMessageFlg();
             return true;
-          case Protocol.PrpgMessageID.ISynthesisUserEquip:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SynthesisUserEquip;
+          case Protocol.PrpgMessageID.C2S_SYNTHESIS_USER_EQUIP:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SYNTHESIS_USER_EQUIP;
             oMessageInstance = new Protocol.S2C_SynthesisUserEquip();
             return true;
-          case Protocol.PrpgMessageID.IGetInfomation:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetInfomation;
+          case Protocol.PrpgMessageID.C2S_GET_INFOMATION:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_INFOMATION;
             oMessageInstance = new Protocol.S2C_GetInfomation();
             return true;
-          case Protocol.PrpgMessageID.IGetAssetServerInfo:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetAssetServerInfo;
+          case Protocol.PrpgMessageID.C2S_GET_ASSET_SERVER_INFO:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_ASSET_SERVER_INFO;
             oMessageInstance = new Protocol.S2C_GetAssetServerInfo();
             return true;
-          case Protocol.PrpgMessageID.IExtendItemBag:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ExtendItemBag;
+          case Protocol.PrpgMessageID.C2S_EXTEND_ITEM_BAG:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_EXTEND_ITEM_BAG;
             oMessageInstance = new Protocol.S2C_ExtendItemBag();
             return true;
-          case Protocol.PrpgMessageID.IPlayJobGacha:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.PlayJobGacha;
+          case Protocol.PrpgMessageID.C2S_PLAY_JOB_GACHA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_PLAY_JOB_GACHA;
             oMessageInstance = new Protocol.S2C_PlayJobGacha();
             return true;
-          case Protocol.PrpgMessageID.IChangeJob:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeJob;
+          case Protocol.PrpgMessageID.C2S_CHANGE_JOB:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_JOB;
             oMessageInstance = new Protocol.S2C_ChangeJob();
             return true;
-          case Protocol.PrpgMessageID.IGetUserJobList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserJobList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_JOB_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_JOB_LIST;
             oMessageInstance = new Protocol.S2C_GetUserJobList();
             return true;
-          case Protocol.PrpgMessageID.IChangeGender:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeGender;
+          case Protocol.PrpgMessageID.C2S_CHANGE_GENDER:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_GENDER;
             oMessageInstance = new Protocol.S2C_ChangeGender();
             return true;
-          case Protocol.PrpgMessageID.IAddFriend:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.AddFriend;
+          case Protocol.PrpgMessageID.C2S_ADD_FRIEND:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_ADD_FRIEND;
             oMessageInstance = new Protocol.S2C_AddFriend();
             return true;
-          case Protocol.PrpgMessageID.IGetUserFollowerList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserFollowerList;
+          case Protocol.PrpgMessageID.C2S_GET_USER_FOLLOWER_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_FOLLOWER_LIST;
             oMessageInstance = new Protocol.S2C_GetUserFollowerList();
             return true;
-          case Protocol.PrpgMessageID.ISendUserStamina:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SendUserStamina;
+          case Protocol.PrpgMessageID.C2S_SEND_USER_STAMINA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SEND_USER_STAMINA;
             oMessageInstance = new Protocol.S2C_SendUserStamina();
             return true;
-          case Protocol.PrpgMessageID.IEntrySerialCode:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.EntrySerialCode;
+          case Protocol.PrpgMessageID.C2S_ENTRY_SERIAL_CODE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_ENTRY_SERIAL_CODE;
             oMessageInstance = new Protocol.S2C_EntrySerialCode();
             return true;
-          case Protocol.PrpgMessageID.IGetEventRanking:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetEventRanking;
+          case Protocol.PrpgMessageID.C2S_GET_EVENT_RANKING:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_EVENT_RANKING;
             oMessageInstance = new Protocol.S2C_GetEventRanking();
             return true;
-          case Protocol.PrpgMessageID.IGetEventRankingList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetEventRankingList;
+          case Protocol.PrpgMessageID.C2S_GET_EVENT_RANKING_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_EVENT_RANKING_LIST;
             oMessageInstance = new Protocol.S2C_GetEventRankingList();
             return true;
-          case Protocol.PrpgMessageID.IGetAcquaintanceList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetAcquaintanceList;
+          case Protocol.PrpgMessageID.C2S_GET_ACQUAINTANCE_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_ACQUAINTANCE_LIST;
             oMessageInstance = new Protocol.S2C_GetAcquaintanceList();
             return true;
-          case Protocol.PrpgMessageID.IBuyGem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.BuyGem;
+          case Protocol.PrpgMessageID.C2S_BUY_GEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_BUY_GEM;
             oMessageInstance = new Protocol.S2C_BuyGem();
             return true;
-          case Protocol.PrpgMessageID.ICheckBuyGem:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CheckBuyGem;
+          case Protocol.PrpgMessageID.C2S_CHECK_BUY_GEM:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHECK_BUY_GEM;
             oMessageInstance = new Protocol.S2C_CheckBuyGem();
             return true;
-          case Protocol.PrpgMessageID.IDestroyPot:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.DestroyPot;
+          case Protocol.PrpgMessageID.C2S_DESTROY_POT:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_DESTROY_POT;
             oMessageInstance = new Protocol.S2C_DestroyPot();
             return true;
-          case Protocol.PrpgMessageID.IGetInvitationStatus:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetInvitationStatus;
+          case Protocol.PrpgMessageID.C2S_GET_INVITATION_STATUS:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_INVITATION_STATUS;
             oMessageInstance = new Protocol.S2C_GetInvitationStatus();
             return true;
-          case Protocol.PrpgMessageID.ISendInvitationReward:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SendInvitationReward;
+          case Protocol.PrpgMessageID.C2S_SEND_INVITATION_REWARD:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SEND_INVITATION_REWARD;
             oMessageInstance = new Protocol.S2C_SendInvitationReward();
             return true;
-          case Protocol.PrpgMessageID.IPlayAbilityGacha:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.PlayAbilityGacha;
+          case Protocol.PrpgMessageID.C2S_PLAY_ABILITY_GACHA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_PLAY_ABILITY_GACHA;
             oMessageInstance = new Protocol.S2C_PlayAbilityGacha();
             return true;
-          case Protocol.PrpgMessageID.IGetUserAbility:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserAbility;
+          case Protocol.PrpgMessageID.C2S_GET_USER_ABILITY:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_ABILITY;
             oMessageInstance = new Protocol.S2C_GetUserAbility();
             return true;
-          case Protocol.PrpgMessageID.ISetUserAbility:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.SetUserAbility;
+          case Protocol.PrpgMessageID.C2S_SET_USER_ABILITY:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_SET_USER_ABILITY;
             oMessageInstance = new Protocol.S2C_SetUserAbility();
             return true;
-          case Protocol.PrpgMessageID.IGetServerData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetServerData;
+          case Protocol.PrpgMessageID.C2S_GET_SERVER_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_SERVER_DATA;
             oMessageInstance = new Protocol.S2C_GetServerData();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserProfile:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserProfile;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_PROFILE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_PROFILE;
             oMessageInstance = new Protocol.S2C_ChangeUserProfile();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserRandomMsg:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserRandomMsg;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_RANDOM_MSG:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_RANDOM_MSG;
             oMessageInstance = new Protocol.S2C_ChangeUserRandomMsg();
             return true;
-          case Protocol.PrpgMessageID.IChangeUserOption:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeUserOption;
+          case Protocol.PrpgMessageID.C2S_CHANGE_USER_OPTION:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_USER_OPTION;
             oMessageInstance = new Protocol.S2C_ChangeUserOption();
             return true;
-          case Protocol.PrpgMessageID.ICheckUserLoginReward:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CheckUserLoginReward;
+          case Protocol.PrpgMessageID.C2S_CHECK_USER_LOGIN_REWARD:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHECK_USER_LOGIN_REWARD;
             oMessageInstance = new Protocol.S2C_CheckUserLoginReward();
             return true;
           // The reply to this authentication check is also an empty instance on failure. Any
           // caller that treats a missing field as a pass must look at the header's result code
           // instead.
-          case Protocol.PrpgMessageID.ICheckAuthTicket:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CheckAuthTicket;
+          case Protocol.PrpgMessageID.C2S_CHECK_AUTH_TICKET:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHECK_AUTH_TICKET;
             oMessageInstance = new Protocol.S2C_CheckAuthTicket();
             return true;
-          case Protocol.PrpgMessageID.IExtendWarehouse:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ExtendWarehouse;
+          case Protocol.PrpgMessageID.C2S_EXTEND_WAREHOUSE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_EXTEND_WAREHOUSE;
             oMessageInstance = new Protocol.S2C_ExtendWarehouse();
             return true;
-          case Protocol.PrpgMessageID.IUseSatori:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.UseSatori;
+          case Protocol.PrpgMessageID.C2S_USE_SATORI:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_USE_SATORI;
             oMessageInstance = new Protocol.S2C_UseSatori();
             return true;
-          case Protocol.PrpgMessageID.IChangeJobColor:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeJobColor;
+          case Protocol.PrpgMessageID.C2S_CHANGE_JOB_COLOR:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_JOB_COLOR;
             oMessageInstance = new Protocol.S2C_ChangeJobColor();
             return true;
-          case Protocol.PrpgMessageID.IGetFlowingMessage:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetFlowingMessage;
+          case Protocol.PrpgMessageID.C2S_GET_FLOWING_MESSAGE:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_FLOWING_MESSAGE;
             oMessageInstance = new Protocol.S2C_GetFlowingMessage();
             return true;
-          case Protocol.PrpgMessageID.IGetDestroyPotCount:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetDestroyPotCount;
+          case Protocol.PrpgMessageID.C2S_GET_DESTROY_POT_COUNT:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_DESTROY_POT_COUNT;
             oMessageInstance = new Protocol.S2C_GetDestroyPotCount();
             return true;
-          case Protocol.PrpgMessageID.ICheckFollower:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.CheckFollower;
+          case Protocol.PrpgMessageID.C2S_CHECK_FOLLOWER:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHECK_FOLLOWER;
             oMessageInstance = new Protocol.S2C_CheckFollower();
             return true;
-          case Protocol.PrpgMessageID.IGetDailyMissionList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetDailyMissionList;
+          case Protocol.PrpgMessageID.C2S_GET_DAILY_MISSION_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_DAILY_MISSION_LIST;
             oMessageInstance = new Protocol.S2C_GetDailyMissionList();
             return true;
-          case Protocol.PrpgMessageID.IGetCoopMissionList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetCoopMissionList;
+          case Protocol.PrpgMessageID.C2S_GET_COOP_MISSION_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_COOP_MISSION_LIST;
             oMessageInstance = new Protocol.S2C_GetCoopMissionList();
             return true;
-          case Protocol.PrpgMessageID.IGetMissionList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetMissionList;
+          case Protocol.PrpgMessageID.C2S_GET_MISSION_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_MISSION_LIST;
             oMessageInstance = new Protocol.S2C_GetMissionList();
             return true;
-          case Protocol.PrpgMessageID.IChangeMissionStatus:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.ChangeMissionStatus;
+          case Protocol.PrpgMessageID.C2S_CHANGE_MISSION_STATUS:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_CHANGE_MISSION_STATUS;
             oMessageInstance = new Protocol.S2C_ChangeMissionStatus();
             return true;
-          case Protocol.PrpgMessageID.IGetMissionSetList:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetMissionSetList;
+          case Protocol.PrpgMessageID.C2S_GET_MISSION_SET_LIST:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_MISSION_SET_LIST;
             oMessageInstance = new Protocol.S2C_GetMissionSetList();
             return true;
-          case Protocol.PrpgMessageID.IGetMissionReward:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetMissionReward;
+          case Protocol.PrpgMessageID.C2S_GET_MISSION_REWARD:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_MISSION_REWARD;
             oMessageInstance = new Protocol.S2C_GetMissionReward();
             return true;
-          case Protocol.PrpgMessageID.IGetUserFriendListForRaid:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.GetUserFriendListForRaid;
+          case Protocol.PrpgMessageID.C2S_GET_USER_FRIEND_LIST_FOR_RAID:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_GET_USER_FRIEND_LIST_FOR_RAID;
             oMessageInstance = new Protocol.S2C_GetUserFriendListForRaid();
             return true;
-          case Protocol.PrpgMessageID.IAddDirectUserData:
-            oS2cPrpgMessageId = Protocol.PrpgMessageID.AddDirectUserData;
+          case Protocol.PrpgMessageID.C2S_ADD_DIRECT_USER_DATA:
+            oS2cPrpgMessageId = Protocol.PrpgMessageID.S2C_ADD_DIRECT_USER_DATA;
             oMessageInstance = new Protocol.S2C_AddDirectUserData();
             return true;
         // The default branch covers every id without a case, so the switch never leaves

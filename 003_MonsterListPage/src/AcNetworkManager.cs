@@ -8,14 +8,6 @@ using UnityEngine;
 	/// </summary>
 	partial class AcNetworkManager : LcSingleton < AcNetworkManager >
 	{
-		/// <summary>
-		/// The constructor sets no fields. Until other code assigns them, references stay null,
-		/// numbers stay zero and flags stay false, so the queue and serializer have no instance
-		/// yet.
-		/// </summary>
-		public AcNetworkManager()
-		{
-		}
 
 		//--------------------------------------------------------------------
 
@@ -218,7 +210,6 @@ using UnityEngine;
 		//--------------------------------------------------------------------
 		
 		// Echo
-		public delegate void DgNetworkCallbackEcho( Protocol.S2C_Echo varData );
 		/// <summary>
 		/// All response callbacks are static, one field for each response type. They are shared by
 		/// every instance, so the singleton's state does not own them. Assigning a handler with =
@@ -230,7 +221,6 @@ using UnityEngine;
 		//--------------------------------------------------------------------
 
 		// ログイン
-		public delegate void DgNetworkCallbackLogin( Protocol.S2C_Login varData );
 		/// <summary>
 		/// The login response handler comes first among the account callbacks. Since only one field
 		/// exists for each response type, two screens that both assign with = will overwrite each
@@ -239,7 +229,6 @@ using UnityEngine;
 		private static DgNetworkCallbackLogin s_callbackLogin = null;
 
 		// キャラメイク
-		public delegate void DgNetworkCallbackCreateChara( Protocol.S2C_CreateChara varData );
 		/// <summary>
 		/// This callback receives the character-creation response.
 		/// </summary>
@@ -248,62 +237,48 @@ using UnityEngine;
 		//--------------------------------------------------------------------
 
 		// ユーザ情報取得
-		public delegate void DgNetworkCallbackGetUserInfo( Protocol.S2C_GetUserInfo varData );
 		/// <summary>
 		/// This callback receives the user-info response.
 		/// </summary>
 		private static DgNetworkCallbackGetUserInfo s_callbackGetUserInfo = null;
 
 		// モンスターリスト取得
-		public delegate void DgNetworkCallbackGetUserMonsterList( Protocol.S2C_GetUserMonsterList varData );
 		private static DgNetworkCallbackGetUserMonsterList s_callbackGetUserMonsterList = null;
 
 		// モンスター詳細情報取得
-		public delegate void DgNetworkCallbackGetUserMonsterInfoList( Protocol.S2C_GetUserMonsterInfoList varData );
 		private static DgNetworkCallbackGetUserMonsterInfoList s_callbackGetUserMonsterInfoList = null;
 
 		// モンスター図鑑一覧取得
-		public delegate void DgNetworkCallbackGetUserMonsterCollectionList( Protocol.S2C_GetUserMonsterCollectionList varData );
 		private static DgNetworkCallbackGetUserMonsterCollectionList s_callbackGetUserMonsterCollectionList = null;
 
 		// オトモ売却
-		public delegate void DgNetworkCallbackSaleUserMonster( Protocol.S2C_SaleUserMonster varData );
 		private static DgNetworkCallbackSaleUserMonster s_callbackSaleUserMonster = null;
 
 		// オトモ合成
-		public delegate void DgNetworkCallbackSynthesisUserMonster( Protocol.S2C_SynthesisUserMonster varData );
 		private static DgNetworkCallbackSynthesisUserMonster s_callbackSynthesisUserMonster = null;
 
 		// オトモスキル合成
-		public delegate void DgNetworkCallbackSynthesisUserMonsterSkill( Protocol.S2C_SynthesisUserMonsterSkill varData );
 		private static DgNetworkCallbackSynthesisUserMonsterSkill s_callbackSynthesisUserMonsterSkill = null;
 
 		// オトモ進化情報取得
-		public delegate void DgNetworkCallbackGetMonsterEvolutionInfo( Protocol.S2C_GetMonsterEvolutionInfo varData );
 		private static DgNetworkCallbackGetMonsterEvolutionInfo s_callbackGetMonsterEvolutionInfo = null;
 
 		// オトモ進化
-		public delegate void DgNetworkCallbackSynthesisUserMonsterEvolution( Protocol.S2C_SynthesisUserMonsterEvolution varData );
 		private static DgNetworkCallbackSynthesisUserMonsterEvolution s_callbackSynthesisUserMonsterEvolution = null;
 
 		// デッキリスト取得
-		public delegate void DgNetworkCallbackGetUserDeckList( Protocol.S2C_GetUserDeckList varData );
 		private static DgNetworkCallbackGetUserDeckList s_callbackGetUserDeckList = null;
 
 		// デッキ変更
-		public delegate void DgNetworkCallbackChangeUserDeck( Protocol.S2C_ChangeUserDeck varData );
 		private static DgNetworkCallbackChangeUserDeck s_callbackChangeUserDeck = null;
 
 		// メインデッキ変更
-		public delegate void DgNetworkCallbackChangeUserMainDeckIdx( Protocol.S2C_ChangeUserMainDeckIdx varData );
 		private static DgNetworkCallbackChangeUserMainDeckIdx s_callbackChangeUserMainDeckIdx = null;
 
 		// ガチャリスト取得
-		public delegate void DgNetworkCallbackGetGachaList( Protocol.S2C_GetGachaList varData );
 		private static DgNetworkCallbackGetGachaList s_callbackGetGachaList = null;
 
 		// ガチャプレイ
-		public delegate void DgNetworkCallbackPlayGacha( Protocol.S2C_PlayGacha varData );
 		/// <summary>
 		/// This is the gacha-play response slot. It is kept separate from the location, job and
 		/// ability gacha slots further down, each with its own S2C type.
@@ -311,22 +286,18 @@ using UnityEngine;
 		private static DgNetworkCallbackPlayGacha s_callbackPlayGacha = null;
 
 		// 助っ人ユーザリスト取得
-		public delegate void DgNetworkCallbackGetHelperUserList( Protocol.S2C_GetHelperUserList varData );
 		private static DgNetworkCallbackGetHelperUserList s_callbackGetHelperUserList = null;
 
 		// ユーザデータ変更（デバッグ用）
-		public delegate void DgNetworkCallbackChangeUserDataDebug( Protocol.S2C_ChangeUserDataDebug varData );
 		/// <summary>
 		/// This slot is for the debug user-data change response only.
 		/// </summary>
 		private static DgNetworkCallbackChangeUserDataDebug s_callbackChangeUserDataDebug = null;
 		
 		// 指定ガチャプレイ
-		public delegate void DgNetworkCallbackPlayLocationGacha( Protocol.S2C_PlayLocationGacha varData );
 		private static DgNetworkCallbackPlayLocationGacha s_callbackPlayLocationGacha = null;
 
 		// オトモ入手通知
-		public delegate void DgNetworkCallbackNotifyPlayLocationGacha( Protocol.S2C_NotifyPlayLocationGacha varData );
 		/// <summary>
 		/// This slot receives the notify-type location-gacha response, which is distinct from the
 		/// play response above.
@@ -334,23 +305,18 @@ using UnityEngine;
 		private static DgNetworkCallbackNotifyPlayLocationGacha s_callbackNotifyPlayLocationGacha = null;
 
 		// 指定ガチャキャンセル
-		public delegate void DgNetworkCallbackCancelLocationGacha( Protocol.S2C_CancelLocationGacha varData );
 		private static DgNetworkCallbackCancelLocationGacha s_callbackCancelLocationGacha = null;
 
 		// 指定ガチャエントリーマルチ
-		public delegate void DgNetworkCallbackEntryLocationGachaMulti( Protocol.S2C_EntryLocationGachaMulti varData );
 		private static DgNetworkCallbackEntryLocationGachaMulti s_callbackEntryLocationGachaMulti = null;
 		
 		// 指定ガチャプレイマルチ
-		public delegate void DgNetworkCallbackPlayLocationGachaMulti( Protocol.S2C_PlayLocationGachaMulti varData );
 		private static DgNetworkCallbackPlayLocationGachaMulti s_callbackPlayLocationGachaMulti = null;
 
 		// 指定ガチャキャンセルマルチ
-		public delegate void DgNetworkCallbackCancelLocationGachaMulti( Protocol.S2C_CancelLocationGachaMulti varData );
 		private static DgNetworkCallbackCancelLocationGachaMulti s_callbackCancelLocationGachaMulti = null;
 
 		// オトモ入手通知（マルチ用）
-		public delegate void DgNetworkCallbackNotifyLocationGachaMultiResult( Protocol.S2C_NotifyLocationGachaMultiResult varData );
 		/// <summary>
 		/// The multi-play location gacha has two notify responses: this result notice and the
 		/// status notice below. Each has its own handler slot.
@@ -358,15 +324,12 @@ using UnityEngine;
 		private static DgNetworkCallbackNotifyLocationGachaMultiResult s_callbackNotifyLocationGachaMultiResult = null;
 
 		// マルチ時のステータス通知（マルチ用）
-		public delegate void DgNetworkCallbackNotifyLocationGachaMultiStatus( Protocol.S2C_NotifyLocationGachaMultiStatus varData );
 		private static DgNetworkCallbackNotifyLocationGachaMultiStatus s_callbackNotifyLocationGachaMultiStatus = null;
 
 		// 預かり確認
-		public delegate void DgNetworkCallbackCheckUserStock( Protocol.S2C_CheckUserStock varData );
 		private static DgNetworkCallbackCheckUserStock s_callbackCheckUserStock = null;
 
 		// オトモ所持数拡張
-		public delegate void DgNetworkCallbackExtendUserMonsterHoldMax( Protocol.S2C_ExtendUserMonsterHoldMax varData );
 		private static DgNetworkCallbackExtendUserMonsterHoldMax s_callbackExtendUserMonsterHoldMax = null;
 
 		///////////////////////
@@ -374,69 +337,54 @@ using UnityEngine;
 		///////////////////////
 
 		// フレンドリスト取得
-		public delegate void DgNetworkCallbackGetUserFriendList( Protocol.S2C_GetUserFriendList varData );
 		/// <summary>
 		/// The friend-related callbacks start here. Each one takes the matching S2C type.
 		/// </summary>
 		private static DgNetworkCallbackGetUserFriendList s_callbackGetUserFriendList = null;
 
 		// フレンド解除
-		public delegate void DgNetworkCallbackRemoveUserFriendList( Protocol.S2C_RemoveUserFriendList varData );
 		private static DgNetworkCallbackRemoveUserFriendList s_callbackRemoveUserFriendList = null;
 
 		// フレンド申請
-		public delegate void DgNetworkCallbackApplyFriend( Protocol.S2C_ApplyFriend varData );
 		private static DgNetworkCallbackApplyFriend s_callbackApplyFriend = null;
 
 		// フレンド申請取り消し
-		public delegate void DgNetworkCallbackCancelApplyFriend( Protocol.S2C_CancelApplyFriend varData );
 		private static DgNetworkCallbackCancelApplyFriend s_callbackCancelApplyFriend = null;
 
 		// フレンド申請リスト取得
-		public delegate void DgNetworkCallbackGetFriendApplicationList( Protocol.S2C_GetFriendApplicationList varData );
 		private static DgNetworkCallbackGetFriendApplicationList s_callbackGetFriendApplicationList = null;
 
 		// フレンド同意
-		public delegate void DgNetworkCallbackAgreeFriend( Protocol.S2C_AgreeFriend varData );
 		private static DgNetworkCallbackAgreeFriend s_callbackAgreeFriend = null;
 
 		// ユーザアイテム情報取得
-		public delegate void DgNetworkCallbackGetUserItemInfo( Protocol.S2C_GetUserItemInfo varData );
 		private static DgNetworkCallbackGetUserItemInfo s_callbackGetUserItemInfo = null;
 
 		// ログアウト
-		public delegate void DgNetworkCallbackLogout( Protocol.S2C_Logout varData );
 		/// <summary>
 		/// This callback receives the logout response.
 		/// </summary>
 		private static DgNetworkCallbackLogout s_callbackLogout = null;
 
 		// ステージ・スコア情報取得
-		public delegate void DgNetworkCallbackGetUserStageScore( Protocol.S2C_GetUserStageScore varData );
 		private static DgNetworkCallbackGetUserStageScore s_callbackGetUserStageScore = null;
 
 		// スコアランキング取得
-		public delegate void DgNetworkCallbackGetUserRanking( Protocol.S2C_GetUserRanking varData );
 		private static DgNetworkCallbackGetUserRanking s_callbackGetUserRanking = null;
 
 		// イベントマップリスト取得
-		public delegate void DgNetworkCallbackGetEventMapInfo( Protocol.S2C_GetEventMapInfo varData );
 		private static DgNetworkCallbackGetEventMapInfo s_callbackGetEventMapInfo = null;
 
 		// イベントステージ情報取得
-		public delegate void DgNetworkCallbackGetEventStageInfo( Protocol.S2C_GetEventStageInfo varData );
 		private static DgNetworkCallbackGetEventStageInfo s_callbackGetEventStageInfo = null;
 
 		// ステージ開始可否取得
-		public delegate void DgNetworkCallbackCheckStartStage( Protocol.S2C_CheckStartStage varData );
 		private static DgNetworkCallbackCheckStartStage s_callbackCheckStartStage = null;
 
 		// ステージ開始
-		public delegate void DgNetworkCallbackStartStage( Protocol.S2C_StartStage varData );
 		private static DgNetworkCallbackStartStage s_callbackStartStage = null;
 
 		// ステージ結果受信
-		public delegate void DgNetworkCallbackSetStageResult( Protocol.S2C_SetStageResult varData );
 		/// <summary>
 		/// The normal stage-result and raid stage-result responses use separate slots and separate
 		/// S2C types.
@@ -444,54 +392,42 @@ using UnityEngine;
 		private static DgNetworkCallbackSetStageResult s_callbackSetStageResult = null;
 
 		// レイドステージ結果受信
-		public delegate void DgNetworkCallbackSetRaidStageResult( Protocol.S2C_SetRaidStageResult varData );
 		private static DgNetworkCallbackSetRaidStageResult s_callbackSetRaidStageResult = null;
 
 		// ステージコンティニュー認証
-		public delegate void DgNetworkCallbackContinueStage( Protocol.S2C_ContinueStage varData );
 		private static DgNetworkCallbackContinueStage s_callbackContinueStage = null;
 
 		// ユーザー名変更
-		public delegate void DgNetworkCallbackChangeUserName( Protocol.S2C_ChangeUserName varData );
 		private static DgNetworkCallbackChangeUserName s_callbackChangeUserName = null;
 
 		// レイド開催中リスト取得
-		public delegate void DgNetworkCallbackGetRaidList( Protocol.S2C_GetRaidList varData );
 		/// <summary>
 		/// The raid callbacks start here.
 		/// </summary>
 		private static DgNetworkCallbackGetRaidList s_callbackGetRaidList = null;
 
 		// レイド情報取得
-		public delegate void DgNetworkCallbackGetRaidInfo( Protocol.S2C_GetRaidInfo varData );
 		private static DgNetworkCallbackGetRaidInfo s_callbackGetRaidInfo = null;
 
 		// レイド終了リスト取得
-		public delegate void DgNetworkCallbackGetRaidEndList( Protocol.S2C_GetRaidEndList varData );
 		private static DgNetworkCallbackGetRaidEndList s_callbackGetRaidEndList = null;
 
 		// レイド終了取得
-		public delegate void DgNetworkCallbackGetRaidEndInfo( Protocol.S2C_GetRaidEndInfo varData );
 		private static DgNetworkCallbackGetRaidEndInfo s_callbackGetRaidEndInfo = null;
 
 		// レイド召喚リスト取得
-		public delegate void DgNetworkCallbackGetRaidSummonList( Protocol.S2C_GetRaidSummonList varData );
 		private static DgNetworkCallbackGetRaidSummonList s_callbackGetRaidSummonList = null;
 
 		// レイド助っ人候補取得
-		public delegate void DgNetworkCallbackGetRaidHelperCandidate( Protocol.S2C_GetRaidHelperCandidate varData );
 		private static DgNetworkCallbackGetRaidHelperCandidate s_callbackGetRaidHelperCandidate = null;
 
 		// レイド募集発行
-		public delegate void DgNetworkCallbackCallRaidHelper( Protocol.S2C_CallRaidHelper varData );
 		private static DgNetworkCallbackCallRaidHelper s_callbackCallRaidHelper = null;
 
 		// レイド作成
-		public delegate void DgNetworkCallbackCreateRaid( Protocol.S2C_CreateRaid varData );
 		private static DgNetworkCallbackCreateRaid s_callbackCreateRaid = null;
 
 		// レイド報酬受け取り
-		public delegate void DgNetworkCallbackReceiveRaidReward( Protocol.S2C_ReceiveRaidReward varData );
 		private static DgNetworkCallbackReceiveRaidReward s_callbackReceiveRaidReward = null;
 
 		///////////////////////
@@ -499,14 +435,12 @@ using UnityEngine;
 		///////////////////////
 
 		// 棺桶に埋めるアイテム決定
-		public delegate void DgNetworkCallbackSendCoffinItem( Protocol.S2C_SendCoffinItem varData );
 		/// <summary>
 		/// This section holds the coffin callbacks.
 		/// </summary>
 		private static DgNetworkCallbackSendCoffinItem s_callbackSendCoffinItem = null;
 
 		// ユーザ棺桶データ取得
-		public delegate void DgNetworkCallbackGetUserCoffinData( Protocol.S2C_GetUserCoffinData varData );
 		private static DgNetworkCallbackGetUserCoffinData s_callbackGetUserCoffinData = null;
 
 		///////////////////////
@@ -514,7 +448,6 @@ using UnityEngine;
 		///////////////////////
 		
 		// ユーザー絆記録情報取得
-		public delegate void DgNetworkCallbackGetUserFellowshipRecord( Protocol.S2C_GetUserFellowshipRecord varData );
 		/// <summary>
 		/// This section holds the fellowship callbacks.
 		/// </summary>
@@ -525,18 +458,15 @@ using UnityEngine;
 		///////////////////////
 		
 		// NPC絆招待登録
-		public delegate void DgNetworkCallbackCreateUserNpc( Protocol.S2C_CreateUserNpc varData );
 		/// <summary>
 		/// This section holds the NPC fellowship callbacks.
 		/// </summary>
 		private static DgNetworkCallbackCreateUserNpc s_callbackCreateUserNpc = null;
 		
 		// ユーザーNPC絆状態取得
-		public delegate void DgNetworkCallbackGetUserNpcData( Protocol.S2C_GetUserNpcData varData );
 		private static DgNetworkCallbackGetUserNpcData s_callbackGetUserNpcData = null;
 		
 		// NPC絆状態キャンセル
-		public delegate void DgNetworkCallbackCancelUserNpc( Protocol.S2C_CancelUserNpc varData );
 		private static DgNetworkCallbackCancelUserNpc s_callbackCancelUserNpc = null;
 		
 		///////////////////////
@@ -544,18 +474,15 @@ using UnityEngine;
 		///////////////////////
 		
 		// ユーザー出現キャラ絆状態取得
-		public delegate void DgNetworkCallbackGetUserPartnershipData( Protocol.S2C_GetUserPartnershipData varData );
 		/// <summary>
 		/// This section holds the partnership callbacks.
 		/// </summary>
 		private static DgNetworkCallbackGetUserPartnershipData s_callbackGetUserPartnershipData = null;
 		
 		// ユーザー出現キャラ絆招待登録
-		public delegate void DgNetworkCallbackCreateUserPartnership( Protocol.S2C_CreateUserPartnership varData );
 		private static DgNetworkCallbackCreateUserPartnership s_callbackCreateUserPartnership = null;
 		
 		// ユーザー出現キャラ絆状態キャンセル
-		public delegate void DgNetworkCallbackCancelUserPartnership( Protocol.S2C_CancelUserPartnership varData );
 		private static DgNetworkCallbackCancelUserPartnership s_callbackCancelUserPartnership = null;
 		
 		///////////////////////
@@ -563,7 +490,6 @@ using UnityEngine;
 		///////////////////////
 
 		// ユーザ簡易情報取得
-		public delegate void DgNetworkCallbackGetUserSimpleData( Protocol.S2C_GetUserSimpleData varData );
 		private static DgNetworkCallbackGetUserSimpleData s_callbackGetUserSimpleData = null;
 		
 		///////////////////////
@@ -571,26 +497,21 @@ using UnityEngine;
 		///////////////////////
 		
 		// シーケンス一覧取得
-		public delegate void DgNetworkCallbackGetUserSequenceList( Protocol.S2C_GetUserSequenceList varData );
 		/// <summary>
 		/// This section holds the sequence callbacks.
 		/// </summary>
 		private static DgNetworkCallbackGetUserSequenceList s_callbackGetUserSequenceList = null;
 		
 		// シーケンス状態変更
-		public delegate void DgNetworkCallbackChangeUserSequenceStatus( Protocol.S2C_ChangeUserSequenceStatus varData );
 		private static DgNetworkCallbackChangeUserSequenceStatus s_callbackChangeUserSequenceStatus = null;
 		
 		// 解放済みシーケンス情報一覧取得
-		public delegate void DgNetworkCallbackGetOpenSequenceInfoList( Protocol.S2C_GetOpenSequenceInfoList varData );
 		private static DgNetworkCallbackGetOpenSequenceInfoList s_callbackGetOpenSequenceInfoList = null;
 		
 		// 終了済みシーケンス一覧取得
-		public delegate void DgNetworkCallbackGetUserEndSequenceList( Protocol.S2C_GetUserEndSequenceList varData );
 		private static DgNetworkCallbackGetUserEndSequenceList s_callbackGetUserEndSequenceList = null;
 		
 		// シーケンス一覧再取得
-		public delegate void DgNetworkCallbackResetUserSequenceList( Protocol.S2C_ResetUserSequenceList varData );
 		private static DgNetworkCallbackResetUserSequenceList s_callbackResetUserSequenceList = null;
 		
 		///////////////////////
@@ -598,14 +519,12 @@ using UnityEngine;
 		///////////////////////
 		
 		// クエスト一覧取得
-		public delegate void DgNetworkCallbackGetUserQuestList( Protocol.S2C_GetUserQuestList varData );
 		/// <summary>
 		/// This section holds the quest callbacks.
 		/// </summary>
 		private static DgNetworkCallbackGetUserQuestList s_callbackGetUserQuestList = null;
 		
 		// クエスト状態変更
-		public delegate void DgNetworkCallbackChangeUserQuestStatus( Protocol.S2C_ChangeUserQuestStatus varData );
 		private static DgNetworkCallbackChangeUserQuestStatus s_callbackChangeUserQuestStatus = null;
 		
 		//////////////////////////////
@@ -613,26 +532,21 @@ using UnityEngine;
 		//////////////////////////////
 		
 		// アイテム増減
-		public delegate void DgNetworkCallbackChangeUserItemBag( Protocol.S2C_ChangeUserItemBag varData );
 		/// <summary>
 		/// This section holds the item-box callbacks.
 		/// </summary>
 		private static DgNetworkCallbackChangeUserItemBag s_callbackChangeUserItemBag = null;
 		
 		// 倉庫持ち物
-		public delegate void DgNetworkCallbackChangeUserWarehouse( Protocol.S2C_ChangeUserWarehouse varData );
 		private static DgNetworkCallbackChangeUserWarehouse s_callbackChangeUserWarehouse = null;
 		
 		// ユーザーアイテムボックス取得
-		public delegate void DgNetworkCallbackGetUserItemBox( Protocol.S2C_GetUserItemBox varData );
 		private static DgNetworkCallbackGetUserItemBox s_callbackGetUserItemBox = null;
 		
 		// ユーザーアイテムボックス開封
-		public delegate void DgNetworkCallbackOpenUserItemBox( Protocol.S2C_OpenUserItemBox varData );
 		private static DgNetworkCallbackOpenUserItemBox s_callbackOpenUserItemBox = null;
 		
 		// 新着確認
-		public delegate void DgNetworkCallbackCheckNewArrivals( Protocol.S2C_CheckNewArrivals varData );
 		private static DgNetworkCallbackCheckNewArrivals s_callbackCheckNewArrivals = null;
 
 		///////////////////////
@@ -640,22 +554,18 @@ using UnityEngine;
 		///////////////////////
 
 		// ステージプロセス更新
-		public delegate void DgNetworkCallbackSetUserStageData( Protocol.S2C_SetUserStageData varData );
 		/// <summary>
 		/// The timeline stage and chapter callbacks are paired as set and get.
 		/// </summary>
 		private static DgNetworkCallbackSetUserStageData s_callbackSetUserStageData = null;
 
 		// ステージプロセス取得
-		public delegate void DgNetworkCallbackGetUserStageData( Protocol.S2C_GetUserStageData varData );
 		private static DgNetworkCallbackGetUserStageData s_callbackGetUserStageData = null;
 
 		// チャプタープロセス更新
-		public delegate void DgNetworkCallbackSetUserChapterData( Protocol.S2C_SetUserChapterData varData );
 		private static DgNetworkCallbackSetUserChapterData s_callbackSetUserChapterData = null;
 
 		// チャプタープロセス取得
-		public delegate void DgNetworkCallbackGetUserChapterData( Protocol.S2C_GetUserChapterData varData );
 		private static DgNetworkCallbackGetUserChapterData s_callbackGetUserChapterData = null;
 
 		//////////////////////////
@@ -663,18 +573,15 @@ using UnityEngine;
 		//////////////////////////
 
 		// 装備変更
-		public delegate void DgNetworkCallbackChangeUserEquip( Protocol.S2C_ChangeUserEquip varData );
 		/// <summary>
 		/// This section holds the equipment callbacks.
 		/// </summary>
 		private static DgNetworkCallbackChangeUserEquip s_callbackChangeUserEquip = null;
 
 		// お気に入り状態の変更
-		public delegate void DgNetworkCallbackChangeUserFavorite( Protocol.S2C_ChangeUserFavorite varData );
 		private static DgNetworkCallbackChangeUserFavorite s_callbackChangeUserFavorite = null;
 
 		// クリスタル消費
-		public delegate void DgNetworkCallbackUseUserGem( Protocol.S2C_UseUserGem varData );
 		private static DgNetworkCallbackUseUserGem s_callbackUseUserGem = null;
 
 		//////////////////////////
@@ -682,18 +589,15 @@ using UnityEngine;
 		//////////////////////////
 
 		// ユーザーショップ商品一覧取得
-		public delegate void DgNetworkCallbackGetUserShopItemList( Protocol.S2C_GetUserShopItemList varData );
 		/// <summary>
 		/// This section holds the shop callbacks.
 		/// </summary>
 		private static DgNetworkCallbackGetUserShopItemList s_callbackGetUserShopItemList = null;
 
 		// ユーザー商品購入
-		public delegate void DgNetworkCallbackBuyUserItem( Protocol.S2C_BuyUserItem varData );
 		private static DgNetworkCallbackBuyUserItem s_callbackBuyUserItem = null;
 
 		// ユーザーアイテム売却
-		public delegate void DgNetworkCallbackSaleUserItem( Protocol.S2C_SaleUserItem varData );
 		private static DgNetworkCallbackSaleUserItem s_callbackSaleUserItem = null;
 
 		//////////////////////////
@@ -701,22 +605,18 @@ using UnityEngine;
 		//////////////////////////
 
 		// facebookID登録
-		public delegate void DgNetworkCallbackEntryFacebookId( Protocol.S2C_EntryFacebookId varData );
 		/// <summary>
 		/// This section holds the Facebook account-link callbacks.
 		/// </summary>
 		private static DgNetworkCallbackEntryFacebookId s_callbackEntryFacebookId = null;
 
 		// ユーザーfacebookID削除
-		public delegate void DgNetworkCallbackRemoveFacebookId( Protocol.S2C_RemoveFacebookId varData );
 		private static DgNetworkCallbackRemoveFacebookId s_callbackRemoveFacebookId = null;
 
 		// ユーザーfacebookフレンド更新
-		public delegate void DgNetworkCallbackUpdateUserFacebookFriend( Protocol.S2C_UpdateUserFacebookFriend varData );
 		private static DgNetworkCallbackUpdateUserFacebookFriend s_callbackUpdateUserFacebookFriend = null;
 
 		// ユーザーfacebook非フレンド取得
-		public delegate void DgNetworkCallbackGetUserFacebookNotFriend( Protocol.S2C_GetUserFacebookNotFriend varData );
 		private static DgNetworkCallbackGetUserFacebookNotFriend s_callbackGetUserFacebookNotFriend = null;
 
 		//////////////////////////
@@ -724,7 +624,6 @@ using UnityEngine;
 		//////////////////////////
 
 		// 攻略狙いステージの攻略状況取得
-		public delegate void DgNetworkCallbackGetInterestsStageStatus( Protocol.S2C_GetInterestsStageStatus varData );
 		/// <summary>
 		/// The remaining callbacks are grouped under miscellaneous and follow the same
 		/// one-slot-per-response pattern.
@@ -732,222 +631,168 @@ using UnityEngine;
 		private static DgNetworkCallbackGetInterestsStageStatus s_callbackGetInterestsStageStatus = null;
 
 		// 出現キャラ絆招待一覧取得
-		public delegate void DgNetworkCallbackGetPartnershipCandidateList( Protocol.S2C_GetPartnershipCandidateList varData );
 		private static DgNetworkCallbackGetPartnershipCandidateList s_callbackGetPartnershipCandidateList = null;
 
 		// ユーザーID検索
-		public delegate void DgNetworkCallbackSearchUserData( Protocol.S2C_SearchUserData varData );
 		private static DgNetworkCallbackSearchUserData s_callbackSearchUserData = null;
 
 		// ブロックリスト取得
-		public delegate void DgNetworkCallbackGetUserBlockList( Protocol.S2C_GetUserBlockList varData );
 		private static DgNetworkCallbackGetUserBlockList s_callbackGetUserBlockList = null;
 
 		// ブロックリスト申請
-		public delegate void DgNetworkCallbackCreateUserBlockList( Protocol.S2C_CreateUserBlockList varData );
 		private static DgNetworkCallbackCreateUserBlockList s_callbackCreateUserBlockList = null;
 
 		// ブロックリストキャンセル
-		public delegate void DgNetworkCallbackCancelUserBlockList( Protocol.S2C_CancelUserBlockList varData );
 		private static DgNetworkCallbackCancelUserBlockList s_callbackCancelUserBlockList = null;
 
 		// スタミナ回復
-		public delegate void DgNetworkCallbackRecoverUserStamina( Protocol.S2C_RecoverUserStamina varData );
 		private static DgNetworkCallbackRecoverUserStamina s_callbackRecoverUserStamina = null;
 
 		// スタミナ上限拡張
-		public delegate void DgNetworkCallbackExpandUserStamina( Protocol.S2C_ExpandUserStamina varData );
 		private static DgNetworkCallbackExpandUserStamina s_callbackExpandUserStamina = null;
 
 		// フレンドコード取得
-		public delegate void DgNetworkCallbackGetUserFriendCode( Protocol.S2C_GetUserFriendCode varData );
 		private static DgNetworkCallbackGetUserFriendCode s_callbackGetUserFriendCode = null;
 
 		// アイテム合成
-		public delegate void DgNetworkCallbackSynthesisUserItem( Protocol.S2C_SynthesisUserItem varData );
 		private static DgNetworkCallbackSynthesisUserItem s_callbackSynthesisUserItem = null;
 
 		// 期間限定アイテム更新
-		public delegate void DgNetworkCallbackUpdateUserItem( Protocol.S2C_UpdateUserItem varData );
 		private static DgNetworkCallbackUpdateUserItem s_callbackUpdateUserItem = null;
 
 		// ステージ星取得
-		public delegate void DgNetworkCallbackGetUserStageStar( Protocol.S2C_GetUserStageStar varData );
 		private static DgNetworkCallbackGetUserStageStar s_callbackGetUserStageStar = null;
 
 		// アバター変更
-		public delegate void DgNetworkCallbackChangeUserAvatar( Protocol.S2C_ChangeUserAvatar varData );
 		private static DgNetworkCallbackChangeUserAvatar s_callbackChangeUserAvatar = null;
 
 		// 施設レベル変更
-		public delegate void DgNetworkCallbackChangeUserFacilitiesLevel( Protocol.S2C_ChangeUserFacilitiesLevel varData );
 		private static DgNetworkCallbackChangeUserFacilitiesLevel s_callbackChangeUserFacilitiesLevel = null;
 
 		// 気まぐれ鍛冶一覧取得
-		public delegate void DgNetworkCallbackGetFickleForgingList( Protocol.S2C_GetFickleForgingList varData );
 		private static DgNetworkCallbackGetFickleForgingList s_callbackGetFickleForgingList = null;
 
 		// 気まぐれ鍛冶
-		public delegate void DgNetworkCallbackForgeFickleItem( Protocol.S2C_ForgeFickleItem varData );
 		private static DgNetworkCallbackForgeFickleItem s_callbackForgeFickleItem = null;
 
 		// 呪文購入
-		public delegate void DgNetworkCallbackBuyUserSpell( Protocol.S2C_BuyUserSpell varData );
 		private static DgNetworkCallbackBuyUserSpell s_callbackBuyUserSpell = null;
 
 		// 呪文ショップ一覧取得
-		public delegate void DgNetworkCallbackGetSpellShopList( Protocol.S2C_GetSpellShopList varData );
 		private static DgNetworkCallbackGetSpellShopList s_callbackGetSpellShopList = null;
 
 		// ユーザー呪文一覧取得
-		public delegate void DgNetworkCallbackGetUserSpellList( Protocol.S2C_GetUserSpellList varData );
 		private static DgNetworkCallbackGetUserSpellList s_callbackGetUserSpellList = null;
 
 		// ユーザー武勇伝取得
-		public delegate void DgNetworkCallbackGetExcellentUserInfo( Protocol.S2C_GetExcellentUserInfo varData );
 		private static DgNetworkCallbackGetExcellentUserInfo s_callbackGetExcellentUserInfo = null;
 
 		// 進行チャプタ変更
-		public delegate void DgNetworkCallbackChangeUserCurrentChapter( Protocol.S2C_ChangeUserCurrentChapter varData );
 		private static DgNetworkCallbackChangeUserCurrentChapter s_callbackChangeUserCurrentChapter = null;
 
 		// ゴールド購入
-		public delegate void DgNetworkCallbackBuyUserGold( Protocol.S2C_BuyUserGold varData );
 		private static DgNetworkCallbackBuyUserGold s_callbackBuyUserGold = null;
 
 		// ユーザステージ星取得
-		public delegate void DgNetworkCallbackGetUserStarList( Protocol.S2C_GetUserStarList varData );
 		private static DgNetworkCallbackGetUserStarList s_callbackGetUserStarList = null;
 
 		// ダンジョンコンティニュー
-		public delegate void DgNetworkCallbackContinueUserDungeon( Protocol.S2C_ContinueUserDungeon varData );
 		private static DgNetworkCallbackContinueUserDungeon s_callbackContinueUserDungeon = null;
 
 		// ヘルプ状態変更
-		public delegate void DgNetworkCallbackChangeUserHelp( Protocol.S2C_ChangeUserHelp varData );
 		private static DgNetworkCallbackChangeUserHelp s_callbackChangeUserHelp = null;
 
 		// メッセージフラグ変更
-		public delegate void DgNetworkCallbackChangeUserMessageFlg( Protocol.S2C_ChangeUserMessageFlg varData );
 		private static DgNetworkCallbackChangeUserMessageFlg s_callbackChangeUserMessageFlg = null;
 
 		// 装備合成
-		public delegate void DgNetworkCallbackSynthesisUserEquip( Protocol.S2C_SynthesisUserEquip varData );
 		private static DgNetworkCallbackSynthesisUserEquip s_callbackSynthesisUserEquip = null;
 
 		// お知らせ情報取得
-		public delegate void DgNetworkCallbackGetInfomation( Protocol.S2C_GetInfomation varData );
 		private static DgNetworkCallbackGetInfomation s_callbackGetInfomation = null;
 
 		// アセットサーバ情報取得
-		public delegate void DgNetworkCallbackGetAssetServerInfo( Protocol.S2C_GetAssetServerInfo varData );
 		private static DgNetworkCallbackGetAssetServerInfo s_callbackGetAssetServerInfo = null;
 
 		// アイテム拡張枠追加
-		public delegate void DgNetworkCallbackExtendItemBag( Protocol.S2C_ExtendItemBag varData );
 		private static DgNetworkCallbackExtendItemBag s_callbackExtendItemBag = null;
 
 		// ジョブガチャ
-		public delegate void DgNetworkCallbackPlayJobGacha( Protocol.S2C_PlayJobGacha varData );
 		private static DgNetworkCallbackPlayJobGacha s_callbackPlayJobGacha = null;
 
 		// ジョブ変更
-		public delegate void DgNetworkCallbackChangeJob( Protocol.S2C_ChangeJob varData );
 		private static DgNetworkCallbackChangeJob s_callbackChangeJob = null;
 
 		// ジョブ一覧取得
-		public delegate void DgNetworkCallbackGetUserJobList( Protocol.S2C_GetUserJobList varData );
 		private static DgNetworkCallbackGetUserJobList s_callbackGetUserJobList = null;
 
 		// 性別変更
-		public delegate void DgNetworkCallbackChangeGender( Protocol.S2C_ChangeGender varData );
 		private static DgNetworkCallbackChangeGender s_callbackChangeGender = null;
 
 		// フレンド追加
-		public delegate void DgNetworkCallbackAddFriend( Protocol.S2C_AddFriend varData );
 		private static DgNetworkCallbackAddFriend s_callbackAddFriend = null;
 
 		// フォロワー一覧取得
-		public delegate void DgNetworkCallbackGetUserFollowerList( Protocol.S2C_GetUserFollowerList varData );
 		private static DgNetworkCallbackGetUserFollowerList s_callbackGetUserFollowerList = null;
 
 		// スタミナ送信
-		public delegate void DgNetworkCallbackSendUserStamina( Protocol.S2C_SendUserStamina varData );
 		private static DgNetworkCallbackSendUserStamina s_callbackSendUserStamina = null;
 
 		// シリアルコード入力
-		public delegate void DgNetworkCallbackEntrySerialCode( Protocol.S2C_EntrySerialCode varData );
 		private static DgNetworkCallbackEntrySerialCode s_callbackEntrySerialCode = null;
 
 		// イベントランキング取得
-		public delegate void DgNetworkCallbackGetEventRanking( Protocol.S2C_GetEventRanking varData );
 		private static DgNetworkCallbackGetEventRanking s_callbackGetEventRanking = null;
 
 		// イベントランキングリスト取得
-		public delegate void DgNetworkCallbackGetEventRankingList( Protocol.S2C_GetEventRankingList varData );
 		private static DgNetworkCallbackGetEventRankingList s_callbackGetEventRankingList = null;
 
 		// 知り合い一覧取得
-		public delegate void DgNetworkCallbackGetAcquaintanceList( Protocol.S2C_GetAcquaintanceList varData );
 		private static DgNetworkCallbackGetAcquaintanceList s_callbackGetAcquaintanceList = null;
 
 		// クリスタル購入
-		public delegate void DgNetworkCallbackBuyGem( Protocol.S2C_BuyGem varData );
 		/// <summary>
 		/// The gem-purchase response and the gem-purchase check response use separate slots.
 		/// </summary>
 		private static DgNetworkCallbackBuyGem s_callbackBuyGem = null;
 
 		// クリスタル購入確認
-		public delegate void DgNetworkCallbackCheckBuyGem( Protocol.S2C_CheckBuyGem varData );
 		private static DgNetworkCallbackCheckBuyGem s_callbackCheckBuyGem = null;
 
 		// ツボ破壊
-		public delegate void DgNetworkCallbackDestroyPot( Protocol.S2C_DestroyPot varData );
 		private static DgNetworkCallbackDestroyPot s_callbackDestroyPot = null;
 
 		// 招待の状態取得
-		public delegate void DgNetworkCallbackGetInvitationStatus( Protocol.S2C_GetInvitationStatus varData );
 		private static DgNetworkCallbackGetInvitationStatus s_callbackGetInvitationStatus = null;
 
 		// 招待の報酬受け取り
-		public delegate void DgNetworkCallbackSendInvitationReward( Protocol.S2C_SendInvitationReward varData );
 		private static DgNetworkCallbackSendInvitationReward s_callbackSendInvitationReward = null;
 
 		// アビリティガチャ
-		public delegate void DgNetworkCallbackPlayAbilityGacha( Protocol.S2C_PlayAbilityGacha varData );
 		private static DgNetworkCallbackPlayAbilityGacha s_callbackPlayAbilityGacha = null;
 
 		// ユーザーアビリティ情報取得
-		public delegate void DgNetworkCallbackGetUserAbility( Protocol.S2C_GetUserAbility varData );
 		private static DgNetworkCallbackGetUserAbility s_callbackGetUserAbility = null;
 
 		// ユーザーアビリティ更新
-		public delegate void DgNetworkCallbackSetUserAbility( Protocol.S2C_SetUserAbility varData );
 		private static DgNetworkCallbackSetUserAbility s_callbackSetUserAbility = null;
 
 		// サーバデータ取得
-		public delegate void DgNetworkCallbackGetServerData( Protocol.S2C_GetServerData varData );
 		private static DgNetworkCallbackGetServerData s_callbackGetServerData = null;
 
 		// プロフィール変更
-		public delegate void DgNetworkCallbackChangeUserProfile( Protocol.S2C_ChangeUserProfile varData );
 		private static DgNetworkCallbackChangeUserProfile s_callbackChangeUserProfile = null;
 
 		// 雑談メッセージ変更
-		public delegate void DgNetworkCallbackChangeUserRandomMsg( Protocol.S2C_ChangeUserRandomMsg varData );
 		private static DgNetworkCallbackChangeUserRandomMsg s_callbackChangeUserRandomMsg = null;
 
 		// ユーザーオプション情報変更
-		public delegate void DgNetworkCallbackChangeUserOption( Protocol.S2C_ChangeUserOption varData );
 		private static DgNetworkCallbackChangeUserOption s_callbackChangeUserOption = null;
 
 		// ログインボーナス受取確認
-		public delegate void DgNetworkCallbackCheckUserLoginReward( Protocol.S2C_CheckUserLoginReward varData );
 		private static DgNetworkCallbackCheckUserLoginReward s_callbackCheckUserLoginReward = null;
 
 		// 認証チケット確認
-		public delegate void DgNetworkCallbackCheckAuthTicket( Protocol.S2C_CheckAuthTicket varData );
 		/// <summary>
 		/// The auth-ticket check response has its own callback slot here, apart from the stored
 		/// copy of the same response type kept for issuing the ticket again.
@@ -955,63 +800,48 @@ using UnityEngine;
 		private static DgNetworkCallbackCheckAuthTicket s_callbackCheckAuthTicket = null;
 
 		// 倉庫枠拡張
-		public delegate void DgNetworkCallbackExtendWarehouse( Protocol.S2C_ExtendWarehouse varData );
 		private static DgNetworkCallbackExtendWarehouse s_callbackExtendWarehouse = null;
 
 		// サトリ使用
-		public delegate void DgNetworkCallbackUseSatori( Protocol.S2C_UseSatori varData );
 		private static DgNetworkCallbackUseSatori s_callbackUseSatori = null;
 
 		// ジョブカラー変更
-		public delegate void DgNetworkCallbackChangeJobColor( Protocol.S2C_ChangeJobColor varData );
 		private static DgNetworkCallbackChangeJobColor s_callbackChangeJobColor = null;
 		
 		// 流れるメッセージ取得
-		public delegate void DgNetworkCallbackGetFlowingMessage( Protocol.S2C_GetFlowingMessage varData );
 		private static DgNetworkCallbackGetFlowingMessage s_callbackGetFlowingMessage = null;
 		
 		// ツボ破壊数取得
-		public delegate void DgNetworkCallbackGetDestroyPotCount( Protocol.S2C_GetDestroyPotCount varData );
 		private static DgNetworkCallbackGetDestroyPotCount s_callbackGetDestroyPotCount = null;
 
 		// フォロワー確認
-		public delegate void DgNetworkCallbackCheckFollower( Protocol.S2C_CheckFollower varData );
 		private static DgNetworkCallbackCheckFollower s_callbackCheckFollower = null;
 
 		// デイリーミッション一覧取得
-		public delegate void DgNetworkCallbackGetDailyMissionList( Protocol.S2C_GetDailyMissionList varData );
 		private static DgNetworkCallbackGetDailyMissionList s_callbackGetDailyMissionList = null;
 
 		// 協力ミッション一覧取得
-		public delegate void DgNetworkCallbackGetCoopMissionList( Protocol.S2C_GetCoopMissionList varData );
 		private static DgNetworkCallbackGetCoopMissionList s_callbackGetCoopMissionList = null;
 
 		// ミッション一覧取得
-		public delegate void DgNetworkCallbackGetMissionList( Protocol.S2C_GetMissionList varData );
 		private static DgNetworkCallbackGetMissionList s_callbackGetMissionList = null;
 
 		// ミッション状態変更
-		public delegate void DgNetworkCallbackChangeMissionStatus( Protocol.S2C_ChangeMissionStatus varData );
 		private static DgNetworkCallbackChangeMissionStatus s_callbackChangeMissionStatus = null;
 
 		// ミッションセット一覧取得
-		public delegate void DgNetworkCallbackGetMissionSetList( Protocol.S2C_GetMissionSetList varData );
 		private static DgNetworkCallbackGetMissionSetList s_callbackGetMissionSetList = null;
 
 		// ミッション報酬受取
-		public delegate void DgNetworkCallbackGetMissionReward( Protocol.S2C_GetMissionReward varData );
 		private static DgNetworkCallbackGetMissionReward s_callbackGetMissionReward = null;
 
 		// レイド用フレンドリスト取得
-		public delegate void DgNetworkCallbackGetUserFriendListForRaid( Protocol.S2C_GetUserFriendListForRaid varData );
 		private static DgNetworkCallbackGetUserFriendListForRaid s_callbackGetUserFriendListForRaid = null;
 
 		// ユーザーIDからユーザー情報を取得
-		public delegate void DgNetworkCallbackAddDirectUserData( Protocol.S2C_AddDirectUserData varData );
 		private static DgNetworkCallbackAddDirectUserData s_callbackAddDirectUserData = null;
 
 		// サンプル
-		public delegate void DgNetworkCallbackSample( Protocol.S2C_Sample varData );
 		/// <summary>
 		/// This callback takes the sample response type.
 		/// </summary>

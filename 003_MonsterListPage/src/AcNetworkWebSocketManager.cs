@@ -267,7 +267,7 @@ public class AcNetworkWebSocketManager : LcSingleton<AcNetworkWebSocketManager>
 		if( m_ws.ReadyState != WebSocketState.Open && m_ws.ReadyState != WebSocketState.Closing )
 		{
 			LcLogger.Debug("_connect() : " + m_ws.Url.ToString());
-			m_ws.ConnectAsync();
+			System.Threading.Tasks.Task.Run( m_ws.Connect );
 		}
 		else
 		{

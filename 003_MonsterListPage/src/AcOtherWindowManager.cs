@@ -166,7 +166,7 @@ public class AcOtherWindowManager :  MonoBehaviour
 			{
 				AcGameUtility.OpenInquiryMail(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.HelpId);
 			}
-		}, closeAfter: true);		
+		}, aEnableFade: true);		
 	}
 
 	// ヘルプ
@@ -228,7 +228,7 @@ public class AcOtherWindowManager :  MonoBehaviour
 			(_result)=> { 
 				result = _result;
 				isEnd=true; 
-			}, onClose:null,closeAfter:true);
+			}, aCallbackSelect:null,aEnableFade:true);
 			
 			while( isEnd == false )
 			{
@@ -249,7 +249,7 @@ public class AcOtherWindowManager :  MonoBehaviour
 			Singleton<AcYesNoWindow>.Instance.OpenYesOnly(canceltitle,canceltext,(_result)=> 
 			{
 				isCancelEnd = true;
-			},onClose:null,closeAfter:true);
+			},aCallbackSelect:null,aEnableFade:true);
 			while(isCancelEnd == false )
 			{
 				yield return null;
@@ -281,7 +281,7 @@ public class AcOtherWindowManager :  MonoBehaviour
 		if( mapping_result == EHspMappingResult.SUCCESS )
 		{
 			// 保存
-			SingletonDontDestroyGameObject<DataHolderNew>.Instance.LoginData.LoginType = Hanoi.ELOGIN_TYPE.GOOGLE;
+			SingletonDontDestroyGameObject<DataHolderNew>.Instance.LoginData.LoginType = ELOGIN_TYPE.GOOGLE;
 			SingletonDontDestroyGameObject<DataHolderNew>.Instance.LoginData.Save();
 
 			// 小部屋へ紐づけ成功
@@ -291,7 +291,7 @@ public class AcOtherWindowManager :  MonoBehaviour
 			Singleton<AcYesNoWindow>.Instance.OpenYesOnly(text_title,text_message,(_result)=> 
 			{
 				isEnd=true; 
-			},onClose:null,closeAfter:true);
+			},aCallbackSelect:null,aEnableFade:true);
 			
 			while( isEnd == false )
 			{
@@ -307,7 +307,7 @@ public class AcOtherWindowManager :  MonoBehaviour
 			Singleton<AcYesNoWindow>.Instance.OpenYesOnly(text_title,text_message,(_result)=> 
 			{
 				isEnd=true; 
-			},onClose:null,closeAfter:true);
+			},aCallbackSelect:null,aEnableFade:true);
 			
 			while( isEnd == false )
 			{

@@ -29,13 +29,13 @@ public class AcPbListItem : MonoBehaviour
 
 		switch( aItemBoxInfo.inventory_type )
 		{
-		case Protocol.InventoryType.GEM:
+		case Protocol.InventoryType.INVENTORY_TYPE_GEM:
 			m_lbContent.text = AcMasterDataText.GetText("TX_PB_LIST_TYPE_GEM").Replace("#num", aItemBoxInfo.gem.ToString());
 			break;
-		case Protocol.InventoryType.GOLD:
+		case Protocol.InventoryType.INVENTORY_TYPE_GOLD:
 			m_lbContent.text = AcMasterDataText.GetText("TX_PB_LIST_TYPE_GOLD").Replace("#num", aItemBoxInfo.gold.ToString());
 			break;
-		case Protocol.InventoryType.MONSTER:
+		case Protocol.InventoryType.INVENTORY_TYPE_MONSTER:
 		{
 			AcMasterDataMonsterRecord _monD = AcMasterDataMonster.GetMonsterData((uint) aItemBoxInfo.monster_info.monster_id );
 			// A monster gift always counts as a single monster.
@@ -61,7 +61,7 @@ public class AcPbListItem : MonoBehaviour
 	{
 		// A monster gift is blocked when the holding limit is already exceeded; the check is done
 		// before any request is sent.
-		if (m_itemBoxInfo.inventory_type == Protocol.InventoryType.MONSTER && AcGameUtility.CheckExceedMonsterHoldLimit()) {
+		if (m_itemBoxInfo.inventory_type == Protocol.InventoryType.INVENTORY_TYPE_MONSTER && AcGameUtility.CheckExceedMonsterHoldLimit()) {
 			yield break;
 		}
 
@@ -72,11 +72,11 @@ public class AcPbListItem : MonoBehaviour
 		int _limit = 0;
 		switch( m_itemBoxInfo.inventory_type )
 		{
-		case Protocol.InventoryType.GEM:
+		case Protocol.InventoryType.INVENTORY_TYPE_GEM:
 			_count = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem + m_itemBoxInfo.gem;
 			_limit = Singleton<AcMasterDataAll>.Instance.GetValue("GEM_MAX");
 			break;
-		case Protocol.InventoryType.GOLD:
+		case Protocol.InventoryType.INVENTORY_TYPE_GOLD:
 			_count = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold + m_itemBoxInfo.gold;
 			_limit = Singleton<AcMasterDataAll>.Instance.GetValue("GOLD_MAX");
 			break;
@@ -124,7 +124,7 @@ public class AcPbListItem : MonoBehaviour
 			Singleton<AcYesNoWindow>.Instance.OpenYesOnly( AcMasterDataText.GetText("TX_PB_OPEN_ERR_EXPIRE_TITLE"), AcMasterDataText.GetText("TX_PB_OPEN_ERR_EXPIRE_BODY"),
 			                                              ( bool aIsYes ) => {
 				isWaitInput = false;
-			},closeAfter: true);
+			},aEnableFade: true);
 		}
 
 		while( isWaitInput )

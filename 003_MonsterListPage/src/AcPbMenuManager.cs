@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityExtension;
 
 /// <summary>
 /// プレゼントBOX画面メニューマネージャー.
@@ -345,7 +344,7 @@ public class AcPbMenuManager : Singleton<AcPbMenuManager>
 		int tGoldMax = Singleton<AcMasterDataAll>.Instance.GetValue("GOLD_MAX");
 		foreach(ItemBoxInfo tItemBoxInfo in m_currentPageItemBoxInfoList)
 		{
-			if (tItemBoxInfo.inventory_type == InventoryType.IVT_COIN)
+			if (tItemBoxInfo.inventory_type == InventoryType.INVENTORY_TYPE_GEM)
 			{
 				//レアコイン.
 				tOpenTotalGem += tItemBoxInfo.gem;
@@ -362,7 +361,7 @@ public class AcPbMenuManager : Singleton<AcPbMenuManager>
 					tRemoveItemIdList.Add(tItemBoxInfo.id);
 				}
 			}
-			else if (tItemBoxInfo.inventory_type == InventoryType.IVT_GOLD)
+			else if (tItemBoxInfo.inventory_type == InventoryType.INVENTORY_TYPE_GOLD)
 			{
 				tOpenTotalGold += tItemBoxInfo.gold;
 				if (tOpenTotalGold > tGoldMax)
@@ -375,7 +374,7 @@ public class AcPbMenuManager : Singleton<AcPbMenuManager>
 					tRemoveItemIdList.Add(tItemBoxInfo.id);
 				}
 			}
-			else if (tItemBoxInfo.inventory_type == InventoryType.IVT_MONSTER)
+			else if (tItemBoxInfo.inventory_type == InventoryType.INVENTORY_TYPE_MONSTER)
 			{
 				// モンスター所持数が満杯になる場合も受け取らない.
 				if (SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.IsExceedMonsterHoldLimit())

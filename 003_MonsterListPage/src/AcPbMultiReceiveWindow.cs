@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityExtension;
 
 /// <summary>
 /// プレゼントBOXから複数のモンスターをまとめて受け取るウィンドウ.
@@ -106,12 +105,12 @@ public class AcPbMultiReceiveWindow : AcWindowBase<AcPbMultiReceiveWindow>
         {
 			switch (tItemBoxInfo.inventory_type)
 			{
-				case InventoryType.IVT_COIN:
+				case InventoryType.INVENTORY_TYPE_GEM:
 					{
 						tGem += tItemBoxInfo.gem;
 						break;
 					}
-				case InventoryType.IVT_MONSTER:
+				case InventoryType.INVENTORY_TYPE_MONSTER:
 					{
 						int tMonsterId = tItemBoxInfo.monster_info.monster_id;
 						if (tAcquirementMonsterDic.ContainsKey(tMonsterId) == true)
@@ -124,7 +123,7 @@ public class AcPbMultiReceiveWindow : AcWindowBase<AcPbMultiReceiveWindow>
 						}
 						break;
 					}
-				case InventoryType.IVT_GOLD:
+				case InventoryType.INVENTORY_TYPE_GOLD:
 					{
 						tGold += tItemBoxInfo.gold;
 						break;

@@ -28,13 +28,13 @@ public class AcPbPresentItem : MonoBehaviour
 		//設定
 		switch (aItemBoxInfo.inventory_type)
 		{
-			case InventoryType.Gem:	//ジェム
+			case InventoryType.INVENTORY_TYPE_GEM:	//ジェム
 				SetGem(aItemBoxInfo.gem);
 				break;
-			case InventoryType.Gold: //ゴールド
+			case InventoryType.INVENTORY_TYPE_GOLD: //ゴールド
 				SetGold(aItemBoxInfo.gold);
 				break;
-			case InventoryType.Monster_Summon: //モンスター
+			case InventoryType.INVENTORY_TYPE_MONSTER: //モンスター
 				// The displayed count is always 1 because one box item grants one monster.
 				SetMonster(aItemBoxInfo.monster_info.monster_id, 1);
 				break;

@@ -75,13 +75,13 @@ public class AcPbSingleReceiveWindow : AcWindowBase<AcPbSingleReceiveWindow>
 		//SE
 		switch (m_itemBoxInfo.inventory_type)
 		{
-			case InventoryType.Gem:	//ジェム
+			case InventoryType.INVENTORY_TYPE_GEM:	//ジェム
 				SingletonDontDestroyGameObject<SoundManager>.Instance.PlaySe(ESeName.se_get_gem.ToString());
 				break;
-			case InventoryType.Gold: //ゴールド
+			case InventoryType.INVENTORY_TYPE_GOLD: //ゴールド
 				SingletonDontDestroyGameObject<SoundManager>.Instance.PlaySe(ESeName.se_get_gold.ToString());
 				break;
-			case InventoryType.Monster_Summon: //モンスター
+			case InventoryType.INVENTORY_TYPE_MONSTER: //モンスター
 				SingletonDontDestroyGameObject<SoundManager>.Instance.PlaySe(ESeName.se_get_item.ToString());
 				break;
 		}

@@ -57,7 +57,7 @@ public class AcPictureBookMenuManager : Singleton<AcPictureBookMenuManager>
         );
 
         // 通信成功チェック
-        if (receiveData.Header.Header.result_code != Protocol.ResultCode.SUCCESS)
+        if (receiveData.Header.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             // On failure this only logs: the list and the return button are never built.
             LcLogger.Error(string.Format("MonsterEvolution Error : critical:{0}, header:{1}"

@@ -312,7 +312,7 @@ public class AcPurchaseMenu : AcWindowBase<AcPurchaseMenu>
 					item_list.Add(record.ItemId);
 				}
 			}
-			AcIndicatorBase<AcActivityIndicator>.Begin(hideSpanner: false);
+			AcIndicatorBase<AcActivityIndicator>.Begin(aIsImmediatePlay: false);
 			// The callback may arrive on a later frame. The loop below relies on it always
 			// delivering a non-null dictionary, even an empty one.
 			AcHspProductManager.GetProductItemInfo(item_list, delegate(Dictionary<string, AcHspProductItemInfo> dict)
@@ -561,7 +561,7 @@ public class AcPurchaseMenu : AcWindowBase<AcPurchaseMenu>
 	{
 		// Periodic server requests are paused while a purchase is in flight. They are enabled
 		// again only after a result has been read.
-		Singleton<AcServerTimer>.Instance.SetEnableServerRequest(aIsEnable: false);
+		Singleton<AcServerTimer>.Instance.SetEnableServerRequest(aEnable: false);
 		m_isPurchaseRunning = true;
 		int index = m_indexPurchaseItem;
 		if (index < 0 || index >= Singleton<AcMasterDataShop>.Instance.Count)
@@ -608,7 +608,7 @@ public class AcPurchaseMenu : AcWindowBase<AcPurchaseMenu>
 			bool isEndHspAgeCheck = true;
 			if (isEndHspAgeCheck)
 			{
-				AcIndicatorBase<AcActivityIndicator>.Begin(hideSpanner: false);
+				AcIndicatorBase<AcActivityIndicator>.Begin(aIsImmediatePlay: false);
 			}
 			AcHspPurchaseManager.Purchase(record.ProductIdAndroid, isEndHspAgeCheck, delegate(AcHspPurchaseManagerImpl.EItemDeliveryResult aResult, S2C_BuyGem aBuyGem)
 			{
@@ -623,7 +623,7 @@ public class AcPurchaseMenu : AcWindowBase<AcPurchaseMenu>
 			AcIndicatorBase<AcActivityIndicator>.End();
 			if (!isEndHspAgeCheck && m_buyGemResult == AcHspPurchaseManagerImpl.EItemDeliveryResult.SUCCESS)
 			{
-				AcSaveData.SaveHspIsAgeCheck(flag: true);
+				AcSaveData.SaveHspIsAgeCheck(aIsEndAgeCheck: true);
 			}
 			break;
 		}
@@ -642,7 +642,7 @@ public class AcPurchaseMenu : AcWindowBase<AcPurchaseMenu>
 			switch (record.Type)
 			{
 			case 20u:
-				if (m_buyUserGoldHeader.Header.result_code == ResultCode.SUCCESS)
+				if (m_buyUserGoldHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 				{
 					isSuccess = true;
 					break;
@@ -651,7 +651,7 @@ public class AcPurchaseMenu : AcWindowBase<AcPurchaseMenu>
 				isSuccess = false;
 				break;
 			case 30u:
-				if (m_recoverStaminaHeader.Header.result_code == ResultCode.SUCCESS)
+				if (m_recoverStaminaHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
 				{
 					isSuccess = true;
 					break;
@@ -671,7 +671,7 @@ public class AcPurchaseMenu : AcWindowBase<AcPurchaseMenu>
 			}
 			// This runs only when the index is still valid. On the error branch above, server
 			// requests stay disabled.
-			Singleton<AcServerTimer>.Instance.SetEnableServerRequest(aIsEnable: true);
+			Singleton<AcServerTimer>.Instance.SetEnableServerRequest(aEnable: true);
 			if (isSuccess)
 			{
 				StartCoroutine(StatePurchaseSuccess());

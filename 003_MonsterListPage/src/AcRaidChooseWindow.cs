@@ -56,7 +56,7 @@ public class AcRaidChooseWindow : AcWindowBase<AcRaidChooseWindow>
 
 		base.WindowClose();
 		// The window is moved back only after the close sequence has fully ended.
-		while (NowSequence != SEQUENCE.NONE)
+		while (NowSequence != ESequence.Hide)
 		{
 			yield return null;
 		}

@@ -27,8 +27,8 @@ public class RaidHelperData
 
 	public RaidHelperData()
 	{
-		// The default helper type is FriendHelper. The id and name lists start empty, not null.
-		HelperType = RaidHelperCallType.FriendHelper;
+		// The default helper type is FRIEND. The id and name lists start empty, not null.
+		HelperType = RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND;
 		HelperFriendIdList = new List<long>();
 		HelperFriendNameList = new List<string>();
 	}

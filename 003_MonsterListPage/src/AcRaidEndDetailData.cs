@@ -107,7 +107,7 @@ public class AcRaidEndDetailData : MonoBehaviour
 
         // Only a win shows the reward button and the remaining time; other result types leave the
         // button and mark name unchanged.
-        if (aRaidEndInfo.raid_result_status_type == RaidResultStatusType.WIN)
+        if (aRaidEndInfo.raid_result_status_type == RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS)
         {
 
             m_labelButton.text = AcMasterDataText.GetText("TX_RAID_LIST_REWARD_BTN_SUCCESS");
@@ -116,7 +116,7 @@ public class AcRaidEndDetailData : MonoBehaviour
             m_spriteMark.spriteName = "font_result01";
             _setLabel(m_labelTime, _getTime(aRaidEndInfo.raid_info.rest_second));
         }
-        else if (aRaidEndInfo.raid_result_status_type == RaidResultStatusType.LOSE)
+        else if (aRaidEndInfo.raid_result_status_type == RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED)
         {
 
             m_button.SetActive(false);

@@ -39,7 +39,7 @@ public class AcRaidFriendHelp : AcRaidMenuBase
   private ENetworkReceiveCallbackResult callbackGetUserFriendListResponse(AcReceiveHeader aHeader, Protocol.S2C_GetUserFriendListForRaid aRes)
   {
     m_getUserFriendRaidListResponse = aRes;
-    if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_OK)
+    if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
     {
       m_state = EState.OK;
     }
@@ -279,7 +279,7 @@ public class AcRaidFriendHelp : AcRaidMenuBase
     // The player's own id is appended to the id list only. The id list is then one longer than the
     // name list, which the confirm window reads by slot index.
     m_helpUserIdList.Add(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.UserId);
-    Singleton<AcRaidDataHolder>.Instance.HelperData.HelperType            = Protocol.RaidHelperCallType.FRIEND;
+    Singleton<AcRaidDataHolder>.Instance.HelperData.HelperType            = Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND;
     Singleton<AcRaidDataHolder>.Instance.HelperData.HelperFriendIdList    = m_helpUserIdList;
     Singleton<AcRaidDataHolder>.Instance.HelperData.HelperFriendNameList    = m_helpUserNameList;
     StartCoroutine( Singleton<AcRaidMenuManager>.Instance.ChangeMenu(ERaidMenu.Summon) );

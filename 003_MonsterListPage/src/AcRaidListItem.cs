@@ -285,7 +285,7 @@ public class AcRaidListItem : MonoBehaviour
         this.m_labelEndHostName.text = this._getReplace(AcMasterDataText.GetText("TX_RAID_LIST_HOST_PLAYER"), aRaidEndInfo.raid_info.host_user_name);
         // Only SUCCESS shows the reward deadline; every other result status hides that block and
         // uses the fail button text.
-        if(Protocol.RaidResultStatusType.SUCCESS == aRaidEndInfo.raid_result_status_type)
+        if(Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS == aRaidEndInfo.raid_result_status_type)
         {
             this.m_spriteEndStatus.spriteName = "ui_raid_resulttitle01";
             this.m_labelButton.text = AcMasterDataText.GetText("TX_RAID_LIST_REWARD_BTN_SUCCESS");

@@ -1,4 +1,3 @@
-using ProtocolEnum;
 using System.Collections;
 using UnityEngine;
 
@@ -7,6 +6,15 @@ using UnityEngine;
 /// </summary>
 public class AcRaidManager : MonoBehaviour
 {
+    /// <summary>
+    /// レイドの種類 (RaidInfo.raid_type; AcRaidListItem の RAID_TYPE_* と同じ値)
+    /// </summary>
+    public enum ERaidType
+    {
+        MAIN = 10,
+        MINI = 30,
+    }
+
     private void Start()
     {
         // 読み込みインジケーター終了(Homeシーンで開始しているのでここで終了)

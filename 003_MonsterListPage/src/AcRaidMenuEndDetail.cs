@@ -86,7 +86,7 @@ public class AcRaidMenuEndDetail : AcRaidMenuBase
         {
             // First-win help appears only for a win, only if unread, and only if its master record
             // exists.
-            if (m_raidEndInfoResponse.raid_end_info.raid_result_status_type == RaidResultStatusType.WIN)
+            if (m_raidEndInfoResponse.raid_end_info.raid_result_status_type == RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS)
             {
                 int helpId = m_raidEndInfoResponse.raid_end_info.raid_info.first_success_help_id;
                 var helpRecord = AcMasterDataHelp.GetRecord(helpId);

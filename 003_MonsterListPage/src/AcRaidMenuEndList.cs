@@ -86,7 +86,7 @@ public class AcRaidMenuEndList : AcRaidMenuBase {
 		// they are shown in ascending ID order.
 		foreach( var raidEndInfo in m_raidInfoList ){
 			// 成功の時のチェック
-			if( raidEndInfo.raid_result_status_type == Protocol.RaidResultStatusType.CLAER ){
+			if( raidEndInfo.raid_result_status_type == Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS ){
 				var helpId = raidEndInfo.raid_info.first_success_help_id;
 				if( !helpIdList.Contains(helpId) ){
 					helpIdList.Add(helpId);
@@ -355,7 +355,7 @@ public class AcRaidMenuEndList : AcRaidMenuBase {
 		// A cleared raid whose reward was already received shows an error and returns to the menu;
 		// an unreceived one opens the reward screen. A failed raid is claimed straight away and
 		// the list is reloaded.
-		if (raidEndInfoData.raid_end_info.raid_result_status_type == Protocol.RaidResultStatusType.CLAER) {
+		if (raidEndInfoData.raid_end_info.raid_result_status_type == Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS) {
 			//成功時
 			LcLogger.Debug("成功ボタンクリック");
 			if (raidEndInfoData.raid_end_info.is_recieved) {
@@ -398,7 +398,7 @@ public class AcRaidMenuEndList : AcRaidMenuBase {
 	private ENetworkReceiveCallbackResult callbackGetRaidEndListResponse(AcReceiveHeader aHeader, Protocol.S2C_GetRaidEndList aRes) {
 		m_getRaidEndListResponse = aRes;
 		// Any other result code leaves the state at WAIT, so the waiting coroutine never resumes.
-		if (aHeader.Header.result_code == global::Protocol.ResultCode.SUCCESS) {
+		if (aHeader.Header.result_code == global::Protocol.ResultCode.RESULT_CODE_ERROR_NONE) {
 			m_state = EState.OK;
 		} else {
 			m_state = EState.WAIT;
@@ -421,7 +421,7 @@ public class AcRaidMenuEndList : AcRaidMenuBase {
 	//乱入報酬取得データコルバック
 	private ENetworkReceiveCallbackResult callbackReceiveRaidRewardResponse(AcReceiveHeader aHeader, Protocol.S2C_ReceiveRaidReward aRes) {
 		m_getReceiveRaidRewardResponse = aRes;
-		if (aHeader.Header.result_code == global::Protocol.ResultCode.SUCCESS) {
+		if (aHeader.Header.result_code == global::Protocol.ResultCode.RESULT_CODE_ERROR_NONE) {
 			m_state = EState.OK;
 		} else {
 			m_state = EState.WAIT;
@@ -448,7 +448,7 @@ public class AcRaidMenuEndList : AcRaidMenuBase {
 			//受け取るリストを見える化
 			raidUniqueList.Add(raidUnique);
 			//成功だったら格納入れる 中で入れ直しでやってもいいがネットワーク節約
-			if (raidEndInfo.raid_result_status_type == Protocol.RaidResultStatusType.CLAER) {
+			if (raidEndInfo.raid_result_status_type == Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS) {
 				raidUniqueSuccessList.Add(raidUnique);
 			}
 		}

@@ -40,7 +40,7 @@ public class AcRaidMenuHelpWindow : AcWindowBase<AcRaidMenuHelpWindow>
 
 	public void OnClickRandomHelp()
 	{
-		Singleton<AcRaidDataHolder>.Instance.HelperData.HelperType = Protocol.RaidHelperCallType.RANDOM;
+		Singleton<AcRaidDataHolder>.Instance.HelperData.HelperType = Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM;
 		StartCoroutine(Singleton<AcRaidMenuManager>.Instance.ChangeMenu(ERaidMenu.Summon));
 	}
 

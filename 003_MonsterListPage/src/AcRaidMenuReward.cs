@@ -363,19 +363,19 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
         {
             switch (raidReward.raid_bonus_type)
             {
-                case Protocol.RaidBonusType.RANK:           // 順位
+                case Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK:           // 順位
                     rankRaidReward.Add(raidReward);
                     break;
-                case Protocol.RaidBonusType.DISCOVER:       // 発見者
+                case Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER:       // 発見者
                     discoverRaidReward = raidReward;
                     break;
-                case Protocol.RaidBonusType.MVP:            // MVP
+                case Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM:            // MVP
                     mvmRaidReward = raidReward;
                     break;
-                case Protocol.RaidBonusType.JOIN:           // 参戦者
+                case Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN:           // 参戦者
                     joinRaidReward = raidReward;
                     break;
-                case Protocol.RaidBonusType.LUCK_STRIKER:      // 幸運打
+                case Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK:      // 幸運打
                     foreach (LuckBonus luckBonus in luckRaidRewardList)
                     {
                         // Luck rewards are matched to a row by user id. Dummy rows are skipped
@@ -386,7 +386,7 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
                         }
                     }
                     break;
-                case Protocol.RaidBonusType.LUCK_MAX_STRIKER:  // 会心
+                case Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX:  // 会心
                     foreach (LuckBonus luckBonus in luckRaidRewardList)
                     {
                         if (luckBonus.userInfo.GetJoinUser() && luckBonus.userInfo.GetUserId() == raidReward.from_user_id)
@@ -643,7 +643,7 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
         if (aRaidReward != null)
         {
             //卵の種類
-            if (aRaidReward.inventory_type == Protocol.InventoryType.MONSTER)
+            if (aRaidReward.inventory_type == Protocol.InventoryType.INVENTORY_TYPE_MONSTER)
             {
                 aSpriteList.spriteName = m_afterResultFlameName;
                 GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(m_pfbmonsterIcon);

@@ -58,7 +58,7 @@ public class AcRaidMenuSelectDetail : AcRaidMenuBase
     {
         m_getRaidInfoResponse = aRes;
 
-        if (aHeader.Header.result_code == ResultCode.SUCCESS)
+        if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
         {
             m_state = EState.OK;
         }

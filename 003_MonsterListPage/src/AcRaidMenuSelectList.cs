@@ -47,7 +47,7 @@ public class AcRaidMenuSelectList : AcRaidMenuBase
 	private ENetworkReceiveCallbackResult callbackGetRaidListResponse(AcReceiveHeader aHeader, Protocol.S2C_GetRaidList aRes)
 	{
 		m_getRaidListResponse = aRes;
-		if (aHeader.Header.result_code == Protocol.ResultCode.OK)
+		if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			m_state = EState.OK;
 		}

@@ -32,16 +32,16 @@ public class AcRaidMenuSummon : AcRaidMenuBase
     // エラー時の処理
     switch( aHeader.Header.result_code )
     {
-      case Protocol.ResultCode.RESULT_OK :
+      case Protocol.ResultCode.RESULT_CODE_ERROR_NONE :
         m_state = EState.OK;
         break;
-      case Protocol.ResultCode.RAID_SAME_MONSTERS :
+      case Protocol.ResultCode.RESULT_CODE_ERROR_RAID_SAME :
         m_state = EState.ERROR_SAME;
         break;
-      case Protocol.ResultCode.RAID_HELPER_NUM_LIMIT :
+      case Protocol.ResultCode.RESULT_CODE_ERROR_RAID_HELPED_TOO_MANY :
         m_state = EState.ERROR_HELPED_TOO_MANY;
         break;
-      case Protocol.ResultCode.RAID_HELPED_TOO_MANY :
+      case Protocol.ResultCode.RESULT_CODE_ERROR_RAID_TOO_MANY :
         m_state = EState.ERROR_TOO_MANY;
         break;
       // Any other result code stays at WAIT, so _summon keeps polling until a later reply sets

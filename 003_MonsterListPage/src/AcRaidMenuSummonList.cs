@@ -47,7 +47,7 @@ public class AcRaidMenuSummonList : AcRaidMenuBase
   private ENetworkReceiveCallbackResult callbackGetRaidSummonListResponse(AcReceiveHeader aHeader, Protocol.S2C_GetRaidSummonList aRes)
   {
     m_getRaidSummonListResponse = aRes;
-    if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_OK)
+    if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
     {
       m_state = EState.OK;
     }

@@ -60,10 +60,10 @@ public class AcRaidMultiRewardWindow : AcWindowBase<AcRaidMultiRewardWindow>
 		{
 			switch (a.inventory_type)
 			{
-			case Protocol.InventoryType.GEM: totalGem += a.gem; break;
-			case Protocol.InventoryType.GOLD: toatalGold += a.gold; break;
+			case Protocol.InventoryType.INVENTORY_TYPE_GEM: totalGem += a.gem; break;
+			case Protocol.InventoryType.INVENTORY_TYPE_GOLD: toatalGold += a.gold; break;
 			// Inventory types other than gem, gold and monster are skipped without a row.
-			case Protocol.InventoryType.MONSTER:
+			case Protocol.InventoryType.INVENTORY_TYPE_MONSTER:
 				int monsterId = a.monster_info.monster_id;
 				if(monsterIdDict.ContainsKey(monsterId))
 				{

@@ -29,7 +29,7 @@ public class AcRaidNetWorkManager : Singleton<AcRaidNetWorkManager>
 
         m_getRaidEndInfoResponse = aRes;
 
-        if (aHeader.Header.result_code == ResultCode.SUCCESS)
+        if (aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
         {
 
             m_state = EState.OK;

@@ -32,10 +32,10 @@ public class AcRaidPresentItem : MonoBehaviour
 	{
 		switch (aItemBoxInfo.inventory_type)
 		{
-		case Protocol.InventoryType.GEM: SetGem(aItemBoxInfo.gem); break;
-		case Protocol.InventoryType.GOLD: SetGold(aItemBoxInfo.gold); break;
+		case Protocol.InventoryType.INVENTORY_TYPE_GEM: SetGem(aItemBoxInfo.gem); break;
+		case Protocol.InventoryType.INVENTORY_TYPE_GOLD: SetGold(aItemBoxInfo.gold); break;
 		// A single item box holds one monster, so the count is always 1.
-		case Protocol.InventoryType.MONSTER: SetMonster(aItemBoxInfo.monster_info.monster_id, 1); break;
+		case Protocol.InventoryType.INVENTORY_TYPE_MONSTER: SetMonster(aItemBoxInfo.monster_info.monster_id, 1); break;
 		default: LcLogger.Error("invalid inventory type : " + aItemBoxInfo.inventory_type.ToString(), LcLogger.FilterType.ALL); break;
 		}
 	}

@@ -69,12 +69,12 @@ public class AcRaidSummonConfirmWindow : AcWindowBase<AcRaidSummonConfirmWindow>
     {
       // ●さんにて○○を召喚したいですが、よろしいですか？
       // ランダム
-      case Protocol.RaidHelperCallType.RANDOM:
+      case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM:
         m_labelType.text = AcMasterDataText.GetText("TX_RAID_SUMMON_CONFIRM_HELPERTYPE_RANDOM"); 
         m_labelTitleDetail.text = AcMasterDataText.GetText("TX_RAID_SUMMON_CONFIRM_INFO_RANDOM"); 
         break;
       // ともだち
-      case Protocol.RaidHelperCallType.FRIEND:
+      case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND:
         m_labelType.text = AcMasterDataText.GetText("TX_RAID_SUMMON_CONFIRM_HELPERTYPE_FRIEND"); 
         string friendName = string.Empty;
         // 文字列結合

@@ -45,7 +45,7 @@ public class AcRaidUserListItem : MonoBehaviour {
 	// データセット
 	public void SetData(bool aHostFlg, Protocol.RaidUserInfo aRaidUserInfo, int aRank) {
 		m_labelRanking.text = aRank.ToString();
-		m_labelRaidPoint.text = aRaidUserInfo.raid_point.ToString();
+		m_labelRaidPoint.text = aRaidUserInfo.get_raid_point.ToString();
 
 		//モンスター情報
 		AcUnitInfo monsterInfo = new AcUnitInfo(aRaidUserInfo.reader_monster_info);

@@ -349,7 +349,7 @@ public class AcSaveData
     if (AcSaveData.IsExists(ESaveData.OPTION_POWERSAVE))
       aData.isPowerSave = AcSaveData.LoadBool(ESaveData.OPTION_POWERSAVE);
     // The language is always set to Japanese here, whatever has been saved.
-    aData.LanguageId = LanguageType.LANGUAGE_JPN;
+    aData.LanguageId = LanguageType.LANGUAGE_TYPE_JAPANESE;
   }
 
   public static void SaveLogin(AcLoginData aData)

@@ -65,10 +65,10 @@ public class AcServerTimer : Singleton<AcServerTimer>
     LcLogger.Debug("AcServerTimer.StateResetServerTimer() start");
     // Clearing the header first lets the wait loop tell a new reply apart from an earlier one.
     this.m_getServerDataHeader = (AcReceiveHeader) null;
-    AcNetworkManager.RequestNetworkGetServerData((OnCompleteSaveUserData) null);
+    AcNetworkManager.RequestNetworkGetServerData(null);
     while (this.m_getServerDataHeader == null)
       yield return (object) null;
-    if (this.m_getServerDataHeader.Header.result_code == ResultCode.RESULT_CODE_SUCCESS)
+    if (this.m_getServerDataHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
     {
       this.StartTimer(this.m_getServerDataData.server_unix_time);
     }
@@ -77,7 +77,7 @@ public class AcServerTimer : Singleton<AcServerTimer>
       ResultCode resultCode = this.m_getServerDataHeader.Header.result_code;
       // Only an invalid-param result is retried; any other failure ends the resync and keeps the
       // old offset.
-      if (resultCode != ResultCode.RESULT_CODE_INVALID_PARAM)
+      if (resultCode != ResultCode.RESULT_CODE_ERROR_INVALID_PARAM)
         yield break;
       string old_ticket = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.AuthTicket;
       // Waits until the auth ticket changes, then starts a fresh resync with the new ticket.

@@ -65,10 +65,10 @@ public class AcShopConfirmDialog : AcWindowBaseMultiple
     /// 種別と文字列の表示を紐付ける.
     /// </summary>
     private readonly Dictionary<InventoryType, string> DictValueString = new Dictionary<InventoryType, string> () {
-        { InventoryType.GEM, "TX_SHOP_ITEM_COUNT_GEM" },
-        { InventoryType.GOLD, "TX_SHOP_ITEM_COUNT_GOLD" },
-        { InventoryType.STAMINA, "TX_SHOP_ITEM_COUNT_STAMINA" },
-        { InventoryType.MONSTER_BOX, "TX_SHOP_BOX_COUNT" }
+        { InventoryType.INVENTORY_TYPE_GEM, "TX_SHOP_ITEM_COUNT_GEM" },
+        { InventoryType.INVENTORY_TYPE_GOLD, "TX_SHOP_ITEM_COUNT_GOLD" },
+        { InventoryType.INVENTORY_TYPE_STAMINA, "TX_SHOP_ITEM_COUNT_STAMINA" },
+        { InventoryType.INVENTORY_TYPE_MONSTER, "TX_SHOP_BOX_COUNT" }
     };
 
     /// <summary>

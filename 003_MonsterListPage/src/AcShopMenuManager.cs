@@ -203,11 +203,11 @@ public class AcShopMenuManager : Singleton<AcShopMenuManager>
         // 表示情報設定.
         ChangeValueInfo staminaValueInfo = new ChangeValueInfo()
         {
-            Type = InventoryType.STAMINA, Before = userData.Stamina, After = userData.Stamina + userData.StaminaMax
+            Type = InventoryType.INVENTORY_TYPE_STAMINA, Before = userData.Stamina, After = userData.Stamina + userData.StaminaMax
         };
         ChangeValueInfo gemValueInfo = new ChangeValueInfo()
         {
-            Type = InventoryType.GEM, Before = userData.TotalGem, After = userData.TotalGem - 1
+            Type = InventoryType.INVENTORY_TYPE_GEM, Before = userData.TotalGem, After = userData.TotalGem - 1
         };
         ConfirmDialogInfo info = new ConfirmDialogInfo()
         {
@@ -248,7 +248,7 @@ public class AcShopMenuManager : Singleton<AcShopMenuManager>
         }
 
         // サーバーから帰ってきた結果確認
-        if (receiveData.Header.Header.result_code != ResultCode.SUCCESS)
+        if (receiveData.Header.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE)
         {
             LcLogger.Error(string.Format("RecoverUserStamina error : critical:{0}, header:{1}",
                                          receiveData.Header.Header.critical_code.ToString(),
@@ -339,11 +339,11 @@ public class AcShopMenuManager : Singleton<AcShopMenuManager>
         // 表示情報設定.
         ChangeValueInfo staminaValueInfo = new ChangeValueInfo()
         {
-            Type = InventoryType.MONSTER_BOX, Before = userData.MonsterHoldMax, After = userData.MonsterHoldMax + extendCount
+            Type = InventoryType.INVENTORY_TYPE_MONSTER, Before = userData.MonsterHoldMax, After = userData.MonsterHoldMax + extendCount
         };
         ChangeValueInfo gemValueInfo = new ChangeValueInfo()
         {
-            Type = InventoryType.GEM, Before = userData.TotalGem, After = userData.TotalGem - 1
+            Type = InventoryType.INVENTORY_TYPE_GEM, Before = userData.TotalGem, After = userData.TotalGem - 1
         };
         ConfirmDialogInfo info = new ConfirmDialogInfo()
         {
@@ -382,7 +382,7 @@ public class AcShopMenuManager : Singleton<AcShopMenuManager>
         }
 
         // サーバーから帰ってきた結果確認
-        if (receiveData.Header.Header.result_code != ResultCode.SUCCESS)
+        if (receiveData.Header.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE)
         {
             LcLogger.Error(string.Format("ExtendUserMonsterHoldMax error : critical:{0}, header:{1}",
                                          receiveData.Header.Header.critical_code.ToString(),

@@ -80,7 +80,7 @@ public class AcStageListItem : MonoBehaviour {
 		
 		m_spriteMark.spriteName = string.Empty;
 		//挑戦中のステージはNewマークを点滅
-		if(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.BestStageStatusType == Protocol.StageStatusType.BEST_STAGE_CLEARED)
+		if(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.BestStageStatusType == Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR)
 		{
 			// When the challenged stage was newly unlocked, it starts locked so that UnLockStage
 			// can play the effect; otherwise it blinks as new.

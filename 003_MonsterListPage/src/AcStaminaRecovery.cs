@@ -19,14 +19,14 @@ public class AcStaminaRecovery : Singleton<AcStaminaRecovery>
     this.m_recoverUserStaminaResponse = aRas;
     // A failed result leaves the state at WAIT, so AddStamina keeps waiting until a successful
     // reply arrives.
-    this.m_state = aHeader.Header.result_code != ResultCode.RESULT_CODE_SUCCESS ? AcStaminaRecovery.EState.WAIT : AcStaminaRecovery.EState.OK;
+    this.m_state = aHeader.Header.result_code != ResultCode.RESULT_CODE_ERROR_NONE ? AcStaminaRecovery.EState.WAIT : AcStaminaRecovery.EState.OK;
     return ENetworkReceiveCallbackResult.SUCCESS;
   }
 
   public IEnumerator AddStamina()
   {
     this.m_state = AcStaminaRecovery.EState.WAIT;
-    AcNetworkManager.RequestNetworkRecoverUserStamina(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold, SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem, (OnCompleteSaveUserData) null);
+    AcNetworkManager.RequestNetworkRecoverUserStamina(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold, SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem, null);
     while (this.m_state == AcStaminaRecovery.EState.WAIT)
       yield return (object) null;
     // The regen timer restarts only while stamina is below the max, counting from the refill.

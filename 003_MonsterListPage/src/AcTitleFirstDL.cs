@@ -77,7 +77,7 @@ public class AcTitleFirstDL : AcWindowBase <AcTitleFirstDL> {
 		WindowOpen ();
 
 		// プログレスバー終了待ち
-		while (Singleton <AcCreateNameWindow >.Instance.NowSequence == AcCreateNameWindow.Sequence.Open)
+		while (Singleton <AcCreateNameWindow >.Instance.NowSequence == AcCreateNameWindow.ESequence.Open)
 		{
 			yield return null;
 		}

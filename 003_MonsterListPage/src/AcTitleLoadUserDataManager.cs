@@ -103,7 +103,7 @@ public class AcTitleLoadUserDataManager : MonoBehaviour
 
 		AcNetworkManager.RequestNetworkGetUserDeckList(
 			SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.UserId,
-			Protocol.SelectDeckType.SelectDeckType_TYPE1,
+			Protocol.SelectDeckType.SELECT_DECK_TYPE_ALL,
 			new List<int>(),
 			null
 			);

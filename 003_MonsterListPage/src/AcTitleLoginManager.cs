@@ -355,8 +355,8 @@ public class AcTitleLoginManager : MonoBehaviour {
             //---------------------------------------------------------
             // キャラクタ作成に進む
             //---------------------------------------------------------
-            if ( lResult == ResultCode.ERROR_NO_MEMBER ||
-                 lResult == ResultCode.ERROR_LOGIN ) {
+            if ( lResult == ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER ||
+                 lResult == ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER ) {
                 // Character creation needs the server address taken from the failed login
                 // response.
                 SingletonDontDestroyGameObject<AcNetworkManagerBehaviour>.Instance.m_connectedServerUrl = m_loginResponse.server_ip;
@@ -369,7 +369,7 @@ public class AcTitleLoginManager : MonoBehaviour {
             //---------------------------------------------------------
             // アカウントが一時停止中
             //---------------------------------------------------------
-            if ( lResult == ResultCode.ERROR_SUSPEND_ACCOUNT ) {
+            if ( lResult == ResultCode.RESULT_CODE_ERROR_UNDER_INVESTIGATION ) {
                 AcIndicatorBase<AcActivityIndicator>.End();
 
                 var lTitle = AcMasterDataText.GetText( "TX_UI_SUSPEND_USER_TITLE" );
@@ -394,7 +394,7 @@ public class AcTitleLoginManager : MonoBehaviour {
             //---------------------------------------------------------
             // アカウントが禁止
             //---------------------------------------------------------
-            if ( lResult == ResultCode.ERROR_BAN_ACCOUNT ) {
+            if ( lResult == ResultCode.RESULT_CODE_ERROR_PROHIBIT_USER ) {
                 AcIndicatorBase<AcActivityIndicator>.End();
 
                 var lTitle = AcMasterDataText.GetText( "TX_UI_PROHIBIT_USER_TITLE" );
@@ -717,7 +717,7 @@ public class AcTitleLoginManager : MonoBehaviour {
 
         m_loginResHeader = aHeader;
 
-        if ( aHeader.Header.result_code == ResultCode.SUCCESS ) {
+        if ( aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE ) {
             m_state = STATE.LOGIN_SUCCESS;
         } else {
             m_state = STATE.LOGIN_FAILED;
@@ -730,7 +730,7 @@ public class AcTitleLoginManager : MonoBehaviour {
     {
         m_createCharaResponse = aRes;
 
-        if ( aHeader.Header.result_code == ResultCode.SUCCESS ) {
+        if ( aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE ) {
             m_state = STATE.CREATE_CHARA_SUCCESS;
         } else {
             m_state = STATE.CREATE_CHARA_FAILED;
@@ -744,7 +744,7 @@ public class AcTitleLoginManager : MonoBehaviour {
         // Stored even on failure. Only the state decides whether the flow goes on.
         m_userInfo = aRes.user_info;
 
-        if ( aHeader.Header.result_code == ResultCode.SUCCESS ) {
+        if ( aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE ) {
             m_state = STATE.GET_USER_INFO_SUCCESS;
         } else {
             m_state = STATE.GET_USER_INFO_FAILED;
@@ -755,7 +755,7 @@ public class AcTitleLoginManager : MonoBehaviour {
 
     private ENetworkReceiveCallbackResult callbackCheckUserLoginReward( AcReceiveHeader aHeader, S2C_CheckUserLoginReward aRes )
     {
-        if ( aHeader.Header.result_code == ResultCode.SUCCESS ) {
+        if ( aHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE ) {
             m_state = STATE.CHECK_LOGIN_REWARD_SUCCESS;
         } else {
             m_state = STATE.CHECK_LOGIN_REWARD_FAILED;

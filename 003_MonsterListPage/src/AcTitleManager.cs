@@ -104,7 +104,7 @@ public class AcTitleManager : MonoBehaviour {
             if ( !SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.PlayedInitialGacha ) {
                 lChangeSceneName = ESceneName.Gacha;
             } else {
-                AcUnitInfo[] lUnitInfoAll = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UnitManager.GetUnitListAll();
+                AcUnitInfo[] lUnitInfoAll = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UnitManager.GetUnitListAll().ToArray();
                 int lTutorialEvolutionBaseMonsterId = Singleton<AcMasterDataAll>.Instance.GetValue( "TUTORIAL_EVO_BASE_MONSTER" );
                 if ( lUnitInfoAll.Any( x => x.MasterDataLink.Id == lTutorialEvolutionBaseMonsterId ) ) {
                     lChangeSceneName = ESceneName.MonsterEvolution;

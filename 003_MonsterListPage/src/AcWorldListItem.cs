@@ -68,7 +68,7 @@ public class AcWorldListItem : MonoBehaviour {
 		m_spriteMark.spriteName = string.Empty;
 		// The world marking appears only for a new map after a best-stage clear; it is locked
 		// first if its unlock effect is pending, and blinks otherwise.
-		if(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.BestStageStatusType == StageStatusType.BEST_STAGE_CLEARED && aNewMapFlg)
+		if(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.BestStageStatusType == StageStatusType.STAGE_STATUS_TYPE_CLEAR && aNewMapFlg)
 		{
 			if(aUnLockFlg)
 			{

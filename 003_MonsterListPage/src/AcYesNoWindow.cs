@@ -71,7 +71,7 @@ public class AcYesNoWindow : AcWindowBase<AcYesNoWindow>
 		WindowOpen(aTextTitle, aTextMessage, aCallback, aCallbackSelect, aEnableFade);
 	}
 
-	public void OpenYesOnly(string aTextTitle, string aTextMessage, System.Action<bool> aCallback, System.Action<bool> aCallbackSelect = null, bool aEnableFade = true)
+	public void OpenYesOnly(string aTextTitle, string aTextMessage, System.Action<bool> aCallback = null, System.Action<bool> aCallbackSelect = null, bool aEnableFade = true)
 	{
 		m_goWindowRoot.SetActive(true);
 		m_buttonYes.gameObject.SetActive(false);

@@ -75,6 +75,7 @@ public enum ESeName
 	se_enemy_appear,
 	se_enemy_attack00,
 	se_enemy_attack01,
+	se_enemy_attack02,
 	se_enemy_break_block00,
 	se_enemy_critical00,
 	se_enemy_dead00,

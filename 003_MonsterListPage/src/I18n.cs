@@ -43,10 +43,17 @@ public class LocalizationManager : Singleton< LocalizationManager >
 	/// <summary>
 	/// Default language before any locale is set.
 	/// </summary>
-	private Protocol.LanguageType __currentLanguage = Protocol.LanguageType.TAIWAN;
+	private Protocol.LanguageType __currentLanguage = Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE;
 	public Protocol.LanguageType currentLanguage{
 		get{
 			return __currentLanguage;
+		}
+		set{
+			// Like currentLocale, only a change is saved and applied.
+			if( __currentLanguage!=value ){
+				__currentLanguage	= value;
+				ApplyLanguage();
+			}
 		}
 	}
     private static KeyValuePair init( object key, object val )
@@ -61,9 +68,9 @@ public class LocalizationManager : Singleton< LocalizationManager >
 
 	protected override void Awake()
 	{
-		 // ja_JP maps to TAIWAN, so GetLocale(TAIWAN) returns ja_JP.
-		 locales.Add( Locale.en_US, new LocaleInfo( Locale.en_US,	Protocol.LanguageType.US ) );
-		 locales.Add( Locale.ja_JP, new LocaleInfo( Locale.ja_JP,	Protocol.LanguageType.TAIWAN ) );
+		 // ja_JP maps to JAPANESE, so GetLocale(JAPANESE) returns ja_JP.
+		 locales.Add( Locale.en_US, new LocaleInfo( Locale.en_US,	Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH ) );
+		 locales.Add( Locale.ja_JP, new LocaleInfo( Locale.ja_JP,	Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE ) );
 	}
 
 	// Use this for initialization
@@ -97,8 +104,8 @@ public class LocalizationManager : Singleton< LocalizationManager >
 		if( locales.ContainsKey( locale ) ){
 			return locales[ locale ].lang;
 		}
-		// An unknown locale falls back to US.
-		return Protocol.LanguageType.US;
+		// An unknown locale falls back to ENGLISH.
+		return Protocol.LanguageType.LANGUAGE_TYPE_ENGLISH;
 	}
 	public Locale GetLocale(Protocol.LanguageType lang)
 	{

@@ -7,7 +7,7 @@ using System.Linq;
 /// <summary>
 /// ユーティリティクラス
 /// </summary>
-public class LcUtility 
+public static class LcUtility 
 {
 	/// <summary>
 	/// 文字１バイトか、文字2バイトの表現のどちらを指定するか
@@ -228,11 +228,11 @@ public class LcUtility
     /// <returns><c>true</c>, if null or empty list was ised, <c>false</c> otherwise.</returns>
     /// <param name="aArray">A array.</param>
     /// <typeparam name="Type">The 1st type parameter.</typeparam>
-    public static bool IsNullOrEmptyArray<Type>( Type[] aArray )
+    public static bool IsNullOrEmptyArray<Type>( this Type[] aArray )
     {
         return ( aArray == null || !( aArray.Length>0 ) );
     }
-    public static bool IsNullOrEmptyList<Type>( List<Type> aList )
+    public static bool IsNullOrEmptyList<Type>( this List<Type> aList )
     {
         return ( aList == null || !( aList.Count>0 ) );
     }
@@ -289,7 +289,7 @@ public class LcUtility
     /// <returns>The game object transform.</returns>
     /// <param name="iRootT">階層ルートノード</param>
     /// <param name="iName">探索対象の名前</param>
-    public static Transform GetGameObjectTransform( Transform iRootT, string iName )
+    public static Transform GetGameObjectTransform( this Transform iRootT, string iName )
     {
         if( iRootT == null ) 		                            return	null;
         if( string.IsNullOrEmpty( iName ) ) 		            return	null;
@@ -540,13 +540,13 @@ public class LcUtility
 		object result = null;
 		using( var ms = new System.IO.MemoryStream( ) )
 		{
-			// BinaryFormatter needs T and everything it holds to be marked serializable, or
-			// Serialize throws.
-			var bf	= new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();  
-			bf.Serialize( ms, ( T )aTarget );
+			// DataContractSerializer needs T and everything it holds to be serializable (a data
+			// contract or marked serializable), or WriteObject throws.
+			var bf	= new System.Runtime.Serialization.DataContractSerializer( typeof( T ) );  
+			bf.WriteObject( ms, ( T )aTarget );
 			// The stream must be rewound before reading back what was just written.
 			ms.Position	= 0;
-			result		= bf.Deserialize( ms );
+			result		= bf.ReadObject( ms );
 		}
 		return ( T )result;
     }	

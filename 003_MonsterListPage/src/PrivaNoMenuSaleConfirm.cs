@@ -206,7 +206,7 @@ public class PrivaNoMenuSaleConfirm : PrivaNoMenuBase
         AcIndicatorBase<AcActivityIndicator>.End();
 
         // 通信成功／失敗チェック
-        if (m_receiveHeader.Header.result_code == Protocol.ResultCode.SUCCESS)
+        if (m_receiveHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
         {
             // 保持ユーザーデータ更新
             _updateUserData();

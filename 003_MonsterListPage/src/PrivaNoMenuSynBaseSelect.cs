@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using MonsterSortKind = MonsterSortInfo.EMonsterSortOptions;
-using MonsterSortKey = MonsterSortInfo.EMonsterSortBy;
 
 public class PrivaNoMenuSynBaseSelect : PrivaNoMenuBase
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using MonsterSortKind = MonsterSortInfo.EMonsterSortOptions;
-using MonsterSortKey = MonsterSortInfo.EMonsterSortBy;
 
 public class PrivaNoMenuSynConfirm : PrivaNoMenuBase
 {
@@ -203,7 +201,7 @@ public class PrivaNoMenuSynConfirm : PrivaNoMenuBase
         }
         AcIndicatorBase<AcActivityIndicator>.End();
 
-        if( m_receiveHeader.Header.result_code == global::Protocol.ResultCode.RESULT_CODE_NORMAL ) {
+        if( m_receiveHeader.Header.result_code == global::Protocol.ResultCode.RESULT_CODE_ERROR_NONE ) {
             Singleton<PrivaNoDataHolder>.Instance.SynthesisUserMonster = m_synthesisUserMonster; // 新しいモンスターデータを保存
 
             // 合成演出を表示した後、SynResultで合成結果の表示を行う

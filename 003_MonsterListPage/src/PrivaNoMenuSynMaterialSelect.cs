@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using MonsterSortKind = MonsterSortInfo.EMonsterSortOptions;
-using MonsterSortKey = MonsterSortInfo.EMonsterSortBy;
 
 /// <summary>
 /// モンスター合成素材選択処理

@@ -1,6 +1,4 @@
 using UnityEngine;
-using MonsterSortKind = MonsterSortInfo.EMonsterSortOptions;
-using MonsterSortKey = MonsterSortInfo.EMonsterSortBy;
 
 /// <summary>
 /// モンスター合成の結果表示を行う

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using MonsterSortKind = MonsterSortInfo.EMonsterSortOptions;
-using MonsterSortKey = MonsterSortInfo.EMonsterSortBy;
 
 /// <summary>
 /// モンスター売却時のゴールド概算を管理するクラス

@@ -56,9 +56,9 @@ public class AcNetworkManagerBehaviour : SingletonDontDestroyGameObject<AcNetwor
 	protected override void Awake()
 	{
 		base.Awake();
-		// This replaces the serialized URL, so Connect always uses this address, whatever the
-		// inspector says.
-		m_serverUrl = "ws://game.example:8080/prpg";
+		// This replaces the serialized URL, so Connect uses the PRPG_SERVER_URL setting when it is
+		// set and this address otherwise, whatever the inspector says.
+		m_serverUrl = Environment.GetEnvironmentVariable( "PRPG_SERVER_URL" ) ?? "ws://game.example:8080/prpg";
 	}
 
 	void Start()

@@ -114,7 +114,8 @@ namespace PrpgServer
         }
 
         // A win grants the stage's gold, exp for the stamina spent and the monsters got that match
-        // the stage's drops; any other end grants nothing.
+        // the stage's drops and marks the best stage CLEAR; any other end grants nothing and, out
+        // of an event dungeon, marks it PROGRESS.
         private IExtensible _setStageResult(Request aRequest, C2S_SetStageResult aReq)
         {
             S2C_SetStageResult res = new S2C_SetStageResult();
@@ -158,6 +159,10 @@ namespace PrpgServer
                     cleared.mission_status = mission.mission_status;
                     res.clear_mission_data.Add(cleared);
                 }
+            }
+            else if (aReq.event_dungeon_id == 0)
+            {
+                info.best_stage_status_type = StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
             }
             if (aRequest.ResultCode == ResultCode.RESULT_CODE_ERROR_NONE)
             {
@@ -555,7 +560,7 @@ namespace PrpgServer
         // The location gacha: an entry hosts a session that others can join for
         // LOCATION_ENTRY_SECOND seconds: later entries for the same gacha near it (0.01 degrees)
         // join, and the members get a status notification.
-        // The host plays it: every member pays one draw and gets one monster (the others are
+        // The host plays it: every member draws once, free, and gets one monster (the others are
         // notified of the result); the host's cancel ends it (the others are notified).
         private LocationGacha _findLocationGacha(long aUserId)
         {

@@ -137,7 +137,7 @@ namespace PrpgServer
                 _gacha(1, GachaType.GACHA_TYPE_NORMAL, PayType.PAY_TYPE_GEM, 5, 0, 1, "Premium"),
                 _gacha(2, GachaType.GACHA_TYPE_CONCECUTIVE, PayType.PAY_TYPE_GEM, 5, 45, 1, "Premium x10"),
                 _gacha(3, GachaType.GACHA_TYPE_NORMAL, PayType.PAY_TYPE_FRIEND_POINT, 200, 2000, 3, "Friend"),
-                _gacha(4, GachaType.GACHA_TYPE_LOCATION, PayType.PAY_TYPE_GEM, 5, 0, 4, "Location"),
+                _gacha(4, GachaType.GACHA_TYPE_LOCATION, PayType.PAY_TYPE_FREE, 0, 0, 4, "Location"),
             };
             list[0].is_valid_first_play = true;
             list[0].pay_1_first_play = 0;

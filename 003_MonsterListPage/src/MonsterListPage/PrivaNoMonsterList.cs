@@ -406,7 +406,7 @@ namespace MonsterListPage
 		}
 
 		// 選択数表示 / 非表示
-		public void SetEnableSelectCount(int aUniqueId, bool aEnable, int aCount, bool aIsPlaySe)
+		public void SetEnableSelectCount(int aUniqueId, bool aEnable, int aCount, bool aIsPlaySe = false)
 		{
 			if (aEnable)
 			{

@@ -1,0 +1,7 @@
+/// <summary>
+/// LWF アニメーションの名前
+/// </summary>
+public enum ELwfName
+{
+	EfCutIn,
+}

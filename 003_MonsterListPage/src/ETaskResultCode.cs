@@ -1,0 +1,20 @@
+/// <summary>
+/// LcTask の処理結果
+/// </summary>
+public enum ETaskResultCode
+{
+	/// <summary>
+	/// 同じ処理を次の更新でも続ける (開始処理なら実行処理へ進む)
+	/// </summary>
+	CONTINUE,
+
+	/// <summary>
+	/// タスク終了、チェインの次のタスクへ
+	/// </summary>
+	FINISH,
+
+	/// <summary>
+	/// 残りの処理を飛ばしてチェインの次のタスクへ
+	/// </summary>
+	NEXT,
+}

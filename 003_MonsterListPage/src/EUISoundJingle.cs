@@ -1,0 +1,7 @@
+/// <summary>
+/// UI jingles; the value indexes AcUISoundManager.JINGLE.
+/// </summary>
+public enum EUISoundJingle
+{
+	REWARD00,
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// ロケール
+/// </summary>
+public enum Locale
+{
+	en_US,
+	ja_JP,
+}
