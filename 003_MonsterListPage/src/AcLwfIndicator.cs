@@ -40,7 +40,9 @@ public void Init( EResourcePathKey aLwfPathKey, float aWaitTime )
     string lwfPath = AcMasterDataText.GetText( aLwfPathKey.ToString() );
     // The prefab path is master text keyed by the enum name. End, Pause and Resume dereference
     // m_lwf, so Init must run first.
-    GameObject lwfInstance = Instantiate( Resources.Load(lwfPath) ) as GameObject;
+    // Without the prefab (its art is not here) a blank LWF player stands in for it.
+    Object lwfPrefab = Resources.Load(lwfPath);
+    GameObject lwfInstance = lwfPrefab != null ? Instantiate( lwfPrefab ) as GameObject : new GameObject( aLwfPathKey.ToString() ).AddComponent<AcLwfPlayer>().gameObject;
     m_lwf = lwfInstance.GetComponentInChildren<AcLwfPlayer>();
 
     //LWFインスタンスの親設定

@@ -33,8 +33,9 @@ public class AcMasterDataMonster : AcMasterDataBase<AcMasterDataMonster>, LiMast
 	/// </summary>
 	public static AcMasterDataMonsterRecord GetMonsterData(uint aId)
 	{
-		// Returns the first record whose Id matches, or null when none does; this call does not
-		// check IsReady first.
+		// Returns the first record whose Id matches, or null when none does or the table is not
+		// loaded.
+		if (!Singleton<AcMasterDataMonster>.Instance.IsReady()) { return null; }
 		return Singleton<AcMasterDataMonster>.Instance.m_recordList.FirstOrDefault(x => x.Id == aId);
 	}
 

@@ -206,6 +206,11 @@ public class AcMasterDataStage : AcMasterDataBase<AcMasterDataStage>, LiMasterDa
         // Tutorial stages from all TUTORIAL maps are joined in map order and then row order,
         // giving one flat sequence.
         List<AcMasterDataMapRecord> mapRecordList = Singleton<AcMasterDataMap>.Instance.GetAllRecord();
+        // The map table is null until it has loaded: then there is no tutorial stage.
+        if (mapRecordList == null)
+        {
+            return null;
+        }
         foreach (AcMasterDataMapRecord tmpRecord in mapRecordList)
         {
             if (tmpRecord.Type == (uint)EMapType.TUTORIAL)

@@ -58,10 +58,10 @@ public class AcMasterText
 	public void LoadMasterDateLocal(string aFileName)
 	{
 		this.m_fileName = aFileName;
-		// Throws on a null asset, since a missing resource leaves textAsset null before .text is
-		// read.
 		UnityEngine.Object obj = Resources.Load(aFileName);
 		TextAsset textAsset = obj as TextAsset;
+		// A missing resource goes the way of a failed download: logged, and the table stays empty.
+		if (textAsset == null) { this.callbackAssetBundleLoad(null); return; }
 		AcTextAsset instance = ScriptableObject.CreateInstance<AcTextAsset>();
 		instance.SetDecryptText(textAsset.text);
 		this.callbackAssetBundleLoad(instance);

@@ -1218,11 +1218,12 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
         bool isChangeDatetarget = false;
 
-        // S2C_GET_SERVER_DATA records the login time that later replies are compared against. The
-        // listed replies are left out of the day-change check so that they go through even after
-        // the reset time.
+        // The login reply and S2C_GET_SERVER_DATA record the login time that later replies are
+        // compared against. The listed replies are left out of the day-change check so that they
+        // go through even after the reset time.
         switch (aPrpgMsg.msg_id)
         {
+            case PrpgMessageID.S2C_LOGIN:
             case PrpgMessageID.S2C_GET_SERVER_DATA:
                 m_loginDateTime = _getServerDateTime();
                 break;

@@ -281,14 +281,14 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
             m_connectionErrorCallbackForceLogin( m_lastCriticalCode );
         }
 
-        // NEXT moves straight on, which is why the exec step below is not expected to run.
+        // NEXT moves on to the exec step below, which only waits for the next task.
         return ETaskResultCode.NEXT;
     }
 
     // 強制ログインEntryExec
     private ETaskResultCode _taskExec_ForceLogin( float aDeltaTime )
     {
-        // この処理には来ない、_taskStart_ForceLogin()で次へTASK_END
+        // 次のタスクが設定されるまで待つだけ
 
         return ETaskResultCode.CONTINUE;
     }
@@ -304,8 +304,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
     {
         LcLogger.Debug("##### AcNetworkManager._taskStart_ReAuth() start");
 
-        // ##### 要注意 #####
-        // ErrorCloseで再接続しているため, ここに来ることはない
+        // 再認証は次の実行処理で行う
 
         LcLogger.Debug("##### AcNetworkManager._taskStart_ReAuth() end");
 

@@ -62,6 +62,10 @@ public class AcUnitInfo {
 
         UniqueId = aMonsterInfo.unique_monster_id;
         Lv = aMonsterInfo.monster_level;
+        // Without its master record (the table is not loaded) the unit keeps the server's values alone.
+        if ( null == lMonsterRecord ) {
+            return;
+        }
         // The server sends experience relative to the current level. Example: level 5 with a
         // level-5 total of 100 and a diff of 20 gives 120.
         ExpTotal = _diffExpToTotalExp( lMonsterRecord.GrowthType, Lv, aMonsterInfo.monster_exp );

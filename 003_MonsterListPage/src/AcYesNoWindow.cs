@@ -199,9 +199,9 @@ public class AcYesNoWindow : AcWindowBase<AcYesNoWindow>
 
 	protected void WindowOpen(string aTextTitle, string aTextMessage, System.Action<bool> aCallback, System.Action<bool> aCallbackSelect, bool aEnableFade)
 	{
-		// A call while showing or closing is ignored, including its new title, message and
+		// A call while opening, showing or closing is ignored, including its new title, message and
 		// callbacks.
-		if ( m_sequence != ESequence.Close )
+		if ( m_sequence != ESequence.Hide )
 		{
 			return;
 		}

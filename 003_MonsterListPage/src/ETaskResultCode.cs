@@ -14,7 +14,7 @@ public enum ETaskResultCode
 	FINISH,
 
 	/// <summary>
-	/// 残りの処理を飛ばしてチェインの次のタスクへ
+	/// 次の処理へ (開始処理なら実行処理へ、実行処理ならチェインの次のタスクへ)
 	/// </summary>
 	NEXT,
 }

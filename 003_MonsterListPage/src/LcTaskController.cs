@@ -6,10 +6,10 @@ using System.Collections.Generic;
 /// <remarks>
 /// Update runs the current task: on the first update after a task becomes current its start step
 /// runs once (if it has one), then its exec step runs on that and every later update.
-/// CONTINUE keeps the step (a start step answering CONTINUE goes on to the exec step); FINISH and NEXT
-/// end the task (from a start step, without running the exec step), and the next id of the chain
-/// becomes current, its start on the next update; when the chain is empty no task is current and
-/// Update does nothing until SetCurrentTask or SetChainTask.
+/// CONTINUE keeps the step; a start step answering CONTINUE or NEXT goes on to the exec step. FINISH,
+/// and NEXT from an exec step, end the task (FINISH from a start step without running the exec step),
+/// and the next id of the chain becomes current, its start on the next update; when the chain is
+/// empty no task is current and Update does nothing until SetCurrentTask or SetChainTask.
 /// A step that sets a new task takes effect on the next update; its own result still applies unless
 /// the task was set with aIsCurrentTaskBreak, which drops the result of the step that is running.
 /// </remarks>
@@ -85,7 +85,7 @@ public class LcTaskController
 				{
 					return;
 				}
-				if( result != ETaskResultCode.CONTINUE )
+				if( result == ETaskResultCode.FINISH )
 				{
 					_nextChainTask();
 					return;

@@ -56,6 +56,8 @@ public class AcNetworkManagerBehaviour : SingletonDontDestroyGameObject<AcNetwor
 	protected override void Awake()
 	{
 		base.Awake();
+		// Started here, before any script registers its network callbacks or Update runs.
+		LcSingleton<AcNetworkManager>.Startup();
 		// This replaces the serialized URL, so Connect uses the PRPG_SERVER_URL setting when it is
 		// set and this address otherwise, whatever the inspector says.
 		m_serverUrl = Environment.GetEnvironmentVariable( "PRPG_SERVER_URL" ) ?? "ws://game.example:8080/prpg";

@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Threading;
+using Protocol;
+using UnityEngine;
+using Xunit;
+
+// AcNetworkManager against the server stand-in on loopback, set up as AcNetworkManagerBehaviour
+// does it and pumped by the engine's frames. Replies arrive on the socket's thread.
+public class NetworkTests : IDisposable
+{
+    const int MaxFrames = 300; // 3 s at 10 ms a frame
+
+    readonly PrpgServer.GameServer m_server;
+    readonly string m_oldUrl = Environment.GetEnvironmentVariable("PRPG_SERVER_URL");
+    readonly float m_oldFrameDelta = Host.FrameDelta;
+    readonly bool m_oldPaceFrames = Host.PaceFrames;
+
+    public NetworkTests()
+    {
+        LcSingleton<AcNetworkManager>.Shutdown();
+        LcSingleton<AcNetworkWebSocketManager>.Shutdown();
+        Host.Reset();
+        Host.PersistentDataPath = Directory.CreateTempSubdirectory("unittests").FullName;
+        Host.FrameDelta = 0.01f;
+        Host.PaceFrames = true;
+        m_server = PrpgServer.GameServer.Start(null);
+        Environment.SetEnvironmentVariable("PRPG_SERVER_URL", m_server.Url);
+
+        new GameObject("DataHolderNew").AddComponent<DataHolderNew>();
+        new GameObject("Network").AddComponent<AcNetworkManagerBehaviour>().Connect(null, null, null, null);
+    }
+
+    public void Dispose()
+    {
+        LcSingleton<AcNetworkManager>.Shutdown();
+        LcSingleton<AcNetworkWebSocketManager>.Shutdown();
+        m_server.Stop();
+        Environment.SetEnvironmentVariable("PRPG_SERVER_URL", m_oldUrl);
+        Host.FrameDelta = m_oldFrameDelta;
+        Host.PaceFrames = m_oldPaceFrames;
+        Host.Reset();
+    }
+
+    [Fact]
+    public void LoginReplyReachesItsCallbackWithHeaderAndBody()
+    {
+        AcReceiveHeader header = null;
+        S2C_Login body = null;
+        AcNetworkManager.RegistNetworkCallbackLogin((aHeader, aBody) =>
+        {
+            body = aBody;
+            Volatile.Write(ref header, aHeader);
+            return ENetworkReceiveCallbackResult.SUCCESS;
+        });
+
+        uint requestId = AcNetworkManager.RequestNetworkLogin("unknown-account", PlatformType.PLATFORM_TYPE_ANDROID, "one-time");
+
+        Assert.True(Host.RunUntil(() => Volatile.Read(ref header) != null, MaxFrames));
+        Assert.Equal(requestId, header.RequestId);
+        Assert.Equal(ResultCode.RESULT_CODE_ERROR_NOT_EXIST_USER, header.Header.result_code);
+        Assert.Equal(m_server.Url, body.server_ip);
+    }
+
+    // The server answers a request with a ticket it did not issue with AUTH_TICKET_CRITICAL: the
+    // client checks its account's ticket (C2S_CHECK_AUTH_TICKET), takes the server's ticket and
+    // sends the request again; only that reply reaches the caller.
+    [Fact]
+    public void StaleTicketIsRenewedAndTheRequestSentAgain()
+    {
+        S2C_CreateChara created = null;
+        AcNetworkManager.RegistNetworkCallbackCreateChara((aHeader, aBody) =>
+        {
+            Volatile.Write(ref created, aBody);
+            return ENetworkReceiveCallbackResult.SUCCESS;
+        });
+        DataHolderNew.Instance.UserData.AccId = "reauth-account";
+        AcNetworkManager.RequestNetworkCreateChara("reauth-account", "Hero", PlatformType.PLATFORM_TYPE_ANDROID, "one-time", "JP");
+        Assert.True(Host.RunUntil(() => Volatile.Read(ref created) != null, MaxFrames));
+        AcLoginDataProxy.SetAccountId(created.user_info.user_id, "ticket-of-an-earlier-session");
+
+        int calls = 0;
+        AcReceiveHeader header = null;
+        S2C_GetUserInfo info = null;
+        AcNetworkManager.RegistNetworkCallbackGetUserInfo((aHeader, aBody) =>
+        {
+            info = aBody;
+            Interlocked.Increment(ref calls);
+            Volatile.Write(ref header, aHeader);
+            return ENetworkReceiveCallbackResult.SUCCESS;
+        });
+        AcNetworkManager.RequestNetworkGetUserInfo(created.user_info.user_id);
+
+        Assert.True(Host.RunUntil(() => Volatile.Read(ref header) != null, MaxFrames));
+        Assert.Equal(ResultCode.RESULT_CODE_ERROR_NONE, header.Header.result_code);
+        Assert.Equal("Hero", info.user_info.name);
+        Assert.Equal(created.auth_ticket, DataHolderNew.Instance.UserData.AuthTicket);
+        Assert.Equal(1, calls);
+    }
+}
