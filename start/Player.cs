@@ -51,15 +51,19 @@ public class Player
         {
             GameObject dialog = Singleton<AcYesNoWindow>.Instance.ContentsObject();
             GameObject yes = _find(dialog, Scenes.DIALOG_YES);
-            if (m_isNameSent && yes != null)
+            bool isOverName = m_isNameSent && Singleton<AcCreateNameWindow>.IsValid && Singleton<AcCreateNameWindow>.Instance.IsOpen();
+            if (isOverName && yes != null)
             {
                 // the name's confirmation
                 _tap(yes);
-                return;
             }
-            if (yes == null && _find(dialog, Scenes.DIALOG_NO) == null && _find(dialog, Scenes.DIALOG_YES_ONLY) == null)
+            else if (isOverName)
             {
-                Failure = "a dialog without buttons blocks the game: " + Singleton<AcYesNoWindow>.Instance.Title + " " + Singleton<AcYesNoWindow>.Instance.Message;
+                Failure = "the game refused the name " + m_name;
+            }
+            else if (yes == null && _find(dialog, Scenes.DIALOG_NO) == null && _find(dialog, Scenes.DIALOG_YES_ONLY) == null)
+            {
+                Failure = "a dialog without buttons blocks the game";
             }
             return;
         }
@@ -114,7 +118,7 @@ public class Player
 
     private static void _tap(GameObject aButton)
     {
-        LcLogger.Debug("[player] tap " + aButton.name);
+        Debug.Log("[player] tap " + aButton.name);
         UICamera.Notify(aButton, "OnClick", null);
     }
 

@@ -23,6 +23,8 @@ public static class Program
 
         Player player = new Player(name);
         ESceneName? scene = player.PlayUntilNextScene(MAX_FRAMES);
+        // The player quits: the game closes its connection.
+        Host.SendApplicationQuit();
         if (scene == null)
         {
             Console.WriteLine("[start] failed: " + player.Failure);
