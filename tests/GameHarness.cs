@@ -23,6 +23,8 @@ using UnityEngine;
 public sealed class GameHarness : IDisposable
 {
     public const int MAX_SIGN_IN_FRAMES = 30 * 60;
+    // a table's load: its Start, the loader's frame, the answer
+    private const int TABLE_LOAD_FRAMES = 5;
 
     private readonly string m_oldUrl = Environment.GetEnvironmentVariable("PRPG_SERVER_URL");
     private readonly bool m_oldPaceFrames = Host.PaceFrames;
@@ -63,6 +65,20 @@ public sealed class GameHarness : IDisposable
     public ESceneName? SignIn(string aName, int aMaxFrames = MAX_SIGN_IN_FRAMES)
     {
         Host.LoadScene(ESceneName.Title.ToString());
+        Player = new Player(aName);
+        return Player.PlayUntilNextScene(aMaxFrames);
+    }
+
+    /// <summary>
+    /// SignIn with master data: aFeed runs once the title's tables have tried their files (named
+    /// by the hidden text table, so they fail) and before the account's monsters and decks are
+    /// read, so that the rows it feeds through the tables' own parse are there when they are.
+    /// </summary>
+    public ESceneName? SignIn(string aName, Action aFeed, int aMaxFrames = MAX_SIGN_IN_FRAMES)
+    {
+        Host.LoadScene(ESceneName.Title.ToString());
+        Host.RunFrames(TABLE_LOAD_FRAMES);
+        aFeed();
         Player = new Player(aName);
         return Player.PlayUntilNextScene(aMaxFrames);
     }

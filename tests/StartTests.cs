@@ -27,6 +27,10 @@ public class StartTests
             Assert.Equal(account.UserId, user.UserId);
             Assert.False(string.IsNullOrEmpty(user.AuthTicket));
             Assert.Equal(account.AuthTicket, user.AuthTicket);
+            // The user info, the monster list and the deck list are the game's now.
+            Assert.Equal(account.UserInfo.gold_normal, user.Gold);
+            Assert.Equal(account.Monsters.Count, DataHolderNew.Instance.UnitManager.GetUnitNum());
+            Assert.NotEmpty(DataHolderNew.Instance.DeckManager.GetUnitListAllCurrent().Where(x => x != null));
 
             // The same player again: signed in to the same account, none created.
             game.Restart();

@@ -485,6 +485,21 @@ public class AcEventSelectWindowManager : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The scene starts here, as the stage select does: once signed in, the lists and the decks,
+    /// then the opening transition.
+    /// </summary>
+    private IEnumerator Start()
+    {
+        while (string.IsNullOrEmpty(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.AuthTicket))
+        {
+            yield return null;
+        }
+        Initialize();
+        m_deckSetWindowManager.Initialize(null, null);
+        Singleton<SceneManager>.Instance.PlayOpenTransition();
+    }
+
     private void Awake()
     {
         // Registered in Awake so the callbacks exist before Initialize sends the first request.

@@ -96,10 +96,23 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
         AcNetworkRequest request = this.m_requestQueue.Dequeue();
 
+        // The in-flight state is recorded before the send: the reply is handled on the socket's
+        // thread and can arrive before _sendC2S returns. Setupping and Retry rely on
+        // m_currentPrpgMessageId to decide whether anything needs re-sending.
+        this.m_currentRequest = request;
+        this.m_currentPrpgMessageId = request.MessageId;
+        // The timeout countdown starts from m_timeOut and is decremented by frame delta in
+        // Sending.
+        this.m_timeoutElapsedTime = this.m_timeOut;
+        this.m_currentRequestId = request.RequestId;
+        _changeTask( ETaskState.Sending );
+
         // On a send failure the request has already been dequeued and is not re-queued. The
         // caller's error callback is the only notice, and the caller must issue it again.
         if ( _sendC2S( request ) == false )
         {
+            clearCurrentRequest();
+            _changeTask( ETaskState.Wait );
             // Pending状態検知してなおかつWebSocket通信異常なのでリクエスト要求元にエラー通知
             // リクエスト要求元はリトライするように制御してください
             if ( request.CallbackRequestError != null )
@@ -109,17 +122,8 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
             return ETaskResultCode.CONTINUE;
         }
 
-        // The in-flight state is recorded only after a successful send. Setupping and Retry rely
-        // on m_currentPrpgMessageId to decide whether anything needs re-sending.
-        this.m_currentRequest = request;
-        this.m_currentPrpgMessageId = request.MessageId;
-        // The timeout countdown starts from m_timeOut and is decremented by frame delta in
-        // Sending.
-        this.m_timeoutElapsedTime = this.m_timeOut;
-        this.m_currentRequestId = request.RequestId;
-
         /// リクエスト送信成功
-        return _changeTask( ETaskState.Sending );
+        return ETaskResultCode.CONTINUE;
     }
 
     // リクエスト送信後とリトライ送信後のレスポンス待ち
@@ -151,10 +155,16 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
     // リクエスト通信成功  _changeTask( ETaskState.Sending )
     private ETaskResultCode _taskExec_Retry( float aDeltaTime )
     {
-        // If the retry send fails, the state stays in Retry. The next tick attempts the send
+        // Re-sending restarts the full timeout window. As in Wait, Sending is set before the send,
+        // since the reply can arrive before _sendC2S returns.
+        this.m_timeoutElapsedTime = this.m_timeOut;
+        _changeTask( ETaskState.Sending );
+
+        // If the retry send fails, the state goes back to Retry. The next tick attempts the send
         // again, and the error callback fires on each failure.
         if ( _sendC2S( this.m_currentRequest ) == false )
         {
+            _changeTask( ETaskState.Retry );
             // Pending状態検知してなおかつWebSocket通信異常なのでリクエスト要求元にエラー通知
             // リクエスト要求元はリトライするように制御してください
             if ( this.m_currentRequest.CallbackRequestError != null )
@@ -164,10 +174,7 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
             return ETaskResultCode.CONTINUE;
         }
 
-        // Re-sending restarts the full timeout window.
-        this.m_timeoutElapsedTime = this.m_timeOut;
-
-        return _changeTask( ETaskState.Sending );
+        return ETaskResultCode.CONTINUE;
     }
 
     // 通信切断

@@ -159,10 +159,9 @@ public class AcRaidMenuSelectDetail : AcRaidMenuBase
             while (choose == true)
             {
 
-                // Next(n) returns 0 to n-1, so with Count - 1 the last user in the list is never
-                // drawn. The loop only ends once join_player_count - 1 distinct other users are
-                // picked.
-                int i = r.Next(m_getRaidInfoResponse.raid_user_info.Count - 1);
+                // Any user of the list may be drawn. The loop only ends once join_player_count - 1
+                // distinct other users are picked.
+                int i = r.Next(m_getRaidInfoResponse.raid_user_info.Count);
                 LcLogger.Debug("乱数 = " + i.ToString());
 
                 //ダブリ防止

@@ -208,7 +208,7 @@ namespace PrpgServer
         // raids
         //==============================================================================
         // The raid as aViewer sees it: its boss from ServerData with the raid's host, index, hp,
-        // time and the viewer's points.
+        // time, players (host and helpers) and the viewer's points.
         private RaidInfo _raidInfo(Raid aRaid, Account aViewer, DateTime aNow)
         {
             RaidInfo info = ServerData.CreateRaidBosses().First(x => x.raid_id == aRaid.RaidId);
@@ -219,7 +219,7 @@ namespace PrpgServer
             info.rest_second = Math.Max(0, (int)(aRaid.EndTime - aNow).TotalSeconds);
             info.end_time = ServerData.ToUnixTime(aRaid.EndTime);
             info.raid_boss_info.raid_boss_have_hp = Math.Max(0, aRaid.BossHp);
-            info.join_player_count = aRaid.Members.Values.Count(x => x.IsJoined);
+            info.join_player_count = aRaid.Members.Count;
             RaidMember member;
             if (aRaid.Members.TryGetValue(aViewer.UserId, out member))
             {
@@ -312,7 +312,7 @@ namespace PrpgServer
             {
                 aRequest.ResultCode = ResultCode.RESULT_CODE_ERROR_RAID_TOO_MANY;
             }
-            else if (aReq.user_id_list.Count > ServerData.RAID_HELPER_MAX)
+            else if (aReq.user_id_list.Count(x => x != account.UserId) > ServerData.RAID_HELPER_MAX)
             {
                 aRequest.ResultCode = ResultCode.RESULT_CODE_ERROR_RAID_HELPED_TOO_MANY;
             }

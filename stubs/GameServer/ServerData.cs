@@ -129,7 +129,8 @@ namespace PrpgServer
             { 12, new Evolution { AfterMonsterId = 112, GoldCost = 2000, MaterialMonsterIds = new[] { 2, 3 } } },
         };
 
-        // The gacha list; start and end dates are set around aNow.
+        // The gacha list; start and end dates are set around aNow. No offer features a monster
+        // (pick_up_monster_id): the client shows those as 3D models, which are not here.
         public static List<GachaInfo> CreateGachaList(DateTime aNow)
         {
             List<GachaInfo> list = new List<GachaInfo>
@@ -160,7 +161,6 @@ namespace PrpgServer
             gacha.pay_10_play = aPay10;
             gacha.matching_id = aMatchingId;
             gacha.title_text = aTitle;
-            gacha.pick_up_monster_id.Add(GachaPools[aId][0]);
             return gacha;
         }
 
@@ -218,7 +218,8 @@ namespace PrpgServer
             return mission;
         }
 
-        // The raid bosses a player can summon; host, index and hp are set when one is created.
+        // The raid bosses a player can summon (main raids, the client's raid type 10, for the host
+        // and up to RAID_HELPER_MAX helpers); host, index and hp are set when one is created.
         public static List<RaidInfo> CreateRaidBosses()
         {
             return new List<RaidInfo>
@@ -234,10 +235,11 @@ namespace PrpgServer
             raid.raid_id = aRaidId;
             raid.raid_name = aName;
             raid.info_key = aName;
-            raid.raid_type = 1;
+            raid.raid_type = 10;
             raid.map_id = 100;
             raid.stage_id = 10000 + aRaidId;
             raid.raid_full_second = 7200;
+            raid.join_player_count = RAID_HELPER_MAX + 1;
             raid.raid_create_cost_type = RaidCostType.RAID_COST_TYPE_STAMINA;
             raid.raid_create_cost_value = aCreateCost;
             raid.raid_play_cost_type = RaidCostType.RAID_COST_TYPE_STAMINA;

@@ -304,8 +304,8 @@ namespace PrpgServer
             return Accounts.Values.FirstOrDefault(x => x.FriendCode == aFriendCode);
         }
 
-        // A new account: ServerData's starting values, its starter monsters in deck 1 (the main
-        // deck), six decks, the missions and a welcome present.
+        // A new account: ServerData's starting values, six decks each holding its starter
+        // monsters (deck 1 the main deck), the missions and a welcome present.
         public Account CreateAccount(string aAccId, string aName, string aCountryCode, DateTime aNow)
         {
             Account account = new Account();
@@ -340,11 +340,16 @@ namespace PrpgServer
             {
                 account.Decks[i] = new Dictionary<int, int>();
             }
+            // every deck holds the starters: the client shows three monsters in each deck
             int frame = 1;
             foreach (int monsterId in ServerData.STARTER_MONSTERS)
             {
                 MonsterInfo monster = AddMonster(account, monsterId, aNow, null);
-                account.Decks[1][frame++] = monster.unique_monster_id;
+                foreach (Dictionary<int, int> deck in account.Decks.Values)
+                {
+                    deck[frame] = monster.unique_monster_id;
+                }
+                ++frame;
             }
             foreach (MissionInfo mission in ServerData.CreateMissions())
             {

@@ -35,6 +35,10 @@ namespace UnityEngine
 		/// <summary>The platform Application.platform reports; the host's desktop player by default.</summary>
 		public static RuntimePlatform Platform { get; set; } = Application.DefaultPlatform();
 
+		/// <summary>Where the device is (x latitude, y longitude, in degrees) once its user has enabled
+		/// location services; null (the default) while not.</summary>
+		public static Vector2? Location { get; set; }
+
 		/// <summary>The screen size in pixels that Screen.width/height report; 720 x 1280 by default.</summary>
 		public static int ScreenWidth { get; set; } = 720;
 		public static int ScreenHeight { get; set; } = 1280;

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Input, Gyroscope and LocationService (Unity 5.x) on a host with no
 // device: the mouse and keys are what the host feeds (Host.SetMouse*/SetKey); a button or key
-// edge (Down/Up) lasts one frame. The host has no gyroscope (all zero) and the user has not
-// enabled location services.
+// edge (Down/Up) lasts one frame. The host has no gyroscope (all zero); location services are on
+// only where the host has set the device's place (Host.Location).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -82,27 +82,30 @@ namespace UnityEngine
 	{
 		Stopped = 0,
 		Initializing = 1,
+		Running = 2,
 		Failed = 3,
 	}
 
 	public struct LocationInfo
 	{
-		public float latitude { get { return 0f; } }
-		public float longitude { get { return 0f; } }
+		internal Vector2 m_place;
+
+		public float latitude { get { return m_place.x; } }
+		public float longitude { get { return m_place.y; } }
 	}
 
 	public class LocationService
 	{
-		public bool isEnabledByUser { get { return false; } }
+		public bool isEnabledByUser { get { return Host.Location != null; } }
 
-		/// <summary>With location disabled by the user, starting fails at once.</summary>
+		/// <summary>Starting runs at once where the host has set a place, and fails at once where not.</summary>
 		public LocationServiceStatus status { get; private set; }
 
-		public LocationInfo lastData { get { return new LocationInfo(); } }
+		public LocationInfo lastData { get { return new LocationInfo { m_place = Host.Location ?? Vector2.zero }; } }
 
 		public void Start(float desiredAccuracyInMeters)
 		{
-			status = LocationServiceStatus.Failed;
+			status = Host.Location != null ? LocationServiceStatus.Running : LocationServiceStatus.Failed;
 		}
 
 		public void Stop()

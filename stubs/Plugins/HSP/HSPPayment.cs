@@ -2,6 +2,10 @@
 // store here, so the store knows no product (a product request answers an empty list) and a
 // purchase answers unpaid (a failure result, code PURCHASE_NOT_PAID).
 //
+// Test hook: HSPPayment.SetStoreProductsForTest(products) puts products on the store's shelf (null
+// takes them off): a product request then answers those of them that it asks for. Paying stays
+// as below.
+//
 // Test hook: HSPPayment.SetPaidForTest(true) makes every later purchase paid until
 // SetPaidForTest(false): Purchase then answers success (code 0) and leaves one item for
 // HSPItemDelivery.RequestItemDelivery to hand out (item id = the purchased product id, quantity 1,
@@ -33,10 +37,16 @@ public static class HSPPayment
     public const int PURCHASE_NOT_PAID = 1;
 
     private static bool s_isPaidForTest;
+    private static List<GoogleProductInfo> s_storeProductsForTest = new List<GoogleProductInfo>();
 
     public static void SetPaidForTest(bool aIsPaid)
     {
         s_isPaidForTest = aIsPaid;
+    }
+
+    public static void SetStoreProductsForTest(List<GoogleProductInfo> aProducts)
+    {
+        s_storeProductsForTest = aProducts ?? new List<GoogleProductInfo>();
     }
 
     public static void Purchase(string aProductId, HSPPurchaseCB aCallback)
@@ -52,7 +62,8 @@ public static class HSPPayment
 
     public static void LoadGoogleIabProductInfos(List<string> aProductIdList, HSPGoogleProductInfoCB aCallback)
     {
-        HSPUnityPluginController.Post(() => aCallback.onProductInfos(new List<GoogleProductInfo>()));
+        List<GoogleProductInfo> products = s_storeProductsForTest.FindAll(x => aProductIdList.Contains(x.mProductId));
+        HSPUnityPluginController.Post(() => aCallback.onProductInfos(products));
     }
 
     public static void ClosePaymentService()

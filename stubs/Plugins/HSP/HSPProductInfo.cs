@@ -1,7 +1,7 @@
 // Stand-ins for the HSP platform SDK's product descriptions: HSPPaymentProductInfo and
 // HSPPaymentItemInfo (the platform's products), StoreProductInfo (App Store) and
-// GoogleProductInfo (Google Play). The store stand-in (HSPPayment.cs) knows no product, so none is
-// ever filled; they exist for the callbacks that name them.
+// GoogleProductInfo (Google Play). The store stand-in (HSPPayment.cs) knows no product but those a
+// test puts on its shelf (GoogleProductInfo); they exist for the callbacks that name them.
 using System.Collections.Generic;
 
 public class HSPPaymentProductInfo

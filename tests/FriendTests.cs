@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PrpgServer;
+using UnityEngine;
+using Xunit;
+
+// The friend scene through its menu manager (AcFriendMenuManager): the top menu's rows, the search
+// by friend code, the lists of friends and of applications received and sent, each row's button,
+// and the dialogs they open. The other player is an account made on the server stand-in; the
+// monster tables the rows read are fed as MonsterMasterData gives them.
+public class FriendTests
+{
+    [Fact]
+    public void SearchByFriendCodeApplyAndCancelTheApplication()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            long aliceId = DataHolderNew.Instance.UserData.UserId;
+            Account bob;
+            lock (game.Server.State)
+            {
+                bob = game.Server.State.CreateAccount("bob", "Bob", "JP", DateTime.Now);
+            }
+            OpenFriend(game);
+
+            // The search: Bob's friend code typed in, found, applied to.
+            Function(FriendDefine.EFunctionMenu.Search).OnClick();
+            AcFriendMenuSearch search = OpenMenu<AcFriendMenuSearch>(game);
+            search.GetComponentsInChildren<UILabel>().Single(x => x.transform.parent.name == "InputFindId").text = bob.FriendCode;
+            search.CallbackPressFindButton();
+            AcFriendMenuSearchConfirm found = OpenMenu<AcFriendMenuSearchConfirm>(game);
+            AcFriendListItem row = found.GetComponentsInChildren<AcFriendListItem>().Single();
+            Assert.Equal("Bob", Label(row, "m_friendName"));
+            Assert.Equal(FriendDefine.EExtensionType.Apply, row.ExtensionType);
+            row.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnExtension").OnClick();
+            Assert.True(game.RunUntil(() => Singleton<AcFriendApplyConfirmDialog>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            Singleton<AcFriendApplyConfirmDialog>.Instance.CallbackButtonOK();
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            DialogButton(Scenes.DIALOG_YES_ONLY).OnClick();
+            lock (game.Server.State)
+            {
+                Assert.NotNull(game.Server.State.FindApplication(aliceId, bob.UserId));
+            }
+
+            // The applications sent: Bob's, cancelled.
+            OpenMenu<AcFriendMenuTop>(game);
+            Function(FriendDefine.EFunctionMenu.Applying).OnClick();
+            AcFriendMenuApplying applying = OpenMenu<AcFriendMenuApplying>(game);
+            row = applying.GetComponentsInChildren<AcFriendListItem>().Single();
+            Assert.Equal("Bob", Label(row, "m_friendName"));
+            Assert.Equal(FriendDefine.EExtensionType.Cancel, row.ExtensionType);
+            row.CallbackClick();
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Assert.True(game.RunUntil(() => Singleton<AcFriendDataHolder>.Instance.ApplyingList.Count == 0, 300), game.Tail(30));
+            lock (game.Server.State)
+            {
+                Assert.Null(game.Server.State.FindApplication(aliceId, bob.UserId));
+            }
+            Assert.Empty(ScriptErrors(game));
+        }
+    }
+
+    [Fact]
+    public void ApproveAnApplicationReceivedThenRemoveTheFriend()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            long aliceId = DataHolderNew.Instance.UserData.UserId;
+            Account carol;
+            lock (game.Server.State)
+            {
+                carol = game.Server.State.CreateAccount("carol", "Carol", "JP", DateTime.Now);
+                game.Server.State.FriendApplications.Add(new FriendApplication { FromUserId = carol.UserId, ToUserId = aliceId, Comment = string.Empty });
+            }
+            OpenFriend(game);
+
+            // The applications received: Carol's, approved.
+            Function(FriendDefine.EFunctionMenu.Approval).OnClick();
+            AcFriendMenuApproval approval = OpenMenu<AcFriendMenuApproval>(game);
+            AcFriendListItem row = approval.GetComponentsInChildren<AcFriendListItem>().Single();
+            Assert.Equal("Carol", Label(row, "m_friendName"));
+            Assert.Equal(FriendDefine.EExtensionType.Approval, row.ExtensionType);
+            row.CallbackClick();
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            DialogButton("BtnSelection1").OnClick();
+            Assert.True(game.RunUntil(() => Singleton<AcFriendDataHolder>.Instance.UserFriendList.Count == 1, 300), game.Tail(30));
+            lock (game.Server.State)
+            {
+                Assert.Contains(carol.UserId, game.Server.State.FindAccount(aliceId).Friends);
+                Assert.Contains(aliceId, carol.Friends);
+            }
+
+            // The friends: Carol, removed. (Back to the top by the return button: the help that
+            // an empty list opens has no table here.)
+            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            OpenMenu<AcFriendMenuTop>(game);
+            Function(FriendDefine.EFunctionMenu.Partners).OnClick();
+            AcFriendMenuPartners partners = OpenMenu<AcFriendMenuPartners>(game);
+            row = partners.GetComponentsInChildren<AcFriendListItem>().Single();
+            Assert.Equal("Carol", Label(row, "m_friendName"));
+            Assert.Equal(FriendDefine.EExtensionType.Delete, row.ExtensionType);
+            row.CallbackClick();
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Assert.True(game.RunUntil(() => Singleton<AcFriendDataHolder>.Instance.UserFriendList.Count == 0, 300), game.Tail(30));
+            lock (game.Server.State)
+            {
+                Assert.Empty(game.Server.State.FindAccount(aliceId).Friends);
+                Assert.Empty(carol.Friends);
+            }
+            Assert.Empty(ScriptErrors(game));
+        }
+    }
+
+    // To the friend scene, until its top menu is up.
+    static void OpenFriend(GameHarness aGame)
+    {
+        Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.Friend.ToString());
+        OpenMenu<AcFriendMenuTop>(aGame);
+    }
+
+    // The menu of that type once it is open (the menu manager makes one menu at a time).
+    static T OpenMenu<T>(GameHarness aGame) where T : AcFriendMenuBase
+    {
+        Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()), 300), aGame.Tail(30));
+        return Find<T>().Single(x => x.IsOpenComplete());
+    }
+
+    // The top menu's row of a function (Search, Partners, Approval, Applying, in that order).
+    static UIButton Function(FriendDefine.EFunctionMenu aMenu)
+    {
+        FriendDefine.EFunctionMenu[] order = { FriendDefine.EFunctionMenu.Search, FriendDefine.EFunctionMenu.Partners, FriendDefine.EFunctionMenu.Approval, FriendDefine.EFunctionMenu.Applying };
+        AcFriendMenuTop top = Find<AcFriendMenuTop>().Single(x => x.IsOpenComplete());
+        return top.GetComponentsInChildren<AcFriendFunctionListItem>()[Array.IndexOf(order, aMenu)].GetComponentInChildren<UIButton>();
+    }
+
+    // A label of a row, by its field's name (the scene's blank label object carries it).
+    static string Label(Component aRow, string aField)
+    {
+        return aRow.GetComponentsInChildren<UILabel>().Single(x => x.name == aField).text;
+    }
+
+    // A button of the dialog (AcYesNoWindow), by its name in start/Scenes.
+    static UIButton DialogButton(string aName)
+    {
+        return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
+    }
+
+    // The exceptions the game's scripts threw, but for the lists' shelter (AcListEntryAnime), a
+    // prefab from Resources, which the engine stand-in does not give.
+    static IEnumerable<string> ScriptErrors(GameHarness aGame)
+    {
+        return aGame.Exceptions.Where(x => !x.Contains("The Object you want to instantiate is null"));
+    }
+
+    static IEnumerable<T> Find<T>() where T : Component
+    {
+        return UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>();
+    }
+}

@@ -1,0 +1,113 @@
+using System.Linq;
+using PrpgServer;
+using UnityEngine;
+using Xunit;
+
+// The gacha scene through its managers (AcGachaManager, AcGachaListManager, AcGachaFacility,
+// AcFurfurGachaMatchManager): the list of offers, a gem draw that adds a monster and takes its
+// cost, the location draw's entry and its cancel. The monster tables are fed through their own
+// parse path. A draw's reveal (AcMonsterDetailWindow) shows the monster's model, which is not here:
+// the tests check what the game holds once the server has answered.
+public class GachaTests
+{
+    [Fact]
+    public void GemDrawFromTheListAddsAMonsterAndTakesItsCost()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            OpenGachaList(game);
+            Assert.Equal(ServerData.START_GEM, DataHolderNew.Instance.UserData.TotalGem);
+            Assert.Single(Object.FindObjectsOfType(typeof(AcPremiumGachaListItem)));
+            Assert.Single(Object.FindObjectsOfType(typeof(AcFriendGachaListItem)));
+            Assert.Single(Object.FindObjectsOfType(typeof(AcFurfurGachaListItem)));
+
+            // One premium draw: confirmed in its window and in the dialog.
+            Find<AcPremiumGachaListItem>().OnClickSingleGacha();
+            Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 100), game.Tail(30));
+            Singleton<AcGachaConfirmPremium>.Instance.OnClickGacha();
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 100), game.Tail(30));
+            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 5, 300), game.Tail(30));
+
+            int cost = ServerData.CreateGachaList(System.DateTime.Now).Single(x => x.gacha_id == 1).pay_1_play;
+            Assert.Equal(ServerData.START_GEM - cost, DataHolderNew.Instance.UserData.TotalGem);
+            lock (game.Server.State)
+            {
+                Account account = game.Server.State.Accounts.Values.Single();
+                Assert.Equal(ServerData.START_GEM - cost, account.Gem);
+                Assert.Equal(5, account.Monsters.Count);
+                Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+            }
+        }
+    }
+
+    [Fact]
+    public void LocationDrawEntryOpensASessionThatTheHostCancels()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Host.Location = new Vector2(35.68f, 139.76f);
+            try
+            {
+                OpenGachaList(game);
+                AcGachaManager gacha = Find<AcGachaManager>();
+
+                // The location draw: confirmed, then the entry; the player hosts the session.
+                Find<AcFurfurGachaListItem>().OnClickFurfurGacha();
+                Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
+                DialogButton(Scenes.DIALOG_YES).OnClick();
+                LocationGacha session = null;
+                Assert.True(game.RunUntil(() => (session = Session(game)) != null, 300), game.Tail(30));
+                lock (game.Server.State)
+                {
+                    Assert.Equal(DataHolderNew.Instance.UserData.UserId, session.HostUserId);
+                    Assert.Equal(35.68, session.Latitude, 2);
+                    Assert.Equal(139.76, session.Longitude, 2);
+                    Assert.False(session.IsClosed);
+                }
+
+                // While it waits for others, the host leaves: the session is cancelled and the
+                // gacha comes back.
+                Assert.True(game.RunUntil(() => Singleton<AcCommonReturnButton>.Instance.GetOnTapCallback() != null, 100), game.Tail(30));
+                Singleton<AcCommonReturnButton>.Instance.OnTap();
+                Assert.True(game.RunUntil(() => { lock (game.Server.State) { return session.IsClosed; } }, 300), game.Tail(30));
+                Assert.True(game.RunUntil(() => Find<AcGachaManager>() != gacha && Find<AcFurfurGachaListItem>() != null, 300), game.Tail(30));
+            }
+            finally
+            {
+                Host.Location = null;
+            }
+        }
+    }
+
+    // A new player's first draw is free and starts by itself; it goes on to the deck edit, whose
+    // bottom menu leads back to the gacha and its list of offers.
+    private static void OpenGachaList(GameHarness aGame)
+    {
+        Assert.True(aGame.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, aGame.Failure);
+        Assert.True(aGame.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 4, 300), aGame.Tail(30));
+        Assert.True(DataHolderNew.Instance.UserData.PlayedInitialGacha);
+        Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.DeckEdit.ToString());
+        Assert.True(aGame.RunUntil(() => Application.loadedLevelName == ESceneName.DeckEdit.ToString() && Singleton<SceneManager>.Instance.IsOpened(), 300), aGame.Tail(30));
+        Singleton<AcMenuButton>.Instance.OnClickGacha();
+        Assert.True(aGame.RunUntil(() => Find<AcPremiumGachaListItem>() != null && Singleton<SceneManager>.Instance.IsOpened(), 300), aGame.Tail(30));
+    }
+
+    private static LocationGacha Session(GameHarness aGame)
+    {
+        lock (aGame.Server.State)
+        {
+            return aGame.Server.State.LocationGachas.SingleOrDefault();
+        }
+    }
+
+    private static UIButton DialogButton(string aName)
+    {
+        return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
+    }
+
+    private static T Find<T>() where T : Object
+    {
+        return (T)Object.FindObjectOfType(typeof(T));
+    }
+}

@@ -1,0 +1,72 @@
+using System.Linq;
+using Protocol;
+using PrpgServer;
+using UnityEngine;
+using Xunit;
+
+// The missions, reached from the home (which fetches the mission list and sets): listed, marked
+// seen on the server, and a fulfilled one's reward received. The monster table is fed (a mission
+// rewards a monster, whose name the list shows).
+public class MissionTests
+{
+    // ServerData.CreateMissions: "Draw a gacha", 200 friend points
+    const int MISSION_GACHA = 3;
+
+    static AcMissionSceneList List(string aName)
+    {
+        return Singleton<AcMissionMenuManager>.Instance.GetComponentsInChildren<AcMissionSceneList>().Single(x => x.name == aName);
+    }
+
+    static AcMissionSceneListItem Row(string aList, int aMissionId)
+    {
+        return List(aList).GetItem(new MissionInfo { mission_id = aMissionId });
+    }
+
+    [Fact]
+    public void MissionsAreListedSeenAndTheirRewardReceived()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            Account account;
+            lock (game.Server.State)
+            {
+                account = game.Server.State.Accounts.Values.Single();
+                MissionInfo gacha = account.Missions.Single(x => x.mission_id == MISSION_GACHA);
+                gacha.now_value = gacha.target_value;
+                gacha.mission_status = MissionStatusType.MISSION_STATUS_TYPE_END;
+            }
+
+            // the home fetches the missions; its mission button opens them
+            Singleton<AcMenuButton>.Instance.OnClickHome();
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened()
+                && DataHolderNew.Instance.MissionData.MissionSetList.Count > 0, 300), game.Tail(40));
+            Singleton<AcHomeMenuManager>.Instance.CallbackButtonMission();
+            Assert.True(game.RunUntil(() => Singleton<AcMissionMenuManager>.IsValid && Singleton<AcMissionMenuManager>.Instance.IsReady, 300), game.Tail(40));
+
+            // listed, none received yet, the fulfilled one ready to receive; all seen now
+            Assert.Equal(5, List("ListNotReceived").GetComponentsInChildren<AcMissionSceneListItem>().Length);
+            Assert.Empty(List("ListReceived").GetComponentsInChildren<AcMissionSceneListItem>());
+            AcMissionSceneListItem row = Row("ListNotReceived", MISSION_GACHA);
+            Assert.Equal("1/1", row.GetComponentsInChildren<UILabel>().Single(x => x.name == "m_labelProgress").text);
+            Assert.True(row.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnReceive").isEnabled);
+            lock (game.Server.State)
+            {
+                Assert.DoesNotContain(account.Missions, x => x.is_new);
+            }
+
+            // the reward: its notice, then the friend points are the game's
+            int friendPoint = DataHolderNew.Instance.UserData.FriendPoint;
+            OtherTests.Tap(row.gameObject, "BtnReceive");
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 60), game.Tail(40));
+            OtherTests.Tap(Singleton<AcYesNoWindow>.Instance.ContentsObject(), Scenes.DIALOG_YES_ONLY);
+            Assert.True(game.RunUntil(() => Row("ListReceived", MISSION_GACHA) != null && Row("ListNotReceived", MISSION_GACHA) == null, 60), game.Tail(40));
+            Assert.Equal(friendPoint + 200, DataHolderNew.Instance.UserData.FriendPoint);
+            lock (game.Server.State)
+            {
+                Assert.Equal(account.UserInfo.friend_point, DataHolderNew.Instance.UserData.FriendPoint);
+                Assert.Equal(MissionStatusType.MISSION_STATUS_TYPE_GAIN, account.Missions.Single(x => x.mission_id == MISSION_GACHA).mission_status);
+            }
+        }
+    }
+}

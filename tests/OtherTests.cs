@@ -1,0 +1,94 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The Other scene, reached from the bottom menu after signing in: its list of functions (a row
+// each, in AcOtherWindowManager's order) opens the name change and the settings.
+public class OtherTests
+{
+    // rows of the list (AcOtherWindowManager._creatOtherList)
+    internal const int ROW_PRESENT_BOX = 1;
+    internal const int ROW_NAME = 3;
+    internal const int ROW_OPTION = 6;
+
+    /// <summary>Taps Other in the bottom menu and waits for the scene's list; its rows in order.</summary>
+    internal static AcOtherListItem[] OpenOther(GameHarness aGame)
+    {
+        Singleton<AcMenuButton>.Instance.OnClickOther();
+        AcOtherListItem[] rows = null;
+        aGame.RunUntil(() =>
+        {
+            AcOtherWindowManager window = Object.FindObjectOfType(typeof(AcOtherWindowManager)) as AcOtherWindowManager;
+            rows = window == null ? null : window.GetComponentsInChildren<AcOtherListItem>();
+            return rows != null && rows.Length == 14 && Singleton<SceneManager>.Instance.IsOpened();
+        }, 300);
+        Assert.True(rows != null && rows.Length == 14, aGame.Tail(40));
+        return rows;
+    }
+
+    /// <summary>A tap on the button of that name under aRoot.</summary>
+    internal static void Tap(GameObject aRoot, string aName)
+    {
+        Tap(aRoot.GetComponentsInChildren<Transform>().First(x => x.name == aName).gameObject);
+    }
+
+    internal static void Tap(GameObject aButton)
+    {
+        UICamera.Notify(aButton, "OnClick", null);
+    }
+
+    [Fact]
+    public void RenameReachesTheServerAndTheGame()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            Tap(OpenOther(game)[ROW_NAME].gameObject);
+
+            AcCreateNameWindow nameWindow = Singleton<AcCreateNameWindow>.Instance;
+            Assert.True(game.RunUntil(() => nameWindow.IsOpenComplete(), 60), game.Tail(40));
+            nameWindow.ContentsObject().GetComponentsInChildren<UIInput>().Single().value = "Bob";
+            Tap(nameWindow.ContentsObject(), "BtnNameYes");
+            // the name's confirmation
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 60), game.Tail(40));
+            Tap(Singleton<AcYesNoWindow>.Instance.ContentsObject(), Scenes.DIALOG_YES);
+
+            Assert.True(game.RunUntil(() => DataHolderNew.Instance.UserData.Name == "Bob", 150), game.Tail(40));
+            lock (game.Server.State)
+            {
+                Assert.Equal("Bob", game.Server.State.Accounts.Values.Single().UserInfo.name);
+            }
+        }
+    }
+
+    [Fact]
+    public void OptionsAreSavedAndComeBackOnTheNextStart()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            Tap(OpenOther(game)[ROW_OPTION].gameObject);
+
+            AcDgGuiWindowGameConfig config = Singleton<AcDgGuiWindowGameConfig>.Instance;
+            Assert.True(game.RunUntil(() => config.IsOpenComplete(), 60), game.Tail(40));
+            Transform[] parts = config.GetComponentsInChildren<Transform>();
+            parts.Single(x => x.name == "TglQuickMode").GetComponent<UIToggle>().value = true;
+            parts.Single(x => x.name == "m_sliderBgmVolume").GetComponent<UISlider>().value = 0.5f;
+            config.OnSliderVolumeBgm();
+            Assert.Equal("ON", parts.Single(x => x.name == "m_lbQuiqMode").GetComponent<UILabel>().text);
+            Assert.Equal("50%", parts.Single(x => x.name == "m_lbVolumeBgm").GetComponent<UILabel>().text);
+            Tap(config.ContentsObject(), "BtnClose");
+            Assert.True(game.RunUntil(() => !config.IsOpen(), 60), game.Tail(40));
+
+            // The next start reads them back (the title checks the account's monsters against
+            // the monster table).
+            game.Restart();
+            Assert.True(game.SignIn(null, MonsterMasterData.Feed) != null, game.Failure);
+            AcOptionData options = DataHolderNew.Instance.OptionData;
+            Assert.True(options.isQuickMode);
+            Assert.Equal(0.5f, options.BGMVolume);
+            Assert.False(options.isPowerSave);
+            Assert.Equal(1f, options.SEVolume);
+        }
+    }
+}

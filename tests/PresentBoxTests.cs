@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using Protocol;
+using PrpgServer;
+using UnityEngine;
+using Xunit;
+
+// The present box, reached through the Other scene's list: the presents listed, one received,
+// then all the rest at once; a present over the gem cap is not received. A new account holds the
+// welcome gems and the day's login reward; each test sends one more present. The caps on gems
+// and gold come from the general parameter table, fed through its own parse path.
+public class PresentBoxTests
+{
+    const int GEM_MAX = 100;
+
+    static void FeedParameters()
+    {
+        AcTextAsset file = ScriptableObject.CreateInstance<AcTextAsset>();
+        file.text = "GEM_MAX\t" + GEM_MAX + "\nGOLD_MAX\t9999999\nPB_LIST_MAX\t100\n";
+        Singleton<AcMasterDataAll>.Instance.SetMasterDataObject(file);
+    }
+
+    static AcPbMenuManager OpenPresentBox(GameHarness aGame)
+    {
+        OtherTests.Tap(OtherTests.OpenOther(aGame)[OtherTests.ROW_PRESENT_BOX].gameObject);
+        Assert.True(aGame.RunUntil(() => Singleton<AcPbMenuManager>.IsValid && Singleton<AcPbMenuManager>.Instance.IsReady, 300), aGame.Tail(40));
+        return Singleton<AcPbMenuManager>.Instance;
+    }
+
+    // The rows of the list window on show, top first.
+    static AcPbListItem[] Rows()
+    {
+        AcPbListWindow window = UnityEngine.Object.FindObjectsOfType(typeof(AcPbListWindow)).Cast<AcPbListWindow>().Single(x => x.IsOpen());
+        return window.GetComponentsInChildren<AcPbListItem>();
+    }
+
+    static string Label(Component aOwner, string aField)
+    {
+        return aOwner.GetComponentsInChildren<UILabel>().Single(x => x.name == aField).text;
+    }
+
+    [Fact]
+    public void PresentsAreListedAndReceivedOneAndAll()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            FeedParameters();
+            Account account;
+            lock (game.Server.State)
+            {
+                account = game.Server.State.Accounts.Values.Single();
+                game.Server.State.AddPresent(account, InventoryType.INVENTORY_TYPE_GOLD, 300, 0, DateTime.Now);
+            }
+            int gold = DataHolderNew.Instance.UserData.Gold;
+            int gem = DataHolderNew.Instance.UserData.Gem;
+
+            // the list: the three presents, newest first
+            AcPbMenuManager menu = OpenPresentBox(game);
+            Assert.Equal("3/100", Label(menu, "m_lbStorage"));
+            Assert.Equal("1 / 1", Label(menu, "m_lbPage"));
+            Assert.Equal(3, Rows().Length);
+
+            // one: the 300 gold
+            OtherTests.Tap(Rows()[0].gameObject);
+            AcPbSingleReceiveWindow single = Singleton<AcPbSingleReceiveWindow>.Instance;
+            Assert.True(game.RunUntil(() => single.IsOpenComplete(), 60), game.Tail(40));
+            OtherTests.Tap(single.ContentsObject(), "BtnOk");
+            Assert.True(game.RunUntil(() => Rows().Length == 2, 60), game.Tail(40));
+            Assert.Equal(gold + 300, DataHolderNew.Instance.UserData.Gold);
+            Assert.Equal("2/100", Label(menu, "m_lbStorage"));
+            lock (game.Server.State)
+            {
+                Assert.Equal(2, account.ItemBox.Count);
+            }
+
+            // all: the login reward's gold and the welcome gems
+            OtherTests.Tap(menu.gameObject, "BtnMultiReceive");
+            AcPbMultiReceiveWindow multi = Singleton<AcPbMultiReceiveWindow>.Instance;
+            Assert.True(game.RunUntil(() => multi.IsOpenComplete(), 60), game.Tail(40));
+            OtherTests.Tap(multi.ContentsObject(), "BtnOk");
+            Assert.True(game.RunUntil(() => !multi.IsOpen(), 60), game.Tail(40));
+            Assert.Equal(gold + 300 + ServerData.LOGIN_REWARD_GOLD, DataHolderNew.Instance.UserData.Gold);
+            Assert.Equal(gem + ServerData.WELCOME_GEM, DataHolderNew.Instance.UserData.Gem);
+            Assert.False(menu.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnMultiReceive").isEnabled);
+            lock (game.Server.State)
+            {
+                Assert.Empty(account.ItemBox);
+                Assert.Equal(account.UserInfo.gold_normal, DataHolderNew.Instance.UserData.Gold);
+                Assert.Equal(account.UserInfo.gem_normal, DataHolderNew.Instance.UserData.Gem);
+            }
+        }
+    }
+
+    [Fact]
+    public void APresentOverTheGemCapStaysInTheBox()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            FeedParameters();
+            Account account;
+            lock (game.Server.State)
+            {
+                account = game.Server.State.Accounts.Values.Single();
+                game.Server.State.AddPresent(account, InventoryType.INVENTORY_TYPE_GEM, GEM_MAX + 1, 0, DateTime.Now);
+            }
+            int gem = DataHolderNew.Instance.UserData.Gem;
+            OpenPresentBox(game);
+
+            // the notice of the cap instead of the present
+            OtherTests.Tap(Rows()[0].gameObject);
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 60), game.Tail(40));
+            Assert.False(Singleton<AcPbSingleReceiveWindow>.Instance.IsOpen());
+            OtherTests.Tap(Singleton<AcYesNoWindow>.Instance.ContentsObject(), Scenes.DIALOG_YES_ONLY);
+            Assert.True(game.RunUntil(() => !Singleton<AcYesNoWindow>.Instance.IsOpen(), 60), game.Tail(40));
+
+            Assert.Equal(3, Rows().Length);
+            Assert.Equal(gem, DataHolderNew.Instance.UserData.Gem);
+            lock (game.Server.State)
+            {
+                Assert.Equal(3, account.ItemBox.Count);
+            }
+        }
+    }
+}

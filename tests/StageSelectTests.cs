@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PrpgServer;
+using UnityEngine;
+using Xunit;
+
+// The stage tables the stage select and the dungeon read, as rows of their files, fed through each
+// table's own parse path (their file names come from the hidden text table), beside the monster
+// tables: one world (map 1) of two stages, the server stand-in's event map and raid stages, each
+// stage a dungeon of one floor.
+public static class StageData
+{
+    public const int MAP_ID = 1;
+    public const int STAGE_ID = 101;
+    public const int NEXT_STAGE_ID = 102;
+    public const int STAGE_GOLD = 300;
+    // the server stand-in's event map and its first stage
+    public const int EVENT_MAP_ID = 2001;
+    public const int EVENT_STAGE_ID = 200101;
+
+    /// <summary>Feeds the monster and stage tables; as GameHarness.SignIn's aFeed.</summary>
+    public static void Feed()
+    {
+        MonsterMasterData.Feed();
+        // Id, GroupId, Type (10: normal, 30: event), name, info, Attribute, five unlock helps, Bg
+        Feed<AcMasterDataMap>(Row(MAP_ID, 1, 10, "MAP_NAME_1", "MAP_INFO_1", 1, 0, 0, 0, 0, 0, "bg001"),
+            Row(EVENT_MAP_ID, 2, 30, "MAP_NAME_2", "MAP_INFO_2", 1, 0, 0, 0, 0, 0, "bg002"));
+        // the normal and event stages, and the raid bosses' stages (their map is none of these)
+        List<string> stages = new List<string> { Stage(STAGE_ID, MAP_ID), Stage(NEXT_STAGE_ID, MAP_ID), Stage(EVENT_STAGE_ID, EVENT_MAP_ID), Stage(EVENT_STAGE_ID + 1, EVENT_MAP_ID) };
+        List<string> dungeons = new List<string> { Dungeon(STAGE_ID), Dungeon(NEXT_STAGE_ID), Dungeon(EVENT_STAGE_ID), Dungeon(EVENT_STAGE_ID + 1) };
+        foreach (Protocol.RaidInfo boss in ServerData.CreateRaidBosses())
+        {
+            stages.Add(Stage(boss.stage_id, boss.map_id));
+            dungeons.Add(Dungeon(boss.stage_id));
+        }
+        Feed<AcMasterDataStage>(stages.ToArray());
+        Feed<AcMasterDataDungeonOriginal>(dungeons.ToArray());
+    }
+
+    /// <summary>
+    /// Feed and what the dungeon waits for besides: the gimmick and raid boss tables, and the text
+    /// table of the language (a row of no key the game reads: its texts stay "", as the hidden
+    /// table leaves them, but the table is ready, as the dungeon's effects wait for).
+    /// </summary>
+    public static void FeedDungeon()
+    {
+        Feed();
+        // Id, DefineId, ModelNameId, IconNameId, name, info, ActiveGimmick, Param00
+        Feed<AcMasterDataGimmick>(Row(1, 1, 1, 1, "GM_NAME_1", "GM_INFO_1", 0, 0));
+        // Id, HpRemainPer, NumSlots, Priority, ActionType, SkillId, LotteryWait, WaitTurn, ActionBase, six effects
+        Feed<AcMasterDataRaidBossAction>(Row(1, 1000, 1, 1, 20, "", 1, 2, 0, "", "", "", "", "", ""));
+        // the player's levels as the server counts them: Level, MaxLife, AttackPow, LevelUpExp, MaxStamina, MaxFriendCount
+        Feed<AcMasterDataHero>(Enumerable.Range(1, 10).Select(x => Row(x, ServerData.BASE_HP, ServerData.BASE_ATK, ServerData.LEVEL_EXP, ServerData.STAMINA_MAX, ServerData.FRIEND_COUNT_MAX)).ToArray());
+        Feed<AcMasterDataTextJapanese>(Row("TX_TEST_ONLY", "-"));
+        Feed<AcMasterDataTextEnglish>(Row("TX_TEST_ONLY", "-"));
+    }
+
+    public static void Feed<T>(params string[] aRows) where T : AcMasterDataBase<T>
+    {
+        AcTextAsset file = ScriptableObject.CreateInstance<AcTextAsset>();
+        file.text = string.Join("\n", aRows) + "\n";
+        Singleton<T>.Instance.SetMasterDataObject(file);
+    }
+
+    public static string Row(params object[] aColumns)
+    {
+        return string.Join("\t", aColumns);
+    }
+
+    // Id, MapId, name, info, Stamina (the server's STAGE_STAMINA), ClearType, three clear params,
+    // Gold, PlayerExp, RewardSheetId, the turns of the normal and boss phases and the bonus,
+    // ChainCount, the start and lose helps (none)
+    private static string Stage(int aId, int aMapId)
+    {
+        return Row(aId, aMapId, "STAGE_NAME_" + aId, "STAGE_INFO_" + aId, ServerData.STAGE_STAMINA, 1, 0, 0, 0, STAGE_GOLD, 50, 0, 10, 10, 0, 3, 0, 0);
+    }
+
+    // One floor (1-1, block 1, bg 1, bgm 1) of one floor type (type 1, ratio 1, width 5, the five
+    // block colours, no monster drawn), no enemies, treasures or gimmicks: 52 columns.
+    private static string Dungeon(int aId)
+    {
+        List<object> row = new List<object> { "stage" + aId, aId, "DG_NAME_" + aId, "DG_INFO_" + aId, 1, 1, 1, 1, 1, 1, 1, 5, 1, 1, 1, 1, 1, 0 };
+        row.AddRange(Enumerable.Repeat((object)"", 52 - row.Count));
+        return Row(row.ToArray());
+    }
+}
+
+// The stage select: a player back with no stamina picks the world and its stage, refills the
+// stamina for a gem, switches the main deck, picks a helper and goes into the dungeon.
+public class StageSelectTests
+{
+    [Fact]
+    public void PlayerRefillsStaminaPicksDeckAndHelperAndEntersTheStage()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", StageData.Feed) != null, game.Failure);
+            Account alice;
+            Account bob;
+            lock (game.Server.State)
+            {
+                alice = game.Server.State.Accounts.Values.Single();
+                bob = game.Server.State.CreateAccount("bob", "Bob", "JP", DateTime.UtcNow);
+                alice.UserInfo.stamina = 0;
+            }
+            // back the next day with no stamina
+            game.Restart();
+            Assert.True(game.SignIn(null, StageData.Feed) != null, game.Failure);
+            int gem = alice.Gem;
+            Assert.Equal(0, DataHolderNew.Instance.UserData.Stamina);
+
+            // the home's stage button ends in this change
+            Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.StageSelect.ToString());
+            Assert.True(game.RunUntil(() => Ui.Find<AcWorldListItem>() != null, 300), game.Tail(40));
+            Ui.Find<AcWorldListItem>().OnWorldClick();
+            Assert.True(game.RunUntil(() => Ui.Find<AcStageListItem>() != null, 300), game.Tail(40));
+            Ui.Find<AcStageListItem>().OnStageClick();
+
+            // short of stamina: refill it for a gem, then the refill's notice
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Ui.TapDialog(game, Scenes.DIALOG_YES_ONLY);
+            lock (game.Server.State)
+            {
+                Assert.Equal(gem - ServerData.RECOVER_STAMINA_GEM, alice.Gem);
+                Assert.Equal(ServerData.STAMINA_MAX, alice.UserInfo.stamina);
+            }
+
+            // the second deck, the helper, and into the dungeon
+            Assert.True(game.RunUntil(() => Ui.Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
+            Host.RunFrames(30);   // the decks' slide (1 s) takes no taps
+            Ui.Find<AcDeckListWindowManager>().OnTapChangeRightButton();
+            Ui.Find<AcFriendChooseListItem>().OnFriendClick();
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(40));
+
+            DataHolderNew data = DataHolderNew.Instance;
+            Assert.Equal(StageData.MAP_ID, data.MapData.MapId);
+            Assert.Equal(StageData.STAGE_ID, data.MapData.StageId);
+            Assert.Equal(AcDungeonOption.EDgType.Normal, data.DungeonOption.DgType);
+            Assert.Equal(bob.UserId, data.DungeonOption.HelperInfo.user_id);
+            Assert.NotNull(data.DeckManager.GetUnitCurrent(EDeckPos.Friend));
+            Assert.Equal(EDeckIndex.Deck2, data.DeckManager.GetCurrentDeckIndex());
+            Assert.Equal(ServerData.STAMINA_MAX - ServerData.STAGE_STAMINA, data.UserData.Stamina);
+            lock (game.Server.State)
+            {
+                Assert.Equal(2, alice.UserInfo.main_deck_index);
+            }
+        }
+    }
+}
+
+// The event select: the player picks the running event, its first stage and a helper, and goes
+// into the dungeon.
+public class EventSelectTests
+{
+    [Fact]
+    public void PlayerPicksEventStageAndHelperAndEntersTheStage()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", StageData.Feed) != null, game.Failure);
+            Account bob;
+            lock (game.Server.State)
+            {
+                bob = game.Server.State.CreateAccount("bob", "Bob", "JP", DateTime.UtcNow);
+            }
+            int stamina = DataHolderNew.Instance.UserData.Stamina;
+
+            // the home's event button ends in this change
+            Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.EventSelect.ToString());
+            Assert.True(game.RunUntil(() => Ui.Find<AcEventWorldListItem>() != null, 300), game.Tail(40));
+            Ui.Find<AcEventWorldListItem>().OnEventWorldClick();
+            Assert.True(game.RunUntil(() => Ui.Find<AcEventStageListItem>() != null, 300), game.Tail(40));
+            AcEventStageListItem first = UnityEngine.Object.FindObjectsOfType(typeof(AcEventStageListItem)).Cast<AcEventStageListItem>()
+                .OrderByDescending(x => x.transform.localPosition.y).First();
+            first.OnEventStageClick();
+            Assert.True(game.RunUntil(() => Ui.Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
+            Ui.Find<AcFriendChooseListItem>().OnFriendClick();
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(40));
+
+            DataHolderNew data = DataHolderNew.Instance;
+            Assert.Equal(StageData.EVENT_MAP_ID, data.MapData.MapId);
+            Assert.Equal(StageData.EVENT_STAGE_ID, data.MapData.StageId);
+            Assert.Equal(1, data.MapData.EventId);
+            Assert.Equal(AcDungeonOption.EDgType.Event, data.DungeonOption.DgType);
+            Assert.Equal(bob.UserId, data.DungeonOption.HelperInfo.user_id);
+            Assert.Equal(stamina - 5, data.UserData.Stamina);    // the event stage's own stamina
+        }
+    }
+}
+
+// What the tests tap and look for on the screen.
+public static class Ui
+{
+    /// <summary>From a signed-in scene through the stage select into the first stage with the first helper.</summary>
+    public static void EnterStage(GameHarness aGame)
+    {
+        Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.StageSelect.ToString());
+        Assert.True(aGame.RunUntil(() => Find<AcWorldListItem>() != null, 300), aGame.Tail(40));
+        Find<AcWorldListItem>().OnWorldClick();
+        Assert.True(aGame.RunUntil(() => Find<AcStageListItem>() != null, 300), aGame.Tail(40));
+        Find<AcStageListItem>().OnStageClick();
+        Assert.True(aGame.RunUntil(() => Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), aGame.Tail(40));
+        Find<AcFriendChooseListItem>().OnFriendClick();
+        Assert.True(aGame.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), aGame.Tail(40));
+    }
+
+    public static T Find<T>() where T : UnityEngine.Object
+    {
+        return (T)UnityEngine.Object.FindObjectOfType(typeof(T));
+    }
+
+    /// <summary>Waits for the dialog and taps its button of that name.</summary>
+    public static void TapDialog(GameHarness aGame, string aButton)
+    {
+        GameObject button = null;
+        Assert.True(aGame.RunUntil(() =>
+        {
+            AcYesNoWindow dialog = Singleton<AcYesNoWindow>.Instance;
+            Transform found = dialog.IsOpenComplete() ? dialog.ContentsObject().transform.Find(aButton) : null;
+            button = found != null && found.gameObject.activeInHierarchy ? found.gameObject : null;
+            return button != null;
+        }, 300), "no dialog with " + aButton + "\n" + aGame.Tail(40));
+        UICamera.Notify(button, "OnClick", null);
+    }
+}
