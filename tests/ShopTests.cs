@@ -19,25 +19,10 @@ public class ShopTests
         {
             Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
             FeedShopTables();
-            // The store sells the pack; the purchase is left unpaid (no SetPaidForTest).
-            HSPPayment.SetStoreProductsForTest(new List<GoogleProductInfo> { new GoogleProductInfo { mProductId = "prpg.gem.006", mPrice = "600", mCurrencyCode = "JPY" } });
+            // The purchase is left unpaid (no SetPaidForTest).
             try
             {
-                OpenShop(game);
-                int gem = DataHolderNew.Instance.UserData.TotalGem;
-
-                // The age check first: 20 or over; the server answers the allowance left.
-                Function(EFunctionType.BuyGem).OnClick();
-                Assert.True(game.RunUntil(() => Singleton<AcAgeVerificationSelectionWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-                Singleton<AcAgeVerificationSelectionWindow>.Instance.OnClickButtonOverTwenty();
-
-                // Then the gem packs that the store has and the allowance covers.
-                Assert.True(game.RunUntil(() => Singleton<AcPurchaseMenu>.Instance.IsOpenComplete(), 300), game.Tail(30));
-                AcPurchaseMenuItem pack = Find<AcPurchaseMenuItem>().Single(x => x.Index == 0);
-                Assert.Equal("600", pack.Value);
-                UICamera.Notify(pack.gameObject, "OnClick", null);
-                Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-                DialogButton(Scenes.DIALOG_YES).OnClick();
+                int gem = BuyGemPack(game);
 
                 // Unpaid: the failure notice, no gems on either side, nothing charged.
                 Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
@@ -58,6 +43,56 @@ public class ShopTests
                 HSPPayment.SetStoreProductsForTest(null);
             }
         }
+    }
+
+    [Fact]
+    public void APaidGemPurchaseIsDeliveredByTheServer()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            FeedShopTables();
+            HSPPayment.SetPaidForTest(true);
+            try
+            {
+                int gem = BuyGemPack(game);
+
+                // Paid: the platform delivers the item, and the server grants the pack on its
+                // receipt and counts the price towards the month.
+                Assert.True(game.RunUntil(() => DataHolderNew.Instance.UserData.TotalGem == gem + 6, 300), game.Tail(30));
+                lock (game.Server.State)
+                {
+                    Account account = game.Server.State.Accounts.Values.Single();
+                    Assert.Equal(gem + 6, account.Gem);
+                    Assert.Equal(600, account.MonthlyCharge);
+                }
+            }
+            finally
+            {
+                HSPPayment.SetPaidForTest(false);
+                HSPPayment.SetStoreProductsForTest(null);
+            }
+        }
+    }
+
+    // The shop's gem row: the age check (20 or over; the server answers the allowance left), then
+    // the pack that the store sells and the allowance covers (600 yen for 6 gems), confirmed.
+    // Gives the gems held before.
+    static int BuyGemPack(GameHarness aGame)
+    {
+        HSPPayment.SetStoreProductsForTest(new List<GoogleProductInfo> { new GoogleProductInfo { mProductId = "prpg.gem.006", mPrice = "600", mCurrencyCode = "JPY" } });
+        OpenShop(aGame);
+        int gem = DataHolderNew.Instance.UserData.TotalGem;
+        Function(EFunctionType.BuyGem).OnClick();
+        Assert.True(aGame.RunUntil(() => Singleton<AcAgeVerificationSelectionWindow>.Instance.IsOpenComplete(), 300), aGame.Tail(30));
+        Singleton<AcAgeVerificationSelectionWindow>.Instance.OnClickButtonOverTwenty();
+        Assert.True(aGame.RunUntil(() => Singleton<AcPurchaseMenu>.Instance.IsOpenComplete(), 300), aGame.Tail(30));
+        AcPurchaseMenuItem pack = Find<AcPurchaseMenuItem>().Single(x => x.Index == 0);
+        Assert.Equal("600", pack.Value);
+        UICamera.Notify(pack.gameObject, "OnClick", null);
+        Assert.True(aGame.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), aGame.Tail(30));
+        DialogButton(Scenes.DIALOG_YES).OnClick();
+        return gem;
     }
 
     [Fact]

@@ -30,7 +30,7 @@ public class StartTests
             // The user info, the monster list and the deck list are the game's now.
             Assert.Equal(account.UserInfo.gold_normal, user.Gold);
             Assert.Equal(account.Monsters.Count, DataHolderNew.Instance.UnitManager.GetUnitNum());
-            Assert.NotEmpty(DataHolderNew.Instance.DeckManager.GetUnitListAllCurrent().Where(x => x != null));
+            Assert.Contains(DataHolderNew.Instance.DeckManager.GetUnitListAllCurrent(), x => x != null);
 
             // The same player again: signed in to the same account, none created.
             game.Restart();

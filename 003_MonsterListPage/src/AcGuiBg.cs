@@ -13,11 +13,6 @@ public class AcGuiBg : Singleton<AcGuiBg>
 	private int m_requestCount;				// 最後の要求を見分ける番号
 
 	/// <summary>
-	/// 背景をスクロールさせるか（描画が無いので記録だけ）
-	/// </summary>
-	private bool IsEnableScroll { get; set; }
-
-	/// <summary>
 	/// 表示中（読み込み中）のテクスチャのパス
 	/// </summary>
 	public string CurrentTexPath { get; private set; }
@@ -57,10 +52,9 @@ public class AcGuiBg : Singleton<AcGuiBg>
 	}
 
 	/// <summary>
-	/// 背景のスクロールの有効/無効
+	/// 背景のスクロールの有効/無効（描画が無いので何もしない）
 	/// </summary>
 	public void SetEnableScroll(bool aEnable)
 	{
-		IsEnableScroll = aEnable;
 	}
 }

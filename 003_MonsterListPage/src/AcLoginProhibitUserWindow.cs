@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shown to a banned or suspended account at login: the reason and an inquiry button carrying the
-/// account's help id. It has no button to go on, so the login stays stopped.
+/// Shown to a banned or suspended account at login: the reason and the label of the inquiry
+/// button. It has no button to go on, so the login stays stopped.
 /// </summary>
 public class AcLoginProhibitUserWindow : AcWindowBase<AcLoginProhibitUserWindow>
 {
@@ -15,27 +15,15 @@ public class AcLoginProhibitUserWindow : AcWindowBase<AcLoginProhibitUserWindow>
 	[SerializeField]
 	private UILabel m_labelInquiry = null;
 
-	private string m_helpId = null;
-
 	/// <summary>
 	/// ウィンドウを開く
 	/// </summary>
 	public void Open(string aTitle, string aMessage, string aHelpId)
 	{
-		m_helpId = aHelpId;
-
 		m_labelTitle.text = aTitle;
 		m_labelMessage.text = aMessage;
 		m_labelInquiry.text = AcMasterDataText.GetText("TX_ERROR_INQUIRY_BUTTON");
 
 		WindowOpen();
-	}
-
-	/// <summary>
-	/// 問い合わせボタンタップ
-	/// </summary>
-	public void OnClickInquiry()
-	{
-		AcGameUtility.OpenInquiryMail(m_helpId);
 	}
 }

@@ -1,14 +1,13 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
 /// Plays one LWF movie (lwfName) on this object. There is no renderer here: the player keeps the
-/// book of the movie's state (loaded, playing, looping, replaced textures, alpha, camera, event
-/// handlers) and draws nothing. The movie counts as loaded once the object has started. A movie
+/// book of the movie's state (loaded, playing, looping) and draws nothing, so replaced textures,
+/// alpha and camera are not kept. The movie counts as loaded once the object has started. A movie
 /// played once ends at the next frame and calls its finished callback; a looping one runs until
-/// Stop, which also calls the callback. No timeline runs, so event handlers are kept but not
-/// called.
+/// Stop, which also calls the callback. No timeline runs, so event handlers are never called and
+/// not kept.
 /// </summary>
 public class AcLwfPlayer : MonoBehaviour
 {
@@ -21,11 +20,6 @@ public class AcLwfPlayer : MonoBehaviour
 	private bool m_isLoop;
 	private int m_currentFrame;
 	private Action m_finishedCallback;
-	private Dictionary<string, Texture> m_dictReplacedTexture = new Dictionary<string, Texture>();
-	private Dictionary<string, Action<LWF.Movie, LWF.Button>> m_dictEventHandler = new Dictionary<string, Action<LWF.Movie, LWF.Button>>();
-
-	private float Alpha { get; set; } = 1.0f;	// 透明度（パネルに合わせる）
-	private Camera RenderCamera { get; set; }	// 描画するカメラ
 
 	/// <summary>
 	/// 読み込み完了しているか
@@ -43,7 +37,6 @@ public class AcLwfPlayer : MonoBehaviour
 		m_isPlaying = false;
 		m_finishedCallback = null;
 		m_currentFrame = 0;
-		m_dictReplacedTexture.Clear();
 	}
 
 	/// <summary>
@@ -94,12 +87,6 @@ public class AcLwfPlayer : MonoBehaviour
 	/// </summary>
 	public void ReplaceTexture(string aObjName, Texture aTexture)
 	{
-		if (aTexture == null)
-		{
-			m_dictReplacedTexture.Remove(aObjName);
-			return;
-		}
-		m_dictReplacedTexture[aObjName] = aTexture;
 	}
 
 	/// <summary>
@@ -107,8 +94,6 @@ public class AcLwfPlayer : MonoBehaviour
 	/// </summary>
 	public void ReplaceTexture(string aObjName, string aTexturePath)
 	{
-		Texture texture = string.IsNullOrEmpty(aTexturePath) ? null : Resources.Load(aTexturePath) as Texture;
-		ReplaceTexture(aObjName, texture);
 	}
 
 	/// <summary>
@@ -125,17 +110,14 @@ public class AcLwfPlayer : MonoBehaviour
 	/// </summary>
 	public void SetEventHandler(string aEventName, Action<LWF.Movie, LWF.Button> aHandler)
 	{
-		m_dictEventHandler[aEventName] = aHandler;
 	}
 
 	public void SetAlpha(float aAlpha)
 	{
-		Alpha = aAlpha;
 	}
 
 	public void SetCamera(Camera aCamera)
 	{
-		RenderCamera = aCamera;
 	}
 
 	/// <summary>

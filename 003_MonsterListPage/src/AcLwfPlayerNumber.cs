@@ -1,15 +1,9 @@
 /// <summary>
-/// LWF player that shows a number (the combo count).
+/// LWF player that shows a number (the combo count). Nothing is drawn, so the number is not kept.
 /// </summary>
 public class AcLwfPlayerNumber : AcLwfPlayer
 {
-	/// <summary>
-	/// 表示する数値
-	/// </summary>
-	public int Value { get; private set; }
-
 	public void SetValue(int aValue)
 	{
-		Value = aValue;
 	}
 }

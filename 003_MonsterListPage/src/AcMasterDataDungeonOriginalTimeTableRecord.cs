@@ -6,11 +6,4 @@ public class AcMasterDataDungeonOriginalTimeTableRecord
     public int FloorLimit;              // 最終フロア
     public bool IsItemLost;            // アイテムロストダンジョンか
     public bool IsNoBringingItem;      // アイテム持ち込み禁止ダンジョンか
-
-    public AcMasterDataDungeonOriginalTimeTableRecord()
-    {
-        FloorLimit = 0;
-        IsItemLost = false;
-        IsNoBringingItem = false;
-    }
 }

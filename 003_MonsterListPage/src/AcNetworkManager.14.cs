@@ -221,7 +221,8 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
 	public static bool UnregistNetworkCallbackSetUserStageData(DgNetworkCallbackSetUserStageData aCallback)
 	{
-		if ( !Instance._isValidNetworkCallback( aCallback ) )
+		// AcMapDataManager's finalizer calls this, possibly after the manager has shut down.
+		if ( Instance == null || !Instance._isValidNetworkCallback( aCallback ) )
 		{
 			return false;
 		}
@@ -259,7 +260,8 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
 	public static bool UnregistNetworkCallbackGetUserStageData(DgNetworkCallbackGetUserStageData aCallback)
 	{
-		if ( !Instance._isValidNetworkCallback( aCallback ) )
+		// AcMapDataManager's finalizer calls this, possibly after the manager has shut down.
+		if ( Instance == null || !Instance._isValidNetworkCallback( aCallback ) )
 		{
 			return false;
 		}
@@ -447,7 +449,8 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
 
 	public static bool UnregistNetworkCallbackGetUserStarList(DgNetworkCallbackGetUserStarList aCallback)
 	{
-		if ( !Instance._isValidNetworkCallback( aCallback ) )
+		// AcMapDataManager's finalizer calls this, possibly after the manager has shut down.
+		if ( Instance == null || !Instance._isValidNetworkCallback( aCallback ) )
 		{
 			return false;
 		}

@@ -107,14 +107,12 @@ public class AcUserData
         StaminaMax = aInfo.free_stamina_max;
         RecoverStaminaSec = aInfo.recover_stamina_sec;
         FriendPoint = aInfo.friend_point;
-        BestStageId = aInfo.best_stage_id;
         BestStageClearedId = aInfo.best_stage_cleared_id;
         BestStageStatusType = aInfo.best_stage_status_type;
         CurrentStageId = aInfo.current_stage_id;
         MonsterExtendLevel = aInfo.monster_extend_level;
         MonsterHoldMax = aInfo.monster_hold_max;
         FriendCountMax = aInfo.friend_count_max;
-        BaseAttack = aInfo.base_atk;
         BaseLife = aInfo.base_hp;
         TotalPlayCount = aInfo.total_play_count;
     }

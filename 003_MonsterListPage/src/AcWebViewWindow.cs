@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Web view window for information, law and reward pages. A click on the window and a click on the
-/// button both close it.
+/// Web view window for information, law and reward pages. A click on the window closes it.
 /// </summary>
 public class AcWebViewWindow : AcWebViewWindowBase<AcWebViewWindow>
 {
@@ -16,11 +15,6 @@ public class AcWebViewWindow : AcWebViewWindowBase<AcWebViewWindow>
 	}
 
 	private void OnClick()
-	{
-		WindowClose();
-	}
-
-	public void OnClickButton()
 	{
 		WindowClose();
 	}

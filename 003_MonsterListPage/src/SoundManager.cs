@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// BGM, jingles and sound effects. There is no audio device here: each call keeps the book of what
-/// is playing (names, loop, volume, start time) and plays nothing. A one-shot SE ends once its
-/// delay has passed; a looping SE runs until StopSe or StopAllSE.
+/// is playing (names, loop, start time) and plays nothing; volumes are not kept. A one-shot SE
+/// ends once its delay has passed; a looping SE runs until StopSe or StopAllSE.
 /// </summary>
 public class SoundManager : SingletonDontDestroyGameObject<SoundManager>
 {
@@ -14,9 +14,7 @@ public class SoundManager : SingletonDontDestroyGameObject<SoundManager>
     private class SoundPlaying
     {
         public string Name;
-        public string ClipName;     // 鳴っているクリップ（BGMのイントロなら名前 + BGM_INTRO_SURFIX）
         public bool IsLoop;
-        public float Volume;
         public float StartTime;     // 遅延後に鳴り始める時刻
     }
 
@@ -25,10 +23,6 @@ public class SoundManager : SingletonDontDestroyGameObject<SoundManager>
 
     private SoundPlaying m_bgm;
     private SoundPlaying m_jingle;
-
-    private float m_bgmVolume = 1.0f;
-    private float m_seVolume = 1.0f;
-    private float m_jingleVolume = 1.0f;
 
     /// <summary>
     /// 現在のBGM名（無ければ空）
@@ -52,9 +46,7 @@ public class SoundManager : SingletonDontDestroyGameObject<SoundManager>
         m_dictSe[id] = new SoundPlaying
         {
             Name = aSeName,
-            ClipName = aSeName,
             IsLoop = isLoop,
-            Volume = m_seVolume,
             StartTime = Time.time + aDelay + aFadeInTime,
         };
         return id;
@@ -98,9 +90,7 @@ public class SoundManager : SingletonDontDestroyGameObject<SoundManager>
         m_bgm = new SoundPlaying
         {
             Name = aBgmName,
-            ClipName = aIsIntro ? aBgmName + AcGameDefine.BGM_INTRO_SURFIX : aBgmName,
             IsLoop = true,
-            Volume = m_bgmVolume,
             StartTime = Time.time + aFadeTime,
         };
     }
@@ -122,38 +112,21 @@ public class SoundManager : SingletonDontDestroyGameObject<SoundManager>
         m_jingle = new SoundPlaying
         {
             Name = aJingleName,
-            ClipName = aJingleName,
             IsLoop = false,
-            Volume = m_jingleVolume,
             StartTime = Time.time + aDelay + aFadeInTime,
         };
     }
 
     public void ChangeBgmVolume(float aVolume)
     {
-        m_bgmVolume = aVolume;
-        if (m_bgm != null)
-        {
-            m_bgm.Volume = aVolume;
-        }
     }
 
     public void ChangeSeVolume(float aVolume)
     {
-        m_seVolume = aVolume;
-        foreach (SoundPlaying se in m_dictSe.Values)
-        {
-            se.Volume = aVolume;
-        }
     }
 
     public void ChangeJingleVolume(float aVolume)
     {
-        m_jingleVolume = aVolume;
-        if (m_jingle != null)
-        {
-            m_jingle.Volume = aVolume;
-        }
     }
 
     /// <summary>

@@ -156,7 +156,6 @@ namespace UnityEngine
 				}
 			}
 			s_frameClock.Restart();
-			Input.BeginFrame();
 			Engine.RunFrame();
 		}
 
@@ -179,37 +178,7 @@ namespace UnityEngine
 			return condition();
 		}
 
-		// ---- input and application events --------------------------------------------------
-
-		/// <summary>Moves the mouse (screen pixels, origin bottom left).</summary>
-		public static void SetMousePosition(Vector3 position)
-		{
-			Input.s_mousePosition = position;
-		}
-
-		/// <summary>Presses or releases a mouse button (0 left); GetMouseButtonDown/Up see it in the next frame.</summary>
-		public static void SetMouseButton(int button, bool pressed)
-		{
-			Input.Set(Input.s_buttons, button, pressed);
-		}
-
-		/// <summary>Presses or releases a key; GetKeyUp sees a release in the next frame.</summary>
-		public static void SetKey(KeyCode key, bool pressed)
-		{
-			Input.Set(Input.s_keys, (int)key, pressed);
-		}
-
-		/// <summary>Sends OnApplicationPause(paused) to every script of an active object.</summary>
-		public static void SendApplicationPause(bool paused)
-		{
-			Engine.SendToAll("OnApplicationPause", paused);
-		}
-
-		/// <summary>Sends OnApplicationFocus(focused) to every script of an active object.</summary>
-		public static void SendApplicationFocus(bool focused)
-		{
-			Engine.SendToAll("OnApplicationFocus", focused);
-		}
+		// ---- application events --------------------------------------------------
 
 		/// <summary>Sends OnApplicationQuit to every script of an active object, as Unity does when the player quits.</summary>
 		public static void SendApplicationQuit()
@@ -221,7 +190,7 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Forgets every object (no messages are sent), coroutine, pending destroy and scene
-		/// registration; the clock, time scale, loaded level name, target frame rate and input start
+		/// registration; the clock, time scale, loaded level name, target frame rate start
 		/// over, and PlayerPrefs are read again from their file. Settings (FrameDelta, PaceFrames,
 		/// BlankFillDepth, paths, platform, screen, ConsoleLog) and LogMessage handlers stay.
 		/// </summary>
@@ -231,7 +200,6 @@ namespace UnityEngine
 			s_scenes.Clear();
 			Time.Reset();
 			Application.Reset();
-			Input.Reset();
 			PlayerPrefs.Reset();
 		}
 

@@ -40,13 +40,6 @@ namespace UnityEngine
 			Save();
 		}
 
-		/// <summary>The value kept under the key; "" when there is none.</summary>
-		public static string GetString(string key)
-		{
-			string value;
-			return Values.TryGetValue(key, out value) ? value : string.Empty;
-		}
-
 		static void Save()
 		{
 			Directory.CreateDirectory(Host.PersistentDataPath);

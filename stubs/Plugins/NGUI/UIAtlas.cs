@@ -1,21 +1,12 @@
-// Stand-ins for NGUI's UIAtlas (a texture holding many sprites, with the material that draws it)
-// and UISpriteData (one sprite's place in the atlas), kept as values (nothing is drawn).
+// Stand-ins for NGUI's UIAtlas (a texture holding many sprites, with the material that draws it,
+// kept as values) and UISpriteData (one sprite's place in the atlas: not kept, nothing is drawn).
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UISpriteData
 {
-    public int x;
-    public int y;
-    public int width;
-    public int height;
-
     public void SetRect(int aX, int aY, int aWidth, int aHeight)
     {
-        x = aX;
-        y = aY;
-        width = aWidth;
-        height = aHeight;
     }
 }
 

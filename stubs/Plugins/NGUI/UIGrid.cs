@@ -1,19 +1,12 @@
 // Stand-in for NGUI's UIGrid: Reposition lines up the active children of its object, cellWidth
-// apart in a row (arrangement Horizontal, the default) or cellHeight apart downward in a column
-// (Vertical), in their order under the grid or as sorted by onCustomSort when it is set.
+// apart in a row (NGUI's default arrangement; nothing sets another), in their order under the grid
+// or as sorted by onCustomSort when it is set. cellHeight is kept for the game to read.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement
-    {
-        Horizontal,
-        Vertical,
-    }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public Comparison<Transform> onCustomSort;
@@ -37,8 +30,8 @@ public class UIGrid : MonoBehaviour
         for (int i = 0; i < children.Count; ++i)
         {
             Vector3 position = children[i].localPosition;
-            position.x = arrangement == Arrangement.Horizontal ? cellWidth * i : 0f;
-            position.y = arrangement == Arrangement.Horizontal ? 0f : -cellHeight * i;
+            position.x = cellWidth * i;
+            position.y = 0f;
             children[i].localPosition = position;
         }
     }

@@ -1,13 +1,11 @@
-// Stand-in for NGUI's UIRect: the base of widgets and panels, with an alpha and the widget's
-// anchor points (only kept: nothing is laid out on a screen here).
+// Stand-in for NGUI's UIRect: the base of widgets and panels, with an alpha and the widget's top
+// anchor's pixel offset (only kept: nothing is laid out on a screen here).
 using UnityEngine;
 
 public abstract class UIRect : MonoBehaviour
 {
     public class AnchorPoint
     {
-        public Transform target;
-        public float relative;
         public int absolute;
     }
 
