@@ -74,16 +74,19 @@ public class MonsterTests
             DialogButton(Scenes.DIALOG_YES).OnClick();
             WaitMenu<PrivaNoMenuSynResult>(game);
 
-            Assert.Null(DataHolderNew.Instance.UnitManager.GetUnit(material.UniqueId));
-            Assert.Equal(2, DataHolderNew.Instance.UnitManager.GetUnit(baseUnit.UniqueId).Lv);
-            Assert.Equal(gold - cost, DataHolderNew.Instance.UserData.TotalGold);
+            int level;
             lock (game.Server.State)
             {
                 Account account = game.Server.State.Accounts.Values.Single();
                 Assert.False(account.Monsters.ContainsKey(material.UniqueId));
-                Assert.Equal(2, account.Monsters[baseUnit.UniqueId].monster_level);
                 Assert.Equal(gold - cost, account.Gold);
+                level = account.Monsters[baseUnit.UniqueId].monster_level;
             }
+            // Level 2, or 3 on a great success, which doubles the experience.
+            Assert.Contains(level, new[] { 2, 3 });
+            Assert.Null(DataHolderNew.Instance.UnitManager.GetUnit(material.UniqueId));
+            Assert.Equal(level, DataHolderNew.Instance.UnitManager.GetUnit(baseUnit.UniqueId).Lv);
+            Assert.Equal(gold - cost, DataHolderNew.Instance.UserData.TotalGold);
         }
     }
 
