@@ -8,7 +8,9 @@ using UnityEngine;
 /// <remarks>
 /// The asset server cannot be had: a requested path is looked up in the game's own Resources
 /// folder (UnityEngine.Resources.Load). A text file arrives as an AcTextAsset holding its text,
-/// as the master data and text tables read it; what is not there arrives as null, which the
+/// as the master data and text tables read it. Art is not there: it arrives as the engine
+/// stand-in's blank placeholder of the kind the callback reads (UnityEngine.Placeholder); a name
+/// that the callback reads as text (a master-data table) or "" arrives as null, which the
 /// callers treat as a failed load. Each callback runs on the frame after the request, as a
 /// download would. Nothing has to be downloaded first, so the first download counts as ended
 /// once the bundle info is in (Init).
@@ -85,6 +87,10 @@ public class LcAssetBundleLoader : SingletonDontDestroyGameObject<LcAssetBundleL
         aReqInfo.LoadObj = _loadLocal(aReqInfo.FileName);
         if (aReqInfo.LoadObj == null)
         {
+            aReqInfo.LoadObj = Placeholder.For(aReqInfo.FileName, aCallback);
+        }
+        if (aReqInfo.LoadObj == null)
+        {
             LcLogger.Warning("asset not found : " + aReqInfo.FileName);
         }
 
@@ -96,11 +102,10 @@ public class LcAssetBundleLoader : SingletonDontDestroyGameObject<LcAssetBundleL
 
     private static UnityEngine.Object _loadLocal(string aPath)
     {
-        UnityEngine.Object obj = Resources.Load(aPath);
-        TextAsset textAsset = obj as TextAsset;
+        TextAsset textAsset = Resources.Load(aPath, typeof(TextAsset)) as TextAsset;
         if (textAsset == null)
         {
-            return obj;
+            return null;
         }
 
         AcTextAsset acTextAsset = ScriptableObject.CreateInstance<AcTextAsset>();

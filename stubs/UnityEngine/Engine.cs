@@ -543,14 +543,25 @@ namespace UnityEngine
 			}
 			s_destroyQueue.RemoveAll(p => p.target.m_destroyed);
 			Application.SetLoadedLevel(name);
+			BuildAsScene(creator);
+			if (s_suppressAwake == 0) {
+				AwakenAll();
+			}
+		}
+
+		/// <summary>Builds objects as a scene file's are read: the scripts added are not awoken, and
+		/// the references build left null get blanks (FillBlanks) when it returns.</summary>
+		internal static void BuildAsScene(Action build)
+		{
+			int first = s_sceneComponents.Count;
 			s_suppressAwake++;
 			s_sceneCreation++;
 			try {
-				if (creator != null) {
-					creator();
+				if (build != null) {
+					build();
 				}
 				// blanks for the references the creator left null, down to Host.BlankFillDepth
-				for (int i = 0; i < s_sceneComponents.Count; i++) {
+				for (int i = first; i < s_sceneComponents.Count; i++) {
 					KeyValuePair<Component, int> entry = s_sceneComponents[i];
 					if (!entry.Key.m_destroyed) {
 						FillBlanks(entry.Key, entry.Value);
@@ -558,12 +569,9 @@ namespace UnityEngine
 				}
 			}
 			finally {
-				s_sceneComponents.Clear();
+				s_sceneComponents.RemoveRange(first, s_sceneComponents.Count - first);
 				s_sceneCreation--;
 				s_suppressAwake--;
-			}
-			if (s_suppressAwake == 0) {
-				AwakenAll();
 			}
 		}
 

@@ -1,9 +1,12 @@
 // Stand-in for UnityEngine.Resources, TextAsset, AsyncOperation and ScriptableObject (Unity 5.x).
 // Resources.Load gives a TextAsset for a text file under the game's own Resources folder
-// (<root>/<path>.txt, .bytes, .csv, .tsv, .json or .xml; Host.ResourcesRoot) and null for
-// anything else: the other assets (prefabs, textures, sounds) are not in the repository.
+// (<root>/<path>.txt, .bytes, .csv, .tsv, .json or .xml; Host.ResourcesRoot). The other assets
+// (prefabs, textures, sounds) are not in the repository: for them it gives a blank placeholder of
+// the kind the caller reads (Placeholder), and null to a caller that reads no art (text) or for "".
 using System;
 using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace UnityEngine
@@ -48,13 +51,26 @@ namespace UnityEngine
 	{
 		static readonly string[] s_textExtensions = { ".txt", ".bytes", ".csv", ".tsv", ".json", ".xml" };
 
+		static readonly MethodInfo s_load = typeof(Resources).GetMethod("Load", new[] { typeof(string) });
+
+		/// <summary>The text file at path, else a placeholder of the kind the calling method reads.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Object Load(string path)
 		{
-			if (string.IsNullOrEmpty(path)) {
-				return null;
-			}
+			return LoadText(path) ?? Placeholder.ForCaller(path, s_load);
+		}
+
+		/// <summary>The text file at path if a TextAsset is asked for, else a placeholder of that type.</summary>
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			TextAsset text = systemTypeInstance.IsAssignableFrom(typeof(TextAsset)) ? LoadText(path) : null;
+			return text ?? Placeholder.Make(path, systemTypeInstance, null);
+		}
+
+		static TextAsset LoadText(string path)
+		{
 			string root = Host.ResourcesRoot;
-			if (root == null) {
+			if (string.IsNullOrEmpty(path) || root == null) {
 				return null;
 			}
 			foreach (string ext in s_textExtensions) {
