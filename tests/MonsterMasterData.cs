@@ -36,6 +36,7 @@ public static class MonsterMasterData
     /// <summary>Feeds every table; as GameHarness.SignIn's aFeed, before the account's monsters are read.</summary>
     public static void Feed()
     {
+        FeedFileIds();
         Dictionary<int, int> evolutions = new Dictionary<int, int> { { 1, 101 }, { 2, 102 }, { 3, 103 }, { 4, 104 }, { 11, 111 }, { 12, 112 } };
         List<string> monsters = new List<string>();
         foreach (int id in Enumerable.Range(1, 22).Concat(evolutions.Values).Concat(RAID_BOSSES))
@@ -64,6 +65,13 @@ public static class MonsterMasterData
             Row("TUTORIAL_EVO_BASE_MONSTER", TUTORIAL_EVO_BASE), Row("MONSTER_LUCK_MAX", 10),
             Row("SYN_BASE_COST", 100), Row("SYN_LEVEL_COST", 10), Row("SYN_MATERIAL_COST", 50),
         });
+    }
+
+    /// <summary>The file names of the monsters' models and textures (the file id table; a monster's
+    /// model and texture ids are its own id).</summary>
+    public static void FeedFileIds()
+    {
+        Feed<AcMasterDataFileId>(Enumerable.Range(1, 1100).Select(x => Row(x, "ms" + x.ToString("0000"))));
     }
 
     private static void Feed<T>(IEnumerable<string> aRows) where T : AcMasterDataBase<T>

@@ -165,6 +165,23 @@ public class MonsterTests
                 Assert.False(account.Monsters.ContainsKey(materialId));
                 Assert.True(account.PlayedInitialEvolution);
             }
+
+            // The result: the movie with the evolved monster's model fading in over it, then the
+            // evolved monster's detail, which the player taps away; then the base selection again.
+            AcEvolutionMenuResult result = null;
+            Assert.True(game.RunUntil(() => (result = Object.FindObjectOfType(typeof(AcEvolutionMenuResult)) as AcEvolutionMenuResult) != null && result.IsOpenComplete(), 300), game.Tail(30));
+            AcMonsterDetailWindow detail = Singleton<AcMonsterDetailWindow>.Instance;
+            Assert.True(game.RunUntil(() => detail.IsOpenComplete(), 600), game.Tail(30));
+            Assert.True(result.gameObject.GetComponentInChildren<AcMonsterModel>(true).MaterialLink.color.a > 0f);
+            Assert.Equal(104, result.gameObject.GetComponentInChildren<AcMonsterIcon>(true).GetUnitInfo().ServerMonsterInfo.monster_id);
+            UIButton tap = detail.ContentsObject().GetComponent<UIButton>();
+            Assert.True(game.RunUntil(() => { tap.OnClick(); return !detail.IsOpen(); }, 300), game.Tail(30));
+            AcEvolutionMenuBaseSelect baseSelect = null;
+            Assert.True(game.RunUntil(() => (baseSelect = Object.FindObjectOfType(typeof(AcEvolutionMenuBaseSelect)) as AcEvolutionMenuBaseSelect) != null && baseSelect.IsOpenComplete(), 300), game.Tail(30));
+            // no art is missing on the way: what is not found is text (the tables' files) or "" (a
+            // name from a table that is not fed)
+            Assert.Empty(game.Exceptions);
+            Assert.DoesNotContain(game.Tail(int.MaxValue).Split('\n'), x => x.Contains("asset not found : ") && !x.TrimEnd().EndsWith(":") && !x.Contains("MasterData/"));
         }
     }
 

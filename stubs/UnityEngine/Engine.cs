@@ -51,6 +51,7 @@ namespace UnityEngine
 			s_inFrame = false;
 			s_pendingScene = null;
 			Coroutines.Reset();
+			Placeholder.Reset();
 		}
 
 		// ---- registry ----------------------------------------------------------------------

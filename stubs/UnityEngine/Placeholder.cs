@@ -34,7 +34,13 @@ namespace UnityEngine
 			}
 			Reading r = new Reading(reader.Method.Module, null, null, -1);
 			r.Follow(reader, new object[] { Reading.Loaded() });
-			return Make(path, r.Kind, r.Parts);
+			return Make(path, r.Kind, r);
+		}
+
+		/// <summary>The engine's reset forgets the placeholders made, as a new run would not have them.</summary>
+		internal static void Reset()
+		{
+			s_made.Clear();
 		}
 
 		/// <summary>Resources.Load(path) without a type: the kind the method that called it reads.</summary>
@@ -51,16 +57,16 @@ namespace UnityEngine
 				int site = Reading.CallSite(caller, load, frame.GetILOffset());
 				if (site != Reading.NONE) {
 					Reading r = new Reading(caller.Module, load, caller, site);
-					r.Scan(caller, new object[caller.GetParameters().Length + (caller.IsStatic ? 0 : 1)], 0);
+					r.Scan(caller, Reading.Unknown(caller), 0);
 					r.Finish();
-					return Make(path, r.Kind, r.Parts);
+					return Make(path, r.Kind, r);
 				}
 			}
 			return null;
 		}
 
-		/// <summary>The placeholder of a kind, holding the parts (by the path of the child they are on).</summary>
-		internal static Object Make(string path, Type kind, Dictionary<string, HashSet<Type>> parts)
+		/// <summary>The placeholder of a kind, holding the parts a reading found (none when it is null).</summary>
+		internal static Object Make(string path, Type kind, Reading reading)
 		{
 			if (string.IsNullOrEmpty(path) || !IsArt(kind)) {
 				return null;
@@ -80,14 +86,28 @@ namespace UnityEngine
 					root.transform.SetParent(holder.transform, false);
 				}
 				Engine.BuildAsScene(() => {
-					foreach (KeyValuePair<string, HashSet<Type>> part in parts ?? new Dictionary<string, HashSet<Type>>()) {
+					foreach (KeyValuePair<string, HashSet<Type>> part in reading == null ? new Dictionary<string, HashSet<Type>>() : reading.Parts) {
 						GameObject at = Child(root, part.Key);
-						foreach (Type t in part.Value.Where(t => at.GetComponent(t) == null)) {
-							at.AddComponent(t);
+						// a derived type first: it answers a look-up by its base type too
+						foreach (Type t in part.Value.OrderByDescending(Depth)) {
+							Renderer renderer = at.GetComponent(t) == null ? at.AddComponent(t) as Renderer : null;
+							if (renderer != null) {
+								// what a renderer draws with is art too: a blank material
+								renderer.sharedMaterial = new Material(Shader.Find("Standard")) { name = name };
+							}
 						}
 					}
 					if (kind != typeof(GameObject) && root.GetComponent(kind) == null) {
 						root.AddComponent(kind);
+					}
+					// a reference a part's script holds is the child of its name, as a scene's blank is
+					foreach (KeyValuePair<string, FieldInfo> held in reading == null ? new HashSet<KeyValuePair<string, FieldInfo>>() : reading.Fields) {
+						FieldInfo f = held.Value;
+						Component script = Child(root, held.Key).GetComponent(f.DeclaringType);
+						if (script != null && f.GetValue(script) == null) {
+							GameObject child = Child(script.gameObject, f.Name);
+							f.SetValue(script, f.FieldType == typeof(GameObject) ? (object)child : child.GetComponent(f.FieldType));
+						}
 					}
 				});
 				made = kind == typeof(GameObject) ? (Object)root : root.GetComponent(kind);
@@ -104,6 +124,11 @@ namespace UnityEngine
 		{
 			return kind != null && typeof(Object).IsAssignableFrom(kind) && kind != typeof(Object) && !kind.IsAbstract
 				&& !kind.ContainsGenericParameters && !typeof(TextAsset).IsAssignableFrom(kind) && !typeof(ScriptableObject).IsAssignableFrom(kind);
+		}
+
+		static int Depth(Type t)
+		{
+			return t.BaseType == null ? 0 : 1 + Depth(t.BaseType);
 		}
 
 		static GameObject Child(GameObject root, string path)
@@ -157,6 +182,13 @@ namespace UnityEngine
 			public Known(object value) { Value = value; }
 		}
 
+		/// <summary>An object of a type, not known while reading (the "this" of a method read on its own).</summary>
+		sealed class Of
+		{
+			public readonly Type Type;
+			public Of(Type type) { Type = type; }
+		}
+
 		/// <summary>Where a value that is not the object was read from, should the object be put into it.</summary>
 		sealed class Source
 		{
@@ -198,6 +230,9 @@ namespace UnityEngine
 
 		public Type Kind { get; private set; }
 		public readonly Dictionary<string, HashSet<Type>> Parts = new Dictionary<string, HashSet<Type>>();
+		/// <summary>The serialized references of the parts' scripts that are looked in: the path of the
+		/// script's object and the field (the child of the field's name is the reference).</summary>
+		public readonly HashSet<KeyValuePair<string, FieldInfo>> Fields = new HashSet<KeyValuePair<string, FieldInfo>>();
 
 		static Reading()
 		{
@@ -254,13 +289,23 @@ namespace UnityEngine
 			while (m_roots.Count > 0 && m_budget > 0) {
 				MethodBase m = m_roots.Dequeue();
 				m_queued.Remove(m);
-				object result = Scan(m, new object[m.GetParameters().Length + (m.IsStatic ? 0 : 1)], 0);
+				object result = Scan(m, Unknown(m), 0);
 				if (result is Part && m_returning.Add(m)) {
 					foreach (MethodBase caller in Lookup(IndexOf().Callers, m)) {
 						Enqueue(caller);
 					}
 				}
 			}
+		}
+
+		/// <summary>The arguments of a method read on its own: its "this" of its type, the others not known.</summary>
+		internal static object[] Unknown(MethodBase method)
+		{
+			object[] args = new object[method.GetParameters().Length + (method.IsStatic ? 0 : 1)];
+			if (!method.IsStatic) {
+				args[0] = new Of(method.DeclaringType);
+			}
+			return args;
 		}
 
 		object Invoke(MethodBase method, object target, object[] invokeArgs, int depth)
@@ -280,7 +325,11 @@ namespace UnityEngine
 				return null;
 			}
 			args = args.Select(a => a is Source && ((Source)a).Field == null ? null : a).ToArray();
-			string key = method.MetadataToken + "(" + string.Join(",", args.Select(a => a is Part || a is string ? a.ToString() : a is Known ? "k" : "-")) + ")";
+			if (!method.IsStatic && args[0] == null) {
+				args[0] = new Of(method.DeclaringType);
+			}
+			string key = method.Module.Name + method.MetadataToken + "(" + string.Join(",", args.Select(a => a is Part || a is string ? a.ToString()
+				: a is Known ? ((Known)a).Value.GetType().Name : a is Of ? ((Of)a).Type.Name : "-")) + ")";
 			object result;
 			if (m_calls.TryGetValue(key, out result)) {
 				return result;
@@ -340,7 +389,8 @@ namespace UnityEngine
 				}
 				else if (name.StartsWith("stloc")) {
 					object v = Pop(stack);
-					if (index < locals.Length) {
+					// a local that may hold the object keeps it (another path may store something else)
+					if (index < locals.Length && !(locals[index] is Part && !(v is Part))) {
 						locals[index] = v;
 					}
 				}
@@ -399,8 +449,9 @@ namespace UnityEngine
 					}
 				}
 				else if (name == "ret") {
-					if (stack.Count > 0) {
-						result = result ?? Pop(stack) as Part;
+					object v = Pop(stack);
+					if (result == null && (v is Part || v is string)) {
+						result = v;
 					}
 					dead = true;
 				}
@@ -487,10 +538,20 @@ namespace UnityEngine
 				return null;
 			}
 			if (callee.Module == m_module) {
-				return arg != null || self != null || ReadsHeld(callee) ? Call(callee, a, depth) : null;
+				// a virtual method runs as the receiver's type overrides it
+				Type of = receiver is Known ? ((Known)receiver).Value.GetType() : receiver is Of ? ((Of)receiver).Type : null;
+				if (callee.IsVirtual && of != null && !of.ContainsGenericParameters) {
+					callee = Try(() => of.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, callee.GetParameters().Select(p => p.ParameterType).ToArray(), null)) ?? callee;
+				}
+				// a name it looks a part up by may come from a getter
+				bool named = callee is MethodInfo && ((MethodInfo)callee).ReturnType == typeof(string) && callee.GetParameters().Length == 0;
+				return arg != null || self != null || named || ReadsHeld(callee) ? Call(callee, a, depth) : null;
 			}
 			// the platform's methods: a collection the object is put into holds it, and what comes out
 			// of a collection holding it is the object
+			if (type == null || !(type.Namespace ?? string.Empty).StartsWith("System")) {
+				return null;
+			}
 			if (arg != null) {
 				Source source = receiver as Source;
 				if (source != null) {
@@ -520,6 +581,19 @@ namespace UnityEngine
 			Part held;
 			if (m_fields.TryGetValue(Key(f), out held)) {
 				return held;
+			}
+			// a reference a part's script holds is a blank child of the field's name (Host.RegisterScene)
+			Part owner = obj as Part;
+			Type ft = f.FieldType;
+			if (owner != null && (ft == typeof(GameObject) || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && ft != typeof(Transform)))
+				&& Serialization.SerializedFields(f.DeclaringType).Contains(f)) {
+				string path = owner.Path.Length == 0 ? f.Name : owner.Path + "/" + f.Name;
+				Fields.Add(new KeyValuePair<string, FieldInfo>(owner.Path, f));
+				HashSet<Type> types = PartsAt(path);
+				if (ft != typeof(GameObject)) {
+					types.Add(ft);
+				}
+				return new Part(path, false);
 			}
 			Known known = obj as Known;
 			if (known != null && !f.IsStatic && !f.DeclaringType.ContainsGenericParameters && f.DeclaringType.IsInstanceOfType(known.Value)) {
