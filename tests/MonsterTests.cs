@@ -44,6 +44,8 @@ public class MonsterTests
             Assert.Equal(expected, ShownIcons(list).Select(x => x.GetUnitInfo().UniqueId));
             Assert.False(DataHolderNew.Instance.UserData.SortInfoSyn.ColorFilter[(EColorType)hiddenColor]);
             Assert.Equal(EMonsterSortRule.Rarity, DataHolderNew.Instance.UserData.SortInfoSyn.SortRule);
+            // the list's art (its shelter, the icons) is there
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -87,6 +89,7 @@ public class MonsterTests
             Assert.Null(DataHolderNew.Instance.UnitManager.GetUnit(material.UniqueId));
             Assert.Equal(level, DataHolderNew.Instance.UnitManager.GetUnit(baseUnit.UniqueId).Lv);
             Assert.Equal(gold - cost, DataHolderNew.Instance.UserData.TotalGold);
+            Assert.Empty(game.Exceptions);
         }
     }
 
