@@ -14,7 +14,7 @@ public class HomeTests
     {
         using (GameHarness game = new GameHarness())
         {
-            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
 
             // Another player who asks Alice to be friends, and a raid he hosts with her in it.
             Account bob;
@@ -54,6 +54,23 @@ public class HomeTests
             Assert.True(Singleton<AcHomePbButton>.Instance.IsReady);
             Assert.True(presentCount > 0);
             Assert.Equal(presentCount.ToString(), Singleton<AcHomePbButton>.Instance.GetComponentInChildren<UILabel>().text);
+
+            // The raid shortcut leads to the raids to join; back home, the friend shortcut to the
+            // applications received, Bob's.
+            OtherTests.Tap(GameObject.Find("SubMenuRaid"));
+            Assert.True(game.RunUntil(() => Opened<AcRaidMenuSelectList>(x => x.IsOpenComplete()), 600), game.Tail(40));
+            Singleton<AcMenuButton>.Instance.OnClickHome();
+            Assert.True(game.RunUntil(() => GameObject.Find("SubMenuFriend") != null && Singleton<SceneManager>.Instance.IsOpened(), 600), game.Tail(40));
+            OtherTests.Tap(GameObject.Find("SubMenuFriend"));
+            Assert.True(game.RunUntil(() => Opened<AcFriendMenuApproval>(x => x.IsOpenComplete()), 600), game.Tail(40));
+            Assert.Equal("Bob", ((AcFriendListItem)UnityEngine.Object.FindObjectOfType(typeof(AcFriendListItem))).GetComponentsInChildren<UILabel>().Single(x => x.name == "m_friendName").text);
+            Assert.Empty(game.Exceptions);
         }
+    }
+
+    // Whether a menu of that type is open.
+    static bool Opened<T>(Func<T, bool> aIsOpen) where T : UnityEngine.Object
+    {
+        return UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>().Any(aIsOpen);
     }
 }
