@@ -28,8 +28,8 @@ public class FriendTests
             // The search: Bob's friend code typed in, found, applied to.
             Function(FriendDefine.EFunctionMenu.Search).OnClick();
             AcFriendMenuSearch search = OpenMenu<AcFriendMenuSearch>(game);
-            search.GetComponentsInChildren<UILabel>().Single(x => x.transform.parent.name == "InputFindId").text = bob.FriendCode;
-            search.CallbackPressFindButton();
+            search.GetComponentsInChildren<UIInput>().Single().value = bob.FriendCode;
+            search.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnFind").OnClick();
             AcFriendMenuSearchConfirm found = OpenMenu<AcFriendMenuSearchConfirm>(game);
             AcFriendListItem row = found.GetComponentsInChildren<AcFriendListItem>().Single();
             Assert.Equal("Bob", Label(row, "m_friendName"));
