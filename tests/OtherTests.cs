@@ -3,13 +3,17 @@ using UnityEngine;
 using Xunit;
 
 // The Other scene, reached from the bottom menu after signing in: its list of functions (a row
-// each, in AcOtherWindowManager's order) opens the name change and the settings.
+// each, in AcOtherWindowManager's order) opens the information and licence pages, the help list,
+// the name change and the settings.
 public class OtherTests
 {
     // rows of the list (AcOtherWindowManager._creatOtherList)
+    internal const int ROW_INFO = 0;
     internal const int ROW_PRESENT_BOX = 1;
     internal const int ROW_NAME = 3;
+    internal const int ROW_HELP = 5;
     internal const int ROW_OPTION = 6;
+    internal const int ROW_LICENSE = 9;
 
     /// <summary>Taps Other in the bottom menu and waits for the scene's list; its rows in order.</summary>
     internal static AcOtherListItem[] OpenOther(GameHarness aGame)
@@ -43,7 +47,35 @@ public class OtherTests
         using (GameHarness game = new GameHarness())
         {
             Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
-            Tap(OpenOther(game)[ROW_NAME].gameObject);
+            AcOtherListItem[] rows = OpenOther(game);
+
+            // The information and the licence, each in the web view at the address the code
+            // gives, closed by a tap on it.
+            AcWebViewWindow webView = Singleton<AcWebViewWindow>.Instance;
+            foreach ((int row, string url) page in new[] { (ROW_INFO, "information/informaition.html"), (ROW_LICENSE, AcMasterDataText.GetText("TX_LAW_URL_LICENSE")) })
+            {
+                Tap(rows[page.row].gameObject);
+                Assert.True(game.RunUntil(() => webView.IsOpenComplete(), 60), game.Tail(40));
+                Assert.Contains("LoadURL: no web view on this machine: " + AcGameUtility.ConvertURL(page.url) + "?time=", game.Tail(20));
+                Tap(webView.gameObject);
+                Assert.True(game.RunUntil(() => !webView.IsOpen(), 60), game.Tail(40));
+            }
+
+            // The help list, with the help table's one entry; closed, the panel's background and
+            // touch guard go off.
+            AcTextAsset helpTable = ScriptableObject.CreateInstance<AcTextAsset>();
+            helpTable.text = "1\t10\t10\t3\tHELP_TITLE\t\tHELP_TEXT\n";
+            Singleton<AcMasterDataHelp>.Instance.SetMasterDataObject(helpTable);
+            AcHelpPanel help = Singleton<AcHelpPanel>.Instance;
+            Tap(rows[ROW_HELP].gameObject);
+            Assert.True(game.RunUntil(() => help.IsOpenComplete && Singleton<AcHelpList>.IsValid && Singleton<AcHelpList>.Instance.NowSequence == AcHelpList.ESequence.Show, 100), game.Tail(40));
+            Assert.Single(Singleton<AcHelpList>.Instance.GetComponentsInChildren<AcHelpListItem>());
+            Tap(help.gameObject, "BtnClose");
+            Assert.True(game.RunUntil(() => !help.IsOpen, 100), game.Tail(40));
+            Assert.False(help.GetComponent<BoxCollider>().enabled);
+            Assert.False(help.transform.Find("Bg").GetComponent<UISprite>().enabled);
+
+            Tap(rows[ROW_NAME].gameObject);
 
             AcCreateNameWindow nameWindow = Singleton<AcCreateNameWindow>.Instance;
             Assert.True(game.RunUntil(() => nameWindow.IsOpenComplete(), 60), game.Tail(40));
@@ -58,6 +90,7 @@ public class OtherTests
             {
                 Assert.Equal("Bob", game.Server.State.Accounts.Values.Single().UserInfo.name);
             }
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -73,8 +106,7 @@ public class OtherTests
             Assert.True(game.RunUntil(() => config.IsOpenComplete(), 60), game.Tail(40));
             Transform[] parts = config.GetComponentsInChildren<Transform>();
             parts.Single(x => x.name == "TglQuickMode").GetComponent<UIToggle>().value = true;
-            parts.Single(x => x.name == "m_sliderBgmVolume").GetComponent<UISlider>().value = 0.5f;
-            config.OnSliderVolumeBgm();
+            parts.Single(x => x.name == "SliderBgmVolume").GetComponent<UISlider>().value = 0.5f;
             Assert.Equal("ON", parts.Single(x => x.name == "m_lbQuiqMode").GetComponent<UILabel>().text);
             Assert.Equal("50%", parts.Single(x => x.name == "m_lbVolumeBgm").GetComponent<UILabel>().text);
             Tap(config.ContentsObject(), "BtnClose");
@@ -89,6 +121,7 @@ public class OtherTests
             Assert.Equal(0.5f, options.BGMVolume);
             Assert.False(options.isPowerSave);
             Assert.Equal(1f, options.SEVolume);
+            Assert.Empty(game.Exceptions);
         }
     }
 }
