@@ -7,8 +7,9 @@ using Xunit;
 
 // The present box, reached through the Other scene's list: the presents listed, one received,
 // then all the rest at once; a present over the gem cap is not received. A new account holds the
-// welcome gems and the day's login reward; each test sends one more present. The caps on gems
-// and gold come from the general parameter table, fed through its own parse path.
+// welcome gems and the day's login reward; each test sends more presents. The caps on gems and
+// gold come from the general parameter table, the monsters' names and icons from the monster
+// tables, fed through their own parse path.
 public class PresentBoxTests
 {
     const int GEM_MAX = 100;
@@ -39,45 +40,69 @@ public class PresentBoxTests
         return aOwner.GetComponentsInChildren<UILabel>().Single(x => x.name == aField).text;
     }
 
+    // The game holds the monsters the server holds.
+    static void AssertSameMonsters(GameHarness aGame, int aCount)
+    {
+        lock (aGame.Server.State)
+        {
+            Account account = aGame.Server.State.Accounts.Values.Single();
+            Assert.Equal(aCount, account.Monsters.Count);
+            Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+        }
+    }
+
     [Fact]
     public void PresentsAreListedAndReceivedOneAndAll()
     {
         using (GameHarness game = new GameHarness())
         {
-            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            // signed in, with the first draw's monster
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 4, 300), game.Tail(40));
             FeedParameters();
             Account account;
             lock (game.Server.State)
             {
                 account = game.Server.State.Accounts.Values.Single();
+                game.Server.State.AddPresent(account, InventoryType.INVENTORY_TYPE_MONSTER, 5, 0, DateTime.Now);
+                game.Server.State.AddPresent(account, InventoryType.INVENTORY_TYPE_MONSTER, 6, 0, DateTime.Now);
                 game.Server.State.AddPresent(account, InventoryType.INVENTORY_TYPE_GOLD, 300, 0, DateTime.Now);
             }
             int gold = DataHolderNew.Instance.UserData.Gold;
             int gem = DataHolderNew.Instance.UserData.Gem;
 
-            // the list: the three presents, newest first
+            // the list: the five presents, newest first
             AcPbMenuManager menu = OpenPresentBox(game);
-            Assert.Equal("3/100", Label(menu, "m_lbStorage"));
+            Assert.Equal("5/100", Label(menu, "m_lbStorage"));
             Assert.Equal("1 / 1", Label(menu, "m_lbPage"));
-            Assert.Equal(3, Rows().Length);
+            Assert.Equal(5, Rows().Length);
 
             // one: the 300 gold
             OtherTests.Tap(Rows()[0].gameObject);
             AcPbSingleReceiveWindow single = Singleton<AcPbSingleReceiveWindow>.Instance;
             Assert.True(game.RunUntil(() => single.IsOpenComplete(), 60), game.Tail(40));
             OtherTests.Tap(single.ContentsObject(), "BtnOk");
-            Assert.True(game.RunUntil(() => Rows().Length == 2, 60), game.Tail(40));
+            Assert.True(game.RunUntil(() => Rows().Length == 4, 60), game.Tail(40));
             Assert.Equal(gold + 300, DataHolderNew.Instance.UserData.Gold);
-            Assert.Equal("2/100", Label(menu, "m_lbStorage"));
+            Assert.Equal("4/100", Label(menu, "m_lbStorage"));
             lock (game.Server.State)
             {
-                Assert.Equal(2, account.ItemBox.Count);
+                Assert.Equal(4, account.ItemBox.Count);
             }
 
-            // all: the login reward's gold and the welcome gems
+            // one: a monster
+            OtherTests.Tap(Rows()[0].gameObject);
+            Assert.True(game.RunUntil(() => single.IsOpenComplete(), 60), game.Tail(40));
+            Assert.Single(single.GetComponentsInChildren<AcMonsterIcon>());
+            OtherTests.Tap(single.ContentsObject(), "BtnOk");
+            Assert.True(game.RunUntil(() => Rows().Length == 3, 60), game.Tail(40));
+            AssertSameMonsters(game, 5);
+
+            // all: the other monster, the login reward's gold and the welcome gems
             OtherTests.Tap(menu.gameObject, "BtnMultiReceive");
             AcPbMultiReceiveWindow multi = Singleton<AcPbMultiReceiveWindow>.Instance;
             Assert.True(game.RunUntil(() => multi.IsOpenComplete(), 60), game.Tail(40));
+            Assert.Single(multi.GetComponentsInChildren<AcMonsterIcon>());
             OtherTests.Tap(multi.ContentsObject(), "BtnOk");
             Assert.True(game.RunUntil(() => !multi.IsOpen(), 60), game.Tail(40));
             Assert.Equal(gold + 300 + ServerData.LOGIN_REWARD_GOLD, DataHolderNew.Instance.UserData.Gold);
@@ -89,6 +114,8 @@ public class PresentBoxTests
                 Assert.Equal(account.UserInfo.gold_normal, DataHolderNew.Instance.UserData.Gold);
                 Assert.Equal(account.UserInfo.gem_normal, DataHolderNew.Instance.UserData.Gem);
             }
+            AssertSameMonsters(game, 6);
+            Assert.Empty(game.Exceptions);
         }
     }
 
