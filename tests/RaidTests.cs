@@ -140,6 +140,10 @@ public class RaidTests
                 Assert.Contains(box, x => x.inventory_type == Protocol.InventoryType.INVENTORY_TYPE_GEM && x.gem == ServerData.RAID_DISCOVER_GEM);
                 Assert.Contains(box, x => x.inventory_type == Protocol.InventoryType.INVENTORY_TYPE_MONSTER);
             }
+
+            // Out of the raid scene, home.
+            Singleton<AcMenuButton>.Instance.OnClickHome();
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened(), 600), game.Tail(30));
             Assert.Empty(ScriptErrors(game));
         }
     }

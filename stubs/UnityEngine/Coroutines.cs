@@ -1,7 +1,8 @@
 // Stand-in for Unity's coroutine scheduler and its yield instructions (Unity 5.x): a coroutine
 // runs at once up to its first yield, then resumes after Update (null, WaitForSeconds in scaled
 // time, WaitWhile), after FixedUpdate (WaitForFixedUpdate), at the end of the frame
-// (WaitForEndOfFrame), or when the coroutine or nested IEnumerator it yielded has finished.
+// (WaitForEndOfFrame), or when the coroutine or nested IEnumerator it yielded has finished (never,
+// when that one was stopped).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -207,13 +208,12 @@ namespace UnityEngine
 			co.m_done = true;
 			s_running.Remove(co);
 			if (stopped) {
-				// a nested IEnumerator belongs to the coroutine that yielded it
+				// a nested IEnumerator belongs to the coroutine that yielded it; what waits on a
+				// stopped coroutine is never resumed
 				foreach (Coroutine nested in s_running.Where(c => c.m_nestedParent == co).ToArray()) {
 					Finish(nested, true);
 				}
-				if (co.m_nestedParent != null) {
-					return;
-				}
+				return;
 			}
 			foreach (Coroutine waiter in co.m_waiters.ToArray()) {
 				if (!waiter.m_done && waiter.m_waitingOn == co) {
