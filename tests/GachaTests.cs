@@ -5,9 +5,9 @@ using Xunit;
 
 // The gacha scene through its managers (AcGachaManager, AcGachaListManager, AcGachaFacility,
 // AcFurfurGachaMatchManager): the list of offers, a gem draw that adds a monster and takes its
-// cost, the location draw's entry and its cancel. The monster tables are fed through their own
-// parse path. A draw's reveal (AcMonsterDetailWindow) shows the monster's model, which is not here:
-// the tests check what the game holds once the server has answered.
+// cost and is revealed from the player's swipe on the egg to the detail window
+// (AcMonsterDetailWindow), the location draw's entry and its cancel. The monster tables are fed
+// through their own parse path.
 public class GachaTests
 {
     [Fact]
@@ -21,7 +21,13 @@ public class GachaTests
             Assert.Single(Object.FindObjectsOfType(typeof(AcFriendGachaListItem)));
             Assert.Single(Object.FindObjectsOfType(typeof(AcFurfurGachaListItem)));
 
-            // One premium draw: confirmed in its window and in the dialog.
+            // One premium draw: confirmed in its window and in the dialog. (The player has friend
+            // points for two friend draws, which the draw's answer brings.)
+            lock (game.Server.State)
+            {
+                game.Server.State.Accounts.Values.Single().UserInfo.friend_point = 250;
+            }
+            int[] before = DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).ToArray();
             Find<AcPremiumGachaListItem>().OnClickSingleGacha();
             Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 100), game.Tail(30));
             Singleton<AcGachaConfirmPremium>.Instance.OnClickGacha();
@@ -38,6 +44,25 @@ public class GachaTests
                 Assert.Equal(5, account.Monsters.Count);
                 Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
             }
+
+
+            // The reveal: the egg waits for the player's swipe, then shows the monster drawn in
+            // the detail window, which a tap closes.
+            AcGachaFacility facility = Find<AcGachaFacility>();
+            Assert.True(game.RunUntil(() => facility.GetComponent<BoxCollider>().enabled, 300), game.Tail(30));
+            UICamera.Notify(facility.gameObject, "OnRelease", null);
+            AcMonsterDetailWindow detail = Singleton<AcMonsterDetailWindow>.Instance;
+            Assert.True(game.RunUntil(() => detail.IsOpenComplete(), 600), game.Tail(30));
+            AcUnitInfo drawn = DataHolderNew.Instance.UnitManager.GetUnitListAll().Single(x => !before.Contains(x.UniqueId));
+            Assert.Equal(drawn.Life.ToString(), detail.gameObject.GetComponentsInChildren<UILabel>(true).Single(x => x.name == "m_lbUnitLife").text);
+            Assert.True(game.RunUntil(() => { OtherTests.Tap(detail.ContentsObject()); return !detail.IsOpen(); }, 600), game.Tail(30));
+
+            // Another draw is offered; the player goes back to the list, where the friend draw's
+            // badge counts the draws the friend points pay for.
+            Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Assert.True(game.RunUntil(() => Find<AcFriendGachaListItem>().GetComponentsInChildren<UILabel>().SingleOrDefault(x => x.transform.parent.name == "GachaFriend")?.text == "2", 300), game.Tail(30));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -84,7 +109,7 @@ public class GachaTests
     // bottom menu leads back to the gacha and its list of offers.
     private static void OpenGachaList(GameHarness aGame)
     {
-        Assert.True(aGame.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, aGame.Failure);
+        Assert.True(aGame.SignIn("Alice", () => { MonsterMasterData.Feed(); MonsterMasterData.FeedFileIds(); }) == ESceneName.Gacha, aGame.Failure);
         Assert.True(aGame.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 4, 300), aGame.Tail(30));
         Assert.True(DataHolderNew.Instance.UserData.PlayedInitialGacha);
         Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.DeckEdit.ToString());

@@ -14,7 +14,7 @@ public class HomeTests
     {
         using (GameHarness game = new GameHarness())
         {
-            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            Assert.True(game.SignIn("Alice", () => { MonsterMasterData.Feed(); MonsterMasterData.FeedFileIds(); }) == ESceneName.Gacha, game.Failure);
 
             // Another player who asks Alice to be friends, and a raid he hosts with her in it.
             Account bob;

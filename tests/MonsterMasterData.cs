@@ -66,6 +66,13 @@ public static class MonsterMasterData
         });
     }
 
+    /// <summary>The file names of the monsters' models and textures (the file id table: a monster's
+    /// model and texture ids are its own id), for the scenes that show a monster's model.</summary>
+    public static void FeedFileIds()
+    {
+        Feed<AcMasterDataFileId>(Enumerable.Range(1, 112).Concat(RAID_BOSSES).Select(x => Row(x, "ms" + x.ToString("0000"))));
+    }
+
     private static void Feed<T>(IEnumerable<string> aRows) where T : AcMasterDataBase<T>
     {
         AcTextAsset file = ScriptableObject.CreateInstance<AcTextAsset>();
