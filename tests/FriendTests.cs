@@ -59,7 +59,7 @@ public class FriendTests
             {
                 Assert.Null(game.Server.State.FindApplication(aliceId, bob.UserId));
             }
-            Assert.Empty(ScriptErrors(game));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -112,7 +112,7 @@ public class FriendTests
                 Assert.Empty(game.Server.State.FindAccount(aliceId).Friends);
                 Assert.Empty(carol.Friends);
             }
-            Assert.Empty(ScriptErrors(game));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -148,13 +148,6 @@ public class FriendTests
     static UIButton DialogButton(string aName)
     {
         return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
-    }
-
-    // The exceptions the game's scripts threw, but for the lists' shelter (AcListEntryAnime), a
-    // prefab from Resources, which the engine stand-in does not give.
-    static IEnumerable<string> ScriptErrors(GameHarness aGame)
-    {
-        return aGame.Exceptions.Where(x => !x.Contains("The Object you want to instantiate is null"));
     }
 
     static IEnumerable<T> Find<T>() where T : Component

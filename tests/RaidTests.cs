@@ -51,7 +51,7 @@ public class RaidTests
                 Assert.Equal(ServerData.STAMINA_MAX - boss.raid_create_cost_value, game.Server.State.FindAccount(aliceId).UserInfo.stamina);
             }
             Assert.Equal(boss.raid_id, Singleton<AcRaidDataHolder>.Instance.RaidInfoData.raid_id);
-            Assert.Empty(ScriptErrors(game));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -90,7 +90,7 @@ public class RaidTests
             Assert.Equal(bob.UserId, DataHolderNew.Instance.DungeonOption.HelperInfo.user_id);
             Assert.Equal(raid.RaidId, DataHolderNew.Instance.RaidData.RaidData.raid_id);
             Assert.Equal(ServerData.CreateRaidBosses().Single(x => x.raid_id == raid.RaidId).stage_id, DataHolderNew.Instance.MapData.StageId);
-            Assert.Empty(ScriptErrors(game));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -141,10 +141,10 @@ public class RaidTests
                 Assert.Contains(box, x => x.inventory_type == Protocol.InventoryType.INVENTORY_TYPE_MONSTER);
             }
 
-            // Out of the raid scene, home.
-            Singleton<AcMenuButton>.Instance.OnClickHome();
-            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened(), 600), game.Tail(30));
-            Assert.Empty(ScriptErrors(game));
+            // Out of the raid scene, by the bottom menu.
+            Singleton<AcMenuButton>.Instance.OnClickOther();
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Other.ToString() && Singleton<SceneManager>.Instance.IsOpened(), 600), game.Tail(30));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -226,13 +226,6 @@ public class RaidTests
     static UIButton DialogButton(string aName)
     {
         return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
-    }
-
-    // The exceptions the game's scripts threw, but for the lists' shelter (AcListEntryAnime), a
-    // prefab from Resources, which the engine stand-in does not give.
-    static IEnumerable<string> ScriptErrors(GameHarness aGame)
-    {
-        return aGame.Exceptions.Where(x => !x.Contains("The Object you want to instantiate is null"));
     }
 
     static IEnumerable<T> Find<T>() where T : Component
