@@ -109,7 +109,7 @@ public class GachaTests
     // bottom menu leads back to the gacha and its list of offers.
     private static void OpenGachaList(GameHarness aGame)
     {
-        Assert.True(aGame.SignIn("Alice", () => { MonsterMasterData.Feed(); MonsterMasterData.FeedFileIds(); }) == ESceneName.Gacha, aGame.Failure);
+        Assert.True(aGame.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, aGame.Failure);
         Assert.True(aGame.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 4, 300), aGame.Tail(30));
         Assert.True(DataHolderNew.Instance.UserData.PlayedInitialGacha);
         Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.DeckEdit.ToString());

@@ -36,6 +36,7 @@ public static class MonsterMasterData
     /// <summary>Feeds every table; as GameHarness.SignIn's aFeed, before the account's monsters are read.</summary>
     public static void Feed()
     {
+        FeedFileIds();
         Dictionary<int, int> evolutions = new Dictionary<int, int> { { 1, 101 }, { 2, 102 }, { 3, 103 }, { 4, 104 }, { 11, 111 }, { 12, 112 } };
         List<string> monsters = new List<string>();
         foreach (int id in Enumerable.Range(1, 22).Concat(evolutions.Values).Concat(RAID_BOSSES))
@@ -66,11 +67,11 @@ public static class MonsterMasterData
         });
     }
 
-    /// <summary>The file names of the monsters' models and textures (the file id table: a monster's
-    /// model and texture ids are its own id), for the scenes that show a monster's model.</summary>
+    /// <summary>The file names of the monsters' models and textures (the file id table; a monster's
+    /// model and texture ids are its own id).</summary>
     public static void FeedFileIds()
     {
-        Feed<AcMasterDataFileId>(Enumerable.Range(1, 112).Concat(RAID_BOSSES).Select(x => Row(x, "ms" + x.ToString("0000"))));
+        Feed<AcMasterDataFileId>(Enumerable.Range(1, 1100).Select(x => Row(x, "ms" + x.ToString("0000"))));
     }
 
     private static void Feed<T>(IEnumerable<string> aRows) where T : AcMasterDataBase<T>
