@@ -53,11 +53,7 @@ public class GachaTests
                 AcGachaManager gacha = Find<AcGachaManager>();
 
                 // The location draw: confirmed, then the entry; the player hosts the session.
-                Find<AcFurfurGachaListItem>().OnClickFurfurGacha();
-                Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-                DialogButton(Scenes.DIALOG_YES).OnClick();
-                LocationGacha session = null;
-                Assert.True(game.RunUntil(() => (session = Session(game)) != null, 300), game.Tail(30));
+                LocationGacha session = EnterLocationDraw(game);
                 lock (game.Server.State)
                 {
                     Assert.Equal(DataHolderNew.Instance.UserData.UserId, session.HostUserId);
@@ -68,7 +64,6 @@ public class GachaTests
 
                 // While it waits for others, the host leaves: the session is cancelled and the
                 // gacha comes back.
-                Assert.True(game.RunUntil(() => Singleton<AcCommonReturnButton>.Instance.GetOnTapCallback() != null, 100), game.Tail(30));
                 Singleton<AcCommonReturnButton>.Instance.OnTap();
                 Assert.True(game.RunUntil(() => { lock (game.Server.State) { return session.IsClosed; } }, 300), game.Tail(30));
                 Assert.True(game.RunUntil(() => Find<AcGachaManager>() != gacha && Find<AcFurfurGachaListItem>() != null, 300), game.Tail(30));
@@ -78,6 +73,19 @@ public class GachaTests
                 Host.Location = null;
             }
         }
+    }
+
+    // From the gacha list: the location draw confirmed, then the entry; the session it opened. The
+    // server holds the session before its answer reaches the game, and the game acts as its host
+    // (a tap on return cancels) only once it has that answer, which its countdown shows.
+    private static LocationGacha EnterLocationDraw(GameHarness aGame)
+    {
+        Find<AcFurfurGachaListItem>().OnClickFurfurGacha();
+        Assert.True(aGame.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), aGame.Tail(30));
+        DialogButton(Scenes.DIALOG_YES).OnClick();
+        UILabel waitSecond = Find<AcFurfurGachaMatchManager>().GetComponentsInChildren<UILabel>().Single(x => x.name == "m_LabelWaitSecond");
+        Assert.True(aGame.RunUntil(() => waitSecond.text != string.Empty, 300), aGame.Tail(30));
+        return Session(aGame);
     }
 
     // A new player's first draw is free and starts by itself; it goes on to the deck edit, whose
