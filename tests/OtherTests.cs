@@ -3,13 +3,14 @@ using UnityEngine;
 using Xunit;
 
 // The Other scene, reached from the bottom menu after signing in: its list of functions (a row
-// each, in AcOtherWindowManager's order) opens the name change and the settings.
+// each, in AcOtherWindowManager's order) opens the name change, the settings and the data backup.
 public class OtherTests
 {
     // rows of the list (AcOtherWindowManager._creatOtherList)
     internal const int ROW_PRESENT_BOX = 1;
     internal const int ROW_NAME = 3;
     internal const int ROW_OPTION = 6;
+    internal const int ROW_BACKUP = 7;
 
     /// <summary>Taps Other in the bottom menu and waits for the scene's list; its rows in order.</summary>
     internal static AcOtherListItem[] OpenOther(GameHarness aGame)
@@ -89,6 +90,36 @@ public class OtherTests
             Assert.Equal(0.5f, options.BGMVolume);
             Assert.False(options.isPowerSave);
             Assert.Equal(1f, options.SEVolume);
+        }
+    }
+
+    [Fact]
+    public void BackupMapsTheAccountAndTheNextStartSignsInWithTheProvider()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            long userId = DataHolderNew.Instance.UserData.UserId;
+            Tap(OpenOther(game)[ROW_BACKUP].gameObject);
+
+            // The notice, then the mapping to the sign-in provider; the game keeps that it signs in
+            // with the provider and shows the result.
+            AcYesNoWindow dialog = Singleton<AcYesNoWindow>.Instance;
+            Assert.True(game.RunUntil(() => dialog.IsOpenComplete(), 60), game.Tail(40));
+            Tap(dialog.ContentsObject(), Scenes.DIALOG_YES);
+            Assert.True(game.RunUntil(() => AcLoginDataProxy.GetLoginType() == ELOGIN_TYPE.GOOGLE && dialog.IsOpenComplete(), 150), game.Tail(40));
+            Tap(dialog.ContentsObject(), Scenes.DIALOG_YES_ONLY);
+            Assert.True(game.RunUntil(() => !dialog.IsOpen() && AcHspManager.IsLogined(), 60), game.Tail(40));
+
+            // The next start signs in with the provider, to the same account.
+            game.Restart();
+            Assert.True(game.SignIn(null, MonsterMasterData.Feed) != null, game.Failure);
+            Assert.True(AcHspManager.IsIdpLogined());
+            Assert.Equal(userId, DataHolderNew.Instance.UserData.UserId);
+            lock (game.Server.State)
+            {
+                Assert.Equal(userId, game.Server.State.Accounts.Values.Single().UserId);
+            }
         }
     }
 }

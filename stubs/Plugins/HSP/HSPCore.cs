@@ -3,8 +3,11 @@
 //  - a guest login always succeeds; the member number is made once and kept on this machine in
 //    <Application.persistentDataPath>/hsp_member_no.txt, and every login gives a new non-empty
 //    one-time ticket;
-//  - a login, mapping or moving-code request that needs an identity provider or the platform's
-//    own screens cannot be made here and answers a failure;
+//  - a mapping to the identity provider (Google) maps the signed-in member to it and keeps that on
+//    this machine in <Application.persistentDataPath>/hsp_google_member_no.txt; a login with the
+//    provider then gives that member, and answers a cancel while none is mapped;
+//  - a moving-code request needs the platform's own screens, which are not here, and answers a
+//    cancel;
 //  - every answer is delivered to its callback on a later frame, by HSPUnityPluginController.
 using System;
 using System.IO;
@@ -54,10 +57,11 @@ public class HSPCore
         void OnChangeGuestMemberNo(HSPResult result);
     }
 
-    // The answer given to a request that needs an identity provider (Google) or a screen of the
-    // platform: there is none on this machine, so the sign-in is reported as not completed.
+    // The answer given to a provider login with no member mapped, or to a request that needs a
+    // screen of the platform: the sign-in is reported as not completed.
     private const int RESULT_IDP_LOGIN_CANCEL = 16389;
     private const string MEMBER_NO_FILE = "hsp_member_no.txt";
+    private const string GOOGLE_MEMBER_NO_FILE = "hsp_google_member_no.txt";
 
     private static HSPCore s_instance;
 
@@ -102,18 +106,19 @@ public class HSPCore
 
     public void Login(HSPOAuthProviderType aType, HSPLoginCB aCallback)
     {
-        if (aType != HSPOAuthProviderType.GUEST)
+        string mapped = Path.Combine(Application.persistentDataPath, GOOGLE_MEMBER_NO_FILE);
+        if (aType != HSPOAuthProviderType.GUEST && !File.Exists(mapped))
         {
-            HSPUnityPluginController.Post(() => aCallback.OnLogin(new HSPResult(RESULT_IDP_LOGIN_CANCEL, "no identity provider on this machine"), false));
+            HSPUnityPluginController.Post(() => aCallback.OnLogin(new HSPResult(RESULT_IDP_LOGIN_CANCEL, "no member mapped to the identity provider on this machine"), false));
             return;
         }
-        _loginGuest(aCallback);
+        _login(aType == HSPOAuthProviderType.GUEST ? _loadOrCreateMemberNo() : long.Parse(File.ReadAllText(mapped)), aCallback);
     }
 
     // The resume login: the session kept on this machine is the guest one.
     public void Login(bool aIsManual, HSPLoginCB aCallback)
     {
-        _loginGuest(aCallback);
+        _login(_loadOrCreateMemberNo(), aCallback);
     }
 
     public void Logout(HSPLogoutCB aCallback)
@@ -131,12 +136,13 @@ public class HSPCore
     public void RequestMappingToAccount(HSPMappingType aType, bool aIsOverride, HSPReMappingAndMemberNoCB aCallback)
     {
         long memberNo = m_memberNo;
-        HSPUnityPluginController.Post(() => aCallback.OnIdpIDMap(new HSPResult(RESULT_IDP_LOGIN_CANCEL, "no identity provider on this machine"), memberNo));
+        File.WriteAllText(Path.Combine(Application.persistentDataPath, GOOGLE_MEMBER_NO_FILE), memberNo.ToString());
+        HSPUnityPluginController.Post(() => aCallback.OnIdpIDMap(new HSPResult(0, "mapped"), memberNo));
     }
 
-    private void _loginGuest(HSPLoginCB aCallback)
+    private void _login(long aMemberNo, HSPLoginCB aCallback)
     {
-        m_memberNo = _loadOrCreateMemberNo();
+        m_memberNo = aMemberNo;
         m_ticket = Guid.NewGuid().ToString("N");
         m_state = HSPState.HSP_STATE_ONLINE;
         HSPUnityPluginController.Post(() => aCallback.OnLogin(new HSPResult(0, "logged in"), true));
