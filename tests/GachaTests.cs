@@ -1,13 +1,15 @@
 using System.Linq;
 using PrpgServer;
+using Protocol;
 using UnityEngine;
 using Xunit;
 
 // The gacha scene through its managers (AcGachaManager, AcGachaListManager, AcGachaFacility,
 // AcFurfurGachaMatchManager): the list of offers, a gem draw that adds a monster and takes its
-// cost, the location draw's entry and its cancel. The monster tables are fed through their own
-// parse path. A draw's reveal (AcMonsterDetailWindow) shows the monster's model, which is not here:
-// the tests check what the game holds once the server has answered.
+// cost, the location draw's entry, its cancel and its play with another player's device
+// (SecondClient). The monster tables are fed through their own parse path. A draw's reveal
+// (AcMonsterDetailWindow) shows the monster's model, which is not here: the tests check what the
+// game holds once the server has answered.
 public class GachaTests
 {
     [Fact]
@@ -42,7 +44,7 @@ public class GachaTests
     }
 
     [Fact]
-    public void LocationDrawEntryOpensASessionThatTheHostCancels()
+    public void LocationDrawEntryOpensASessionThatTheHostCancelsOrPlaysWithASecondPlayer()
     {
         using (GameHarness game = new GameHarness())
         {
@@ -66,7 +68,34 @@ public class GachaTests
                 // gacha comes back.
                 Singleton<AcCommonReturnButton>.Instance.OnTap();
                 Assert.True(game.RunUntil(() => { lock (game.Server.State) { return session.IsClosed; } }, 300), game.Tail(30));
-                Assert.True(game.RunUntil(() => Find<AcGachaManager>() != gacha && Find<AcFurfurGachaListItem>() != null, 300), game.Tail(30));
+                Assert.True(game.RunUntil(() => Find<AcGachaManager>() != gacha && Find<AcFurfurGachaListItem>() != null && Singleton<SceneManager>.Instance.IsOpened(), 300), game.Tail(30));
+
+                // Hosting again: another player's device at the same place joins, and once the
+                // gathering shows (the return button has closed) the host starts the draw with its
+                // button; each player draws one monster, held by the game and by the server.
+                session = EnterLocationDraw(game);
+                using (SecondClient other = new SecondClient(game.Server.Url, "Bob"))
+                {
+                    C2S_EntryLocationGachaMulti entry = new C2S_EntryLocationGachaMulti();
+                    entry.gacha_id = session.GachaId;
+                    entry.latitude = 35.68;
+                    entry.longitude = 139.76;
+                    Assert.Equal(session.HostUserId, other.Request<S2C_EntryLocationGachaMulti>(PrpgMessageID.C2S_ENTRY_LOCATION_GACHA_MULTI, entry).host_user_id);
+                    Assert.True(game.RunUntil(() => !Singleton<AcCommonReturnButton>.Instance.IsOpen(), 300), game.Tail(30));
+                    Find<AcFurfurGachaMatchManager>().GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnHostPlay").OnClick();
+                    Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 5, 300), game.Tail(30));
+
+                    S2C_NotifyLocationGachaMultiResult result = other.Receive<S2C_NotifyLocationGachaMultiResult>(PrpgMessageID.S2C_NOTIFY_LOCATION_GACHA_MULTI_RESULT);
+                    Assert.Equal(2, result.partner_user.Count);
+                    lock (game.Server.State)
+                    {
+                        Assert.True(session.IsClosed);
+                        Account host = game.Server.State.FindAccount(session.HostUserId);
+                        Assert.Equal(host.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+                        MonsterInfo drawn = result.partner_user.Single(x => x.user_id == other.UserId).monster_info.Single();
+                        Assert.Equal(drawn.monster_id, game.Server.State.FindAccount(other.UserId).Monsters[drawn.unique_monster_id].monster_id);
+                    }
+                }
             }
             finally
             {

@@ -110,6 +110,15 @@ public class AcFurfurGachaFacility : MonoBehaviour
 		List<int> newMonsterList					= m_matchManager.GetMonsterList();
 		List<PartnerUserResult> partnerUserResultList = m_matchManager.GetPartnerUserResultList(); 
 		List<MonsterInfo> monsterInfoList			= m_matchManager.GetMonsterInfoList();
+
+		// The player's own monster joins its units before the animation plays, as a gem draw's does.
+		for( int i = 0 ; i < partnerUserResultList.Count ; i++ )
+		{
+			if( partnerUserResultList[i].user_id == SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.UserId )
+			{
+				SingletonDontDestroyGameObject<DataHolderNew>.Instance.UnitManager.SetUnit( new AcUnitInfo( monsterInfoList[i] ) );
+			}
+		}
 		
 		// マッチング後ガチャガチャ演出
 		GameObject goPlayLwf = UnityEngine.Object.Instantiate( m_prefabResultGachaLWF ) as GameObject;
