@@ -4,7 +4,7 @@ using Xunit;
 
 // The Other scene, reached from the bottom menu after signing in: its list of functions (a row
 // each, in AcOtherWindowManager's order) opens the information and licence pages, the help list,
-// the name change and the settings.
+// the name change, the settings and the data backup.
 public class OtherTests
 {
     // rows of the list (AcOtherWindowManager._creatOtherList)
@@ -13,6 +13,7 @@ public class OtherTests
     internal const int ROW_NAME = 3;
     internal const int ROW_HELP = 5;
     internal const int ROW_OPTION = 6;
+    internal const int ROW_BACKUP = 7;
     internal const int ROW_LICENSE = 9;
 
     /// <summary>Taps Other in the bottom menu and waits for the scene's list; its rows in order.</summary>
@@ -122,6 +123,36 @@ public class OtherTests
             Assert.False(options.isPowerSave);
             Assert.Equal(1f, options.SEVolume);
             Assert.Empty(game.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void BackupMapsTheAccountAndTheNextStartSignsInWithTheProvider()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            long userId = DataHolderNew.Instance.UserData.UserId;
+            Tap(OpenOther(game)[ROW_BACKUP].gameObject);
+
+            // The notice, then the mapping to the sign-in provider; the game keeps that it signs in
+            // with the provider and shows the result.
+            AcYesNoWindow dialog = Singleton<AcYesNoWindow>.Instance;
+            Assert.True(game.RunUntil(() => dialog.IsOpenComplete(), 60), game.Tail(40));
+            Tap(dialog.ContentsObject(), Scenes.DIALOG_YES);
+            Assert.True(game.RunUntil(() => AcLoginDataProxy.GetLoginType() == ELOGIN_TYPE.GOOGLE && dialog.IsOpenComplete(), 150), game.Tail(40));
+            Tap(dialog.ContentsObject(), Scenes.DIALOG_YES_ONLY);
+            Assert.True(game.RunUntil(() => !dialog.IsOpen() && AcHspManager.IsLogined(), 60), game.Tail(40));
+
+            // The next start signs in with the provider, to the same account.
+            game.Restart();
+            Assert.True(game.SignIn(null, MonsterMasterData.Feed) != null, game.Failure);
+            Assert.True(AcHspManager.IsIdpLogined());
+            Assert.Equal(userId, DataHolderNew.Instance.UserData.UserId);
+            lock (game.Server.State)
+            {
+                Assert.Equal(userId, game.Server.State.Accounts.Values.Single().UserId);
+            }
         }
     }
 }
