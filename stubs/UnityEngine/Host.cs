@@ -178,6 +178,30 @@ namespace UnityEngine
 			return condition();
 		}
 
+		// ---- pointer -----------------------------------------------------------------------
+
+		/// <summary>
+		/// Presses the pointer (the mouse's left button, a finger) at a screen point in pixels,
+		/// from the bottom left: Input.GetMouseButtonDown(0) holds in the next frame, and
+		/// Input.GetMouseButton(0) until the frame of the release.
+		/// </summary>
+		public static void PointerDown(Vector2 screenPoint)
+		{
+			Input.SetPointer(screenPoint, true);
+		}
+
+		/// <summary>Moves the pointer, pressed or not, to a screen point (Input.mousePosition).</summary>
+		public static void PointerMove(Vector2 screenPoint)
+		{
+			Input.SetPointer(screenPoint, Input.s_isDown);
+		}
+
+		/// <summary>Releases the pointer where it is: Input.GetMouseButtonUp(0) holds in the next frame.</summary>
+		public static void PointerUp()
+		{
+			Input.SetPointer(Input.mousePosition, false);
+		}
+
 		// ---- application events --------------------------------------------------
 
 		/// <summary>Sends OnApplicationQuit to every script of an active object, as Unity does when the player quits.</summary>
@@ -190,13 +214,14 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Forgets every object (no messages are sent), coroutine, pending destroy and scene
-		/// registration; the clock, time scale, loaded level name, target frame rate start
-		/// over, and PlayerPrefs are read again from their file. Settings (FrameDelta, PaceFrames,
+		/// registration; the pointer is released; the clock, time scale, loaded level name, target
+		/// frame rate start over, and PlayerPrefs are read again from their file. Settings (FrameDelta, PaceFrames,
 		/// BlankFillDepth, paths, platform, screen, ConsoleLog) and LogMessage handlers stay.
 		/// </summary>
 		public static void Reset()
 		{
 			Engine.Reset();
+			Input.Reset();
 			s_scenes.Clear();
 			Time.Reset();
 			Application.Reset();

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Input, Gyroscope and LocationService (Unity 5.x) on a host with no
-// device: no mouse button or key is ever pressed (the host taps through the game's own
-// handlers). The host has no gyroscope (all zero); location services are on
+// device: the mouse's left button (a finger on a phone) is the pointer that the host presses,
+// moves and releases at a screen point (Host.PointerDown/Move/Up); no other button or key is
+// ever pressed. The host has no gyroscope (all zero); location services are on
 // only where the host has set the device's place (Host.Location).
 namespace UnityEngine
 {
@@ -16,11 +17,40 @@ namespace UnityEngine
 
 		public static bool multiTouchEnabled { get; set; } = true;
 
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		// the pointer: where it is, whether it is down, the frames in which it went down and up
+		static Vector3 s_pointer;
+		internal static bool s_isDown;
+		static int s_downFrame = -1;
+		static int s_upFrame = -1;
 
-		public static bool GetMouseButton(int button) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButtonUp(int button) { return false; }
+		public static Vector3 mousePosition { get { return s_pointer; } }
+
+		public static bool GetMouseButton(int button) { return button == 0 && (s_isDown || s_upFrame == Time.frameCount); }
+		public static bool GetMouseButtonDown(int button) { return button == 0 && s_downFrame == Time.frameCount; }
+		public static bool GetMouseButtonUp(int button) { return button == 0 && s_upFrame == Time.frameCount; }
+
+		/// <summary>The host moves the pointer, and presses or releases it in the next frame.</summary>
+		internal static void SetPointer(Vector2 position, bool isDown)
+		{
+			s_pointer = position;
+			if (isDown != s_isDown) {
+				if (isDown) {
+					s_downFrame = Time.frameCount + 1;
+				}
+				else {
+					s_upFrame = Time.frameCount + 1;
+				}
+			}
+			s_isDown = isDown;
+		}
+
+		internal static void Reset()
+		{
+			s_pointer = Vector3.zero;
+			s_isDown = false;
+			s_downFrame = -1;
+			s_upFrame = -1;
+		}
 
 		public static bool GetKeyUp(KeyCode key) { return false; }
 
