@@ -247,10 +247,9 @@ public class AcDgHero : Singleton<AcDgHero>
     private IEnumerator _loadUnitAsync()
     {
         IEnumerator l_loadCoroutine;
-        EDeckPos l_avatarPos = EDeckPos.Unit1;
-        // Only the Unit1 deck unit is loaded as the avatar.
+        // The avatar is the Unit1 deck unit; the deck's other units are loaded after it, each for
+        // its place, as the hero changes to them.
         AcUnitInfo l_avatarInfoLink = (AcDgHero.FloorHero == null) ? null : AcDgUtility.GetAvatarUnit(AcDgHero.FloorHero.UserDataLink);
-        bool l_isLoading = true;
 
         // Early exit leaves the state at NONE, so callers polling for completion do not wait
         // forever.
@@ -261,22 +260,31 @@ public class AcDgHero : Singleton<AcDgHero>
 
         this.m_avatarLoadState = EAvatarLoadState.PROCESSING;
 
-        l_loadCoroutine = AcDgHero.FloorHero.LoadUnitAvatarFileAsync(
-            l_avatarPos,
-            delegate(AcDgFloorObjectResourceBase aLoadResource)
-            {
-                AcDgHero.FloorHero.SetUnitModel(l_avatarPos, aLoadResource, l_avatarInfoLink.MasterDataLink);
-                l_isLoading = false;
-            }
-        );
-        if (l_loadCoroutine != null)
+        foreach (EDeckPos l_avatarPos in System.Enum.GetValues(typeof(EDeckPos)))
         {
-            yield return StartCoroutine(l_loadCoroutine);
-            // The callback may fire after the load coroutine ends, so wait until it clears
-            // l_isLoading.
-            while (l_isLoading)
+            AcUnitInfo l_unitInfoLink = SingletonDontDestroyGameObject<DataHolderNew>.Instance.DeckManager.GetUnitCurrent(l_avatarPos);
+            if (l_unitInfoLink == null)
             {
-                yield return null;
+                continue;
+            }
+            bool l_isLoading = true;
+            l_loadCoroutine = AcDgHero.FloorHero.LoadUnitAvatarFileAsync(
+                l_avatarPos,
+                delegate(AcDgFloorObjectResourceBase aLoadResource)
+                {
+                    AcDgHero.FloorHero.SetUnitModel(l_avatarPos, aLoadResource, l_unitInfoLink.MasterDataLink);
+                    l_isLoading = false;
+                }
+            );
+            if (l_loadCoroutine != null)
+            {
+                yield return StartCoroutine(l_loadCoroutine);
+                // The callback may fire after the load coroutine ends, so wait until it clears
+                // l_isLoading.
+                while (l_isLoading)
+                {
+                    yield return null;
+                }
             }
         }
         // If the load coroutine was null, the state still returns to NONE without a model set.
