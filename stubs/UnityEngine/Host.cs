@@ -183,7 +183,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Presses the pointer (the mouse's left button, a finger) at a screen point in pixels,
 		/// from the bottom left: Input.GetMouseButtonDown(0) holds in the next frame, and
-		/// Input.GetMouseButton(0) until the frame of the release.
+		/// Input.GetMouseButton(0) until the release.
 		/// </summary>
 		public static void PointerDown(Vector2 screenPoint)
 		{

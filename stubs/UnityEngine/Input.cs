@@ -25,7 +25,7 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get { return s_pointer; } }
 
-		public static bool GetMouseButton(int button) { return button == 0 && (s_isDown || s_upFrame == Time.frameCount); }
+		public static bool GetMouseButton(int button) { return button == 0 && s_isDown; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && s_downFrame == Time.frameCount; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && s_upFrame == Time.frameCount; }
 
