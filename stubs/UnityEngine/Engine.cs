@@ -581,7 +581,8 @@ namespace UnityEngine
 		/// <summary>
 		/// A scene's serialized references that the scene file would have set: each null serialized
 		/// GameObject or Component field of a component at a depth below Host.BlankFillDepth gets a
-		/// blank child object of that type (the blank's components are at depth + 1); arrays, lists
+		/// blank child object of that type (of an abstract type: of the first, by name, of the types
+		/// beside it that derive from it; the blank's components are at depth + 1); arrays, lists
 		/// and strings become empty.
 		/// </summary>
 		static void FillBlanks(Component c, int depth)
@@ -591,6 +592,9 @@ namespace UnityEngine
 					continue;
 				}
 				Type ft = f.FieldType;
+				if (ft.IsAbstract && typeof(Component).IsAssignableFrom(ft)) {
+					ft = ft.Assembly.GetTypes().Where(t => ft.IsAssignableFrom(t) && !t.IsAbstract).OrderBy(t => t.Name).FirstOrDefault() ?? ft;
+				}
 				if (ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft)) {
 					if (depth >= Host.BlankFillDepth || ft.IsAbstract || ft.ContainsGenericParameters) {
 						continue;

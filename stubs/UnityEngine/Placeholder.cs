@@ -113,7 +113,8 @@ namespace UnityEngine
 				made = kind == typeof(GameObject) ? (Object)root : root.GetComponent(kind);
 			}
 			else if (made == null) {
-				made = New(kind);
+				// a texture's file loads as a Texture2D, which its readers may take it for
+				made = New(kind == typeof(Texture) ? typeof(Texture2D) : kind);
 				made.name = name;
 			}
 			s_made[key] = made;
