@@ -1,22 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using PrpgServer;
 using UnityEngine;
 using Xunit;
 
-// The dungeon, entered from the stage select with a helper. Its setup runs as far as it can here:
-// the stage starts on the server (StartStage) and the floor, the grid and the hero are set up, but
-// the floor's models (blocks, the hero's avatar, effects) come from the asset server, which is not
-// here, so the hero's load never ends and no floor is played. The dungeon's own ends of a stage are
-// driven instead: the clear (GoHome with a win, as the last floor's clear calls it) through the
-// result screen with its friend request to the helper, a raid's clear likewise, and the continue.
+// The dungeon, entered from the stage select with a helper, and played by touch through the
+// host's pointer as a player plays it: the floor's setup ends with the hero, the background, the
+// blocks and the floor's boss on their cells; the hero moves and attacks along a line of cells.
+// A boss that falls clears the floor by the game's own flow up to the result screen with its
+// friend request to the helper; a hero that falls is offered the continue. A raid's clear is
+// driven (GoHome with a win, as the raid boss's defeat calls it).
 public class DungeonTests
 {
-    // Signs in, enters the first stage with Bob as the helper and waits for the dungeon's setup
-    // to start the stage and make the hero.
-    private static Account EnterStage(GameHarness aGame, out Account aBob)
+    // Signs in with the rows aFeed gives, enters the first stage with Bob as the helper and waits
+    // for the floor's setup to end and the hero's first turn to take touches.
+    private static Account EnterStage(GameHarness aGame, Action aFeed, out Account aBob)
     {
-        Assert.True(aGame.SignIn("Alice", StageData.FeedDungeon) != null, aGame.Failure);
+        Assert.True(aGame.SignIn("Alice", aFeed) != null, aGame.Failure);
         Account alice;
         lock (aGame.Server.State)
         {
@@ -24,17 +25,67 @@ public class DungeonTests
             aBob = aGame.Server.State.CreateAccount("bob", "Bob", "JP", DateTime.UtcNow);
         }
         Ui.EnterStage(aGame);
-        Assert.True(aGame.RunUntil(() => AcDgHero.FloorHero != null, 300), aGame.Tail(40));
+        WaitHeroTurn(aGame);
         return alice;
     }
 
+    // Whether it is the hero's turn, waiting for a touch.
+    private static bool IsHeroTurn()
+    {
+        AcDgGameController controller = Ui.Find<AcDgGameController>();
+        return controller.IsGameState(EDgGameState.GAMING) && controller.IsActionTurnHero() && controller.IsProcessState(EDgProcessState.PROCESSING);
+    }
+
+    private static void WaitHeroTurn(GameHarness aGame)
+    {
+        Assert.True(aGame.RunUntil(IsHeroTurn, 1800), aGame.Tail(40));
+    }
+
+    // A finger on the first cell, drawn along the others and lifted, a few frames each.
+    private static void Touch(params AcDgGrid[] aCells)
+    {
+        Camera camera = AcDgCameraHolder.Instance.CameraMain;
+        Host.PointerDown(camera.WorldToScreenPoint(aCells[0].transform.position));
+        Host.RunFrames(3);
+        foreach (AcDgGrid cell in aCells.Skip(1))
+        {
+            Host.PointerMove(camera.WorldToScreenPoint(cell.transform.position));
+            Host.RunFrames(3);
+        }
+        Host.PointerUp();
+        Host.RunFrames(3);
+    }
+
+    // The hero's cell, then the cells to the enemy's, a step each (aslant while the columns differ).
+    private static AcDgGrid[] LineTo(AcDgFloorEnemy aEnemy)
+    {
+        List<AcDgGrid> line = new List<AcDgGrid> { AcDgHero.GetCurrentGrid() };
+        for (AcDgGrid last = line[0]; last.GetFloorObjectByType(EFloorObjectType.ENEMY) != aEnemy; line.Add(last))
+        {
+            last = AcDgGridManager.GetGrid(last.GridX + Math.Sign(aEnemy.GridX - last.GridX), last.GridY + Math.Sign(aEnemy.GridY - last.GridY));
+        }
+        return line.ToArray();
+    }
+
+    // The floor as its setup left it: the hero, the background, the blocks, the boss, each on its cell.
+    private static AcDgFloorEnemy FloorBoss()
+    {
+        Assert.True(Singleton<AcDgDungeonGenerator>.Instance.IsReadyBg);
+        Assert.NotNull(AcDgHero.GetCurrentGrid().GetFloorObjectByType(EFloorObjectType.HERO));
+        Assert.NotEmpty(AcDgGridManager.GetGridListByObjectType(EFloorObjectType.BLOCK));
+        AcDgFloorEnemy boss = AcDgGridManager.GetFloorEnemyList().Single();
+        Assert.True(boss.IsMidBoss);
+        Assert.Same(boss, AcDgGridManager.GetGrid(boss.GridX, boss.GridY).GetFloorObjectByType(EFloorObjectType.ENEMY));
+        return boss;
+    }
+
     [Fact]
-    public void StageStartsAndItsClearIsAppliedAndTheHelperAskedToBeFriends()
+    public void StageIsPlayedToItsClearWhichIsAppliedAndTheHelperAskedToBeFriends()
     {
         using (GameHarness game = new GameHarness())
         {
             Account bob;
-            Account alice = EnterStage(game, out bob);
+            Account alice = EnterStage(game, StageData.FeedDungeon, out bob);
             int gold;
             lock (game.Server.State)
             {
@@ -44,10 +95,18 @@ public class DungeonTests
                 gold = alice.Gold;
             }
             Assert.Equal(1, DataHolderNew.Instance.UserData.TotalPlayCount);
+            AcDgFloorEnemy boss = FloorBoss();
 
-            // the last floor cleared: the result is sent and shown
-            Ui.Find<AcDgGameController>().GoHome(Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN, AcDgUtility.GetGameProgressStatusTypeEnd());
-            Assert.True(game.RunUntil(() => Singleton<AcDgGuiResult>.Instance.IsOpenComplete(), 300), game.Tail(40));
+            // the hero moves a cell toward the boss's column, then attacks along the blocks to the
+            // boss, which falls, and the floor is cleared: the result is sent and shown
+            AcDgGrid from = AcDgHero.GetCurrentGrid();
+            Touch(from, AcDgGridManager.GetGrid(from.GridX + (boss.GridX < from.GridX ? -1 : 1), from.GridY));
+            WaitHeroTurn(game);
+            Assert.NotEqual(from.GridX, AcDgHero.FloorHero.GridX);
+            int life = boss.Life;
+            Touch(LineTo(boss));
+            Assert.True(game.RunUntil(() => Singleton<AcDgGuiResult>.Instance.IsOpenComplete(), 1800), game.Tail(40));
+            Assert.True(boss.Life < life && boss.IsKilled);
             lock (game.Server.State)
             {
                 Assert.Equal(gold + StageData.STAGE_GOLD, alice.Gold);
@@ -141,26 +200,40 @@ public class DungeonTests
         return Ui.Find<T>();
     }
 
-    // The fallen hero's continue dialog (_startDeathSequence, then _stateContinueProc) opens after
-    // the hero's buffs are cleared, which needs the hero's unit models: they come with the avatar
-    // from the asset server, so the dialog never opens here. Its Yes leads to the dungeon's
-    // network manager's continue, which is what is driven.
+    // A boss made strong by the values fed (a hundred times its monster's life and attack) outlasts
+    // the hero's attack and fells the hero once beside it; the continue dialog's Yes takes a gem on
+    // both sides and brings the hero back with full life.
     [Fact]
-    public void ContinueTakesAGem()
+    public void FallenHeroContinuesForAGem()
     {
         using (GameHarness game = new GameHarness())
         {
             Account bob;
-            Account alice = EnterStage(game, out bob);
+            Account alice = EnterStage(game, () => { StageData.FeedDungeon(); StageData.FeedDungeonValues(100000, 100000); }, out bob);
+            AcDgFloorEnemy boss = FloorBoss();
             int gem;
             lock (game.Server.State)
             {
                 gem = alice.Gem;
             }
 
-            bool isContinued = false;
-            Singleton<AcDgNetworkManager>.Instance.RequestContinueStage((aHeader, aRes) => { isContinued = true; });
-            Assert.True(game.RunUntil(() => isContinued, 300), game.Tail(40));
+            // the hero attacks down to the boss, and moves into the boss's column when its attack
+            // did not take it there
+            Touch(LineTo(boss));
+            Func<bool> isContinueAsked = () => Singleton<AcYesNoWindow>.Instance.IsOpenComplete();
+            Assert.True(game.RunUntil(() => isContinueAsked() || IsHeroTurn(), 1800), game.Tail(40));
+            Assert.True(boss.Life < boss.LifeMax);
+            if (!isContinueAsked())
+            {
+                AcDgGrid from = AcDgHero.GetCurrentGrid();
+                Touch(from, AcDgGridManager.GetGrid(boss.GridX, from.GridY));
+                Assert.True(game.RunUntil(isContinueAsked, 1800), game.Tail(40));
+            }
+            Assert.Equal(0, AcDgHero.FloorHero.Life);
+
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            WaitHeroTurn(game);
+            Assert.Equal(AcDgHero.FloorHero.LifeMax, AcDgHero.FloorHero.Life);
             Assert.Equal(gem - ServerData.CONTINUE_GEM, DataHolderNew.Instance.UserData.TotalGem);
             lock (game.Server.State)
             {

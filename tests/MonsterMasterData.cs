@@ -96,8 +96,8 @@ public static class MonsterMasterData
         };
         row.AddRange(Enumerable.Repeat((object)0, 17));                         // motions
         row.AddRange(new object[] { "", "" });                                  // reserved motions
-        row.AddRange(new object[] { 1, 1, 1, 1, 1, 1, "", 0, 0, 0, 0 });        // sounds, attack type, effect, critical, dig, add type, ratio
-        row.AddRange(new object[] { 1, 1, 1, 1, 0, 1, 1, 1, 0, 0 });            // wait, range, move, dig, locomotion, action, step, ratios
+        row.AddRange(new object[] { 1, 1, 1, 1, 1, 250, "", 0, 0, 0, 0 });      // sounds, attack type (8 ways), effect, critical, dig, add type, ratio
+        row.AddRange(new object[] { 1, 8, 1, 1, 0, 1, 1, 1, 0, 0 });            // wait, range (a floor's height), move, dig, locomotion, action, step, ratios
         row.AddRange(new object[] { "", "" });                                  // synthesis as an enemy
         row.AddRange(new object[] { 0, 0, 0, 0 });                              // skills
         row.AddRange(new object[] { aEvolutionMonsterId, aEvolutionMonsterId, aId, "MS_SALES_" + aId });

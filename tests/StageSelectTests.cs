@@ -15,6 +15,10 @@ public static class StageData
     public const int STAGE_ID = 101;
     public const int NEXT_STAGE_ID = 102;
     public const int STAGE_GOLD = 300;
+    // the file ids of the floor's blocks, background and music (the file table MonsterMasterData feeds names them)
+    private const int BLOCK_FILE_ID = 901;
+    private const int BG_FILE_ID = 902;
+    private const int BGM_FILE_ID = 903;
     // the server stand-in's event map and its first stage
     public const int EVENT_MAP_ID = 2001;
     public const int EVENT_STAGE_ID = 200101;
@@ -52,8 +56,22 @@ public static class StageData
         Feed<AcMasterDataRaidBossAction>(Row(1, 1000, 1, 1, 20, "", 1, 2, 0, "", "", "", "", "", ""));
         // the player's levels as the server counts them: Level, MaxLife, AttackPow, LevelUpExp, MaxStamina, MaxFriendCount
         Feed<AcMasterDataHero>(Enumerable.Range(1, 10).Select(x => Row(x, ServerData.BASE_HP, ServerData.BASE_ATK, ServerData.LEVEL_EXP, ServerData.STAMINA_MAX, ServerData.FRIEND_COUNT_MAX)).ToArray());
+        FeedDungeonValues(100, 1000);
+        // the treasures (Id, StageId, FloorId, MinAppear, MaxAppear, TreasureId, MonsterId, Rate): none on the stages' floors
+        Feed<AcMasterDataTreasure>(Row(1, STAGE_ID, 99, 0, 0, 1, 1, 0));
         Feed<AcMasterDataTextJapanese>(Row("TX_TEST_ONLY", "-"));
         Feed<AcMasterDataTextEnglish>(Row("TX_TEST_ONLY", "-"));
+    }
+
+    /// <summary>
+    /// The general values the dungeon reads, with the monster scenes' own: a floor boss's life and
+    /// attack in thousandths of its monster's (FeedDungeon's: a tenth of its life, its attack), the
+    /// turns a continue adds.
+    /// </summary>
+    public static void FeedDungeonValues(int aBossLifeRate, int aBossAttackRate)
+    {
+        Feed<AcMasterDataAll>(Row("TUTORIAL_EVO_BASE_MONSTER", MonsterMasterData.TUTORIAL_EVO_BASE), Row("MONSTER_LUCK_MAX", 10),
+            Row("DG_MIDBOSS_HP_RATE", aBossLifeRate), Row("DG_MIDBOSS_ATTACK_RATE", aBossAttackRate), Row("DG_RECOVER_TURN_NUM", 3));
     }
 
     public static void Feed<T>(params string[] aRows) where T : AcMasterDataBase<T>
@@ -76,11 +94,12 @@ public static class StageData
         return Row(aId, aMapId, "STAGE_NAME_" + aId, "STAGE_INFO_" + aId, ServerData.STAGE_STAMINA, 1, 0, 0, 0, STAGE_GOLD, 50, 0, 10, 10, 0, 3, 0, 0);
     }
 
-    // One floor (1-1, block 1, bg 1, bgm 1) of one floor type (type 1, ratio 1, width 5, the five
-    // block colours, no monster drawn), no enemies, treasures or gimmicks: 52 columns.
+    // One floor (1-1, its block, background and music) of one floor type (type 1, ratio 1, width 5,
+    // blocks of one colour, no monster drawn), the floor's boss (monster 1 at level 1, ratio 1, no
+    // minimum count or drop, no skill), no treasures or gimmicks: 52 columns.
     private static string Dungeon(int aId)
     {
-        List<object> row = new List<object> { "stage" + aId, aId, "DG_NAME_" + aId, "DG_INFO_" + aId, 1, 1, 1, 1, 1, 1, 1, 5, 1, 1, 1, 1, 1, 0 };
+        List<object> row = new List<object> { "stage" + aId, aId, "DG_NAME_" + aId, "DG_INFO_" + aId, 1, 1, BLOCK_FILE_ID, BG_FILE_ID, BGM_FILE_ID, 1, 1, 5, 1, 0, 0, 0, 0, 0, 1, 1, 0, 0, 1, 1, 0 };
         row.AddRange(Enumerable.Repeat((object)"", 52 - row.Count));
         return Row(row.ToArray());
     }
