@@ -133,6 +133,7 @@ public class DungeonTests
             Assert.True(game.RunUntil(() => notice.IsOpenComplete(), 300), game.Tail(40));
             notice.Close();
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 600), game.Tail(40));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -240,6 +241,7 @@ public class DungeonTests
                 Assert.Equal(gem - ServerData.CONTINUE_GEM, alice.Gem);
                 Assert.Equal(1, alice.ContinueCount);
             }
+            Assert.Empty(game.Exceptions);
         }
     }
 }
