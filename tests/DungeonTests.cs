@@ -191,6 +191,7 @@ public class DungeonTests
                 Assert.Equal(ServerData.RAID_EXP, alice.UserInfo.exp);
                 Assert.Equal(alice.UserId, raid.LastAttackUserId);
             }
+            Assert.Empty(game.Exceptions);
         }
     }
 
