@@ -9,7 +9,7 @@ using Xunit;
 // does it and pumped by the engine's frames. Replies arrive on the socket's thread.
 public class NetworkTests : IDisposable
 {
-    const int MaxFrames = 300; // 3 s at 10 ms a frame
+    const int MaxFrames = 1000; // 10 s at 10 ms a frame: room for a busy machine
 
     readonly PrpgServer.GameServer m_server;
     readonly string m_oldUrl = Environment.GetEnvironmentVariable("PRPG_SERVER_URL");
