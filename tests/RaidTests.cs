@@ -160,17 +160,17 @@ public class RaidTests
             // Id, MapId, name, info, Stamina, ClearType, three clear params, Gold, PlayerExp,
             // RewardSheetId, the turns of the normal and boss phases and the bonus, ChainCount,
             // the start and lose helps
-            stages.Add(Row(boss.stage_id, boss.map_id, "STAGE_NAME", "STAGE_INFO", boss.raid_play_cost_value, 1, 0, 0, 0, 0, 0, 0, 10, 10, 0, 3, 0, 0));
+            stages.Add(StageData.Row(boss.stage_id, boss.map_id, "STAGE_NAME", "STAGE_INFO", boss.raid_play_cost_value, 1, 0, 0, 0, 0, 0, 0, 10, 10, 0, 3, 0, 0));
             // one floor (1-1, block 1, bg 1, bgm 1) of one floor type (ratio 1, width 5, the five
             // block colours), no enemies, treasures or gimmicks: 52 columns
             List<object> dungeon = new List<object> { "stage" + boss.stage_id, boss.stage_id, "DG_NAME", "DG_INFO", 1, 1, 1, 1, 1, 1, 1, 5, 1, 1, 1, 1, 1, 0 };
             dungeon.AddRange(Enumerable.Repeat((object)"", 52 - dungeon.Count));
-            dungeons.Add(Row(dungeon.ToArray()));
+            dungeons.Add(StageData.Row(dungeon.ToArray()));
         }
-        Feed<AcMasterDataStage>(stages.ToArray());
-        Feed<AcMasterDataDungeonOriginal>(dungeons.ToArray());
-        Feed<AcMasterDataAll>(Row("MONSTER_LUCK_MAX", 10), Row("RAID_SCROLL_LIST_COUNT", 10), Row("NET_RAID_CALLED_SAME_TIME_MAX", 10), Row("NET_RAID_END_LIST_MAX", 10));
-        Feed<AcMasterDataHero>(Row(1, 100, 10, 100, ServerData.STAMINA_MAX, ServerData.FRIEND_COUNT_MAX));
+        StageData.Feed<AcMasterDataStage>(stages.ToArray());
+        StageData.Feed<AcMasterDataDungeonOriginal>(dungeons.ToArray());
+        StageData.Feed<AcMasterDataAll>(StageData.Row("MONSTER_LUCK_MAX", 10), StageData.Row("RAID_SCROLL_LIST_COUNT", 10), StageData.Row("NET_RAID_CALLED_SAME_TIME_MAX", 10), StageData.Row("NET_RAID_END_LIST_MAX", 10));
+        StageData.Feed<AcMasterDataHero>(StageData.Row(1, 100, 10, 100, ServerData.STAMINA_MAX, ServerData.FRIEND_COUNT_MAX));
     }
 
     // A running raid of the first raid boss on the server: its host and the other members.
@@ -231,17 +231,5 @@ public class RaidTests
     static IEnumerable<T> Find<T>() where T : Component
     {
         return UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>();
-    }
-
-    static void Feed<T>(params string[] aRows) where T : AcMasterDataBase<T>
-    {
-        AcTextAsset file = ScriptableObject.CreateInstance<AcTextAsset>();
-        file.text = string.Join("\n", aRows) + "\n";
-        Singleton<T>.Instance.SetMasterDataObject(file);
-    }
-
-    static string Row(params object[] aColumns)
-    {
-        return string.Join("\t", aColumns);
     }
 }

@@ -36,7 +36,7 @@ public class ShopTests
                     Assert.Equal(gem, account.Gem);
                     Assert.Equal(0, account.MonthlyCharge);
                 }
-                Assert.Empty(ScriptErrors(game));
+                Assert.Empty(game.Exceptions);
             }
             finally
             {
@@ -124,7 +124,7 @@ public class ShopTests
             game.RunUntil(() => false, 30);
             Assert.False(Singleton<AcPurchaseMenu>.Instance.IsOpen());
             Assert.DoesNotContain("GetProductItemInfo", game.Tail(1000));
-            Assert.Empty(ScriptErrors(game));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -169,7 +169,7 @@ public class ShopTests
                 Assert.Equal(account.UserInfo.free_stamina_max, account.UserInfo.stamina);
                 Assert.Equal(holdMax + 5, account.UserInfo.monster_hold_max);
             }
-            Assert.Empty(ScriptErrors(game));
+            Assert.Empty(game.Exceptions);
         }
     }
 
@@ -177,10 +177,10 @@ public class ShopTests
     // readiness (one row of its own, no game text).
     static void FeedShopTables()
     {
-        Feed<AcMasterDataAll>(Row("GEM_MAX", 99999), Row("MONSTER_EXTEND_COUNT", 5), Row("MONSTER_EXTEND_LV_MAX", 20));
-        Feed<AcMasterDataHero>(Row(1, 100, 10, 100, 20, 20));
-        Feed<AcMasterDataShop>(Row(10, 1, "GEM_6", "GEM_6_INFO", 6, 0, 600, "prpg.gem.006", "prpg.gem.006", "prpg.gem.006", "prpg.gem.006"));
-        Feed<AcMasterDataTextJapanese>(Row("TEST_KEY", "test"));
+        StageData.Feed<AcMasterDataAll>(StageData.Row("GEM_MAX", 99999), StageData.Row("MONSTER_EXTEND_COUNT", 5), StageData.Row("MONSTER_EXTEND_LV_MAX", 20));
+        StageData.Feed<AcMasterDataHero>(StageData.Row(1, 100, 10, 100, 20, 20));
+        StageData.Feed<AcMasterDataShop>(StageData.Row(10, 1, "GEM_6", "GEM_6_INFO", 6, 0, 600, "prpg.gem.006", "prpg.gem.006", "prpg.gem.006", "prpg.gem.006"));
+        StageData.Feed<AcMasterDataTextJapanese>(StageData.Row("TEST_KEY", "test"));
     }
 
     // From the bottom menu to the shop, until its function list is up.
@@ -212,25 +212,8 @@ public class ShopTests
 
     // The exceptions the game's scripts threw, but for the lists' shelter (AcListEntryAnime), a
     // prefab from Resources, which the engine stand-in does not give.
-    static IEnumerable<string> ScriptErrors(GameHarness aGame)
-    {
-        return aGame.Exceptions.Where(x => !x.Contains("The Object you want to instantiate is null"));
-    }
-
     static IEnumerable<T> Find<T>() where T : Component
     {
         return UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>();
-    }
-
-    static void Feed<T>(params string[] aRows) where T : AcMasterDataBase<T>
-    {
-        AcTextAsset file = ScriptableObject.CreateInstance<AcTextAsset>();
-        file.text = string.Join("\n", aRows) + "\n";
-        Singleton<T>.Instance.SetMasterDataObject(file);
-    }
-
-    static string Row(params object[] aColumns)
-    {
-        return string.Join("\t", aColumns);
     }
 }
