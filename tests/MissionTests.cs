@@ -41,7 +41,7 @@ public class MissionTests
             Singleton<AcMenuButton>.Instance.OnClickHome();
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened()
                 && DataHolderNew.Instance.MissionData.MissionSetList.Count > 0, 300), game.Tail(40));
-            Singleton<AcHomeMenuManager>.Instance.CallbackButtonMission();
+            OtherTests.Tap(Singleton<AcHomeMenuManager>.Instance.gameObject, "BtnMission");
             Assert.True(game.RunUntil(() => Singleton<AcMissionMenuManager>.IsValid && Singleton<AcMissionMenuManager>.Instance.IsReady, 300), game.Tail(40));
 
             // listed, none received yet, the fulfilled one ready to receive; all seen now
@@ -67,6 +67,7 @@ public class MissionTests
                 Assert.Equal(account.UserInfo.friend_point, DataHolderNew.Instance.UserData.FriendPoint);
                 Assert.Equal(MissionStatusType.MISSION_STATUS_TYPE_GAIN, account.Missions.Single(x => x.mission_id == MISSION_GACHA).mission_status);
             }
+            Assert.Empty(game.Exceptions);
         }
     }
 }
