@@ -5,7 +5,8 @@ using Xunit;
 
 // The deck edit scene through its manager (AcDeckEditManager): a monster from the list put into a
 // deck's slot and the deck stored (ChangeUserDeck), the main deck changed on its own
-// (ChangeUserMainDeckIdx). The monster tables are fed through their own parse path.
+// (ChangeUserMainDeckIdx), the deck edit reached from the stage select's deck area and left by
+// that area's return button. The monster and stage tables are fed through their own parse path.
 public class DeckEditTests
 {
     [Fact]
@@ -15,7 +16,7 @@ public class DeckEditTests
         {
             // A new player's first, free draw gives a monster outside the decks; after it the game
             // goes on to the deck edit (its reveal needs the monster's model, which is not here).
-            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            Assert.True(game.SignIn("Alice", StageData.Feed) == ESceneName.Gacha, game.Failure);
             Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 4, 300), game.Tail(30));
             AcUnitInfo drawn = DataHolderNew.Instance.UnitManager.GetUnitListAll().Single(x => !DataHolderNew.Instance.DeckManager.IsSetDeckAll(x.UniqueId));
             OpenDeckEdit(game);
@@ -39,24 +40,36 @@ public class DeckEditTests
             }
             Assert.Equal(drawn.UniqueId, DataHolderNew.Instance.DeckManager.GetUnit(EDeckIndex.Deck2, EDeckPos.Unit1).UniqueId);
 
-            // Back in the deck edit, deck 1 chosen again and nothing else changed: only the main deck goes.
-            OpenDeckEdit(game);
+            // Back in the deck edit by the stage select's deck area (its deck edit button), deck 1
+            // chosen again and nothing else changed: the deck area's return button (the deck edit
+            // hides it; its own click) goes back to the stage select, and only the main deck goes.
+            Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.StageSelect.ToString());
+            Assert.True(game.RunUntil(() => Find<AcWorldListItem>() != null && Singleton<SceneManager>.Instance.IsOpened(), 600), game.Tail(30));
+            OtherTests.Tap(Find<AcDeckListWindowManager>().gameObject, "BtnDeckEdit");
+            DeckEditReady(game);
             deckArea = Find<AcDeckListWindowManager>();
             deckArea.OnTapChangeLeftButton();
-            Singleton<AcCommonReturnButton>.Instance.OnTap();
-            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString(), 300), game.Tail(30));
+            deckArea.gameObject.GetComponentsInChildren<UIButton>(true).Single(x => x.name == "BtnReturn").OnClick();
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 600), game.Tail(30));
             lock (game.Server.State)
             {
                 Assert.Equal(1, account.UserInfo.main_deck_index);
                 Assert.Equal(drawn.UniqueId, account.Decks[2][1]);
             }
             Assert.Equal(EDeckIndex.Deck1, DataHolderNew.Instance.DeckManager.GetCurrentDeckIndex());
+            Assert.Empty(game.Exceptions);
         }
     }
 
     private static void OpenDeckEdit(GameHarness aGame)
     {
         Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.DeckEdit.ToString());
+        DeckEditReady(aGame);
+    }
+
+    // The deck edit with its monster list and decks' slots up.
+    private static void DeckEditReady(GameHarness aGame)
+    {
         Assert.True(aGame.RunUntil(() => Application.loadedLevelName == ESceneName.DeckEdit.ToString()
             && Find<AcDeckListWindowManager>().GetComponentsInChildren<AcMonsterIcon>().Length == 18, 300), aGame.Tail(30));
         // the decks' slide to the main deck ends before the arrows take a tap

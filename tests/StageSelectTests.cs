@@ -105,8 +105,9 @@ public static class StageData
     }
 }
 
-// The stage select: a player back with no stamina picks the world and its stage, refills the
-// stamina for a gem, switches the main deck, picks a helper and goes into the dungeon.
+// The stage select: a player back with no stamina taps the home's stage button and the normal
+// stages, picks the world and its stage, refills the stamina for a gem, switches the main deck,
+// picks a helper and goes into the dungeon.
 public class StageSelectTests
 {
     [Fact]
@@ -129,12 +130,12 @@ public class StageSelectTests
             int gem = alice.Gem;
             Assert.Equal(0, DataHolderNew.Instance.UserData.Stamina);
 
-            // the home's stage button ends in this change
-            Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.StageSelect.ToString());
-            Assert.True(game.RunUntil(() => Ui.Find<AcWorldListItem>() != null, 300), game.Tail(40));
-            Ui.Find<AcWorldListItem>().OnWorldClick();
-            Assert.True(game.RunUntil(() => Ui.Find<AcStageListItem>() != null, 300), game.Tail(40));
-            Ui.Find<AcStageListItem>().OnStageClick();
+            // the home's stage button, the normal stages, the world's row and the stage's
+            Ui.HomeStageChoice(game, "BtnNormal");
+            Assert.True(game.RunUntil(() => Ui.Find<AcWorldListItem>() != null, 600), game.Tail(40));
+            OtherTests.Tap(Ui.Find<AcWorldListItem>().gameObject);
+            Assert.True(game.RunUntil(() => Ui.Find<AcStageListItem>() != null, 600), game.Tail(40));
+            OtherTests.Tap(Ui.Find<AcStageListItem>().gameObject);
 
             // short of stamina: refill it for a gem, then the refill's notice
             Ui.TapDialog(game, Scenes.DIALOG_YES);
@@ -164,12 +165,13 @@ public class StageSelectTests
             {
                 Assert.Equal(2, alice.UserInfo.main_deck_index);
             }
+            Assert.Empty(game.Exceptions);
         }
     }
 }
 
-// The event select: the player picks the running event, its first stage and a helper, and goes
-// into the dungeon.
+// The event select: from the home's stage button and the events, the player picks the running
+// event, its first stage and a helper, and goes into the dungeon.
 public class EventSelectTests
 {
     [Fact]
@@ -185,14 +187,14 @@ public class EventSelectTests
             }
             int stamina = DataHolderNew.Instance.UserData.Stamina;
 
-            // the home's event button ends in this change
-            Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.EventSelect.ToString());
-            Assert.True(game.RunUntil(() => Ui.Find<AcEventWorldListItem>() != null, 300), game.Tail(40));
-            Ui.Find<AcEventWorldListItem>().OnEventWorldClick();
-            Assert.True(game.RunUntil(() => Ui.Find<AcEventStageListItem>() != null, 300), game.Tail(40));
+            // the home's stage button, the events, the event's row and its first stage's
+            Ui.HomeStageChoice(game, "BtnEvent");
+            Assert.True(game.RunUntil(() => Ui.Find<AcEventWorldListItem>() != null, 600), game.Tail(40));
+            OtherTests.Tap(Ui.Find<AcEventWorldListItem>().gameObject);
+            Assert.True(game.RunUntil(() => Ui.Find<AcEventStageListItem>() != null, 600), game.Tail(40));
             AcEventStageListItem first = UnityEngine.Object.FindObjectsOfType(typeof(AcEventStageListItem)).Cast<AcEventStageListItem>()
                 .OrderByDescending(x => x.transform.localPosition.y).First();
-            first.OnEventStageClick();
+            OtherTests.Tap(first.gameObject);
             Assert.True(game.RunUntil(() => Ui.Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
             Ui.Find<AcFriendChooseListItem>().OnFriendClick();
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(40));
@@ -204,6 +206,7 @@ public class EventSelectTests
             Assert.Equal(AcDungeonOption.EDgType.Event, data.DungeonOption.DgType);
             Assert.Equal(bob.UserId, data.DungeonOption.HelperInfo.user_id);
             Assert.Equal(stamina - 5, data.UserData.Stamina);    // the event stage's own stamina
+            Assert.Empty(game.Exceptions);
         }
     }
 }
@@ -216,12 +219,26 @@ public static class Ui
     {
         Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.StageSelect.ToString());
         Assert.True(aGame.RunUntil(() => Find<AcWorldListItem>() != null, 300), aGame.Tail(40));
-        Find<AcWorldListItem>().OnWorldClick();
+        OtherTests.Tap(Find<AcWorldListItem>().gameObject);
         Assert.True(aGame.RunUntil(() => Find<AcStageListItem>() != null, 300), aGame.Tail(40));
-        Find<AcStageListItem>().OnStageClick();
+        OtherTests.Tap(Find<AcStageListItem>().gameObject);
         Assert.True(aGame.RunUntil(() => Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), aGame.Tail(40));
         Find<AcFriendChooseListItem>().OnFriendClick();
         Assert.True(aGame.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), aGame.Tail(40));
+    }
+
+    /// <summary>
+    /// From a signed-in scene to the home, a tap on its stage button and, once the panel has faded
+    /// in, on the panel's choice of that name (BtnNormal, BtnEvent).
+    /// </summary>
+    public static void HomeStageChoice(GameHarness aGame, string aChoice)
+    {
+        Singleton<AcMenuButton>.Instance.OnClickHome();
+        Assert.True(aGame.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened(), 600), aGame.Tail(40));
+        OtherTests.Tap(Singleton<AcHomeMenuManager>.Instance.gameObject, "BtnStageSelect");
+        AcHomeStageSelectPanel panel = Singleton<AcHomeStageSelectPanel>.Instance;
+        Assert.True(aGame.RunUntil(() => !panel.GetComponent<TweenAlpha>().enabled, 600), aGame.Tail(40));
+        OtherTests.Tap(panel.gameObject, aChoice);
     }
 
     public static T Find<T>() where T : UnityEngine.Object
