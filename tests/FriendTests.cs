@@ -28,6 +28,15 @@ public class FriendTests
             // The search: Bob's friend code typed in, found, applied to.
             Function(FriendDefine.EFunctionMenu.Search).OnClick();
             AcFriendMenuSearch search = OpenMenu<AcFriendMenuSearch>(game);
+            // The copy of Alice's own friend code to the clipboard, and its notice.
+            search.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnCopyId").OnClick();
+            lock (game.Server.State)
+            {
+                Assert.Equal(game.Server.State.FindAccount(aliceId).FriendCode, Host.Clipboard);
+            }
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 600), game.Tail(30));
+            DialogButton(Scenes.DIALOG_YES_ONLY).OnClick();
+            Assert.True(game.RunUntil(() => !Singleton<AcYesNoWindow>.Instance.IsOpen(), 600), game.Tail(30));
             search.GetComponentsInChildren<UIInput>().Single().value = bob.FriendCode;
             search.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnFind").OnClick();
             AcFriendMenuSearchConfirm found = OpenMenu<AcFriendMenuSearchConfirm>(game);

@@ -39,6 +39,10 @@ namespace UnityEngine
 		/// location services; null (the default) while not.</summary>
 		public static Vector2? Location { get; set; }
 
+		/// <summary>The text on the device's clipboard, which the Android bridge's setPrimaryClip puts
+		/// there (see AndroidJava.cs); null until something is copied.</summary>
+		public static string Clipboard { get; internal set; }
+
 		/// <summary>The screen size in pixels that Screen.width/height report; 720 x 1280 by default.</summary>
 		public static int ScreenWidth { get; set; } = 720;
 		public static int ScreenHeight { get; set; } = 1280;
