@@ -22,9 +22,12 @@ public class RaidTests
             Account bob = Friend(game, "Bob");
             OpenRaid(game);
 
-            // The raid bosses to summon; the first one, with a friend asked to help.
+            // The raid bosses to summon: the first page, then all by the full-list button; the
+            // first one, with a friend asked to help.
             Find<AcRaidMenu>().Single().OnClickRecallList();
             AcRaidMenuSummonList summonList = OpenMenu<AcRaidMenuSummonList>(game);
+            Assert.Single(summonList.GetComponentsInChildren<AcRaidListItem>());
+            summonList.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnAllData").OnClick();
             List<AcRaidListItem> bosses = summonList.GetComponentsInChildren<AcRaidListItem>().ToList();
             Assert.Equal(ServerData.CreateRaidBosses().Count, bosses.Count);
             bosses[0].OnClickButton();
@@ -76,6 +79,7 @@ public class RaidTests
             // Its details (Bob's the helper to take), the start, its confirmation, the helper.
             AcRaidMenuSelectDetail detail = OpenMenu<AcRaidMenuSelectDetail>(game);
             Assert.Equal(bob.UserId, DataHolderNew.Instance.RaidData.RaidData.host_user_id);
+            RewardPage(game, detail);
             detail.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnStart").OnClick();
             Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
             DialogButton(Scenes.DIALOG_YES).OnClick();
@@ -125,6 +129,7 @@ public class RaidTests
             Assert.Equal(aliceId, Singleton<AcRaidDataHolder>.Instance.RaidInfoData.host_user_id);
             AcRaidMenuEndDetail endDetail = OpenMenu<AcRaidMenuEndDetail>(game);
             Assert.Equal(Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS, Singleton<AcRaidNetWorkManager>.Instance.GetRaidEndInfoResponse().raid_end_info.raid_result_status_type);
+            RewardPage(game, endDetail);
 
             // The rewards: received, shown (skipping each step), back to the list.
             endDetail.GetComponentInChildren<AcRaidEndDetailData>().OnClickReceive();
@@ -149,7 +154,8 @@ public class RaidTests
     }
 
     // The tables: monsters (with the raid bosses), the raid stages (their boss phase, one floor
-    // each), the general values the raid menus read, the hero's first level.
+    // each), the general values the raid menus read (a list's first page: one raid), the hero's
+    // first level.
     static void FeedRaidTables()
     {
         MonsterMasterData.Feed();
@@ -169,7 +175,7 @@ public class RaidTests
         }
         StageData.Feed<AcMasterDataStage>(stages.ToArray());
         StageData.Feed<AcMasterDataDungeonOriginal>(dungeons.ToArray());
-        StageData.Feed<AcMasterDataAll>(StageData.Row("MONSTER_LUCK_MAX", 10), StageData.Row("RAID_SCROLL_LIST_COUNT", 10), StageData.Row("NET_RAID_CALLED_SAME_TIME_MAX", 10), StageData.Row("NET_RAID_END_LIST_MAX", 10));
+        StageData.Feed<AcMasterDataAll>(StageData.Row("MONSTER_LUCK_MAX", 10), StageData.Row("RAID_SCROLL_LIST_COUNT", 1), StageData.Row("NET_RAID_CALLED_SAME_TIME_MAX", 10), StageData.Row("NET_RAID_END_LIST_MAX", 10));
         StageData.Feed<AcMasterDataHero>(StageData.Row(1, 100, 10, 100, ServerData.STAMINA_MAX, ServerData.FRIEND_COUNT_MAX));
     }
 
@@ -214,6 +220,16 @@ public class RaidTests
     {
         Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()) && !Singleton<AcWaitPanel>.Instance.GetEnable(), 300), aGame.Tail(30));
         return Find<T>().Single();
+    }
+
+    // The raid's reward page in the web view: opened by the menu's button, closed by a tap on it.
+    static void RewardPage(GameHarness aGame, AcRaidMenuBase aMenu)
+    {
+        aMenu.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnRewardPage").OnClick();
+        AcWebViewWindow webView = Singleton<AcWebViewWindow>.Instance;
+        Assert.True(aGame.RunUntil(() => webView.IsOpenComplete(), 600), aGame.Tail(30));
+        OtherTests.Tap(webView.gameObject);
+        Assert.True(aGame.RunUntil(() => !webView.IsOpen(), 600), aGame.Tail(30));
     }
 
     // A label of a row, by its field's name (the scene's blank label object carries it).
