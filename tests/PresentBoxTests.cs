@@ -115,6 +115,31 @@ public class PresentBoxTests
                 Assert.Equal(account.UserInfo.gem_normal, DataHolderNew.Instance.UserData.Gem);
             }
             AssertSameMonsters(game, 6);
+
+            // a stamina present alone, then a friend-point present with receive all: the game
+            // holds the server's stamina and friend points
+            lock (game.Server.State)
+            {
+                game.Server.State.AddPresent(account, InventoryType.INVENTORY_TYPE_FRIEND_POINT, 50, 0, DateTime.Now);
+                game.Server.State.AddPresent(account, InventoryType.INVENTORY_TYPE_STAMINA, 10, 0, DateTime.Now);
+            }
+            menu = OpenPresentBox(game);
+            single = Singleton<AcPbSingleReceiveWindow>.Instance;
+            OtherTests.Tap(Rows()[0].gameObject);
+            Assert.True(game.RunUntil(() => single.IsOpenComplete(), 600), game.Tail(40));
+            OtherTests.Tap(single.ContentsObject(), "BtnOk");
+            Assert.True(game.RunUntil(() => Rows().Length == 1, 600), game.Tail(40));
+            multi = Singleton<AcPbMultiReceiveWindow>.Instance;
+            OtherTests.Tap(menu.gameObject, "BtnMultiReceive");
+            Assert.True(game.RunUntil(() => multi.IsOpenComplete(), 600), game.Tail(40));
+            OtherTests.Tap(multi.ContentsObject(), "BtnOk");
+            Assert.True(game.RunUntil(() => !multi.IsOpen(), 600), game.Tail(40));
+            lock (game.Server.State)
+            {
+                Assert.Empty(account.ItemBox);
+                Assert.Equal(account.UserInfo.stamina, DataHolderNew.Instance.UserData.Stamina);
+                Assert.Equal(account.UserInfo.friend_point, DataHolderNew.Instance.UserData.FriendPoint);
+            }
             Assert.Empty(game.Exceptions);
         }
     }

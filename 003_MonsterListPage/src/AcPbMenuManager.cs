@@ -529,6 +529,10 @@ public class AcPbMenuManager : Singleton<AcPbMenuManager>
 		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.GemArt = aOpenUserItemBox.gem_art;
 		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Gold = aOpenUserItemBox.gold;
 		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.GoldArt = aOpenUserItemBox.gold_art;
+		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Stamina = aOpenUserItemBox.stamina;
+		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.StaminaMax = aOpenUserItemBox.stamina_max;
+		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.RecoverStaminaSec = aOpenUserItemBox.recover_stamina_sec;
+		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.FriendPoint = aOpenUserItemBox.friend_point;
 
 		// モンスター達.
 		foreach (var v in aOpenUserItemBox.monster_info)
