@@ -291,6 +291,10 @@ public class AcMonsterDetailWindow : AcWindowBase<AcMonsterDetailWindow> {
             m_lbRemainEggCount.text = monsterIconList.Count.ToString();
             m_effectsRoot.SetActive(true);
         }
+        // Each monster's own close leaves the caller's callback out: it hears of the close once,
+        // after the last monster.
+        Action<bool> actionResult = m_actionResult;
+        m_actionResult = null;
         int aCount = 0;
         foreach(var aIcon in monsterIconList) {
             AcUnitInfo unitInfo = aIcon.GetUnitInfo();
@@ -374,7 +378,8 @@ public class AcMonsterDetailWindow : AcWindowBase<AcMonsterDetailWindow> {
         }
 
         // The window closes again after the last monster. This also runs the per-monster close
-        // path one more time.
+        // path one more time, now with the caller's callback.
+        m_actionResult = actionResult;
         _onTapReturn();
 
     }
@@ -466,8 +471,7 @@ public class AcMonsterDetailWindow : AcWindowBase<AcMonsterDetailWindow> {
         }
 
         if(m_actionResult != null) {
-            // The result callback gets true on every close, including each per-monster close
-            // during a gacha list.
+            // The result callback gets true on the close; a gacha list's only on its last close.
             m_actionResult(true);
         }
 
