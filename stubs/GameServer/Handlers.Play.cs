@@ -504,14 +504,16 @@ namespace PrpgServer
             return m_state.AddMonster(aAccount, pool[m_random.Next(pool.Length)], aNow, aNewMonsterIds);
         }
 
-        // 1-10 draws: pay_10_play for ten when set, else pay_1_play each; the first draw of an
-        // account that has never drawn costs pay_1_first_play where is_valid_first_play.
+        // 1-10 plays: pay_10_play for ten when set, else pay_1_play each; the first draw of an
+        // account that has never drawn costs pay_1_first_play where is_valid_first_play. A play
+        // draws one monster, of a consecutive offer its concutive_play_count.
         private IExtensible _playGacha(Request aRequest, C2S_PlayGacha aReq)
         {
             S2C_PlayGacha res = new S2C_PlayGacha();
             Account account = aRequest.Account;
             GachaInfo gacha = _getGachaList(account, aRequest.Now).FirstOrDefault(x => x.gacha_id == aReq.gacha_id);
             int count = aReq.gacha_play_count;
+            int draws = gacha != null && gacha.gacha_type == GachaType.GACHA_TYPE_CONCECUTIVE ? count * gacha.concutive_play_count : count;
             if (gacha == null || gacha.gacha_type == GachaType.GACHA_TYPE_LOCATION)
             {
                 aRequest.ResultCode = ResultCode.RESULT_CODE_ERROR_NOT_EXIST_MASTER;
@@ -520,7 +522,7 @@ namespace PrpgServer
             {
                 aRequest.ResultCode = ResultCode.RESULT_CODE_ERROR_INVALID_PARAM;
             }
-            else if (account.Monsters.Count + count > account.UserInfo.monster_hold_max)
+            else if (account.Monsters.Count + draws > account.UserInfo.monster_hold_max)
             {
                 aRequest.ResultCode = ResultCode.RESULT_CODE_ERROR_MONSTER_SIZE_LIMIT;
             }
@@ -541,7 +543,7 @@ namespace PrpgServer
                 }
                 if (_payGacha(aRequest, gacha, cost))
                 {
-                    for (int i = 0; i < count; ++i)
+                    for (int i = 0; i < draws; ++i)
                     {
                         res.monster_info.Add(_drawGacha(account, gacha, aRequest.Now, res.new_monser_id));
                     }

@@ -3,6 +3,7 @@
 // the server stand-in can work with. The client's master data (asset bundles) is not known here.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Protocol;
 
 namespace PrpgServer
@@ -129,20 +130,22 @@ namespace PrpgServer
             { 12, new Evolution { AfterMonsterId = 112, GoldCost = 2000, MaterialMonsterIds = new[] { 2, 3 } } },
         };
 
-        // The gacha list; start and end dates are set around aNow. No offer features a monster
-        // (pick_up_monster_id): the client shows those as 3D models, which are not here.
+        // The gacha list; start and end dates are set around aNow. The premium offers feature the
+        // first three monsters of their pool (pick_up_monster_id).
         public static List<GachaInfo> CreateGachaList(DateTime aNow)
         {
             List<GachaInfo> list = new List<GachaInfo>
             {
                 _gacha(1, GachaType.GACHA_TYPE_NORMAL, PayType.PAY_TYPE_GEM, 5, 0, 1, "Premium"),
-                _gacha(2, GachaType.GACHA_TYPE_CONCECUTIVE, PayType.PAY_TYPE_GEM, 5, 45, 1, "Premium x10"),
+                _gacha(2, GachaType.GACHA_TYPE_CONCECUTIVE, PayType.PAY_TYPE_GEM, 45, 0, 1, "Premium x10"),
                 _gacha(3, GachaType.GACHA_TYPE_NORMAL, PayType.PAY_TYPE_FRIEND_POINT, 200, 2000, 3, "Friend"),
                 _gacha(4, GachaType.GACHA_TYPE_LOCATION, PayType.PAY_TYPE_FREE, 0, 0, 4, "Location"),
             };
             list[0].is_valid_first_play = true;
             list[0].pay_1_first_play = 0;
             list[1].concutive_play_count = 10;
+            list[0].pick_up_monster_id.AddRange(GachaPools[1].Take(3));
+            list[1].pick_up_monster_id.AddRange(GachaPools[2].Take(3));
             foreach (GachaInfo gacha in list)
             {
                 gacha.start_date = ToUnixTime(aNow.AddDays(-1));
