@@ -1,14 +1,18 @@
+using System;
 using System.Linq;
 using PrpgServer;
 using Protocol;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The gacha scene through its managers (AcGachaManager, AcGachaListManager, AcGachaFacility,
 // AcFurfurGachaMatchManager): the list of offers, a gem draw that adds a monster and takes its
 // cost and is revealed from the player's swipe on the egg to the detail window
-// (AcMonsterDetailWindow), the location draw's entry, its cancel and its play with another
-// player's device (SecondClient). The monster tables are fed through their own parse path.
+// (AcMonsterDetailWindow), the offer's featured monsters and its details, the premium and friend
+// 10-draws revealed monster by monster, the location draw's entry, its cancel and its play with
+// another player's device (SecondClient), both monsters revealed. The monster tables are fed
+// through their own parse path.
 public class GachaTests
 {
     [Fact]
@@ -22,26 +26,30 @@ public class GachaTests
             Assert.Single(Object.FindObjectsOfType(typeof(AcFriendGachaListItem)));
             Assert.Single(Object.FindObjectsOfType(typeof(AcFurfurGachaListItem)));
 
-            // One premium draw: confirmed in its window and in the dialog. (The player has friend
-            // points for two friend draws, which the draw's answer brings.)
+            // One premium draw: confirmed in its window and in the dialog. (The player has gems
+            // for a 10-draw more and friend points for ten friend draws, which the draw's answer
+            // brings.)
+            GachaInfo[] offers = ServerData.CreateGachaList(System.DateTime.Now).ToArray();
+            int cost = offers.Single(x => x.gacha_id == 1).pay_1_play;
+            int tenCost = offers.Single(x => x.gacha_id == 2).pay_1_play;
             lock (game.Server.State)
             {
-                game.Server.State.Accounts.Values.Single().UserInfo.friend_point = 250;
+                game.Server.State.Accounts.Values.Single().UserInfo.friend_point = 2050;
+                game.Server.State.Accounts.Values.Single().UserInfo.gem_normal += tenCost;
             }
             int[] before = DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).ToArray();
             Find<AcPremiumGachaListItem>().OnClickSingleGacha();
-            Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 100), game.Tail(30));
+            Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 600), game.Tail(30));
             Singleton<AcGachaConfirmPremium>.Instance.OnClickGacha();
             Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 100), game.Tail(30));
             DialogButton(Scenes.DIALOG_YES).OnClick();
             Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 5, 300), game.Tail(30));
 
-            int cost = ServerData.CreateGachaList(System.DateTime.Now).Single(x => x.gacha_id == 1).pay_1_play;
-            Assert.Equal(ServerData.START_GEM - cost, DataHolderNew.Instance.UserData.TotalGem);
+            Assert.Equal(ServerData.START_GEM + tenCost - cost, DataHolderNew.Instance.UserData.TotalGem);
             lock (game.Server.State)
             {
                 Account account = game.Server.State.Accounts.Values.Single();
-                Assert.Equal(ServerData.START_GEM - cost, account.Gem);
+                Assert.Equal(ServerData.START_GEM + tenCost - cost, account.Gem);
                 Assert.Equal(5, account.Monsters.Count);
                 Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
             }
@@ -58,11 +66,59 @@ public class GachaTests
             Assert.Equal(drawn.Life.ToString(), detail.gameObject.GetComponentsInChildren<UILabel>(true).Single(x => x.name == "m_lbUnitLife").text);
             Assert.True(game.RunUntil(() => { OtherTests.Tap(detail.ContentsObject()); return !detail.IsOpen(); }, 600), game.Tail(30));
 
-            // Another draw is offered; the player goes back to the list, where the friend draw's
-            // badge counts the draws the friend points pay for.
-            Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            // Another draw is offered, with the offer's featured monsters in turn: the slide
+            // button brings the next to the centre.
+            AcGachaConfirmPremium premium = Singleton<AcGachaConfirmPremium>.Instance;
+            Assert.True(game.RunUntil(() => premium.IsOpenComplete(), 300), game.Tail(30));
+            int[] featured = offers.Single(x => x.gacha_id == 1).pick_up_monster_id.ToArray();
+            UIButton slide = premium.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnSlideRight");
+            Assert.True(game.RunUntil(() => slide.isEnabled, 300), game.Tail(30));
+            int centre = Array.IndexOf(featured, CentreMonster());
+            Assert.True(centre >= 0);
+            OtherTests.Tap(slide.gameObject);
+            Assert.True(game.RunUntil(() => CentreMonster() == featured[(centre + 1) % featured.Length], 300), game.Tail(30));
+
+            // Its details, and those of the list's row: each in the web view at the address the
+            // code gives, closed by a tap on it.
+            string baseUrl = DataHolderNew.Instance.LoginData.BaseDataURL;
+            OtherTests.Tap(premium.ContentsObject(), "BtnDetail");
+            OpenAndCloseDetails(game, baseUrl + AcMasterDataText.GetText(offers.Single(x => x.gacha_id == 1).detail_text));
+
+            // The player goes back to the list, where the friend draw's badge counts the friend
+            // points in hundreds.
             Singleton<AcCommonReturnButton>.Instance.OnTap();
-            Assert.True(game.RunUntil(() => Find<AcFriendGachaListItem>().GetComponentsInChildren<UILabel>().SingleOrDefault(x => x.transform.parent.name == "GachaFriend")?.text == "2", 300), game.Tail(30));
+            Assert.True(game.RunUntil(() => Find<AcFriendGachaListItem>().GetComponentsInChildren<UILabel>().SingleOrDefault(x => x.transform.parent.name == "GachaFriend")?.text == "20", 300), game.Tail(30));
+            OtherTests.Tap(Find<AcPremiumGachaListItem>().gameObject, "BtnInfo");
+            OpenAndCloseDetails(game, baseUrl + "gacha_info/gacha000.html");
+
+            // The premium 10-draw, from its button: ten monsters for its price, on both sides,
+            // each revealed in turn before another draw is offered.
+            Func<int> opens = CountDetailOpens();
+            OtherTests.Tap(Find<AcPremiumGachaListItem>().gameObject, "BtnPlural");
+            Assert.True(game.RunUntil(() => premium.IsOpenComplete(), 600), game.Tail(30));
+            OtherTests.Tap(premium.ContentsObject(), "BtnExecGacha");
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
+            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 15, 300), game.Tail(30));
+            Assert.Equal(ServerData.START_GEM - cost, DataHolderNew.Instance.UserData.TotalGem);
+            int[] ten = NewMonsters(game, 10, ServerData.START_GEM - cost);
+            Assert.True(game.RunUntil(() => facility.GetComponent<BoxCollider>().enabled, 300), game.Tail(30));
+            UICamera.Notify(facility.gameObject, "OnRelease", null);
+            RevealEach(game, opens, ten, () => premium.IsOpen());
+
+            // A friend 10-draw from the list: its ten revealed in turn too.
+            Assert.True(game.RunUntil(() => premium.IsOpenComplete(), 300), game.Tail(30));
+            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Assert.True(game.RunUntil(() => Find<AcFriendGachaListItem>() != null && !premium.IsOpen(), 300), game.Tail(30));
+            OtherTests.Tap(Find<AcFriendGachaListItem>().gameObject, "BtnGacha");
+            AcGachaConfirmFriend friend = Singleton<AcGachaConfirmFriend>.Instance;
+            Assert.True(game.RunUntil(() => friend.IsOpenComplete(), 600), game.Tail(30));
+            OtherTests.Tap(friend.ContentsObject(), "BtnPluralYes");
+            Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 25, 300), game.Tail(30));
+            ten = NewMonsters(game, 10, ServerData.START_GEM - cost);
+            Assert.True(game.RunUntil(() => facility.GetComponent<BoxCollider>().enabled, 300), game.Tail(30));
+            UICamera.Notify(facility.gameObject, "OnRelease", null);
+            RevealEach(game, opens, ten, () => friend.IsOpen());
             Assert.Empty(game.Exceptions);
         }
     }
@@ -96,8 +152,11 @@ public class GachaTests
 
                 // Hosting again: another player's device at the same place joins, and once the
                 // gathering shows (the return button has closed) the host starts the draw with its
-                // button; each player draws one monster, held by the game and by the server.
+                // button; each player draws one monster, held by the game and by the server. The
+                // host is shown both, in turn, before the list comes back.
                 session = EnterLocationDraw(game);
+                gacha = Find<AcGachaManager>();
+                Func<int> opens = CountDetailOpens();
                 using (SecondClient other = new SecondClient(game.Server.Url, "Bob"))
                 {
                     C2S_EntryLocationGachaMulti entry = new C2S_EntryLocationGachaMulti();
@@ -119,6 +178,9 @@ public class GachaTests
                         MonsterInfo drawn = result.partner_user.Single(x => x.user_id == other.UserId).monster_info.Single();
                         Assert.Equal(drawn.monster_id, game.Server.State.FindAccount(other.UserId).Monsters[drawn.unique_monster_id].monster_id);
                     }
+                    RevealEach(game, opens, result.partner_user.Select(x => x.monster_info.Single().monster_id).ToArray(), () => !Singleton<SceneManager>.Instance.IsOpened());
+                    Assert.True(game.RunUntil(() => Find<AcGachaManager>() != gacha && Find<AcFurfurGachaListItem>() != null && Singleton<SceneManager>.Instance.IsOpened(), 300), game.Tail(30));
+                    Assert.Empty(game.Exceptions);
                 }
             }
             finally
@@ -126,6 +188,61 @@ public class GachaTests
                 Host.Location = null;
             }
         }
+    }
+
+    // The detail window open at aUrl, closed by a tap on it.
+    private static void OpenAndCloseDetails(GameHarness aGame, string aUrl)
+    {
+        AcGachaDetailWindow window = Singleton<AcGachaDetailWindow>.Instance;
+        Assert.True(aGame.RunUntil(() => window.IsOpenComplete(), 300), aGame.Tail(30));
+        Assert.Contains("LoadURL: no web view on this machine: " + aUrl + "?time=", aGame.Tail(20));
+        OtherTests.Tap(window.gameObject);
+        Assert.True(aGame.RunUntil(() => !window.IsOpen(), 300), aGame.Tail(30));
+    }
+
+    // The featured monster in the centre of the confirmation.
+    private static int CentreMonster()
+    {
+        return (int)Object.FindObjectsOfType(typeof(AcGachaConfirmMonsterModel)).Cast<AcGachaConfirmMonsterModel>()
+            .Single(x => x.gameObject.activeSelf && x.CurrentPos == EGachaConfirmMonsterPos.Center).RecordLink.Id;
+    }
+
+    // The detail window's opens from now on: a reveal opens it once, then once for each monster.
+    private static Func<int> CountDetailOpens()
+    {
+        int opens = 0;
+        Singleton<AcMonsterDetailWindow>.Instance.SetOnOpenCloseCallback(() => ++opens, null);
+        return () => opens;
+    }
+
+    // The last aCount monsters the player drew (as the server drew them), with the server's gems
+    // as the game's.
+    private static int[] NewMonsters(GameHarness aGame, int aCount, int aGem)
+    {
+        lock (aGame.Server.State)
+        {
+            Account account = aGame.Server.State.Accounts.Values.Single();
+            Assert.Equal(aGem, account.Gem);
+            Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+            return account.Monsters.Values.OrderBy(x => x.unique_monster_id).Skip(account.Monsters.Count - aCount).Select(x => x.monster_id).ToArray();
+        }
+    }
+
+    // The reveal of the monsters drawn (aMonsterIds in order): each in the detail window (its
+    // model shown) until a tap goes on, while aMovedOn (the next draw offered, the list back)
+    // stays false; it comes true after the last.
+    private static void RevealEach(GameHarness aGame, Func<int> aOpens, int[] aMonsterIds, Func<bool> aMovedOn)
+    {
+        AcMonsterDetailWindow detail = Singleton<AcMonsterDetailWindow>.Instance;
+        int first = aOpens() + 1;
+        for (int i = 0; i < aMonsterIds.Length; ++i)
+        {
+            string model = "ms" + aMonsterIds[i].ToString("0000") + "(Clone)";
+            Assert.True(aGame.RunUntil(() => aOpens() == first + i + 1 && detail.GetComponentsInChildren<Transform>().SingleOrDefault(x => x.name.StartsWith("ms") && x.name.EndsWith("(Clone)"))?.name == model, 1200), aGame.Tail(30));
+            Assert.False(aMovedOn());
+            Assert.True(aGame.RunUntil(() => { if (aOpens() > first + i + 1 || !detail.IsOpen()) { return true; } OtherTests.Tap(detail.ContentsObject()); return false; }, 600), aGame.Tail(30));
+        }
+        Assert.True(aGame.RunUntil(aMovedOn, 600), aGame.Tail(30));
     }
 
     // From the gacha list: the location draw confirmed, then the entry; the session it opened. The
