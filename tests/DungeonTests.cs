@@ -79,13 +79,31 @@ public class DungeonTests
         return boss;
     }
 
+    // Taps the dungeon's menu button and, once the menu is open, its button of that name.
+    private static void TapMenu(GameHarness aGame, string aButton)
+    {
+        Assert.True(aGame.RunUntil(IsHeroTurn, 600), aGame.Tail(40));
+        OtherTests.Tap(Ui.Find<AcDgGuiOptionButton>().gameObject);
+        AcDgGuiOptionNew menu = Singleton<AcDgGuiOptionNew>.Instance;
+        Assert.True(aGame.RunUntil(() => menu.IsOpenComplete(), 300), aGame.Tail(40));
+        OtherTests.Tap(menu.ContentsObject(), aButton);
+    }
+
+    // The raid boss's helps (AcHelpId's), text helps listed under the help list's index 10: Id,
+    // Idx, Category, TypeId (30: text), IdxKey, FileName, TextKey.
+    private static void FeedHelps()
+    {
+        StageData.Feed<AcMasterDataHelp>(new[] { AcHelpId.FirstRaidBoss01, AcHelpId.FirstRaidBoss02, AcHelpId.FirstRaidBoss03 }
+            .Select(x => StageData.Row(x, 10, 10, 30, "HELP_TITLE_" + x, "", "HELP_TEXT_" + x)).ToArray());
+    }
+
     [Fact]
     public void StageIsPlayedToItsClearWhichIsAppliedAndTheHelperAskedToBeFriends()
     {
         using (GameHarness game = new GameHarness())
         {
             Account bob;
-            Account alice = EnterStage(game, StageData.FeedDungeon, out bob);
+            Account alice = EnterStage(game, () => { StageData.FeedDungeon(); FeedHelps(); }, out bob);
             int gold;
             lock (game.Server.State)
             {
@@ -133,6 +151,33 @@ public class DungeonTests
             Assert.True(game.RunUntil(() => notice.IsOpenComplete(), 300), game.Tail(40));
             notice.Close();
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 600), game.Tail(40));
+
+            // once more into the stage: from the menu, the help list and the settings, each closed
+            // by its button, and the menu closed by its return
+            Ui.EnterStage(game);
+            WaitHeroTurn(game);
+            TapMenu(game, "BtnHelp");
+            AcHelpPanel help = Singleton<AcHelpPanel>.Instance;
+            Assert.True(game.RunUntil(() => help.IsOpenComplete && Singleton<AcHelpList>.IsValid && Singleton<AcHelpList>.Instance.NowSequence == AcHelpList.ESequence.Show, 300), game.Tail(40));
+            OtherTests.Tap(Singleton<AcHelpList>.Instance.gameObject, "BtnClose");
+            Assert.True(game.RunUntil(() => !help.IsOpen, 300), game.Tail(40));
+            TapMenu(game, "BtnSetting");
+            AcDgGuiWindowGameConfig config = null;
+            Assert.True(game.RunUntil(() => (config = Ui.Find<AcDgGuiWindowGameConfig>()) != null && config.IsOpenComplete(), 300), game.Tail(40));
+            OtherTests.Tap(config.ContentsObject(), "BtnClose");
+            Assert.True(game.RunUntil(() => Ui.Find<AcDgGuiWindowGameConfig>() == null, 300), game.Tail(40));
+            TapMenu(game, "BtnReturn");
+            Assert.True(game.RunUntil(() => !Singleton<AcDgGuiOptionNew>.Instance.IsOpen(), 300), game.Tail(40));
+            // the retire, confirmed: the server ends the stage unfinished, and the game goes back
+            // to the stage select
+            TapMenu(game, "BtnRetire");
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 1800), game.Tail(40));
+            lock (game.Server.State)
+            {
+                Assert.Equal(0, alice.StageId);
+                Assert.Equal(Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS, alice.UserInfo.best_stage_status_type);
+            }
             Assert.Empty(game.Exceptions);
         }
     }
