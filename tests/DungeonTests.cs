@@ -248,8 +248,10 @@ public class DungeonTests
     }
 
     // A boss made strong by the values fed (a hundred times its monster's life and attack) outlasts
-    // the hero's attack and fells the hero once beside it; the continue dialog's Yes takes a gem on
-    // both sides and brings the hero back with full life.
+    // the hero's attack and fells the hero once beside it; the continue dialog's Yes takes Alice's
+    // one gem on both sides and brings the hero back with full life. Fallen again with no gem, the
+    // purchase answered Yes opens the age window over the floor; its return leads back to the
+    // purchase prompt, whose No leads back to the continue prompt, whose No ends the stage.
     [Fact]
     public void FallenHeroContinuesForAGem()
     {
@@ -258,36 +260,56 @@ public class DungeonTests
             Account bob;
             Account alice = EnterStage(game, () => { StageData.FeedDungeon(); StageData.FeedDungeonValues(100000, 100000); }, out bob);
             AcDgFloorEnemy boss = FloorBoss();
-            int gem;
             lock (game.Server.State)
             {
-                gem = alice.Gem;
+                // the other gems spent elsewhere (the game learns it from the continue's answer)
+                alice.SpendGem(alice.Gem - ServerData.CONTINUE_GEM);
             }
 
-            // the hero attacks down to the boss, and moves into the boss's column when its attack
-            // did not take it there
-            Touch(LineTo(boss));
-            Func<bool> isContinueAsked = () => Singleton<AcYesNoWindow>.Instance.IsOpenComplete();
-            Assert.True(game.RunUntil(() => isContinueAsked() || IsHeroTurn(), 1800), game.Tail(40));
+            FallBeside(game, boss);
             Assert.True(boss.Life < boss.LifeMax);
-            if (!isContinueAsked())
-            {
-                AcDgGrid from = AcDgHero.GetCurrentGrid();
-                Touch(from, AcDgGridManager.GetGrid(boss.GridX, from.GridY));
-                Assert.True(game.RunUntil(isContinueAsked, 1800), game.Tail(40));
-            }
-            Assert.Equal(0, AcDgHero.FloorHero.Life);
-
             Ui.TapDialog(game, Scenes.DIALOG_YES);
             WaitHeroTurn(game);
             Assert.Equal(AcDgHero.FloorHero.LifeMax, AcDgHero.FloorHero.Life);
-            Assert.Equal(gem - ServerData.CONTINUE_GEM, DataHolderNew.Instance.UserData.TotalGem);
+            Assert.Equal(0, DataHolderNew.Instance.UserData.TotalGem);
             lock (game.Server.State)
             {
-                Assert.Equal(gem - ServerData.CONTINUE_GEM, alice.Gem);
+                Assert.Equal(0, alice.Gem);
+                Assert.Equal(1, alice.ContinueCount);
+            }
+
+            FallBeside(game, boss);
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Assert.True(game.RunUntil(() => Singleton<AcAgeVerificationSelectionWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
+            Assert.True(Singleton<AcAgeVerificationWindow>.Instance.IsActive());
+            Assert.Equal(0, AcDgHero.FloorHero.Life);
+            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Ui.TapDialog(game, Scenes.DIALOG_NO);
+            Ui.TapDialog(game, Scenes.DIALOG_NO);
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 1800), game.Tail(40));
+            lock (game.Server.State)
+            {
+                Assert.Equal(0, alice.StageId);
                 Assert.Equal(1, alice.ContinueCount);
             }
             Assert.Empty(game.Exceptions);
         }
+    }
+
+    // The hero attacks down to the boss, and moves into the boss's column when its attack did not
+    // take it there, until the boss fells it and the continue is asked.
+    private static void FallBeside(GameHarness aGame, AcDgFloorEnemy aBoss)
+    {
+        Touch(LineTo(aBoss));
+        Func<bool> isContinueAsked = () => Singleton<AcYesNoWindow>.Instance.IsOpenComplete();
+        Assert.True(aGame.RunUntil(() => isContinueAsked() || IsHeroTurn(), 1800), aGame.Tail(40));
+        if (!isContinueAsked())
+        {
+            AcDgGrid from = AcDgHero.GetCurrentGrid();
+            Touch(from, AcDgGridManager.GetGrid(aBoss.GridX, from.GridY));
+            Assert.True(aGame.RunUntil(isContinueAsked, 1800), aGame.Tail(40));
+        }
+        Assert.Equal(0, AcDgHero.FloorHero.Life);
     }
 }
