@@ -146,10 +146,10 @@ public class DungeonTests
             {
                 Assert.NotNull(game.Server.State.FindApplication(alice.UserId, bob.UserId));
             }
-            // the stage-clear mission's notice, then back to the stage select
+            // the stage-clear mission's notice, closed by a tap, then back to the stage select
             AcDgGuiMissionComplete notice = Singleton<AcDgGuiMissionComplete>.Instance;
             Assert.True(game.RunUntil(() => notice.IsOpenComplete(), 300), game.Tail(40));
-            notice.Close();
+            OtherTests.Tap(notice.ContentsObject());
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 600), game.Tail(40));
 
             // once more into the stage: from the menu, the help list and the settings, each closed
