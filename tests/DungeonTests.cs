@@ -9,10 +9,14 @@ using Xunit;
 // host's pointer as a player plays it: the floor's setup ends with the hero, the background, the
 // blocks and the floor's boss on their cells; the hero moves and attacks along a line of cells.
 // A boss that falls clears the floor by the game's own flow up to the result screen with its
-// friend request to the helper; a hero that falls is offered the continue. A raid's clear is
-// driven (GoHome with a win, as the raid boss's defeat calls it).
+// friend request to the helper; a hero that falls is offered the continue. A raid's floor is
+// played until its turns are used up.
 public class DungeonTests
 {
+    // the raid's turns, and the skill of the raid boss's action
+    private const int RAID_TURNS = 3;
+    private const int RAID_SKILL = 1;
+
     // Signs in with the rows aFeed gives, enters the first stage with Bob as the helper and waits
     // for the floor's setup to end and the hero's first turn to take touches.
     private static Account EnterStage(GameHarness aGame, Action aFeed, out Account aBob)
@@ -182,8 +186,9 @@ public class DungeonTests
         }
     }
 
-    // A raid's dungeon, entered from the raid scene (Bob's running raid, Bob as the helper): its
-    // clear sends the raid's result and shows the raid's result menu.
+    // A raid's dungeon, entered from the raid scene (Bob's running raid, Bob as the helper) and
+    // played by touch: the hero's damage to the boss's weak points goes to the boss, whose life the
+    // end of the raid sends as the raid's result and shows in the raid's result menu.
     [Fact]
     public void RaidStageClearIsSentAsTheRaidsResult()
     {
@@ -192,6 +197,7 @@ public class DungeonTests
             Assert.True(game.SignIn("Alice", () =>
             {
                 StageData.FeedDungeon();
+                FeedRaid();
                 // the general values the raid's lists read, with the monster scenes' own
                 StageData.Feed<AcMasterDataAll>(StageData.Row("TUTORIAL_EVO_BASE_MONSTER", MonsterMasterData.TUTORIAL_EVO_BASE), StageData.Row("MONSTER_LUCK_MAX", 10),
                     StageData.Row("RAID_SCROLL_LIST_COUNT", 10), StageData.Row("NET_RAID_CALLED_SAME_TIME_MAX", 10), StageData.Row("NET_RAID_END_LIST_MAX", 10));
@@ -221,13 +227,38 @@ public class DungeonTests
             Singleton<AcRaidChooseWindow>.Instance.GetComponentsInChildren<AcRaidChooseListItem>().Single().OnFriendClick();
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(40));
             Assert.True(game.RunUntil(() => AcDgHero.FloorHero != null, 300), game.Tail(40));
+            int bossHp;
             lock (game.Server.State)
             {
                 Assert.True(raid.Members[alice.UserId].IsJoined);
+                bossHp = raid.BossHp;
             }
 
-            Ui.Find<AcDgGameController>().GoHome(Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN, AcDgUtility.GetGameProgressStatusTypeEnd());
-            Assert.True(game.RunUntil(() => Singleton<AcDgGuiResult>.Instance.IsOpenComplete(), 300), game.Tail(40));
+            // the floor by touch: each of the raid's helps is read and closed by its button; on the
+            // hero's turns the hero attacks a weak point where one is up, else digs a cell down (the
+            // lines that pop up hold weak points); the boss strikes the hero on its turns; the turns
+            // used up end the raid by the game's own flow, at its result
+            AcDgGuiResult result = Singleton<AcDgGuiResult>.Instance;
+            for (int turn = 0; !result.IsOpenComplete(); turn++)
+            {
+                Assert.True(turn < 20 && game.RunUntil(() => IsHeroTurn() || result.IsOpenComplete() || Ui.Find<AcHelpViewText>() != null && Singleton<AcHelpPanel>.Instance.IsOpenComplete, 1800), game.Tail(40));
+                AcDgFloorEnemy weak = AcDgGridManager.GetFloorEnemyList().FirstOrDefault(x => x.RecordLink.IsSatanWeakPoint());
+                AcDgGrid from = AcDgHero.GetCurrentGrid();
+                AcHelpViewText help = Ui.Find<AcHelpViewText>();
+                if (help != null)
+                {
+                    OtherTests.Tap(help.gameObject, "BtnClose");
+                    Assert.True(game.RunUntil(() => help == null, 300), game.Tail(40));
+                }
+                else if (IsHeroTurn())
+                {
+                    Touch(weak != null ? LineTo(weak) : new[] { from, AcDgGridManager.GetGrid(from.GridX, from.GridY + 1) });
+                }
+            }
+            int damage = Singleton<AcDgRaidManager>.Instance.GetBossTotalDamage();
+            Assert.True(damage > 0);
+            Assert.Equal(bossHp - damage, Singleton<AcDgRaidManager>.Instance.GetBossHp());
+            Assert.True(AcDgHero.FloorHero.Life < AcDgHero.FloorHero.LifeMax);
             Assert.NotNull(Ui.Find<AcDgResultMenuRaid>());
             Assert.False(DataHolderNew.Instance.RaidData.Completion);
             Assert.Equal(ServerData.RAID_EXP, DataHolderNew.Instance.UserData.Exp);
@@ -235,9 +266,38 @@ public class DungeonTests
             {
                 Assert.Equal(ServerData.RAID_EXP, alice.UserInfo.exp);
                 Assert.Equal(alice.UserId, raid.LastAttackUserId);
+                Assert.Equal(bossHp - damage, raid.BossHp);
+                Assert.Equal(damage, raid.Members[alice.UserId].Damage);
+                Assert.Empty(new[] { AcHelpId.FirstRaidBoss01, AcHelpId.FirstRaidBoss02, AcHelpId.FirstRaidBoss03 }.Except(alice.ReadHelpIds));
             }
             Assert.Empty(game.Exceptions);
         }
+    }
+
+    // The raid boss's floor, fed through the tables' own parse: the raid's stage (its boss phase of
+    // RAID_TURNS turns), its floor of blocks of one colour (the file ids StageData's floors name)
+    // whose lines that pop up hold the boss's weak points (with the monsters), the boss's action (due on each of its
+    // turns) and its skill that strikes the hero, the raid's helps.
+    private static void FeedRaid()
+    {
+        Protocol.RaidInfo boss = ServerData.CreateRaidBosses()[0];
+        // Id, MapId, name, info, Stamina, ClearType, three clear params, Gold, PlayerExp,
+        // RewardSheetId, the turns of the normal and boss phases and the bonus, ChainCount, the
+        // start and lose helps
+        StageData.Feed<AcMasterDataStage>(StageData.Row(boss.stage_id, boss.map_id, "STAGE_NAME", "STAGE_INFO", boss.raid_play_cost_value, 1, 0, 0, 0, 0, 0, 0, 10, RAID_TURNS, 0, 3, 0, 0));
+        // one floor (1-1) of one floor type (width 5, one block colour, no monster drawn), its one
+        // monster the weak point (ratio 1, no minimum or drop, level 1, not a floor boss): 52 columns
+        List<object> dungeon = new List<object> { "stage" + boss.stage_id, boss.stage_id, "DG_NAME", "DG_INFO", 1, 1, 901, 902, 903, 1, 1, 5, 1, 0, 0, 0, 0, 0, MonsterMasterData.RAID_WEAK_POINT, 1, 0, 0, 1, 0, 0 };
+        dungeon.AddRange(Enumerable.Repeat((object)"", 52 - dungeon.Count));
+        StageData.Feed<AcMasterDataDungeonOriginal>(StageData.Row(dungeon.ToArray()));
+        MonsterMasterData.FeedMonsters(MonsterMasterData.RAID_WEAK_POINT);
+        // Id (the boss's), HpRemainPer, NumSlots, Priority, ActionType, SkillId, LotteryWait, WaitTurn, ActionBase, six effects
+        StageData.Feed<AcMasterDataRaidBossAction>(StageData.Row(boss.raid_boss_info.raid_boss_id, 1000, 1, 1, 20, RAID_SKILL, 1, 1, 0, "", "", "", "", "", ""));
+        // Id, icon, area icon, name, info, cut-in, three effects, SE, WaitTurn, ColorType,
+        // EffectId (200: attack), RangeId (500: the other side, the hero), two range params, Attack,
+        // Recover, three params
+        StageData.Feed<AcMasterDataSkill>(StageData.Row(RAID_SKILL, 1, 1, "SK_NAME", "SK_INFO", "", "", "", "", "", 0, 1, 200, 500, 0, 0, 100, 0, 0, 0, 0));
+        FeedHelps();
     }
 
     // A raid menu once it is open and its list (if any) is up.

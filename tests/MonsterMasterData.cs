@@ -7,13 +7,15 @@ using UnityEngine;
 // names come from the hidden text table, so the files never load here). The monster ids are those
 // of the server stand-in's ServerData: starters 1-3, stage drops 1-10, gacha pools 1-20, the
 // tutorial evolution 4 + 5, the evolved forms 101-104, 111, 112, raid rewards 21, 22, raid bosses
-// 1001, 1002.
+// 1001, 1002; the raid's floor adds the raid boss's weak point 1010.
 public static class MonsterMasterData
 {
     public const int TUTORIAL_EVO_BASE = 4;
     public const int LEVEL_MAX = 40;
     // the raid bosses (raid_boss_id) of the server stand-in's raids
     public static readonly int[] RAID_BOSSES = { 1001, 1002 };
+    // the raid boss's weak point, a monster of the base action 910 that passes its damage to the boss
+    public const int RAID_WEAK_POINT = 1010;
     // the rarity type of the tutorial base: max level 1, so it can evolve at once
     private const int TUTORIAL_SPECIAL_TYPE = 1;
 
@@ -37,15 +39,7 @@ public static class MonsterMasterData
     public static void Feed()
     {
         FeedFileIds();
-        Dictionary<int, int> evolutions = new Dictionary<int, int> { { 1, 101 }, { 2, 102 }, { 3, 103 }, { 4, 104 }, { 11, 111 }, { 12, 112 } };
-        List<string> monsters = new List<string>();
-        foreach (int id in Enumerable.Range(1, 22).Concat(evolutions.Values).Concat(RAID_BOSSES))
-        {
-            int evolution;
-            evolutions.TryGetValue(id, out evolution);
-            monsters.Add(Monster(id, id == TUTORIAL_EVO_BASE ? TUTORIAL_SPECIAL_TYPE : 0, evolution));
-        }
-        Feed<AcMasterDataMonster>(monsters);
+        FeedMonsters();
 
         List<string> rarities = new List<string>();
         for (int rarity = 1; rarity <= 4; ++rarity)
@@ -65,6 +59,20 @@ public static class MonsterMasterData
             Row("TUTORIAL_EVO_BASE_MONSTER", TUTORIAL_EVO_BASE), Row("MONSTER_LUCK_MAX", 10),
             Row("SYN_BASE_COST", 100), Row("SYN_LEVEL_COST", 10), Row("SYN_MATERIAL_COST", 50),
         });
+    }
+
+    /// <summary>The monster table: the monsters above, and those of aMoreIds (the raid boss's weak point).</summary>
+    public static void FeedMonsters(params int[] aMoreIds)
+    {
+        Dictionary<int, int> evolutions = new Dictionary<int, int> { { 1, 101 }, { 2, 102 }, { 3, 103 }, { 4, 104 }, { 11, 111 }, { 12, 112 } };
+        List<string> monsters = new List<string>();
+        foreach (int id in Enumerable.Range(1, 22).Concat(evolutions.Values).Concat(RAID_BOSSES).Concat(aMoreIds))
+        {
+            int evolution;
+            evolutions.TryGetValue(id, out evolution);
+            monsters.Add(Monster(id, id == TUTORIAL_EVO_BASE ? TUTORIAL_SPECIAL_TYPE : 0, evolution));
+        }
+        Feed<AcMasterDataMonster>(monsters);
     }
 
     /// <summary>The file names of the monsters' models and textures (the file id table; a monster's
@@ -97,7 +105,7 @@ public static class MonsterMasterData
         row.AddRange(Enumerable.Repeat((object)0, 17));                         // motions
         row.AddRange(new object[] { "", "" });                                  // reserved motions
         row.AddRange(new object[] { 1, 1, 1, 1, 1, 250, "", 0, 0, 0, 0 });      // sounds, attack type (8 ways), effect, critical, dig, add type, ratio
-        row.AddRange(new object[] { 1, 8, 1, 1, 0, 1, 1, 1, 0, 0 });            // wait, range (a floor's height), move, dig, locomotion, action, step, ratios
+        row.AddRange(new object[] { 1, 8, 1, 1, 0, 1, aId == RAID_WEAK_POINT ? 910 : 1, 1, 0, 0 });  // wait, range (a floor's height), move, dig, locomotion, action, step, ratios
         row.AddRange(new object[] { "", "" });                                  // synthesis as an enemy
         row.AddRange(new object[] { 0, 0, 0, 0 });                              // skills
         row.AddRange(new object[] { aEvolutionMonsterId, aEvolutionMonsterId, aId, "MS_SALES_" + aId });

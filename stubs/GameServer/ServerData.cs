@@ -247,6 +247,8 @@ namespace PrpgServer
             raid.priority = aRaidId;
             raid.raid_boss_info = new RaidBossInfo();
             raid.raid_boss_info.raid_boss_id = aBossId;
+            // the boss's actions are the client's raid boss action rows of the boss's id
+            raid.raid_boss_info.raid_boss_action_id = aBossId;
             raid.raid_boss_info.raid_boss_max_hp = aHp;
             raid.raid_boss_info.raid_boss_have_hp = aHp;
             raid.raid_boss_info.conversion_monster_id = aRewardMonsterId;
