@@ -242,8 +242,6 @@ public class DungeonTests
             for (int turn = 0; !result.IsOpenComplete(); turn++)
             {
                 Assert.True(turn < 20 && game.RunUntil(() => IsHeroTurn() || result.IsOpenComplete() || Ui.Find<AcHelpViewText>() != null && Singleton<AcHelpPanel>.Instance.IsOpenComplete, 1800), game.Tail(40));
-                AcDgFloorEnemy weak = AcDgGridManager.GetFloorEnemyList().FirstOrDefault(x => x.RecordLink.IsSatanWeakPoint());
-                AcDgGrid from = AcDgHero.GetCurrentGrid();
                 AcHelpViewText help = Ui.Find<AcHelpViewText>();
                 if (help != null)
                 {
@@ -252,6 +250,8 @@ public class DungeonTests
                 }
                 else if (IsHeroTurn())
                 {
+                    AcDgFloorEnemy weak = AcDgGridManager.GetFloorEnemyList().FirstOrDefault(x => x.RecordLink.IsSatanWeakPoint());
+                    AcDgGrid from = AcDgHero.GetCurrentGrid();
                     Touch(weak != null ? LineTo(weak) : new[] { from, AcDgGridManager.GetGrid(from.GridX, from.GridY + 1) });
                 }
             }
@@ -276,8 +276,8 @@ public class DungeonTests
 
     // The raid boss's floor, fed through the tables' own parse: the raid's stage (its boss phase of
     // RAID_TURNS turns), its floor of blocks of one colour (the file ids StageData's floors name)
-    // whose lines that pop up hold the boss's weak points (with the monsters), the boss's action (due on each of its
-    // turns) and its skill that strikes the hero, the raid's helps.
+    // whose lines that pop up hold the boss's weak points (fed with the monsters), the boss's
+    // action (due on each of its turns) and its skill that strikes the hero, the raid's helps.
     private static void FeedRaid()
     {
         Protocol.RaidInfo boss = ServerData.CreateRaidBosses()[0];
@@ -338,12 +338,15 @@ public class DungeonTests
                 Assert.Equal(1, alice.ContinueCount);
             }
 
+            // fallen again with no gem: the continue's Yes asks for the purchase, whose Yes opens
+            // the age window over the floor
             FallBeside(game, boss);
             Ui.TapDialog(game, Scenes.DIALOG_YES);
             Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => Singleton<AcAgeVerificationSelectionWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
             Assert.True(Singleton<AcAgeVerificationWindow>.Instance.IsActive());
             Assert.Equal(0, AcDgHero.FloorHero.Life);
+            // its return, the purchase's No, the continue's No: the stage ends
             Singleton<AcCommonReturnButton>.Instance.OnTap();
             Ui.TapDialog(game, Scenes.DIALOG_NO);
             Ui.TapDialog(game, Scenes.DIALOG_NO);
