@@ -177,6 +177,7 @@ public class DungeonTests
             TapMenu(game, "BtnRetire");
             Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 1800), game.Tail(40));
+            Assert.Contains("game_end_status_type = GAME_END_STATUS_TYPE_RETIRE", game.Tail(int.MaxValue));
             lock (game.Server.State)
             {
                 Assert.Equal(0, alice.StageId);
@@ -346,9 +347,11 @@ public class DungeonTests
             Assert.True(game.RunUntil(() => Singleton<AcAgeVerificationSelectionWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
             Assert.True(Singleton<AcAgeVerificationWindow>.Instance.IsActive());
             Assert.Equal(0, AcDgHero.FloorHero.Life);
-            // its return, the purchase's No, the continue's No: the stage ends
+            // its return closes it with its choices, then the purchase's No, the continue's No: the
+            // stage ends
             Singleton<AcCommonReturnButton>.Instance.OnTap();
             Ui.TapDialog(game, Scenes.DIALOG_NO);
+            Assert.False(Singleton<AcAgeVerificationSelectionWindow>.Instance.gameObject.activeInHierarchy);
             Ui.TapDialog(game, Scenes.DIALOG_NO);
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.StageSelect.ToString(), 1800), game.Tail(40));
             lock (game.Server.State)
