@@ -10,10 +10,10 @@ using UnityEngine;
 /// folder (UnityEngine.Resources.Load). A text file arrives as an AcTextAsset holding its text,
 /// as the master data and text tables read it. Art is not there: it arrives as the engine
 /// stand-in's blank placeholder of the kind the callback reads (UnityEngine.Placeholder); a name
-/// that the callback reads as text (a master-data table) or "" arrives as null, which the
-/// callers treat as a failed load. Each callback runs on the frame after the request, as a
-/// download would. Nothing has to be downloaded first, so the first download counts as ended
-/// once the bundle info is in (Init).
+/// that the callback reads as text (a master-data table) or does not read, or "", arrives as
+/// null, which the callers treat as a failed load. Each callback runs on the frame after the
+/// request, as a download would. Nothing has to be downloaded first, so the first download
+/// counts as ended once the bundle info is in (Init).
 /// </remarks>
 public class LcAssetBundleLoader : SingletonDontDestroyGameObject<LcAssetBundleLoader>
 {

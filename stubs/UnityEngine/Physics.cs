@@ -68,8 +68,6 @@ namespace UnityEngine
 	{
 		public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 
-		const int DefaultRaycastLayers = ~(1 << 2);	// all but "Ignore Raycast"
-
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
 		{
 			hitInfo = new RaycastHit();
@@ -92,7 +90,7 @@ namespace UnityEngine
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
-			return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers);
+			return Raycast(ray, out hitInfo, maxDistance, -1);
 		}
 
 		// Where the ray enters the collider, as a distance along it; a ray that starts inside misses.
@@ -118,9 +116,8 @@ namespace UnityEngine
 				return false;
 			}
 			// the slabs of the box in its own space
-			Matrix4x4 toLocal = t.worldToLocalMatrix;
-			Vector3 origin = toLocal.MultiplyPoint3x4(ray.m_Origin);
-			Vector3 direction = toLocal.MultiplyPoint3x4(ray.m_Origin + ray.m_Direction) - origin;
+			Vector3 origin = t.InverseTransformPoint(ray.m_Origin);
+			Vector3 direction = t.InverseTransformPoint(ray.m_Origin + ray.m_Direction) - origin;
 			float enter = float.NegativeInfinity;
 			float exit = float.PositiveInfinity;
 			for (int axis = 0; axis < 3; axis++) {
@@ -139,7 +136,7 @@ namespace UnityEngine
 			if (enter > exit || enter < 0f) {
 				return false;
 			}
-			distance = (t.localToWorldMatrix.MultiplyPoint3x4(origin + direction * enter) - ray.m_Origin).magnitude;
+			distance = (t.TransformPoint(origin + direction * enter) - ray.m_Origin).magnitude;
 			return true;
 		}
 

@@ -33,7 +33,7 @@ namespace UnityEngine
 				return null;
 			}
 			Reading r = new Reading(reader.Method.Module, null, null, -1);
-			r.Follow(reader, new object[] { Reading.Loaded() });
+			r.Follow(reader);
 			return Make(path, r.Kind, r);
 		}
 
@@ -65,8 +65,8 @@ namespace UnityEngine
 			return null;
 		}
 
-		/// <summary>The placeholder of a kind, holding the parts a reading found (none when it is null).</summary>
-		internal static Object Make(string path, Type kind, Reading reading)
+		/// <summary>The placeholder of a kind, holding the parts a reading found.</summary>
+		static Object Make(string path, Type kind, Reading reading)
 		{
 			if (string.IsNullOrEmpty(path) || !IsArt(kind)) {
 				return null;
@@ -86,7 +86,7 @@ namespace UnityEngine
 					root.transform.SetParent(holder.transform, false);
 				}
 				Engine.BuildAsScene(() => {
-					foreach (KeyValuePair<string, HashSet<Type>> part in reading == null ? new Dictionary<string, HashSet<Type>>() : reading.Parts) {
+					foreach (KeyValuePair<string, HashSet<Type>> part in reading.Parts) {
 						GameObject at = Child(root, part.Key);
 						// a derived type first: it answers a look-up by its base type too
 						foreach (Type t in part.Value.OrderByDescending(Depth)) {
@@ -101,7 +101,7 @@ namespace UnityEngine
 						root.AddComponent(kind);
 					}
 					// a reference a part's script holds is the child of its name, as a scene's blank is
-					foreach (KeyValuePair<string, FieldInfo> held in reading == null ? new HashSet<KeyValuePair<string, FieldInfo>>() : reading.Fields) {
+					foreach (KeyValuePair<string, FieldInfo> held in reading.Fields) {
 						FieldInfo f = held.Value;
 						Component script = Child(root, held.Key).GetComponent(f.DeclaringType);
 						if (script != null && f.GetValue(script) == null) {
@@ -279,9 +279,9 @@ namespace UnityEngine
 
 		/// <summary>Reads what a delegate does with the values it is invoked with, then what the fields
 		/// and methods it hands them on to do.</summary>
-		internal void Follow(Delegate d, object[] invokeArgs)
+		internal void Follow(Delegate d)
 		{
-			Invoke(d.Method, d.Target, invokeArgs, 0);
+			Invoke(d.Method, d.Target, new object[] { Loaded() }, 0);
 			Finish();
 		}
 
@@ -398,9 +398,6 @@ namespace UnityEngine
 				else if (name == "ldstr") {
 					stack.Add(Try(() => method.Module.ResolveString((int)x.Operand)));
 				}
-				else if (name == "ldtoken") {
-					stack.Add(Try(() => method.Module.ResolveType((int)x.Operand, TypeArgs(method), MethodArgs(method))));
-				}
 				else if (name == "ldfld" || name == "ldflda" || name == "ldsfld" || name == "ldsflda") {
 					object obj = op.StackBehaviourPop == StackBehaviour.Pop0 ? null : Pop(stack);
 					stack.Add(LoadField(ResolveField(method, (int)x.Operand), obj));
@@ -494,9 +491,6 @@ namespace UnityEngine
 			if (m_load != null && callee.Equals(m_load)) {
 				return caller.Equals(m_loadCaller) && (m_loadSite < 0 || m_loadSite == offset) ? Loaded() : null;
 			}
-			if (name == "GetTypeFromHandle") {
-				return a[0];
-			}
 			if (typeof(Delegate).IsAssignableFrom(type)) {
 				if (isNew) {
 					return a.Length == 2 ? a[1] : null;
@@ -524,13 +518,13 @@ namespace UnityEngine
 				if (name == "get_transform" || name == "get_gameObject") {
 					return new Part(self.Path, false);
 				}
-				if ((name == "Find" || name == "FindChild") && a.Length == 2 && a[1] is string) {
+				if (name == "Find" && a.Length == 2 && a[1] is string) {
 					string path = self.Path.Length == 0 ? (string)a[1] : self.Path + "/" + a[1];
 					PartsAt(path);
 					return new Part(path, false);
 				}
 				if (name.StartsWith("GetComponent")) {
-					Type t = callee.IsGenericMethod ? callee.GetGenericArguments()[0] : a.Length > 1 ? a[1] as Type : null;
+					Type t = callee.IsGenericMethod ? callee.GetGenericArguments()[0] : null;
 					if (t != null && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters && t != typeof(Transform)) {
 						PartsAt(self.Path).Add(t);
 					}

@@ -60,11 +60,10 @@ namespace UnityEngine
 			return LoadText(path) ?? Placeholder.ForCaller(path, s_load);
 		}
 
-		/// <summary>The text file at path if a TextAsset is asked for, else a placeholder of that type.</summary>
+		/// <summary>The text file at path if a TextAsset is asked for, else null.</summary>
 		public static Object Load(string path, Type systemTypeInstance)
 		{
-			TextAsset text = systemTypeInstance.IsAssignableFrom(typeof(TextAsset)) ? LoadText(path) : null;
-			return text ?? Placeholder.Make(path, systemTypeInstance, null);
+			return systemTypeInstance.IsAssignableFrom(typeof(TextAsset)) ? LoadText(path) : null;
 		}
 
 		static TextAsset LoadText(string path)
