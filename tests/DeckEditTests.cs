@@ -15,7 +15,7 @@ public class DeckEditTests
         using (GameHarness game = new GameHarness())
         {
             // A new player's first, free draw gives a monster outside the decks; after it the game
-            // goes on to the deck edit (its reveal needs the monster's model, which is not here).
+            // goes on to the deck edit.
             Assert.True(game.SignIn("Alice", StageData.Feed) == ESceneName.Gacha, game.Failure);
             Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 4, 300), game.Tail(30));
             AcUnitInfo drawn = DataHolderNew.Instance.UnitManager.GetUnitListAll().Single(x => !DataHolderNew.Instance.DeckManager.IsSetDeckAll(x.UniqueId));

@@ -86,7 +86,7 @@ public class DungeonTests
     // Taps the dungeon's menu button and, once the menu is open, its button of that name.
     private static void TapMenu(GameHarness aGame, string aButton)
     {
-        Assert.True(aGame.RunUntil(IsHeroTurn, 600), aGame.Tail(40));
+        WaitHeroTurn(aGame);
         OtherTests.Tap(Ui.Find<AcDgGuiOptionButton>().gameObject);
         AcDgGuiOptionNew menu = Singleton<AcDgGuiOptionNew>.Instance;
         Assert.True(aGame.RunUntil(() => menu.IsOpenComplete(), 300), aGame.Tail(40));

@@ -34,8 +34,7 @@ public class FriendTests
             {
                 Assert.Equal(game.Server.State.FindAccount(aliceId).FriendCode, Host.Clipboard);
             }
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 600), game.Tail(30));
-            DialogButton(Scenes.DIALOG_YES_ONLY).OnClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES_ONLY);
             Assert.True(game.RunUntil(() => !Singleton<AcYesNoWindow>.Instance.IsOpen(), 600), game.Tail(30));
             search.GetComponentsInChildren<UIInput>().Single().value = bob.FriendCode;
             search.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnFind").OnClick();
@@ -46,8 +45,7 @@ public class FriendTests
             row.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnExtension").OnClick();
             Assert.True(game.RunUntil(() => Singleton<AcFriendApplyConfirmDialog>.Instance.IsOpenComplete(), 300), game.Tail(30));
             Singleton<AcFriendApplyConfirmDialog>.Instance.CallbackButtonOK();
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-            DialogButton(Scenes.DIALOG_YES_ONLY).OnClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES_ONLY);
             lock (game.Server.State)
             {
                 Assert.NotNull(game.Server.State.FindApplication(aliceId, bob.UserId));
@@ -61,8 +59,7 @@ public class FriendTests
             Assert.Equal("Bob", Label(row, "m_friendName"));
             Assert.Equal(FriendDefine.EExtensionType.Cancel, row.ExtensionType);
             row.CallbackClick();
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => Singleton<AcFriendDataHolder>.Instance.ApplyingList.Count == 0, 300), game.Tail(30));
             lock (game.Server.State)
             {
@@ -94,8 +91,7 @@ public class FriendTests
             Assert.Equal("Carol", Label(row, "m_friendName"));
             Assert.Equal(FriendDefine.EExtensionType.Approval, row.ExtensionType);
             row.CallbackClick();
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-            DialogButton("BtnSelection1").OnClick();
+            Ui.TapDialog(game, "BtnSelection1");
             Assert.True(game.RunUntil(() => Singleton<AcFriendDataHolder>.Instance.UserFriendList.Count == 1, 300), game.Tail(30));
             lock (game.Server.State)
             {
@@ -113,8 +109,7 @@ public class FriendTests
             Assert.Equal("Carol", Label(row, "m_friendName"));
             Assert.Equal(FriendDefine.EExtensionType.Delete, row.ExtensionType);
             row.CallbackClick();
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => Singleton<AcFriendDataHolder>.Instance.UserFriendList.Count == 0, 300), game.Tail(30));
             lock (game.Server.State)
             {
@@ -133,7 +128,7 @@ public class FriendTests
     }
 
     // The menu of that type once it is open (the menu manager makes one menu at a time).
-    static T OpenMenu<T>(GameHarness aGame) where T : AcFriendMenuBase
+    internal static T OpenMenu<T>(GameHarness aGame) where T : AcFriendMenuBase
     {
         Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()), 300), aGame.Tail(30));
         return Find<T>().Single(x => x.IsOpenComplete());
@@ -151,12 +146,6 @@ public class FriendTests
     static string Label(Component aRow, string aField)
     {
         return aRow.GetComponentsInChildren<UILabel>().Single(x => x.name == aField).text;
-    }
-
-    // A button of the dialog (AcYesNoWindow), by its name in start/Scenes.
-    static UIButton DialogButton(string aName)
-    {
-        return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
     }
 
     static IEnumerable<T> Find<T>() where T : Component

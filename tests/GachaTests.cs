@@ -41,8 +41,7 @@ public class GachaTests
             Find<AcPremiumGachaListItem>().OnClickSingleGacha();
             Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 600), game.Tail(30));
             Singleton<AcGachaConfirmPremium>.Instance.OnClickGacha();
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 100), game.Tail(30));
-            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 5, 300), game.Tail(30));
 
             Assert.Equal(ServerData.START_GEM + tenCost - cost, DataHolderNew.Instance.UserData.TotalGem);
@@ -51,7 +50,7 @@ public class GachaTests
                 Account account = game.Server.State.Accounts.Values.Single();
                 Assert.Equal(ServerData.START_GEM + tenCost - cost, account.Gem);
                 Assert.Equal(5, account.Monsters.Count);
-                Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+                PresentBoxTests.AssertSameMonsters(account);
             }
 
 
@@ -97,8 +96,7 @@ public class GachaTests
             OtherTests.Tap(Find<AcPremiumGachaListItem>().gameObject, "BtnPlural");
             Assert.True(game.RunUntil(() => premium.IsOpenComplete(), 600), game.Tail(30));
             OtherTests.Tap(premium.ContentsObject(), "BtnExecGacha");
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => DataHolderNew.Instance.UnitManager.GetUnitNum() == 15, 300), game.Tail(30));
             Assert.Equal(ServerData.START_GEM - cost, DataHolderNew.Instance.UserData.TotalGem);
             int[] ten = NewMonsters(game, 10, ServerData.START_GEM - cost);
@@ -174,7 +172,7 @@ public class GachaTests
                     {
                         Assert.True(session.IsClosed);
                         Account host = game.Server.State.FindAccount(session.HostUserId);
-                        Assert.Equal(host.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+                        PresentBoxTests.AssertSameMonsters(host);
                         MonsterInfo drawn = result.partner_user.Single(x => x.user_id == other.UserId).monster_info.Single();
                         Assert.Equal(drawn.monster_id, game.Server.State.FindAccount(other.UserId).Monsters[drawn.unique_monster_id].monster_id);
                     }
@@ -215,15 +213,15 @@ public class GachaTests
         return () => opens;
     }
 
-    // The last aCount monsters the player drew (as the server drew them), with the server's gems
-    // as the game's.
+    // The last aCount monsters the player drew (as the server drew them), the server holding aGem
+    // gems and the monsters the game holds.
     private static int[] NewMonsters(GameHarness aGame, int aCount, int aGem)
     {
         lock (aGame.Server.State)
         {
             Account account = aGame.Server.State.Accounts.Values.Single();
             Assert.Equal(aGem, account.Gem);
-            Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+            PresentBoxTests.AssertSameMonsters(account);
             return account.Monsters.Values.OrderBy(x => x.unique_monster_id).Skip(account.Monsters.Count - aCount).Select(x => x.monster_id).ToArray();
         }
     }
@@ -251,8 +249,7 @@ public class GachaTests
     private static LocationGacha EnterLocationDraw(GameHarness aGame)
     {
         Find<AcFurfurGachaListItem>().OnClickFurfurGacha();
-        Assert.True(aGame.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), aGame.Tail(30));
-        DialogButton(Scenes.DIALOG_YES).OnClick();
+        Ui.TapDialog(aGame, Scenes.DIALOG_YES);
         UILabel waitSecond = Find<AcFurfurGachaMatchManager>().GetComponentsInChildren<UILabel>().Single(x => x.name == "m_LabelWaitSecond");
         Assert.True(aGame.RunUntil(() => waitSecond.text != string.Empty, 300), aGame.Tail(30));
         return Session(aGame);
@@ -277,11 +274,6 @@ public class GachaTests
         {
             return aGame.Server.State.LocationGachas.SingleOrDefault();
         }
-    }
-
-    private static UIButton DialogButton(string aName)
-    {
-        return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
     }
 
     private static T Find<T>() where T : Object

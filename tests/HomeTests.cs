@@ -80,12 +80,7 @@ public class HomeTests
             }
 
             // The info button: the information page in the web view, closed by a tap on it.
-            AcWebViewWindow webView = Singleton<AcWebViewWindow>.Instance;
-            OtherTests.Tap(GameObject.Find("SubMenuInfo"));
-            Assert.True(game.RunUntil(() => webView.IsOpenComplete(), 600), game.Tail(40));
-            Assert.Contains("LoadURL: no web view on this machine: " + AcGameUtility.ConvertURL("information/informaition.html") + "?time=", game.Tail(20));
-            OtherTests.Tap(webView.gameObject);
-            Assert.True(game.RunUntil(() => !webView.IsOpen(), 600), game.Tail(40));
+            OtherTests.TapWebView(game, GameObject.Find("SubMenuInfo"), AcGameUtility.ConvertURL("information/informaition.html"));
 
             // The status bar's buttons open the purchase menu's pages (of the shop's rows at 2, 1,
             // 0): stamina, gold, and gems past the age check (20 or over) with the store's pack.
@@ -123,11 +118,11 @@ public class HomeTests
             // The raid shortcut leads to the raids to join; back home, the friend shortcut to the
             // applications received, Bob's.
             OtherTests.Tap(GameObject.Find("SubMenuRaid"));
-            Assert.True(game.RunUntil(() => Opened<AcRaidMenuSelectList>(x => x.IsOpenComplete()), 600), game.Tail(40));
+            RaidTests.OpenMenu<AcRaidMenuSelectList>(game);
             Singleton<AcMenuButton>.Instance.OnClickHome();
             Assert.True(game.RunUntil(() => GameObject.Find("SubMenuFriend") != null && Singleton<SceneManager>.Instance.IsOpened(), 600), game.Tail(40));
             OtherTests.Tap(GameObject.Find("SubMenuFriend"));
-            Assert.True(game.RunUntil(() => Opened<AcFriendMenuApproval>(x => x.IsOpenComplete()), 600), game.Tail(40));
+            FriendTests.OpenMenu<AcFriendMenuApproval>(game);
             Assert.Equal("Bob", ((AcFriendListItem)UnityEngine.Object.FindObjectOfType(typeof(AcFriendListItem))).GetComponentsInChildren<UILabel>().Single(x => x.name == "m_friendName").text);
             Assert.Empty(game.Exceptions);
         }
@@ -138,11 +133,5 @@ public class HomeTests
     {
         AcPurchaseMenuItem[] items = Singleton<AcPurchaseMenu>.Instance.GetComponentsInChildren<AcPurchaseMenuItem>();
         return Singleton<AcPurchaseMenu>.Instance.IsOpenComplete() && items.Length > 0 && items[0].Index == aRow;
-    }
-
-    // Whether a menu of that type is open.
-    static bool Opened<T>(Func<T, bool> aIsOpen) where T : UnityEngine.Object
-    {
-        return UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>().Any(aIsOpen);
     }
 }

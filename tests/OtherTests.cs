@@ -42,6 +42,20 @@ public class OtherTests
         UICamera.Notify(aButton, "OnClick", null);
     }
 
+    /// <summary>A tap on aButton opens the web view (at aUrl, if given), which a tap on it closes.</summary>
+    internal static void TapWebView(GameHarness aGame, GameObject aButton, string aUrl)
+    {
+        AcWebViewWindow webView = Singleton<AcWebViewWindow>.Instance;
+        Tap(aButton);
+        Assert.True(aGame.RunUntil(() => webView.IsOpenComplete(), 600), aGame.Tail(40));
+        if (aUrl != null)
+        {
+            Assert.Contains("LoadURL: no web view on this machine: " + aUrl + "?time=", aGame.Tail(20));
+        }
+        Tap(webView.gameObject);
+        Assert.True(aGame.RunUntil(() => !webView.IsOpen(), 600), aGame.Tail(40));
+    }
+
     [Fact]
     public void RenameReachesTheServerAndTheGame()
     {
@@ -52,21 +66,14 @@ public class OtherTests
 
             // The information and the licence, each in the web view at the address the code
             // gives, closed by a tap on it.
-            AcWebViewWindow webView = Singleton<AcWebViewWindow>.Instance;
             foreach ((int row, string url) page in new[] { (ROW_INFO, "information/informaition.html"), (ROW_LICENSE, AcMasterDataText.GetText("TX_LAW_URL_LICENSE")) })
             {
-                Tap(rows[page.row].gameObject);
-                Assert.True(game.RunUntil(() => webView.IsOpenComplete(), 60), game.Tail(40));
-                Assert.Contains("LoadURL: no web view on this machine: " + AcGameUtility.ConvertURL(page.url) + "?time=", game.Tail(20));
-                Tap(webView.gameObject);
-                Assert.True(game.RunUntil(() => !webView.IsOpen(), 60), game.Tail(40));
+                TapWebView(game, rows[page.row].gameObject, AcGameUtility.ConvertURL(page.url));
             }
 
             // The help list, with the help table's one entry; closed, the panel's background and
             // touch guard go off.
-            AcTextAsset helpTable = ScriptableObject.CreateInstance<AcTextAsset>();
-            helpTable.text = "1\t10\t10\t3\tHELP_TITLE\t\tHELP_TEXT\n";
-            Singleton<AcMasterDataHelp>.Instance.SetMasterDataObject(helpTable);
+            StageData.Feed<AcMasterDataHelp>(StageData.Row(1, 10, 10, 3, "HELP_TITLE", "", "HELP_TEXT"));
             AcHelpPanel help = Singleton<AcHelpPanel>.Instance;
             Tap(rows[ROW_HELP].gameObject);
             Assert.True(game.RunUntil(() => help.IsOpenComplete && Singleton<AcHelpList>.IsValid && Singleton<AcHelpList>.Instance.NowSequence == AcHelpList.ESequence.Show, 100), game.Tail(40));

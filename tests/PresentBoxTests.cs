@@ -47,8 +47,14 @@ public class PresentBoxTests
         {
             Account account = aGame.Server.State.Accounts.Values.Single();
             Assert.Equal(aCount, account.Monsters.Count);
-            Assert.Equal(account.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
+            AssertSameMonsters(account);
         }
+    }
+
+    // The game holds the monsters the server's account holds (read under the server state's lock).
+    internal static void AssertSameMonsters(Account aAccount)
+    {
+        Assert.Equal(aAccount.Monsters.Keys.OrderBy(x => x), DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).OrderBy(x => x));
     }
 
     [Fact]

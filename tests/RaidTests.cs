@@ -81,8 +81,7 @@ public class RaidTests
             Assert.Equal(bob.UserId, DataHolderNew.Instance.RaidData.RaidData.host_user_id);
             RewardPage(game, detail);
             detail.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnStart").OnClick();
-            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
-            DialogButton(Scenes.DIALOG_YES).OnClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => Singleton<AcRaidChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
             AcRaidChooseListItem helper = Singleton<AcRaidChooseWindow>.Instance.GetComponentsInChildren<AcRaidChooseListItem>().Single();
             Assert.Equal("Bob", Label(helper, "m_labelPlayerName"));
@@ -216,7 +215,7 @@ public class RaidTests
     }
 
     // The raid menu of that type once it is open and its list (if any) is up.
-    static T OpenMenu<T>(GameHarness aGame) where T : AcRaidMenuBase
+    internal static T OpenMenu<T>(GameHarness aGame) where T : AcRaidMenuBase
     {
         Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()) && !Singleton<AcWaitPanel>.Instance.GetEnable(), 300), aGame.Tail(30));
         return Find<T>().Single();
@@ -225,23 +224,13 @@ public class RaidTests
     // The raid's reward page in the web view: opened by the menu's button, closed by a tap on it.
     static void RewardPage(GameHarness aGame, AcRaidMenuBase aMenu)
     {
-        aMenu.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnRewardPage").OnClick();
-        AcWebViewWindow webView = Singleton<AcWebViewWindow>.Instance;
-        Assert.True(aGame.RunUntil(() => webView.IsOpenComplete(), 600), aGame.Tail(30));
-        OtherTests.Tap(webView.gameObject);
-        Assert.True(aGame.RunUntil(() => !webView.IsOpen(), 600), aGame.Tail(30));
+        OtherTests.TapWebView(aGame, aMenu.GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnRewardPage").gameObject, null);
     }
 
     // A label of a row, by its field's name (the scene's blank label object carries it).
     static string Label(Component aRow, string aField)
     {
         return aRow.GetComponentsInChildren<UILabel>().Single(x => x.name == aField).text;
-    }
-
-    // A button of the dialog (AcYesNoWindow), by its name in start/Scenes.
-    static UIButton DialogButton(string aName)
-    {
-        return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
     }
 
     static IEnumerable<T> Find<T>() where T : Component

@@ -210,8 +210,6 @@ public class ShopTests
         return Singleton<AcYesNoWindow>.Instance.ContentsObject().GetComponentsInChildren<UIButton>().Single(x => x.name == aName);
     }
 
-    // The exceptions the game's scripts threw, but for the lists' shelter (AcListEntryAnime), a
-    // prefab from Resources, which the engine stand-in does not give.
     static IEnumerable<T> Find<T>() where T : Component
     {
         return UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>();
