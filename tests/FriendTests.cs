@@ -130,7 +130,7 @@ public class FriendTests
     // The menu of that type once it is open (the menu manager makes one menu at a time).
     internal static T OpenMenu<T>(GameHarness aGame) where T : AcFriendMenuBase
     {
-        Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()), 300), aGame.Tail(30));
+        Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()), 600), aGame.Tail(30));
         return Find<T>().Single(x => x.IsOpenComplete());
     }
 

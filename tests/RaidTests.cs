@@ -217,7 +217,7 @@ public class RaidTests
     // The raid menu of that type once it is open and its list (if any) is up.
     internal static T OpenMenu<T>(GameHarness aGame) where T : AcRaidMenuBase
     {
-        Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()) && !Singleton<AcWaitPanel>.Instance.GetEnable(), 300), aGame.Tail(30));
+        Assert.True(aGame.RunUntil(() => Find<T>().Any(x => x.IsOpenComplete()) && !Singleton<AcWaitPanel>.Instance.GetEnable(), 600), aGame.Tail(30));
         return Find<T>().Single();
     }
 

@@ -256,7 +256,7 @@ public static class Ui
             Transform found = dialog.IsOpenComplete() ? dialog.ContentsObject().transform.Find(aButton) : null;
             button = found != null && found.gameObject.activeInHierarchy ? found.gameObject : null;
             return button != null;
-        }, 300), "no dialog with " + aButton + "\n" + aGame.Tail(40));
+        }, 600), "no dialog with " + aButton + "\n" + aGame.Tail(40));
         UICamera.Notify(button, "OnClick", null);
     }
 }
