@@ -246,6 +246,15 @@ public static class Ui
         return (T)UnityEngine.Object.FindObjectOfType(typeof(T));
     }
 
+    /// <summary>Waits for the common return button to show and taps it.</summary>
+    public static void TapReturn(GameHarness aGame)
+    {
+        AcCommonReturnButton returnButton = Singleton<AcCommonReturnButton>.Instance;
+        GameObject button = returnButton.ContentsObject().transform.Find("BtnReturn").gameObject;
+        Assert.True(aGame.RunUntil(() => returnButton.IsOpenComplete() && button.activeInHierarchy, 600), "no return button\n" + aGame.Tail(40));
+        UICamera.Notify(button, "OnClick", null);
+    }
+
     /// <summary>Waits for the dialog and taps its button of that name.</summary>
     public static void TapDialog(GameHarness aGame, string aButton)
     {
