@@ -11,8 +11,9 @@ using Object = UnityEngine.Object;
 // cost and is revealed from the player's swipe on the egg to the detail window
 // (AcMonsterDetailWindow), the offer's featured monsters and its details, the premium and friend
 // 10-draws revealed monster by monster, the location draw's entry, its cancel and its play with
-// another player's device (SecondClient), both monsters revealed. The monster tables are fed
-// through their own parse path.
+// another player's device (SecondClient), both monsters revealed; a draw short of gems, whose
+// purchase's age window returns to the draw. The monster tables are fed through their own parse
+// path.
 public class GachaTests
 {
     [Fact]
@@ -185,6 +186,42 @@ public class GachaTests
             {
                 Host.Location = null;
             }
+        }
+    }
+
+    [Fact]
+    public void DrawShortOfGemsAsksToBuyThemAndItsReturnComesBackToTheDraw()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            OpenGachaList(game);
+            int[] before = DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).ToArray();
+
+            // The premium 10-draw costs more than the player's gems: its Yes asks to buy gems,
+            // whose Yes opens the age window over the draw.
+            OtherTests.Tap(Find<AcPremiumGachaListItem>().gameObject, "BtnPlural");
+            AcGachaConfirmPremium premium = Singleton<AcGachaConfirmPremium>.Instance;
+            Assert.True(game.RunUntil(() => premium.IsOpenComplete(), 600), game.Tail(30));
+            OtherTests.Tap(premium.ContentsObject(), "BtnExecGacha");
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Assert.True(game.RunUntil(() => Singleton<AcAgeVerificationSelectionWindow>.Instance.IsOpenComplete(), 600), game.Tail(30));
+            Assert.True(Singleton<AcAgeVerificationWindow>.Instance.IsActive());
+
+            // Its return closes it; the draw checks the gems again and asks again, and No leaves
+            // the draw open with its own return, nothing drawn or charged.
+            Ui.TapReturn(game);
+            Ui.TapDialog(game, Scenes.DIALOG_NO);
+            Assert.False(Singleton<AcAgeVerificationSelectionWindow>.Instance.gameObject.activeInHierarchy);
+            Assert.True(game.RunUntil(() => premium.IsOpenComplete() && Singleton<AcCommonReturnButton>.Instance.IsOpenComplete(), 600), game.Tail(30));
+            Assert.Equal(ServerData.START_GEM, DataHolderNew.Instance.UserData.TotalGem);
+            Assert.Equal(before, DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).ToArray());
+            lock (game.Server.State)
+            {
+                Account account = game.Server.State.Accounts.Values.Single();
+                Assert.Equal(ServerData.START_GEM, account.Gem);
+                PresentBoxTests.AssertSameMonsters(account);
+            }
+            Assert.Empty(game.Exceptions);
         }
     }
 
