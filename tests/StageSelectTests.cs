@@ -187,9 +187,23 @@ public class EventSelectTests
             }
             int stamina = DataHolderNew.Instance.UserData.Stamina;
 
-            // the home's stage button, the events, the event's row and its first stage's
+            // the home's stage button, the events, the event's row: its stage list settles with the
+            // return button showing the event (its hidden name, its boss's icon); back to the events
             Ui.HomeStageChoice(game, "BtnEvent");
             Assert.True(game.RunUntil(() => Ui.Find<AcEventWorldListItem>() != null, 600), game.Tail(40));
+            OtherTests.Tap(Ui.Find<AcEventWorldListItem>().gameObject);
+            AcCommonReturnButton returnButton = Singleton<AcCommonReturnButton>.Instance;
+            Assert.True(game.RunUntil(() => Ui.Find<AcEventStageListItem>() != null && !Singleton<AcWaitPanel>.Instance.GetEnable(), 600), game.Tail(40));
+            Assert.Empty(game.Exceptions);
+            Assert.True(returnButton.IsOpen());
+            Assert.Equal(EButtonType.EVENT, returnButton.GetButtonType());
+            Assert.True(returnButton.ContentsObject().transform.Find("EventRoot").gameObject.activeInHierarchy);
+            Assert.Equal("", returnButton.GetTitle());
+            Assert.Equal(ServerData.CreateEventMaps(DateTime.UtcNow).Single().boss_monster_id, (int)returnButton.GetUnitInfo().MasterDataLink.Id);
+            Ui.TapReturn(game);
+            Assert.True(game.RunUntil(() => Ui.Find<AcEventWorldListItem>() != null && !Singleton<AcWaitPanel>.Instance.GetEnable(), 600), game.Tail(40));
+
+            // the event's row again and its first stage's
             OtherTests.Tap(Ui.Find<AcEventWorldListItem>().gameObject);
             Assert.True(game.RunUntil(() => Ui.Find<AcEventStageListItem>() != null, 600), game.Tail(40));
             AcEventStageListItem first = UnityEngine.Object.FindObjectsOfType(typeof(AcEventStageListItem)).Cast<AcEventStageListItem>()
