@@ -30,7 +30,7 @@ public class DeckEditTests
             Assert.Same(drawn, DataHolderNew.Instance.DeckManager.GetUnit(EDeckIndex.Deck2, EDeckPos.Unit1));
 
             // Leaving stores the deck and makes it the main deck.
-            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Ui.TapReturn(game);
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString(), 300), game.Tail(30));
             Account account = Account(game);
             lock (game.Server.State)

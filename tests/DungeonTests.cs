@@ -349,7 +349,7 @@ public class DungeonTests
             Assert.Equal(0, AcDgHero.FloorHero.Life);
             // its return closes it with its choices, then the purchase's No, the continue's No: the
             // stage ends
-            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Ui.TapReturn(game);
             Ui.TapDialog(game, Scenes.DIALOG_NO);
             Assert.False(Singleton<AcAgeVerificationSelectionWindow>.Instance.gameObject.activeInHierarchy);
             Ui.TapDialog(game, Scenes.DIALOG_NO);

@@ -101,7 +101,7 @@ public class FriendTests
 
             // The friends: Carol, removed. (Back to the top by the return button: the help that
             // an empty list opens has no table here.)
-            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Ui.TapReturn(game);
             OpenMenu<AcFriendMenuTop>(game);
             Function(FriendDefine.EFunctionMenu.Partners).OnClick();
             AcFriendMenuPartners partners = OpenMenu<AcFriendMenuPartners>(game);

@@ -85,7 +85,7 @@ public class GachaTests
 
             // The player goes back to the list, where the friend draw's badge counts the friend
             // points in hundreds.
-            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Ui.TapReturn(game);
             Assert.True(game.RunUntil(() => Find<AcFriendGachaListItem>().GetComponentsInChildren<UILabel>().SingleOrDefault(x => x.transform.parent.name == "GachaFriend")?.text == "20", 300), game.Tail(30));
             OtherTests.Tap(Find<AcPremiumGachaListItem>().gameObject, "BtnInfo");
             OpenAndCloseDetails(game, baseUrl + "gacha_info/gacha000.html");
@@ -106,7 +106,7 @@ public class GachaTests
 
             // A friend 10-draw from the list: its ten revealed in turn too.
             Assert.True(game.RunUntil(() => premium.IsOpenComplete(), 300), game.Tail(30));
-            Singleton<AcCommonReturnButton>.Instance.OnTap();
+            Ui.TapReturn(game);
             Assert.True(game.RunUntil(() => Find<AcFriendGachaListItem>() != null && !premium.IsOpen(), 300), game.Tail(30));
             OtherTests.Tap(Find<AcFriendGachaListItem>().gameObject, "BtnGacha");
             AcGachaConfirmFriend friend = Singleton<AcGachaConfirmFriend>.Instance;
@@ -144,7 +144,7 @@ public class GachaTests
 
                 // While it waits for others, the host leaves: the session is cancelled and the
                 // gacha comes back.
-                Singleton<AcCommonReturnButton>.Instance.OnTap();
+                Ui.TapReturn(game);
                 Assert.True(game.RunUntil(() => { lock (game.Server.State) { return session.IsClosed; } }, 300), game.Tail(30));
                 Assert.True(game.RunUntil(() => Find<AcGachaManager>() != gacha && Find<AcFurfurGachaListItem>() != null && Singleton<SceneManager>.Instance.IsOpened(), 300), game.Tail(30));
 
