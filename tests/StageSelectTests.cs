@@ -150,7 +150,7 @@ public class StageSelectTests
             Assert.True(game.RunUntil(() => Ui.Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
             Host.RunFrames(30);   // the decks' slide (1 s) takes no taps
             Ui.Find<AcDeckListWindowManager>().OnTapChangeRightButton();
-            Ui.Find<AcFriendChooseListItem>().OnFriendClick();
+            OtherTests.Tap(Ui.Find<AcFriendChooseListItem>().gameObject);
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(40));
 
             DataHolderNew data = DataHolderNew.Instance;
@@ -223,7 +223,7 @@ public static class Ui
         Assert.True(aGame.RunUntil(() => Find<AcStageListItem>() != null, 300), aGame.Tail(40));
         OtherTests.Tap(Find<AcStageListItem>().gameObject);
         Assert.True(aGame.RunUntil(() => Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), aGame.Tail(40));
-        Find<AcFriendChooseListItem>().OnFriendClick();
+        OtherTests.Tap(Find<AcFriendChooseListItem>().gameObject);
         Assert.True(aGame.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), aGame.Tail(40));
     }
 
