@@ -210,7 +210,7 @@ public class EventSelectTests
                 .OrderByDescending(x => x.transform.localPosition.y).First();
             OtherTests.Tap(first.gameObject);
             Assert.True(game.RunUntil(() => Ui.Find<AcFriendChooseListItem>() != null && Singleton<AcFriendChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
-            Ui.Find<AcFriendChooseListItem>().OnFriendClick();
+            OtherTests.Tap(Ui.Find<AcFriendChooseListItem>().gameObject);
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(40));
 
             DataHolderNew data = DataHolderNew.Instance;
