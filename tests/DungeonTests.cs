@@ -225,7 +225,7 @@ public class DungeonTests
             RaidMenu<AcRaidMenuSelectDetail>(game).GetComponentsInChildren<UIButton>().Single(x => x.name == "BtnStart").OnClick();
             Ui.TapDialog(game, Scenes.DIALOG_YES);
             Assert.True(game.RunUntil(() => Singleton<AcRaidChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(40));
-            Singleton<AcRaidChooseWindow>.Instance.GetComponentsInChildren<AcRaidChooseListItem>().Single().OnFriendClick();
+            OtherTests.Tap(Singleton<AcRaidChooseWindow>.Instance.GetComponentsInChildren<AcRaidChooseListItem>().Single().gameObject);
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(40));
             Assert.True(game.RunUntil(() => AcDgHero.FloorHero != null, 300), game.Tail(40));
             int bossHp;

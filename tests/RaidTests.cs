@@ -85,7 +85,7 @@ public class RaidTests
             Assert.True(game.RunUntil(() => Singleton<AcRaidChooseWindow>.Instance.IsOpenComplete(), 300), game.Tail(30));
             AcRaidChooseListItem helper = Singleton<AcRaidChooseWindow>.Instance.GetComponentsInChildren<AcRaidChooseListItem>().Single();
             Assert.Equal("Bob", Label(helper, "m_labelPlayerName"));
-            helper.OnFriendClick();
+            OtherTests.Tap(helper.gameObject);
 
             // Into the raid's dungeon with Bob's leader.
             Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Dungeon.ToString(), 300), game.Tail(30));
