@@ -24,7 +24,7 @@ public class AcChangeNameManager : MonoBehaviour {
 		WAIT,
 	}
 	/// <summary>
-	/// Starts as WAIT so the coroutine only proceeds once a response has set OK.
+	/// Starts as WAIT so the coroutine only proceeds once a response has set OK or INIT.
 	/// </summary>
 	EState m_state = EState.WAIT;
 
@@ -32,9 +32,9 @@ public class AcChangeNameManager : MonoBehaviour {
 		if (aHeader.Header.result_code == Protocol.ResultCode.RESULT_CODE_ERROR_NONE) {
 			m_state = EState.OK;
 		}else {
-			// A failed result leaves the state at WAIT, so the waiting loop keeps looping after a
+			// A failed result sets the state to INIT, so the waiting loop ends after a
 			// failure.
-			m_state = EState.WAIT;
+			m_state = EState.INIT;
 		}
 		return ENetworkReceiveCallbackResult.SUCCESS;
 	}
@@ -75,7 +75,9 @@ public class AcChangeNameManager : MonoBehaviour {
 			// handler twice.
 			OnDestroy();
 
-			SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Name = userName;
+			if (m_state == EState.OK) {
+				SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Name = userName;
+			}
 		}
 	}
 
