@@ -192,14 +192,14 @@ public class AcCutsceneManager : Singleton<AcCutsceneManager>
             return;
         }
 
-        // A name mismatch is only logged; the prefab is stored under its own name, so
-        // IsReadyCutscene(aName) can stay false.
+        // A name mismatch is only logged; the prefab is stored under the requested name, so
+        // IsReadyCutscene(aName) becomes true.
         if (loadedGameObject.name != m_currentLoadingName)
         {
             LcLogger.Error("Cutscene : Is loaded prefab wrong? try[ " + m_currentLoadingName + " ] get[ " + loadedGameObject.name + " ]", 1);
         }
 
-        m_loadedCutscene.Add(loadedGameObject.name, loadedGameObject);
+        m_loadedCutscene[m_currentLoadingName] = loadedGameObject;
         m_currentLoadingName = string.Empty;
     }
 }
