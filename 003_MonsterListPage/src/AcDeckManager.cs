@@ -63,7 +63,7 @@ public class AcDeckManager
 			{
 				// The current deck follows is_main_deck. If no deck sets it, the previous value
 				// stays, or Deck1 after construction.
-				m_currentDeckIndex = (EDeckIndex)info.deck_index_id;
+				ChangeDeck( (EDeckIndex)info.deck_index_id );
 			}
 		}
 	}
