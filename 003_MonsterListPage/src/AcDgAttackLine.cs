@@ -528,9 +528,10 @@ public class AcDgAttackLine : Singleton<AcDgAttackLine>
 		else
 		{
 			var dot = m_poolDot.GetObject(lastIndex);
-			// A Kill dot on a removed cell during rush marks an enemy counted in Add, so the rush
-			// kill count is reduced to match.
-			if (isRushBeforePop && dot.GetDotType() == EDgAttackDotType.Kill)
+			// A Kill dot on a removed enemy cell whose remaining chain is still in rush marks an
+			// enemy counted in Add, so the rush kill count is reduced to match.
+			if (this.IsRush && dot.GetDotType() == EDgAttackDotType.Kill
+			    && aGrid.GetFloorObjectByTypeList(new EFloorObjectType[] { EFloorObjectType.BLOCK, EFloorObjectType.ENEMY }) is AcDgFloorEnemy)
 			{
 				this.RushKillMonsterNum--;
 			}
