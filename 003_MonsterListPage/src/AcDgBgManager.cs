@@ -98,7 +98,7 @@ public class AcDgBgManager : MonoBehaviour
 			m_bgName = aBgName;
 			foreach (AcDgBg oldBg in m_dgBgList)
 			{
-				Destroy(oldBg);
+				Destroy(oldBg.gameObject);
 			}
 			m_dgBgList.Clear();
 			if (m_goFarBg != null)
