@@ -196,7 +196,7 @@ public class AcDgCameraTarget : Singleton<AcDgCameraTarget>
 		Vector3 targetScreenPos = camera.WorldToScreenPoint( transform.localPosition );
 
 		//カメラの向きに合わせ補正
-		Vector3 cameraUp = new Vector3( 0.0f , -Mathf.Sin( actionSetting.RotX ) , -Mathf.Cos( actionSetting.RotX ));
+		Vector3 cameraUp = new Vector3( 0.0f , -Mathf.Sin( actionSetting.RotX * Mathf.Deg2Rad ) , -Mathf.Cos( actionSetting.RotX * Mathf.Deg2Rad ));
 		// Distance from the target to the action-mode camera along its view axis: the configured
 		// distance minus the part of the offset that lies along that axis.
 		float unit = actionSetting.Distance - Vector3.Dot( actionSetting.Offset , cameraUp );
@@ -351,7 +351,8 @@ public class AcDgCameraTarget : Singleton<AcDgCameraTarget>
 		m_isMoveToTarget = true;
 		
 		// Yだけのベクトル
-		aDir.y = 0.0f;
+		aDir.x = 0.0f;
+		aDir.z = 0.0f;
 		
 		// 単位ベクトル化
 		if( aDir.y != 0.0f)
