@@ -231,6 +231,11 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
             grid = AcDgGridManager.GetEnemyCanAppearGrid();
         }
 
+        if (grid == null)
+        {
+            return null;
+        }
+
         var lObjs = AcDgGridManager.GetGridObjectList(grid.GridX, grid.GridY);
         if (!LcUtility.IsNullOrEmptyArray(lObjs))
         {
@@ -1278,7 +1283,10 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
             ,aRecord.Id, aRecord.Level, aRecord.SkillTurn, false, 0, EDgBuffDebuffFlag.NONE, false, aRecord.IsMidBoss, false);
 
         // Emitted monsters start with their UI hidden; the caller decides when to show it.
-        monster.SetUiVisible(false);
+        if (monster != null)
+        {
+            monster.SetUiVisible(false);
+        }
 
         return monster;
     }
@@ -1350,7 +1358,10 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
             AcDgGridManager.GridToCoord(grid.GridX, grid.GridY), grid.GridX, grid.GridY
             ,targetRecord.Id, targetRecord.Level, targetRecord.SkillTurn, false, 0, EDgBuffDebuffFlag.NONE, false, targetRecord.IsMidBoss, false);
 
-        monster.SetUiVisible(false);
+        if (monster != null)
+        {
+            monster.SetUiVisible(false);
+        }
         return monster;
     }
 
@@ -1384,10 +1395,12 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
                                                Destroy(aGameObj);
                                            });
             }
-            // blk is dereferenced here even when no block was found, so the chosen grid is
-            // expected to hold a block. The object is removed without re-registering, because
+            // When a block was found, it is removed without re-registering, because
             // OnDisappear already updates the list.
-            grid.RemoveObject(blk.ObjectId, false, true);       // 後でオブジェクトを登録(OnDisappearの中でリスト更新してるので2重になるのを防ぐ)
+            if (blk != null)
+            {
+                grid.RemoveObject(blk.ObjectId, false, true);       // 後でオブジェクトを登録(OnDisappearの中でリスト更新してるので2重になるのを防ぐ)
+            }
         }
 
         return monster;
