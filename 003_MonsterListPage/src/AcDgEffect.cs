@@ -135,6 +135,10 @@ public class AcDgEffect : Singleton<AcDgEffect>
 
 			if (grid == null)
 			{
+				grids += 1;
+				curGridX += vec.x;
+				curGridY += vec.y;
+				fireTime += fireSpeed;
 				continue;
 			}
 
@@ -311,6 +315,10 @@ public class AcDgEffect : Singleton<AcDgEffect>
 
 			if (grid == null)
 			{
+				grids += 1;
+				curGridX += vec.x;
+				curGridY += vec.y;
+				fireTime += fireSpeed;
 				continue;
 			}
 
@@ -689,6 +697,14 @@ public class AcDgEffect : Singleton<AcDgEffect>
 		yield return new WaitForSeconds(AcDgSetting.Instance.DropAppearWait);
 
 		// A failed load leaves pfbEffect null here.
+		if (pfbEffect == null)
+		{
+			if (aFinishedCallback != null)
+			{
+				aFinishedCallback();
+			}
+			yield break;
+		}
 		GameObject goEffect = Instantiate(pfbEffect) as GameObject;
 		goEffect.transform.position = aStartPoint;		// 開始座標まで移動（表示座標）
 
