@@ -304,6 +304,7 @@ public class AcDgFloorEnemy : AcDgFloorMonster
 		// Copies current HP after SetData, which would otherwise leave the clone at full
 		// level-based HP.
 		cloneEnemy.Life =  this.Life;
+		cloneEnemy.m_hpProgress.Initialize(cloneEnemy.Life, cloneEnemy.LifeMax, Singleton<AcDgSetting>.Instance.HpBarIncreaseSpeedEnemy, Singleton<AcDgSetting>.Instance.HpBarReduceSpeedEnemy);
 		this.Life =  this.Life;
 
 		return cloneEnemy;
