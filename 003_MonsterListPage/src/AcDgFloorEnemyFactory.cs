@@ -96,11 +96,15 @@ public class AcDgFloorEnemyFactory : AcDgFloorObjectFactoryBase<AcDgFloorEnemyFa
 			isLoading = true;
 			// A null floor object makes _setupModel clear the resource instead of attaching it, so
 			// this only warms the cache.
-			LoadResourceAsync(monsterRecord, null, delegate (AcDgFloorObjectResourceBase aObjResource) {
+			EResultCodeGame loadResult = LoadResourceAsync(monsterRecord, null, delegate (AcDgFloorObjectResourceBase aObjResource) {
 				isLoading = false;
 			});
+			if( loadResult != EResultCodeGame.SUCCESS )
+			{
+				isLoading = false;
+			}
 
-			// If a callback never fires, this loop never ends and IsReady stays false.
+			// If a started load's callback never fires, this loop never ends and IsReady stays false.
 			while( isLoading )
 			{
 				yield return null;
