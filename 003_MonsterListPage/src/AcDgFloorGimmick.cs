@@ -38,6 +38,8 @@ public class AcDgFloorGimmick : AcDgFloorObject
 
 	private bool m_isTemporaryFallThrough;
 
+	private Coroutine m_crtnAnimationList;
+
 	//============================================================
 	// method
 	//============================================================
@@ -209,9 +211,11 @@ public class AcDgFloorGimmick : AcDgFloorObject
 
 	public EResultCodeGame PlayAnimationList(string[] aAnimationNameList, float[] aTimeList, string aFinalizeAnimationName, System.Action aCallback = null)
 	{
-        // Stops a previous list run; this works only because the coroutine is started by a method
-        // that shares that name.
-        StopCoroutine ("_crtnUpdatePlayAnimationList");
+        // Stops a previous list run through the handle kept when it was started.
+        if (m_crtnAnimationList != null) {
+            StopCoroutine (m_crtnAnimationList);
+            m_crtnAnimationList = null;
+        }
 
 		// No Animation component is treated as success and the callback never fires.
 		if (m_resource.AnimationLink == null) {
@@ -233,7 +237,7 @@ public class AcDgFloorGimmick : AcDgFloorObject
 		
         
 		// Names are all checked first, so an invalid one starts nothing.
-		StartCoroutine (_crtnUpdatePlayAnimationList (aAnimationNameList, aTimeList, aFinalizeAnimationName, aCallback));
+		m_crtnAnimationList = StartCoroutine (_crtnUpdatePlayAnimationList (aAnimationNameList, aTimeList, aFinalizeAnimationName, aCallback));
 
 
 		return EResultCodeGame.SUCCESS;
