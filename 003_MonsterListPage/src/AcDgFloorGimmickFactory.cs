@@ -240,6 +240,11 @@ public class AcDgFloorGimmickFactory : AcDgFloorObjectFactoryBase<AcDgFloorGimmi
 
 		// テクスチャセット
 		aResource.MaterialLink.SetTexture( DIFFUSE_PROP_NAME, aResource.TextureInfo.Diffuse );
+		if ( aGimmick.FloorObjectType != EFloorObjectType.GM_FIX_DAMAGE )
+		{
+			aResource.MaterialLink.SetTexture( NORMAL_PROP_NAME, aResource.TextureInfo.Normal );
+			aResource.MaterialLink.SetTexture( HEIGHT_PROP_NAME, aResource.TextureInfo.Height );
+		}//if
 		
 		// モデルにマテリアルセット
 		Transform tfModelBody = null;
