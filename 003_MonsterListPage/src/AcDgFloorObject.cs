@@ -696,6 +696,7 @@ public class AcDgFloorObject : LcMonoBehaviour
 		
 		// This stops iTween motion such as the shake, so it cannot fight the position tween.
 		iTween.Stop(gameObject);
+		m_isShake = false;
 
 		// The finish callback is cleared before the reset, so the old target's handler cannot fire
 		// during the restart.
