@@ -449,7 +449,12 @@ public class AcDgFloorObjectFactoryBase<T> : Singleton<T> where T : MonoBehaviou
                     }
                     // Every non-empty name here was loaded by _crtnLoadAnim earlier in the same
                     // request, so the key is present, though its clip may be null.
-                    anim.AddClip(m_dictAnimClip[animName], animName);
+                    AnimationClip clip = m_dictAnimClip[animName];
+                    if (clip == null)
+                    {
+                        continue;
+                    }
+                    anim.AddClip(clip, animName);
                 }
             }
         }
