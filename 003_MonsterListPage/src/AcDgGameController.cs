@@ -667,6 +667,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 					}, null, true);
 					// The task returns CONTINUE without end, so setup halts here until the dialog
 					// callback changes the scene.
+					m_gameState = EDgGameState.DONT_PROCESS;
 					return ETaskResultCode.CONTINUE;
 				}
 			}
