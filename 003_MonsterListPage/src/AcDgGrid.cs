@@ -48,9 +48,14 @@ public class AcDgGrid : MonoBehaviour
         for (int i = ObjectList.Count - 1; i >= 0; --i)
         {
             AcDgFloorObject obj = ObjectList[i];
-            // A null entry is removed as if it matched, and the loop stops at the first hit, so at
-            // most one entry leaves per call.
-            if (obj == null || obj.ObjectId == aObjectId)
+            // Null entries are removed on the way, and the loop stops at the first entry whose id
+            // matches.
+            if (obj == null)
+            {
+                ObjectList.RemoveAt(i);
+                continue;
+            }
+            if (obj.ObjectId == aObjectId)
             {
                 ObjectList.RemoveAt(i);
 
