@@ -439,12 +439,12 @@ public class AcDgGuiAttack : Singleton<AcDgGuiAttack>
 
 		
 		Vector3 screenPos = AcDgUtility.ConvertPositionMainToGui(fHero.transform.position );
-		// screenPos is worked out here, but the root is placed at the hero's world position
+		// screenPos is worked out here, and the root is placed at that GUI position
 		// directly below.
 		screenPos = m_goRoot.transform.parent.InverseTransformPoint( screenPos );
 		screenPos.y += m_offsetFromHeroY;
 		screenPos.z = 0f;
-		m_goRoot.transform.position = AcDgHero.FloorHero.transform.position;
+		m_goRoot.transform.localPosition = screenPos;
 
 		if( m_targetChangeState == ETargetChangeState.Changed ) {
 			// 初回はアニメーション無し
