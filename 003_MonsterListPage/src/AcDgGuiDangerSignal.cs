@@ -77,8 +77,16 @@ public class AcDgGuiDangerSignal : Singleton<AcDgGuiDangerSignal>
     {
         if (m_isPlayingSignalTurn)
         {
-            // Hides the shared flash object, which also hides it for any HP signal.
-            m_twDangerSignal.gameObject.SetActive(false);
+            // Hands the shared flash object back to the HP signal if it is still playing, else hides it.
+            if (m_isPlayingSignalHp)
+            {
+                m_twDangerSignal.to = m_colDangerSignalHp;
+                AcGameUtility.PlayTweenBeginning(m_twDangerSignal, true);
+            }
+            else
+            {
+                m_twDangerSignal.gameObject.SetActive(false);
+            }
             m_isPlayingSignalTurn = false;
         }
     }
