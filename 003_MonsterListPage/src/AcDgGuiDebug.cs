@@ -40,7 +40,7 @@ public class AcDgGuiDebug : Singleton<AcDgGuiDebug>
     /// </summary>
     public static void Open()
     {
-        Singleton<AcDgGuiDebug>.Instance.m_root.SetActive(false);
+        Singleton<AcDgGuiDebug>.Instance.m_root.SetActive(true);
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ public class AcDgGuiDebug : Singleton<AcDgGuiDebug>
     /// </summary>
     public static void Switch()
     {
-        Singleton<AcDgGuiDebug>.Instance.m_root.SetActive(false);
+        Singleton<AcDgGuiDebug>.Instance.m_root.SetActive(!Singleton<AcDgGuiDebug>.Instance.m_root.activeSelf);
     }
 
     /// <summary>
