@@ -47,9 +47,8 @@ public class AcDgGuiHeroStatus : Singleton<AcDgGuiHeroStatus>
 		}
 
 		Singleton<AcDgGuiHeroStatus>.Instance._bindData(aFlrHero);
-		// Both current and max are passed the max HP, so the bar starts full regardless of the
-		// hero's current Life; the first Update then animates down to the real value.
-		Singleton<AcDgGuiHeroStatus>.Instance.m_hpProgress.Initialize(Singleton<AcDgGuiHeroStatus>.Instance.m_maxLife, Singleton<AcDgGuiHeroStatus>.Instance.m_maxLife, Singleton<AcDgSetting>.Instance.HpBarIncreaseSpeedHero, Singleton<AcDgSetting>.Instance.HpBarReduceSpeedHero);
+		// The bar starts at the hero's current Life against its max HP, matching the cached values.
+		Singleton<AcDgGuiHeroStatus>.Instance.m_hpProgress.Initialize(Singleton<AcDgGuiHeroStatus>.Instance.m_currentLife, Singleton<AcDgGuiHeroStatus>.Instance.m_maxLife, Singleton<AcDgSetting>.Instance.HpBarIncreaseSpeedHero, Singleton<AcDgSetting>.Instance.HpBarReduceSpeedHero);
 	}
 
 	#endregion
