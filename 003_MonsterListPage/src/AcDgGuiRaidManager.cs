@@ -66,14 +66,16 @@ public class AcDgGuiRaidManager : Singleton<AcDgGuiRaidManager>
     /// <param name="aNumSlots">アクションスロット数</param>
     public void Initialize(int aBossId, int aBossActionId, int aBossHp, int aBossMaxHp, int aNumSlots)
     {
-        // Mini raid support is only partial here: the normal bar is always the one driven, and the
-        // mini bar and mini-raid root are hidden every time.
-        this.m_raidBossHp = this.m_normalRaidBossHp;
-        this.m_miniRaidBossHp.gameObject.SetActive(false);
+        // In a mini raid the mini bar and mini-raid root are driven and shown; otherwise the
+        // normal bar is used and the mini bar and mini-raid root are hidden.
+        bool isMiniRaid = AcDgInfoManager.IsMiniRaid();
+        this.m_raidBossHp = isMiniRaid ? this.m_miniRaidBossHp : this.m_normalRaidBossHp;
+        this.m_normalRaidBossHp.gameObject.SetActive(!isMiniRaid);
+        this.m_miniRaidBossHp.gameObject.SetActive(isMiniRaid);
 
         this.m_raidBossHp.Initialize(aBossHp, aBossMaxHp);
 
-        this.m_goMiniRaidRoot.SetActive(false);
+        this.m_goMiniRaidRoot.SetActive(isMiniRaid);
 
         // The name and special-action banner textures are only loaded outside mini raids; in a
         // mini raid the banner textures keep whatever they already held.
