@@ -107,6 +107,7 @@ public class AcDgGuiTutorialSelectOperationNavigation : Singleton<AcDgGuiTutoria
 
 			LcUtility.DestroyGameObjectList( m_goNaviList );
 			m_targetGridListLink = null;
+			m_currentOperationIndex = -1;
 				continue;
 			}
 
