@@ -52,7 +52,7 @@ public class AcDgGuiUnitManager : Singleton<AcDgGuiUnitManager>
         foreach (EDeckPos deckPos in System.Enum.GetValues(typeof(EDeckPos)))
         {
             AcUnitInfo unitInfo = SingletonDontDestroyGameObject<DataHolderNew>.Instance.DeckManager.GetUnitCurrent(deckPos);
-            if (unitInfo == null) continue;
+            if (unitInfo == null) { iconTextureList.Add(null); continue; }
 
             // Each load is awaited before the next starts, so the textures are added in
             // deck-position order and their index matches the strip slot.
@@ -60,9 +60,9 @@ public class AcDgGuiUnitManager : Singleton<AcDgGuiUnitManager>
             Singleton<AcMonsterIconLoader>.Instance.LoadIconTexture(unitInfo.MasterDataLink.TextureName + "_icon", (aTex) =>
             {
                 Texture2D tex2d = aTex as Texture2D;
-                // A failed load adds nothing, so later icons move one slot left and the list can
-                // be shorter than the number of deck units.
-                if (tex2d != null) iconTextureList.Add(tex2d);
+                // A failed load adds a null placeholder, so later icons keep their slot and the list
+                // has one entry per deck position.
+                iconTextureList.Add(tex2d);
                 isLoading = false;
             });
 
@@ -71,15 +71,16 @@ public class AcDgGuiUnitManager : Singleton<AcDgGuiUnitManager>
 
         // With no icons at all, the units are never initialized and no active unit is set, so
         // m_activeUnit stays null.
-        if (LcUtility.IsNullOrEmptyList(iconTextureList))
+        if (LcUtility.IsNullOrEmptyList(iconTextureList) || iconTextureList.All(t => t == null))
         {
             LcLogger.Error("icon load error.");
             yield break;
         }
 
         // アイコンを1枚のテクスチャにまとめる
-        int texWidth = iconTextureList[0].width;
-        int texHeight = iconTextureList[0].height;
+        Texture2D firstIcon = iconTextureList.First(t => t != null);
+        int texWidth = firstIcon.width;
+        int texHeight = firstIcon.height;
         // All icons are packed side by side into one strip the size of the first icon. With 4
         // icons of 128x128, the strip is 512x128.
         var packTexture = new Texture2D(texWidth * iconTextureList.Count, texHeight,
@@ -91,8 +92,11 @@ public class AcDgGuiUnitManager : Singleton<AcDgGuiUnitManager>
         int i = 0;
         foreach (var iconTexture in iconTextureList)
         {
-            Graphics.Blit(iconTexture, renderTexture);
-            packTexture.ReadPixels(new Rect(0, 0, texWidth, texHeight), texWidth * i, 0);
+            if (iconTexture != null)
+            {
+                Graphics.Blit(iconTexture, renderTexture);
+                packTexture.ReadPixels(new Rect(0, 0, texWidth, texHeight), texWidth * i, 0);
+            }
             i++;
         }
         packTexture.Apply();
