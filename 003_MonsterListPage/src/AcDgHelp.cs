@@ -225,9 +225,12 @@ public class AcDgHelp : Singleton<AcDgHelp>
             }
         }
 
-        // After the queue empties, the state is reset even if the last help shown is still
-        // RUNNING.
-        m_helpState = EDgHelpState.NONE;
+        // After the queue empties, the state is reset unless the last help shown is still
+        // RUNNING, in which case its close callback resets it.
+        if (m_helpState != EDgHelpState.RUNNING)
+        {
+            m_helpState = EDgHelpState.NONE;
+        }
     }
 
     private void _callbackCloseHelp()
