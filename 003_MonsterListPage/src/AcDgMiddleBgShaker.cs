@@ -21,6 +21,7 @@ public class AcDgMiddleBgShaker : Singleton<AcDgMiddleBgShaker> {
 	private Animator[] m_animetorLinkList;
 	private float m_currentShakePower;
 	private Animation[] m_animationLinkList;
+	private Coroutine m_shakeCoroutine;
 
 	// static
 	public static void Claer() {
@@ -84,6 +85,8 @@ public class AcDgMiddleBgShaker : Singleton<AcDgMiddleBgShaker> {
 		m_tfMiddleBgRootLink = aTfMiddleBgParent;
 		m_goMiddleBgLink = aGoMiddleBg;
 		if(m_goMiddleBgLink == null) {
+			m_animetorLinkList = null;
+			m_animationLinkList = null;
 			return;
 		}
 
@@ -94,7 +97,10 @@ public class AcDgMiddleBgShaker : Singleton<AcDgMiddleBgShaker> {
 	private void _shake(int aChainBlockCount) {
 		// Every call cancels the running decay and starts it again after m_waitTime, so quick
 		// chains extend the shake instead of stacking coroutines.
-		StopAllCoroutines();
+		if(m_shakeCoroutine != null) {
+			StopCoroutine(m_shakeCoroutine);
+			m_shakeCoroutine = null;
+		}
 		if(0 >= aChainBlockCount) {
 			return;
 		}
@@ -109,7 +115,7 @@ public class AcDgMiddleBgShaker : Singleton<AcDgMiddleBgShaker> {
 
 		// Each chained block adds power, capped at m_maxShakePower; e.g. 3 blocks at 0.1 adds 0.3.
 		m_currentShakePower = LcUtility.ClampValue(m_currentShakePower + m_shakePowerPerOnChainBlock * aChainBlockCount, 0f, m_maxShakePower);
-		StartCoroutine(_crtnUpdateShake());
+		m_shakeCoroutine = StartCoroutine(_crtnUpdateShake());
 	}
 
 	private IEnumerator _crtnUpdateShake() {
