@@ -165,7 +165,7 @@ public class AcDgTurnCommon : Singleton<AcDgTurnCommon>
 
                     AcDgGrid fallGrid = AcDgGridManager.GetGrid( gridX, fallY );
 
-                    if( fallGrid.IsEmpty() )
+                    if( fallGrid == null || fallGrid.IsEmpty() )
                     {
                         continue;
                     }
