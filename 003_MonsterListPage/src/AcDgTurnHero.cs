@@ -451,7 +451,7 @@ public class AcDgTurnHero : Singleton<AcDgTurnHero>
 
 		// Waits until the hero's tween, such as the knock-back move, has finished before moving
 		// the camera.
-		if (aFlrHero.IsTweening())
+		if (aFlrHero != null && aFlrHero.IsTweening())
 		{ return; }
 
 		Singleton<AcDgCameraTarget>.Instance.MoveToHero();
@@ -505,16 +505,18 @@ public class AcDgTurnHero : Singleton<AcDgTurnHero>
 	private void _afterPlayerTurnProc(AcDgFloorHero aFlrHero)
 	{
 		// ポイズン処理
-		aFlrHero.ExecPoison();
+		if (aFlrHero != null)
+		{ aFlrHero.ExecPoison(); }
 
 		// バフ・デバフを1つ進める
-		aFlrHero.UpdateBuffDebuffTurn();
+		if (aFlrHero != null)
+		{ aFlrHero.UpdateBuffDebuffTurn(); }
 
 		// ダメージ（ポイズン）更新
 		AcDgDamage.UpdateDamage();
 
 		// 主人公が死亡した場合
-		if (aFlrHero.IsKilled)
+		if (aFlrHero != null && aFlrHero.IsKilled)
 		{
 			Singleton<AcDgGameController>.Instance.ChangeGameStateHeroDying();
 		}
