@@ -102,7 +102,7 @@ public static class AcDgUtility
 
     public static EDgDir GetLiftDirRandom()
     {
-        int seed = Random.Range(0, 3);
+        int seed = Random.Range(0, 4);
         switch(seed)
         {
             case 0: return EDgDir.Left;
