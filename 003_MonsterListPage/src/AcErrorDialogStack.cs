@@ -63,9 +63,12 @@ public class AcErrorDialogStack : Singleton<AcErrorDialogStack>
 
         if (string.IsNullOrEmpty(request.ButtonTextYes))
         {
-            // With no yes-button text, a blank dialog opens without a callback, so Resume is never
-            // called.
-            AcYesNoWindow.instance.OpenOnly(string.Empty, string.Empty);
+            // With no yes-button text, the dialog keeps its own close button.
+            AcYesNoWindow.instance.OpenYesOnly(request.Title, request.InfoText, (aIsYes) =>
+            {
+                AcIndicatorBase<AcActivityIndicator>.Resume();
+                if (request.Callback != null) request.Callback(aIsYes);
+            });
         }
         else if (string.IsNullOrEmpty(request.ButtonTextNo))
         {
