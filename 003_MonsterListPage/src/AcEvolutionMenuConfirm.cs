@@ -225,8 +225,8 @@ public partial class AcEvolutionMenuConfirm : AcEvolutionMenuBase {
     private bool _checkCost() {
         S2C_GetMonsterEvolutionInfo evoInfo = Singleton<AcEvolutionDataHolder>.Instance.MonsterEvolutionInfo;
 
-        // Only Gold is compared here. The request below sends TotalGold and TotalGem.
-        if (evoInfo.gold_cost > SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Gold) {
+        // TotalGold is compared here. The request below sends TotalGold and TotalGem.
+        if (evoInfo.gold_cost > SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold) {
             return false;
         }
 
