@@ -97,9 +97,8 @@ public class AcFade : Singleton<AcFade>
 		_changeState(EFadeState.FadeIn);
 		AcGameUtility.PlayTweenBeginning(m_twAlpha, true);
 
-		// Waits only the tween duration, not its delay, so with a nonzero delay the callback can
-		// run before the tween has finished.
-		yield return new WaitForSeconds(m_twAlpha.duration);
+		// Waits the tween delay plus its duration so the callback runs after the tween has finished.
+		yield return new WaitForSeconds(m_twAlpha.delay + m_twAlpha.duration);
 
 		_changeState(EFadeState.Wait);
 
@@ -118,7 +117,7 @@ public class AcFade : Singleton<AcFade>
 		_changeState(EFadeState.FadeOut);
 		AcGameUtility.PlayTweenBeginning(m_twAlpha, false);
 
-		yield return new WaitForSeconds(m_twAlpha.duration);
+		yield return new WaitForSeconds(m_twAlpha.delay + m_twAlpha.duration);
 
 		_changeState(EFadeState.Wait);
 
