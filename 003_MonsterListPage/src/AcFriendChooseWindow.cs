@@ -81,9 +81,9 @@ public class AcFriendChooseWindow : AcWindowBase<AcFriendChooseWindow>
         }
         else
         {
-            // A failed result keeps the state at OK_WAIT, so the loop in _startFriendChooseList
-            // goes on waiting.
-            m_state = STATE.OK_WAIT;
+            // A failed result moves the state to INIT, so the loop in _startFriendChooseList
+            // ends without building the list.
+            m_state = STATE.INIT;
         }
 
         return ENetworkReceiveCallbackResult.SUCCESS;
@@ -248,6 +248,11 @@ public class AcFriendChooseWindow : AcWindowBase<AcFriendChooseWindow>
                 yield return null;
             }
             AcNetworkManager.UnregistNetworkCallbackGetHelperUserList(callbackGetHelperUserListResponse);
+            if (m_state != STATE.OK)
+            {
+                m_isReady = true;
+                yield break;
+            }
         }
 
         // ウィンドウを表示状態に持っていって出力を待つ
