@@ -41,6 +41,8 @@ public class AcFriendMenuManager : Singleton<AcFriendMenuManager>
 
 	private string m_returnSceneName = null;
 
+	private Coroutine m_openMenuCoroutine = null;
+
 	public void Initialize()
 	{
 		m_objectYesNoWindow.transform.localPosition = Vector3.zero;
@@ -74,7 +76,11 @@ public class AcFriendMenuManager : Singleton<AcFriendMenuManager>
 
 	public void ChangeMenu(FriendDefine.EFunctionMenu aMenu)
 	{
-		StartCoroutine(_openMenu(aMenu));
+		if (m_openMenuCoroutine != null)
+		{
+			StopCoroutine(m_openMenuCoroutine);
+		}
+		m_openMenuCoroutine = StartCoroutine(_openMenu(aMenu));
 	}
 
 	private IEnumerator _openMenu(FriendDefine.EFunctionMenu aMenu)
@@ -88,6 +94,7 @@ public class AcFriendMenuManager : Singleton<AcFriendMenuManager>
 		if (m_currentMenu != null)
 		{
 			m_currentMenu.Close();
+			m_currentMenu = null;
 		}
 
 		// Gives the closing menu time to slide out before the new one appears.
