@@ -349,10 +349,12 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 
 
 		UIWidget commonReturnWidget = Singleton<AcCommonReturnButton>.Instance.gameObject.GetComponent<UIWidget>();
-		// The original top offset is kept and put back once matching starts, so the shared return
-		// button leaves this screen at its usual position.
+		// The original top offset is kept and put back once matching starts or the flow reports
+		// its result, so the shared return button leaves this screen at its usual position.
 		int commonReturnTopBackup = commonReturnWidget.topAnchor.absolute;
 		commonReturnWidget.topAnchor.absolute += m_commonReturnOffsetY;
+		Action<bool> actionResult = m_actionResult;
+		m_actionResult = (bool aSuccess) => { commonReturnWidget.topAnchor.absolute = commonReturnTopBackup; actionResult(aSuccess); };
 
 		Singleton<AcCommonReturnButton>.Instance.SetData(AcMasterDataText.GetText("TX_GACHA_TITLE_06"), OnReturnbuttonFurfurGacha, EButtonType.NORMAL, String.Empty);
 		Singleton<AcCommonReturnButton>.Instance.WindowOpen();
