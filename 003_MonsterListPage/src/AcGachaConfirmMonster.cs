@@ -482,6 +482,16 @@ public class AcGachaConfirmMonster : MonoBehaviour
         }
 
         // モンスターモデル生成.
+        foreach (var oldModel in m_monsterModelList)
+        {
+            if (oldModel != null)
+            {
+                GameObject.Destroy(oldModel.gameObject);
+            }
+        }
+        m_monsterModelList.Clear();
+        m_activeMonsterList.Clear();
+
         int index = 0;
         // Models load one at a time, each waiting for its callback, so m_monsterModelList order
         // matches Index.
