@@ -128,9 +128,9 @@ public class AcGameStaminaTimer : Singleton<AcGameStaminaTimer>
 		float num = (float)timeSpan.TotalSeconds;
 		if (this.m_restTimer > num)
 		{
-			// Each full heal interval that passed while paused counts as one round, e.g. 700
-			// seconds at 300 adds 2.
-			this.m_roundCount += (int)Mathf.Floor(num / this.m_healTime);
+			// Each full heal interval that passed after the current partial one counts as one round,
+			// e.g. 700 seconds with 100 left at 300 adds 2.
+			this.m_roundCount += (int)Mathf.Floor(Mathf.Max(0f, num - this.m_timer) / this.m_healTime);
 			// The current partial interval also finished if more time passed than it had left.
 			if (num > this.m_timer)
 			{
@@ -141,10 +141,10 @@ public class AcGameStaminaTimer : Singleton<AcGameStaminaTimer>
 		}
 		else
 		{
+			num -= this.m_timer;
+			this.m_roundCount += 1 + (int)Mathf.Floor((this.m_restTimer - this.m_timer) / this.m_healTime);
 			this.m_restTimer = 0f;
 			this.m_timer = 0f;
-			num -= this.m_timer;
-			this.m_roundCount += 1 + (int)Mathf.Floor(this.m_restTimer / this.m_healTime);
 		}
 		this.m_timerEndDate = now;
 		this.m_isUpdateTimer = true;
