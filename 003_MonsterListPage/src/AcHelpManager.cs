@@ -11,6 +11,9 @@ public class AcHelpManager : SingletonDontDestroyGameObject<AcHelpManager>
     // ユーザーヘルプ応答ヘッダ.
     private AcReceiveHeader m_receiveHeaderChangeUserHelp;
 
+    // ユーザーヘルプ要求エラー.
+    private bool m_isRequestErrorChangeUserHelp = false;
+
     /// <summary>
     /// Starts empty until InitReadHelpList runs; ReadIds returns this same list, not a copy.
     /// </summary>
@@ -135,15 +138,16 @@ public class AcHelpManager : SingletonDontDestroyGameObject<AcHelpManager>
         m_isNetworkConnect = true;
         // Reset so the wait below ends only on this request's response.
         m_receiveHeaderChangeUserHelp = null;
+        m_isRequestErrorChangeUserHelp = false;
         AcNetworkManager.RequestNetworkChangeUserHelp(
             SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.UserId,
             aHelpIds,
             aRemoveHelpIds,
             new AcNetworkManager.DgCallbackRequestError (CallbackRequestError));
 
-        // Only the success callback sets the header. If a request ends in CallbackRequestError,
-        // m_isNetworkConnect stays true and every later request waits here.
-        while (m_receiveHeaderChangeUserHelp == null)
+        // Only the success callback sets the header; CallbackRequestError sets the error flag,
+        // which also ends this wait.
+        while (m_receiveHeaderChangeUserHelp == null && m_isRequestErrorChangeUserHelp == false)
         {
             yield return 0;
         }
@@ -180,5 +184,6 @@ public class AcHelpManager : SingletonDontDestroyGameObject<AcHelpManager>
 
     private void CallbackRequestError(Protocol.PrpgMessageID aMessageId, ProtoBuf.IExtensible aBody)
     {
+        m_isRequestErrorChangeUserHelp = true;
     }
 }
