@@ -347,15 +347,20 @@ public class AcHelpPanel : Singleton<AcHelpPanel>
 	/// <returns>The callback.</returns>
 	private IEnumerator ExecCallback()
 	{
-		// Both callbacks run, view first then list, whichever were set; they are not cleared here.
+		// Both callbacks run, view first then list, whichever were set; they are cleared before running.
 		yield return 0;
 
-		if(m_callbackClosedView != null){
-			m_callbackClosedView();
+		Action callbackView = m_callbackClosedView;
+		Action callbackList = m_callbackClosedList;
+		m_callbackClosedView = null;
+		m_callbackClosedList = null;
+
+		if(callbackView != null){
+			callbackView();
 		}
 
-		if(m_callbackClosedList != null){
-			m_callbackClosedList();
+		if(callbackList != null){
+			callbackList();
 		}
 	}
 
@@ -397,6 +402,7 @@ public class AcHelpPanel : Singleton<AcHelpPanel>
 	/// </summary>
 	private void OnClosePanel()
 	{
+		m_sequence = ESequence.Close;
 		m_tweenFade.Play(false);
 	}
 
