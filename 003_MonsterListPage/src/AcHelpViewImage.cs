@@ -14,6 +14,10 @@ public class AcHelpViewImage : AcHelpViewBase<AcHelpViewImage>
 
 	protected TweenAlpha m_tweenImage;
 
+	private GameObject m_atlasObject;
+
+	private Material m_material;
+
 #region Method
 
 	/// <summary>
@@ -75,6 +79,11 @@ public class AcHelpViewImage : AcHelpViewBase<AcHelpViewImage>
 		base.OnClickCloseButton();
 	}
 
+	private void OnDestroy()
+	{
+		ReleaseImage();
+	}
+
 #endregion // MonoBehavior
 
 	/// <summary>
@@ -87,7 +96,9 @@ public class AcHelpViewImage : AcHelpViewBase<AcHelpViewImage>
 		LcAssetBundleLoader.Instance.Load(aFilePath, (Object aObj) => {
 			Texture texture = aObj as Texture;
 
+			ReleaseImage();
 			GameObject go = Instantiate(m_prefabAtlas) as GameObject;
+			m_atlasObject = go;
 			UIAtlas atlas = go.GetComponent<UIAtlas>();
 			// The atlas prefab must hold at least one sprite; its first entry is stretched to
 			// cover the whole loaded texture.
@@ -97,11 +108,24 @@ public class AcHelpViewImage : AcHelpViewBase<AcHelpViewImage>
 			string shaderName = AcMasterDataText.GetText(EResourcePathKey.PATH_F_HELP_SHADER.ToString());
 			Material material = new Material(Shader.Find(shaderName));	
 			material.mainTexture = texture;
+			m_material = material;
 			atlas.spriteMaterial = material;
 
 			string spriteName = AcMasterDataText.GetText(EResourcePathKey.PATH_F_HELP_TEMPLATE.ToString());
 			m_spriteImage.atlas = atlas;			
 			m_spriteImage.spriteName = spriteName;
 		}, false);
+	}
+
+	private void ReleaseImage()
+	{
+		if(m_atlasObject != null){
+			Destroy(m_atlasObject);
+			m_atlasObject = null;
+		}
+		if(m_material != null){
+			Destroy(m_material);
+			m_material = null;
+		}
 	}
 }
