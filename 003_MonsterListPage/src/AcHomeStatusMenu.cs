@@ -117,7 +117,7 @@ public class AcHomeStatusMenu : Singleton<AcHomeStatusMenu>
 		var nowTimer = Singleton<AcGameStaminaTimer>.Instance.GetTimer();
 
 		// 100 いくも所持できる場合があるので、最大100までしか表示できない
-		int drawSprite = Mathf.Min( nowStamina, m_spriteStaminaList.Length );
+		int drawSprite = Mathf.Min( Mathf.Min( nowStamina, maxStamina ), m_spriteStaminaList.Length );
 
 		// Pips are redrawn only when stamina changes; the timer and currencies below refresh every
 		// frame.
@@ -197,7 +197,7 @@ public class AcHomeStatusMenu : Singleton<AcHomeStatusMenu>
 				}
 			}
 			// 最大値を超えてストックできている場合
-			if(nowStamina > drawSprite)
+			if(nowStamina > maxStamina)
 			{
 				m_goStaminaTimerRoot.SetActive(false);
 				m_labelStaminaStock.gameObject.SetActive(true);
@@ -216,7 +216,7 @@ public class AcHomeStatusMenu : Singleton<AcHomeStatusMenu>
 		if( m_goStaminaTimerRoot.activeSelf )
 		{
 			// スタミナ最大値の場合は、スタミナタイマーを停止する
-			if(drawSprite == maxStamina)
+			if(nowStamina >= maxStamina)
 			{
 				nowTimer = 0.0f;
 			}
