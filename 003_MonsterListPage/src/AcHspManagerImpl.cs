@@ -1144,10 +1144,9 @@ public class AcHspManagerImpl
             return;
         }
 
-        // The logout clears the login flag, not m_logoutResult.IsExitLogout. A logout result left
-        // over from an earlier logout would therefore be taken by WaitLogoutResponse on the next
-        // frame.
-        m_loginResult.IsExitLogin = false;
+        // The logout clears m_logoutResult.IsExitLogout, so a logout result left over from an
+        // earlier logout is not taken by WaitLogoutResponse on the next frame.
+        m_logoutResult.IsExitLogout = false;
 
         HSPCore.GetInstance().Logout(new AcHspLogoutCb());
         ++m_currentTaskStep;
