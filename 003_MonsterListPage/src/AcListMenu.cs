@@ -171,6 +171,7 @@ public class AcListMenu : MonoBehaviour
 		}
 		this.m_collider.enabled = false;
 
+		m_listPanel = NGUITools.FindInParents<UIPanel>( m_listGrid.gameObject );
 		m_listPanel.alpha = 0f;
 	}
 
