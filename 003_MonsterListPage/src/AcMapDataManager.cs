@@ -518,9 +518,9 @@ public class AcMapDataManager : LcDisposable
 
         if (StarDataList.TryGetValue(aStageId, out data))
         {
-            // The best floor only increases, so a report with an equal or lower floor, even a
-            // cleared one, is ignored.
-            if (aBestFloor <= data.best_floor)
+            // The best floor only increases, so a report with a lower floor is ignored; an equal
+            // floor can only mark the best floor as cleared.
+            if (aBestFloor < data.best_floor || (aBestFloor == data.best_floor && !aCleared))
             {
                 return;
             }
