@@ -130,7 +130,7 @@ public class AcMasterDataDungeonMidBoss : AcMasterDataBase<AcMasterDataDungeonMi
             index++;
 
             if (!string.IsNullOrEmpty(lineTokenArr[index]))
-                record.LifeRatio = float.Parse(lineTokenArr[index]);
+                record.LifeRatio = float.Parse(lineTokenArr[index], System.Globalization.CultureInfo.InvariantCulture);
             else
             {
                 Debug.LogError("null column : LifeRatio");
