@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
@@ -255,7 +256,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : FloorRatio");
                     return false;
                 }
-                floorTypeRecord.FloorRatio = float.Parse(lineTokenArr[index]);
+                floorTypeRecord.FloorRatio = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -271,7 +272,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : BlockColorRatio_1");
                     return false;
                 }
-                floorTypeRecord.BlockColorRatio_1 = float.Parse(lineTokenArr[index]);
+                floorTypeRecord.BlockColorRatio_1 = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -279,7 +280,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : BlockColorRatio_2");
                     return false;
                 }
-                floorTypeRecord.BlockColorRatio_2 = float.Parse(lineTokenArr[index]);
+                floorTypeRecord.BlockColorRatio_2 = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -287,7 +288,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : BlockColorRatio_3");
                     return false;
                 }
-                floorTypeRecord.BlockColorRatio_3 = float.Parse(lineTokenArr[index]);
+                floorTypeRecord.BlockColorRatio_3 = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -295,7 +296,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : BlockColorRatio_4");
                     return false;
                 }
-                floorTypeRecord.BlockColorRatio_4 = float.Parse(lineTokenArr[index]);
+                floorTypeRecord.BlockColorRatio_4 = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -303,7 +304,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : BlockColorRatio_5");
                     return false;
                 }
-                floorTypeRecord.BlockColorRatio_5 = float.Parse(lineTokenArr[index]);
+                floorTypeRecord.BlockColorRatio_5 = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -347,7 +348,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : Monster Ratio");
                     return false;
                 }
-                monsterRecord.Ratio = float.Parse(lineTokenArr[index]);
+                monsterRecord.Ratio = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -363,7 +364,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : Monster DropRatio");
                     return false;
                 }
-                monsterRecord.DropRatio = float.Parse(lineTokenArr[index]);
+                monsterRecord.DropRatio = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (string.IsNullOrEmpty(lineTokenArr[index]))
@@ -467,7 +468,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : TreasureRatio");
                     return false;
                 }
-                record.TreasureRatio = float.Parse(lineTokenArr[index]);
+                record.TreasureRatio = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 floorTypeRecord.AddTreasureList.Add(record);
@@ -492,7 +493,7 @@ public class AcMasterDataDungeonOriginal : AcMasterDataBase<AcMasterDataDungeonO
                     Debug.LogError("null column : Gimmick Ratio");
                     return false;
                 }
-                record.Ratio = float.Parse(lineTokenArr[index]);
+                record.Ratio = float.Parse(lineTokenArr[index], CultureInfo.InvariantCulture);
                 index++;
 
                 if (!string.IsNullOrEmpty(lineTokenArr[index]))
