@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// One news entry; StartDate and EndDate stay default(DateTime) when their cells are blank.
@@ -260,9 +261,9 @@ public class AcMasterDataInfomation : AcMasterDataBase<AcMasterDataInfomation>, 
 			{
 				if (!string.IsNullOrEmpty(lineToken[column]))
 				{
-					// DateTime.Parse uses the current culture, so the date text must match the
-					// device's date format or it throws.
-					line.StartDate = DateTime.Parse(lineToken[column]);
+					// DateTime.Parse uses the invariant culture, so the date text is read the same
+					// way whatever the device's date format.
+					line.StartDate = DateTime.Parse(lineToken[column], CultureInfo.InvariantCulture);
 				}
 			}
 			++column;
@@ -270,7 +271,7 @@ public class AcMasterDataInfomation : AcMasterDataBase<AcMasterDataInfomation>, 
 			{
 				if (!string.IsNullOrEmpty(lineToken[column]))
 				{
-					line.EndDate = DateTime.Parse(lineToken[column]);
+					line.EndDate = DateTime.Parse(lineToken[column], CultureInfo.InvariantCulture);
 				}
 			}
 			++column;
