@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
@@ -428,10 +429,10 @@ public class AcMasterDataMonster : AcMasterDataBase<AcMasterDataMonster>, LiMast
 
 			n++;
 
-			// float.Parse uses the current culture, so the decimal separator the file needs
-			// depends on the device locale.
+			// float.Parse uses the invariant culture, so the file always needs a dot as the
+			// decimal separator, whatever the device locale.
 			if(!string.IsNullOrEmpty(arg[n]))
-				newData.AttackCriticalRatio = float.Parse(arg[n]);
+				newData.AttackCriticalRatio = float.Parse(arg[n], CultureInfo.InvariantCulture);
 			else
 			{
 				Debug.LogError("null column : AttackCriticalRatio"); return false;
@@ -460,7 +461,7 @@ public class AcMasterDataMonster : AcMasterDataBase<AcMasterDataMonster>, LiMast
 			n++;
 
 			if(!string.IsNullOrEmpty(arg[n]))
-				newData.AttackAddRatio = float.Parse(arg[n]);
+				newData.AttackAddRatio = float.Parse(arg[n], CultureInfo.InvariantCulture);
 			else
 			{
 				Debug.LogError("null column : AttackAddRatio"); return false;
@@ -535,7 +536,7 @@ public class AcMasterDataMonster : AcMasterDataBase<AcMasterDataMonster>, LiMast
 			n++;
 			
 			if(!string.IsNullOrEmpty(arg[n]))
-				newData.NothingRatio = float.Parse(arg[n]);
+				newData.NothingRatio = float.Parse(arg[n], CultureInfo.InvariantCulture);
 			else
 			{
 				Debug.LogError("null column : NothingRatio"); return false;
@@ -543,7 +544,7 @@ public class AcMasterDataMonster : AcMasterDataBase<AcMasterDataMonster>, LiMast
 			n++;
 
 			if(!string.IsNullOrEmpty(arg[n]))
-				newData.EscapeRatio = float.Parse(arg[n]);
+				newData.EscapeRatio = float.Parse(arg[n], CultureInfo.InvariantCulture);
 			else
 			{
 				Debug.LogError("null column : EscapeRatio"); return false;
