@@ -132,7 +132,7 @@ public class AcMasterDataMonsterGrowth : AcMasterDataBase<AcMasterDataMonsterGro
 		var list = m_recordList.Where(x => x.GrowthType == aGrowthType && !(x.ExpTotal > aExp)).ToList();
 
 		//抜き出したものの最大レベルが、今のレベル
-		return list.Select(x => x.Level).Max();
+		return list.Select(x => x.Level).DefaultIfEmpty().Max();
 	}
 	
 	//========================================================================
@@ -205,8 +205,8 @@ public class AcMasterDataMonsterGrowth : AcMasterDataBase<AcMasterDataMonsterGro
 				Debug.LogError("null column : ExpDiff"); return false; }
 			n++;
 
-			// Rows with a GrowthType or Level of 0 are dropped here, so neither a lookup nor
-			// GetLevelByTypeAndExp can ever return level 0.
+			// Rows with a GrowthType or Level of 0 are dropped here, so a lookup never returns a
+			// level-0 row, and GetLevelByTypeAndExp returns 0 only when no row matches.
 			if (newData.IsValidate())
 			{
 				m_recordList.Add(newData);
