@@ -155,6 +155,10 @@ public class AcMasterDataStage : AcMasterDataBase<AcMasterDataStage>, LiMasterDa
         }
         // 現在のステージ
         AcMasterDataStageRecord currentRecord = GetRecordByStageId(aStageId);
+        if (null == currentRecord)
+        {
+            return null;
+        }
         // 現在のステージのマップ一覧
         List<AcMasterDataStageRecord> recordList = GetRecordListByMapId(currentRecord.MapId);
         // ステージがマップの最後でないとき次のステージ
@@ -252,10 +256,14 @@ public class AcMasterDataStage : AcMasterDataBase<AcMasterDataStage>, LiMasterDa
     /// </summary>
     public bool IsTutorialStage(uint aStageId)
     {
-        // Built lazily on the first call and then kept, so a later reload of the stage or map data
-        // does not refresh it.
+        // Built lazily on the first call once the stage and map data are ready and then kept, so a
+        // later reload of the stage or map data does not refresh it.
         if (null == m_tutorialStageList)
         {
+            if (!IsReady() || !Singleton<AcMasterDataMap>.Instance.IsReady())
+            {
+                return false;
+            }
             m_tutorialStageList = new List<uint>();
             List<AcMasterDataMapRecord> mapRecordList = Singleton<AcMasterDataMap>.Instance.GetRecordListByMapType((uint)EMapType.TUTORIAL);
             foreach (AcMasterDataMapRecord record in mapRecordList)
