@@ -118,7 +118,7 @@ public class AcMasterDataTextJapanese : AcMasterDataBase<AcMasterDataTextJapanes
     public static string GetText(string aKey)
     {
         // 準備が完了していない場合
-        if (Singleton<AcMasterDataTextJapanese>.Instance.IsReady() == false)
+        if (Singleton<AcMasterDataTextJapanese>.Instance.IsReady() == false || Singleton<AcMasterDataTextJapanese>.Instance.m_dict == null)
         {
             return string.Empty;
         }
