@@ -388,6 +388,7 @@ public class AcMonsterDetailWindow : AcWindowBase<AcMonsterDetailWindow> {
     /// モンスター1体分の演出
     /// </summary>
     public Coroutine WindowOpen(AcMonsterIcon aMonsterIcon, AcMasterDataSkillRecord aSkillRecord, bool isGacha = false) {
+        m_actionResult = null;
         
         m_isGacha = isGacha;
         m_bSkipWindowTweener = isGacha;
