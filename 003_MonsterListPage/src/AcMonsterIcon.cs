@@ -644,7 +644,7 @@ public class AcMonsterIcon : MonoBehaviour
 				}));
 
 			// エフェクトの色変え
-			UISprite[] sprites = m_goRarityEffect.GetComponentsInChildren<UISprite>(true);
+			UISprite[] sprites = m_goRarityBaseEffect.GetComponentsInChildren<UISprite>(true);
 			foreach (UISprite spr in sprites)
 			{
 				spr.color = new Color(m_spRarity.color.r, m_spRarity.color.g, m_spRarity.color.b);
@@ -970,8 +970,8 @@ public class AcMonsterIcon : MonoBehaviour
 	/// <summary> ディスエイブル状態を設定 </summary>
 	public void SetDisable(bool aDisable)
 	{
-		// Compares with the state the running coroutine has already committed, not with a pending
-		// request.
+		// Compares with the most recently requested state, even if its coroutine is still
+		// waiting.
 		if (m_isDisable == aDisable)
 			return;
 
@@ -982,6 +982,21 @@ public class AcMonsterIcon : MonoBehaviour
 			StopCoroutine(m_setDisableCoroutine);
 		}
 
+		m_isDisable = aDisable;
+		if (aDisable)
+		{
+			// Saves whatever long-press handler is current so enabling again can restore it; it
+			// is swapped here, not once the icon is ready, so each enable undoes its own disable.
+			m_onLongPressIconBackup = m_onLongPressIcon;
+
+			// 何もしないように長押し時コールバックを差し替える
+			this.SetOnLongPress((aMonsterIcon) => { });
+		}
+		else
+		{
+			// 長押し時コールバックを戻す
+			this.SetOnLongPress(m_onLongPressIconBackup);
+		}
 		m_setDisableCoroutine = StartCoroutine(_setDisable(aDisable));
 	}
 
@@ -992,19 +1007,8 @@ public class AcMonsterIcon : MonoBehaviour
 		while (this.IsReady() == false)
 			yield return null;
 
-		// Set only after the icon texture is ready, so a second SetDisable with the same value
-		// made during the wait is not skipped by the early return in SetDisable.
-		m_isDisable = aDisable;
-
 		if (aDisable)
 		{
-			// Saves whatever long-press handler is current so enabling again can restore it;
-			// disabling twice without enabling in between would save the no-op handler instead.
-			m_onLongPressIconBackup = m_onLongPressIcon;
-
-			// 何もしないように長押し時コールバックを差し替える
-			this.SetOnLongPress((aMonsterIcon) => { });
-
 			// モンスターアイコンの子に存在するUIWidgetの色情報をコンポーネントに設定せずに退避する
 			if (m_widgetArray == null)
 			{
@@ -1025,11 +1029,6 @@ public class AcMonsterIcon : MonoBehaviour
 					m_widgetColorList.Add(widget.color);
 				}
 			}
-		}
-		else
-		{
-			// 長押し時コールバックを戻す
-			this.SetOnLongPress(m_onLongPressIconBackup);
 		}
 
 		// 各種色情報がない場合は実行不可
