@@ -338,7 +338,7 @@ public class AcNetworkWebSocketManager : LcSingleton<AcNetworkWebSocketManager>
 	private void _cbWebSocketError(object aSender, ErrorEventArgs aArgs)
 	{
 		LcLogger.Debug("Websocket error msg : " + aArgs.Message);
-		LcLogger.Debug("exception type : " + aArgs.Exception.GetType());
+		LcLogger.Debug("exception type : " + (aArgs.Exception != null ? aArgs.Exception.GetType().ToString() : "null"));
 
 		if( aArgs.Exception is System.Net.Sockets.SocketException )
 		{
