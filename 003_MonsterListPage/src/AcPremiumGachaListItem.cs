@@ -41,8 +41,8 @@ public class AcPremiumGachaListItem : MonoBehaviour
     private GachaInfo m_GachaSingle;
     private GachaInfo m_GachaPlural;
     /// <summary>
-    /// Set only by PluralSetInfo, so an item that only had SingleSetInfo called has no callback and
-    /// both click handlers do nothing.
+    /// Set by SingleSetInfo and PluralSetInfo; the last one called decides the callback for both
+    /// buttons.
     /// </summary>
     private Action<GachaInfo> m_gachaStart;
     /// <summary>
@@ -80,6 +80,7 @@ public class AcPremiumGachaListItem : MonoBehaviour
 
         //ガチャ情報を保持しておく
         m_GachaSingle = aGachaInfo;
+        m_gachaStart = aGachaStart;
         // Only the single-draw info sets the matching id, so call SingleSetInfo before relying on
         // getMatchingId.
         this.matching_id = aGachaInfo.matching_id;
@@ -107,8 +108,8 @@ public class AcPremiumGachaListItem : MonoBehaviour
 
         //ガチャ情報を保持しておく
         m_GachaPlural = aGachaInfo;
-        // This one callback serves both buttons; the aGachaStart passed to SingleSetInfo is never
-        // kept.
+        // This one callback serves both buttons; it replaces the aGachaStart passed to
+        // SingleSetInfo.
         m_gachaStart = aGachaStart;
 
         // カードエフェクト読み込み
