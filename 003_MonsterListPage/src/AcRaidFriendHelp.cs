@@ -45,7 +45,7 @@ public class AcRaidFriendHelp : AcRaidMenuBase
     }
     else
     {
-      m_state = EState.WAIT;
+      m_state = EState.INIT;
     }
     return ENetworkReceiveCallbackResult.SUCCESS;
   }
@@ -92,6 +92,7 @@ public class AcRaidFriendHelp : AcRaidMenuBase
     
     List<Protocol.UserSimpleInfo> userInfoHelpList    = new List<Protocol.UserSimpleInfo>();
     List<Protocol.UserSimpleInfo> userInfoNotHelpList = new List<Protocol.UserSimpleInfo>();
+    if (m_state == EState.OK)
     foreach (Protocol.UserSimpleInfo userInfo in m_getUserFriendRaidListResponse.user_simple_info)
     {
       // Friends the server lists as invitable go first and can be toggled. The rest only show a
