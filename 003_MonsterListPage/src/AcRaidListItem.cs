@@ -168,6 +168,11 @@ public class AcRaidListItem : MonoBehaviour
     private bool m_texReady = false;
 
     /// <summary>
+    /// アイコン読み込み要求の識別番号
+    /// </summary>
+    private int m_iconRequestId = 0;
+
+    /// <summary>
     /// 現在の表示状態
     /// </summary>
     private ERaidState m_raidState = ERaidState.NONE;
@@ -351,19 +356,20 @@ public class AcRaidListItem : MonoBehaviour
         // Master data lookup casts the boss id to uint; the returned record is used without a null
         // check.
         AcMasterDataMonsterRecord monster = AcMasterDataMonster.GetMonsterData((uint)aRaidInfo.raid_boss_info.raid_boss_id);
+        int iconRequestId = this.m_iconRequestId;
 
         // Only types 10 and 30 load an icon. Any other type leaves the background sprite as it was
         // and never starts the icon load, so m_texReady stays false and GetReady never turns true.
         switch(aRaidInfo.raid_type)
         {
             case RAID_TYPE_RAID_BOSS:
-                AcMonsterIconLoader.Instance.LoadIconTexture(monster.TextureName + "_list", this._callbackLoadIconTexture);
+                AcMonsterIconLoader.Instance.LoadIconTexture(monster.TextureName + "_list", aTex => { if(iconRequestId == this.m_iconRequestId) { this._callbackLoadIconTexture(aTex); } });
                 // UnitColor is formatted with two digits, for example 3 gives "ui_raid_window03".
                 this.m_spriteBG.spriteName = string.Format("ui_raid_window{0:00}", monster.UnitColor);
                 break;
 
             case RAID_TYPE_MINI_RAID_BOSS:
-                AcMonsterIconLoader.Instance.LoadIconTexture(monster.TextureName + "_icon", this._callbackLoadIconTexture);
+                AcMonsterIconLoader.Instance.LoadIconTexture(monster.TextureName + "_icon", aTex => { if(iconRequestId == this.m_iconRequestId) { this._callbackLoadIconTexture(aTex); } });
                 this.m_spriteBG.spriteName = "ui_raid_window06";
                 break;
 
@@ -447,8 +453,6 @@ public class AcRaidListItem : MonoBehaviour
     /// <param name="aTex">書き込むテクスチャ</param>
     private void _callbackLoadIconTexture(Texture aTex)
     {
-        // This reads m_raidInfo when the load finishes; if the row was cleared before that,
-        // m_raidInfo is null.
         switch(this.m_raidInfo.raid_type)
         {
             case RAID_TYPE_RAID_BOSS:
@@ -475,6 +479,7 @@ public class AcRaidListItem : MonoBehaviour
     {
         this.m_dataReady = false;
         this.m_texReady = false;
+        this.m_iconRequestId++;
 
         this.m_raidInfoCallback = null;
         this.m_raidInfo = null;
