@@ -73,7 +73,7 @@ public class AcRaidMenuEndDetail : AcRaidMenuBase
 
         // Loops while the open animation is reported as running; the scroll reset depends on the
         // final layout.
-        while (IsOpenComplete() == true)
+        while (IsOpenComplete() == false)
         {
             yield return null;
         }
