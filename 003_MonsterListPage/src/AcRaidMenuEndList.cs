@@ -101,8 +101,8 @@ public class AcRaidMenuEndList : AcRaidMenuBase {
 		if(aPlaySe != null) {
 			aPlaySe();
 		}
-		// Waits while IsOpenComplete() is true before building the list.
-		while (IsOpenComplete()) {
+		// Waits until IsOpenComplete() is true before building the list.
+		while (!IsOpenComplete()) {
 			yield return null;
 		}
 		m_allData = false;
