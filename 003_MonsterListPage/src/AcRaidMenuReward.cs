@@ -200,9 +200,8 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
             aPlaySe();
         }
 
-        // Waits while IsOpenComplete returns true, the reverse of the check in _startReceive.
-        // Whether this loop runs at all depends on the value IsOpenComplete has at this point.
-        while (this.IsOpenComplete())
+        // Waits until IsOpenComplete returns true, the same check as in _startReceive.
+        while (!this.IsOpenComplete())
         {
             yield return null;
         }
