@@ -44,10 +44,10 @@ public class AcRaidMenuSummon : AcRaidMenuBase
       case Protocol.ResultCode.RESULT_CODE_ERROR_RAID_TOO_MANY :
         m_state = EState.ERROR_TOO_MANY;
         break;
-      // Any other result code stays at WAIT, so _summon keeps polling until a later reply sets
-      // another state.
+      // Any other result code sets INIT, so _summon stops polling and takes its fallback
+      // branch.
       default :
-        m_state = EState.WAIT;
+        m_state = EState.INIT;
         break;
     }
     return ENetworkReceiveCallbackResult.SUCCESS;
