@@ -7,7 +7,7 @@ using System.Collections.Generic;
 public class AcRaidMenuSummonList : AcRaidMenuBase
 {
   /// <summary>
-  /// Polled by Open. WAIT means the summon list has not arrived or came back with an error.
+  /// Polled by Open. WAIT means the summon list has not arrived; INIT means it came back with an error.
   /// </summary>
   private enum EState
   {
@@ -53,7 +53,7 @@ public class AcRaidMenuSummonList : AcRaidMenuBase
     }
     else
     {
-      m_state = EState.WAIT;
+      m_state = EState.INIT;
     }
     return ENetworkReceiveCallbackResult.SUCCESS;
   }
@@ -86,6 +86,11 @@ public class AcRaidMenuSummonList : AcRaidMenuBase
     AcNetworkManager.RequestNetworkGetRaidSummonList(null);
     LcLogger.Debug("一覧リスト取得待ち");
     while (m_state == EState.WAIT) yield return null;
+    if (m_state != EState.OK)
+    {
+      _onTapReturn();
+      yield break;
+    }
     m_raidInfoList = m_getRaidSummonListResponse.raid_info;
     // Sorted before display, so row i in updateItem shows entry i in this order.
     m_raidInfoList.Sort(CompareData);
