@@ -57,6 +57,9 @@ public class AcStartData
       return;
     this.MapData.MapId = mapData[0];
     this.MapData.StageId = mapData[2];
+    // Four-element saves have no Level.
+    if (mapData.Length <= 4)
+      return;
     this.MapData.Level = (AcMapData.ELevel) mapData[4];
     // Older four- or five-element saves have no EventId.
     if (mapData.Length <= 5)
