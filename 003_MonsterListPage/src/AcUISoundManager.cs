@@ -49,8 +49,12 @@ public class AcUISoundManager : Singleton<AcUISoundManager> , LiIsReady
         // order.
         string se_name = SE[(int)aId];
 
-        // The dictionary indexer throws if this clip's asynchronous load has not completed yet.
-        UnityEngine.AudioClip clip = m_AudioClip[se_name];
+        // A clip whose asynchronous load has not completed yet is skipped.
+        UnityEngine.AudioClip clip;
+        if(!m_AudioClip.TryGetValue(se_name, out clip))
+        {
+            return;
+        }
         SingletonDontDestroyGameObject<SoundManager>.Instance.PlayAsSE(clip);
     }
 
