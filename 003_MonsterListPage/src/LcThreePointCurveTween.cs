@@ -100,9 +100,9 @@ public class LcThreePointCurveTween : MonoBehaviour
 		if( m_playState!=EPlayState.RUNNING ) return;
 
 		m_elapsedTime		+= Time.deltaTime;
-		// aTime of zero gives an infinite or NaN rate on the first frame; the end branch still
+		// aTime of zero gives a rate of 1 (or NaN if no time has passed) on the first frame; the end branch still
 		// runs because 0 <= elapsed.
-		float rate			= m_elapsedTime / m_time;
+		float rate			= Mathf.Clamp01( m_elapsedTime / m_time );
 		switch( m_easeType )
         {
 			// EaseIn squares the rate (0.5 gives 0.25); EaseOut uses r*(2-r) (0.5 gives 0.75).
@@ -111,8 +111,7 @@ public class LcThreePointCurveTween : MonoBehaviour
 			case EaseType.EaseOut:	rate	= rate * ( 2.0f - rate );break;
         }
 
-		// On the last frame the rate can pass 1, so the final position may slightly overshoot the
-		// end point.
+		// The rate is clamped to 1, so the last frame lands exactly on the end point.
 		Vector3 pos			= m_threePointCurve.GetPointAtTime( rate );
 		if( m_isLocalPos )	this.gameObject.transform.localPosition		= pos;
 		else				this.gameObject.transform.position			= pos;
