@@ -11,8 +11,8 @@ public class LookAtCameraYonly : MonoBehaviour {
     }
     void Start() {
         if (cameraToLookAt == null) {
-            // Finds by object name "MainCamera", not by tag; if none is found, Update throws.
-            GameObject main = GameObject.Find("MainCamera");
+            // Finds by tag "MainCamera"; if none is found, Update throws.
+            GameObject main = GameObject.FindWithTag("MainCamera");
             if (main != null) {
                 cameraToLookAt = main.GetComponent<Camera>();
             }

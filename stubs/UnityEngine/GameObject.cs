@@ -148,6 +148,11 @@ namespace UnityEngine
 			return Engine.FindGameObject(name);
 		}
 
+		public static GameObject FindWithTag(string tag)
+		{
+			return Engine.LiveGameObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
+		}
+
 		public static GameObject CreatePrimitive(PrimitiveType type)
 		{
 			GameObject go = new GameObject(type.ToString());
