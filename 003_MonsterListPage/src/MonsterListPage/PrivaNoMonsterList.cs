@@ -881,10 +881,18 @@ namespace MonsterListPage
 		{
 			// aPage is unsigned, so "aPage < 0" is never true. When CallbackButtonPrev runs on
 			// page 0, m_pageNow - 1u wraps to uint.MaxValue, which is caught by the ">= m_pageMax"
-			// test instead. When m_pageMax is 0 (empty list), every page is rejected, so the icons
-			// and page label stay as they were.
+			// test instead. When m_pageMax is 0 (empty list), every page is rejected, and the icons
+			// and page label are cleared.
 			if (aPage >= m_pageMax || aPage < 0)
 			{
+				if (m_pageMax == 0)
+				{
+					m_pageNow				= 0;
+					m_labelPage.text		= string.Empty;
+					m_buttonPrev.isEnabled	= false;
+					m_buttonNext.isEnabled	= false;
+					_repositionIcons(new List<AcUnitInfo>());
+				}
 				return;
 			}
 
