@@ -30,7 +30,7 @@ public class PrivaNoSynDirection : MonoBehaviour
 	{
 		m_finishedCallback = aFinishedCallback;
 
-		if( m_synLwfPlayer !=null){ Destroy(m_synLwfPlayer); }
+		if( m_synLwfPlayer !=null){ Destroy(m_synLwfPlayer.gameObject); }
 		GameObject goSynLwf = Instantiate(m_pfbSynLwf) as GameObject;
 		goSynLwf.transform.SetParent(m_tfLwfRoot, false);
 		m_synLwfPlayer = goSynLwf.GetComponent<AcLwfPlayer>();
@@ -119,8 +119,7 @@ public class PrivaNoSynDirection : MonoBehaviour
 	/// </summary>
 	public void OnClose()
 	{
-		// This only hides the player and keeps it for reuse. The next StartDirection creates a new
-		// one.
+		// This only hides the player. The next StartDirection destroys it and creates a new one.
 		if (m_synLwfPlayer != null)
 		{
 			m_synLwfPlayer.gameObject.SetActive(false);
