@@ -91,7 +91,7 @@ public class AcDgGrid : MonoBehaviour
             AcDgGridManager.DeleteManagedFloorObject(obj.ObjectId);
             
             // DestroyImmediate destroys at once rather than at the end of the frame.
-            if (aIsDestroyGameObject) UnityEngine.Object.DestroyImmediate(obj.gameObject);
+            if (aIsDestroyGameObject && obj != null) UnityEngine.Object.DestroyImmediate(obj.gameObject);
         }
 
         // With no ignore list every entry has already been removed one by one, so this Clear only
