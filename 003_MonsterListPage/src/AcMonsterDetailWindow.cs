@@ -663,7 +663,9 @@ public class AcMonsterDetailWindow : AcWindowBase<AcMonsterDetailWindow> {
         Animation anim = m_goMsCommon.GetComponentInChildren<Animation>();
         // The idle clip is added under its file name each time the window opens, then played by
         // that same name.
-        anim.AddClip(animClip, animClipName);
+        if (animClip != null) {
+            anim.AddClip(animClip, animClipName);
+        }
         anim.Play(animClipName);
 
         // This expects the skill detail singleton to exist. Initialize either reparents it or
