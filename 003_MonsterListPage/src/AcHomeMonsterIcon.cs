@@ -143,7 +143,7 @@ public class AcHomeMonsterIcon : MonoBehaviour
 		}
 
 		m_animation = m_modelObject.GetComponentInChildren<Animation>();
-		if (m_animation != null)
+		if (m_animation != null && animClip != null)
 		{
  			m_animation.AddClip(animClip, animClipName);
 			m_animation.Play(animClipName);
