@@ -120,6 +120,24 @@ public class FriendTests
         }
     }
 
+    [Fact]
+    public void TwoTapsOnAMenuRowOpenOneMenu()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            OpenFriend(game);
+
+            // Two taps on the search row in one frame: one search menu comes.
+            UIButton search = Function(FriendDefine.EFunctionMenu.Search);
+            search.OnClick();
+            search.OnClick();
+            OpenMenu<AcFriendMenuSearch>(game);
+            Assert.Single(Find<AcFriendMenuSearch>());
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     // To the friend scene, until its top menu is up.
     static void OpenFriend(GameHarness aGame)
     {
