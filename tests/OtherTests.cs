@@ -82,6 +82,13 @@ public class OtherTests
             Assert.True(game.RunUntil(() => !help.IsOpen, 100), game.Tail(40));
             Assert.False(help.GetComponent<BoxCollider>().enabled);
             Assert.False(help.transform.Find("Bg").GetComponent<UISprite>().enabled);
+            // Opened again and closed as soon as its list shows, while the background still fades
+            // in: the panel goes off all the same.
+            Tap(rows[ROW_HELP].gameObject);
+            Assert.True(game.RunUntil(() => Singleton<AcHelpList>.IsValid && Singleton<AcHelpList>.Instance.NowSequence == AcHelpList.ESequence.Show, 100), game.Tail(40));
+            Assert.False(help.IsOpenComplete);
+            Tap(Singleton<AcHelpList>.Instance.gameObject, "BtnClose");
+            Assert.True(game.RunUntil(() => !help.IsOpen, 100), game.Tail(40));
 
             Tap(rows[ROW_NAME].gameObject);
 
