@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -91,12 +92,12 @@ public class AcMasterDataInfomationWelcome :
             // in place.
             if (!string.IsNullOrEmpty(lineTokenArray[cnt]))
             {
-                record.StartDate = DateTime.Parse(lineTokenArray[cnt]);
+                record.StartDate = DateTime.Parse(lineTokenArray[cnt], CultureInfo.InvariantCulture);
             }
             cnt++;
             if (!string.IsNullOrEmpty(lineTokenArray[cnt]))
             {
-                record.EndDate = DateTime.Parse(lineTokenArray[cnt]);
+                record.EndDate = DateTime.Parse(lineTokenArray[cnt], CultureInfo.InvariantCulture);
             }
             cnt++;
             if (!string.IsNullOrEmpty(lineTokenArray[cnt]))
