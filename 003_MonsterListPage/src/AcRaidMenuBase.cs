@@ -71,7 +71,7 @@ public class AcRaidMenuBase : AcWindowBaseMultiple
         }
 
         // カーテンが開くまで待つ
-        while(true == this.IsOpenComplete())
+        while(false == this.IsOpenComplete())
         {
             yield return null;
         }
