@@ -192,7 +192,7 @@ public class AcRaidMenu : AcRaidMenuBase
         }
 
         // カーテンが開くまで待つ
-        while(true == this.IsOpenComplete())
+        while(false == this.IsOpenComplete())
         {
             yield return null;
         }
