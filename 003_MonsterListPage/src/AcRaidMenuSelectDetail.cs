@@ -204,7 +204,7 @@ public class AcRaidMenuSelectDetail : AcRaidMenuBase
             }
         }
 
-        while (IsOpenComplete() == true)
+        while (IsOpenComplete() == false)
         {
             yield return null;
         }
