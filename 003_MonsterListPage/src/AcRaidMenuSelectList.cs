@@ -93,7 +93,7 @@ public class AcRaidMenuSelectList : AcRaidMenuBase
 		
 		WindowOpen();
 		
-		while (IsOpenComplete() == true)
+		while (IsOpenComplete() == false)
 		{
 			yield return null;
 		}
