@@ -89,7 +89,7 @@ public class AcRaidMenuSummon : AcRaidMenuBase
     m_uiCamera.enabled = false;
     WindowOpen();
     if (aPlaySe != null) aPlaySe();
-    while (IsOpenComplete()) yield return null;
+    while (!IsOpenComplete()) yield return null;
   }
   
   
