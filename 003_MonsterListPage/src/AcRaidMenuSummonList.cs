@@ -95,7 +95,7 @@ public class AcRaidMenuSummonList : AcRaidMenuBase
     // Sorted before display, so row i in updateItem shows entry i in this order.
     m_raidInfoList.Sort(CompareData);
     WindowOpen();
-    while (IsOpenComplete()) yield return null;
+    while (!IsOpenComplete()) yield return null;
     // リスト表示
     m_allData = false;
     // False when the list is empty. In that case updateItem opens the help panel and the return
