@@ -139,7 +139,7 @@ public class AcRaidFriendHelp : AcRaidMenuBase
     
     WindowOpen();
     if (aPlaySe != null) aPlaySe();
-    while (IsOpenComplete()) yield return null;
+    while (!IsOpenComplete()) yield return null;
     yield return StartCoroutine(EntryList());
     // 遷移ボタンを表示
     Singleton<AcCommonReturnButton>.Instance.gameObject.SetActive(true);
