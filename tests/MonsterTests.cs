@@ -50,6 +50,29 @@ public class MonsterTests
     }
 
     [Fact]
+    public void ListFilteredToNoColourShowsNoMonster()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            OpenMonsterMenu(game, x => x.OnClickSyn(), EMonsterMenu.SynBaseSelect);
+            MonsterListPage.PrivaNoMonsterList list = ShownList();
+            Assert.NotEmpty(ShownIcons(list));
+
+            // The sort window: every colour off ("all" off), OK.
+            list.GetComponentInChildren<AcMonsterListSortButton>().CallbackSortButton();
+            AcMonsterListSortWindow window = Singleton<AcMonsterListSortWindow>.Instance;
+            Assert.True(game.RunUntil(() => window.IsOpenComplete() && window.GetComponentsInChildren<UIToggle>().Any(x => x.name.StartsWith("Rule") && x.value), 100), game.Tail(30));
+            window.ContentsObject().GetComponentsInChildren<AcMonsterSortColorCheckBox>().Single(x => x.ColorType == 0).SetCheck(false);
+            window.CallbackOkButton();
+            Assert.True(game.RunUntil(() => !list.SortInfo.ColorFilter[EColorType.Color06], 100), game.Tail(30));
+
+            Assert.Empty(ShownIcons(list));
+            Assert.Equal(0u, list.PageMax);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
+    [Fact]
     public void SynthesisFeedsTheMaterialToTheBase()
     {
         using (GameHarness game = new GameHarness())
