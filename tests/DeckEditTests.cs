@@ -61,6 +61,29 @@ public class DeckEditTests
         }
     }
 
+    [Fact]
+    public void TheLastDeckAsTheMainDeckGivesItsOwnTotalLife()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            // Deck 6, the last the server sends, as the main deck, holding one starter only.
+            Assert.True(game.SignIn("Alice", StageData.Feed) != null, game.Failure);
+            Account account = Account(game);
+            int starter;
+            lock (game.Server.State)
+            {
+                starter = account.Decks[1][1];
+                account.Decks[6] = new System.Collections.Generic.Dictionary<int, int> { { 1, starter } };
+                account.UserInfo.main_deck_index = 6;
+            }
+            game.Restart();
+            Assert.True(game.SignIn(null, StageData.Feed) != null, game.Failure);
+            AcDeckManager decks = DataHolderNew.Instance.DeckManager;
+            Assert.Equal(EDeckIndex.Deck6, decks.GetCurrentDeckIndex());
+            Assert.Equal(DataHolderNew.Instance.UnitManager.GetUnit(starter).Life, decks.GetTotalLifeCurrent());
+        }
+    }
+
     private static void OpenDeckEdit(GameHarness aGame)
     {
         Singleton<SceneManager>.Instance.ChangeSeceneWithCloseTransition(ESceneName.DeckEdit.ToString());
