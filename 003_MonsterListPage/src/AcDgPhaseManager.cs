@@ -449,6 +449,11 @@ public class AcDgPhaseManager : Singleton<AcDgPhaseManager>
 	//	モンスター排出処理
 	private IEnumerator _emitMonsterProc(AcDgFloorEnemy aFlrEnemy)
 	{
+		if(aFlrEnemy == null)
+		{
+			yield break;
+		}
+		
 		//	排出に成功
 		while(!aFlrEnemy.IsReady)
 		{
