@@ -48,9 +48,14 @@ public class AcDgGrid : MonoBehaviour
         for (int i = ObjectList.Count - 1; i >= 0; --i)
         {
             AcDgFloorObject obj = ObjectList[i];
-            // A null entry is removed as if it matched, and the loop stops at the first hit, so at
-            // most one entry leaves per call.
-            if (obj == null || obj.ObjectId == aObjectId)
+            // Null entries are removed on the way, and the loop stops at the first entry whose id
+            // matches.
+            if (obj == null)
+            {
+                ObjectList.RemoveAt(i);
+                continue;
+            }
+            if (obj.ObjectId == aObjectId)
             {
                 ObjectList.RemoveAt(i);
 
@@ -86,7 +91,7 @@ public class AcDgGrid : MonoBehaviour
             AcDgGridManager.DeleteManagedFloorObject(obj.ObjectId);
             
             // DestroyImmediate destroys at once rather than at the end of the frame.
-            if (aIsDestroyGameObject) UnityEngine.Object.DestroyImmediate(obj.gameObject);
+            if (aIsDestroyGameObject && obj != null) UnityEngine.Object.DestroyImmediate(obj.gameObject);
         }
 
         // With no ignore list every entry has already been removed one by one, so this Clear only
