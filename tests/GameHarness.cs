@@ -120,7 +120,7 @@ public sealed class GameHarness : IDisposable
     // outside the tree).
     private static string _gameResources([CallerFilePath] string aThisFile = "")
     {
-        return Path.Combine(Path.GetDirectoryName(aThisFile), "..", "003_MonsterListPage", "Resources");
+        return Path.Combine(Path.GetDirectoryName(aThisFile), "..", "MonsterListPage", "Resources");
     }
 
     private void _boot()

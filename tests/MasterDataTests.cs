@@ -21,7 +21,7 @@ public class MasterDataTests : IDisposable
     // The game's Resources folder beside this folder (the build output may lie outside the tree).
     static string GameResources([CallerFilePath] string aThisFile = "")
     {
-        return Path.Combine(Path.GetDirectoryName(aThisFile), "..", "003_MonsterListPage", "Resources");
+        return Path.Combine(Path.GetDirectoryName(aThisFile), "..", "MonsterListPage", "Resources");
     }
 
     public void Dispose()

@@ -78,7 +78,7 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The game's Resources folder that Resources.Load reads. Default: the first
-		/// 003_MonsterListPage/Resources found from the app base folder or the current folder upwards;
+		/// MonsterListPage/Resources found from the app base folder or the current folder upwards;
 		/// null when there is none.
 		/// </summary>
 		public static string ResourcesRoot
@@ -101,7 +101,7 @@ namespace UnityEngine
 		static string FindResourcesRoot(string start)
 		{
 			for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent) {
-				string candidate = Path.Combine(dir.FullName, "003_MonsterListPage", "Resources");
+				string candidate = Path.Combine(dir.FullName, "MonsterListPage", "Resources");
 				if (Directory.Exists(candidate)) {
 					return candidate;
 				}
