@@ -277,7 +277,7 @@ public sealed partial class NorveLor : TypeModel
             switch (_enumIdentity)
             {
               case 0:
-                obj.buy_spell_type = (Protocol.BuySpellType)0;
+                obj.buy_spell_type = 0;
                 break;
               case 1:
                 obj.buy_spell_type = (Protocol.BuySpellType)1;
@@ -289,7 +289,7 @@ public sealed partial class NorveLor : TypeModel
                 obj.buy_spell_type = (Protocol.BuySpellType)3;
                 break;
               default:
-                reader.ThrowEnumException(typeof(Protocol.BuySpellType), (int)_enumIdentity);
+                reader.ThrowEnumException(typeof(Protocol.BuySpellType), _enumIdentity);
                 break;
             }
           }
@@ -390,7 +390,7 @@ public sealed partial class NorveLor : TypeModel
             switch (_enumIdentity)
             {
               case 0:
-                obj.call_helper_type = (Protocol.RaidHelperCallType)0;
+                obj.call_helper_type = 0;
                 break;
               case 1:
                 obj.call_helper_type = (Protocol.RaidHelperCallType)1;
@@ -399,7 +399,7 @@ public sealed partial class NorveLor : TypeModel
                 obj.call_helper_type = (Protocol.RaidHelperCallType)2;
                 break;
               default:
-                reader.ThrowEnumException(typeof(Protocol.RaidHelperCallType), (int)_enumIdentity);
+                reader.ThrowEnumException(typeof(Protocol.RaidHelperCallType), _enumIdentity);
                 break;
             }
           }

@@ -14,10 +14,10 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_ExtendWarehouse)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_ExtendWarehouse), obj.GetType());
 		{
 			int val = obj.extension_level;
-			if(val != (int)0) {
+			if(val != 0) {
 				// The header packs field number and wire type into one varint: field 1 as Variant
 				// is (1 << 3) | 0 = 0x08, and field 2 would be 0x10.
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				// Negative values are written as 10-byte varints under int32 encoding, so -1 costs
 				// 10 bytes while 1 costs a single byte.
 				ProtoWriter.WriteInt32(val, writer);
@@ -25,14 +25,14 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		{
 			int val = obj.current_gem;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
 		// Unknown fields kept from an earlier read are written back after the known ones, so a
 		// message relayed through this code keeps fields added by a newer peer.
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	/// <summary>
 	/// Deserializes into obj when one is passed in, so fields found on the wire overwrite it and
@@ -42,7 +42,7 @@ public sealed partial class NorveLor : TypeModel {
 		int key;
 		// ReadFieldHeader returns 0 at the end of the message, which ends the loop. Fields may
 		// arrive in any order, and if one repeats, the last value wins.
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			case 1: {
 				int val;
@@ -51,8 +51,8 @@ public sealed partial class NorveLor : TypeModel {
 					// which the reader's object tracking relies on.
 					ProtoReader.NoteObject(obj = new Protocol.C2S_ExtendWarehouse(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.extension_level = (int)val;
+				val = reader.ReadInt32();
+				obj.extension_level = val;
 				break;
 			}
 			case 2: {
@@ -60,8 +60,8 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_ExtendWarehouse(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.current_gem = (int)val;
+				val = reader.ReadInt32();
+				obj.current_gem = val;
 				break;
 			}
 			default:
@@ -70,7 +70,7 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				// An unrecognised field number is stored on the object rather than skipped, so
 				// Write can emit it again unchanged.
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -91,8 +91,8 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_ForgeFickleItem)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_ForgeFickleItem), obj.GetType());
 		{
 			long val = obj.user_id;
-			if(val != (long)0) {
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt64(val, writer);
 			}
 		}
@@ -101,16 +101,16 @@ public sealed partial class NorveLor : TypeModel {
 			// Change is the enum value that maps to wire value 0, so it is treated as the default
 			// and left out, in the same way as a zero int.
 			if(val != Protocol.ForgingType.FORGING_TYPE_NONE) {
-				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
+				ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
 					case Protocol.ForgingType.FORGING_TYPE_NONE:
-						ProtoWriter.WriteInt32((int)0, writer);
+						ProtoWriter.WriteInt32(0, writer);
 						break;
 					case Protocol.ForgingType.FORGING_TYPE_NORMAL:
-						ProtoWriter.WriteInt32((int)1, writer);
+						ProtoWriter.WriteInt32(1, writer);
 						break;
 					case Protocol.ForgingType.FORGING_TYPE_PREMIOR:
-						ProtoWriter.WriteInt32((int)2, writer);
+						ProtoWriter.WriteInt32(2, writer);
 						break;
 					default:
 						// A value with no case here, such as an int cast to the enum, throws
@@ -124,22 +124,22 @@ public sealed partial class NorveLor : TypeModel {
 			Protocol.PayType val = obj.pay_type;
 			// Gem is the member mapped to wire value 0, so it is omitted in the same way.
 			if(val != Protocol.PayType.PAY_TYPE_NONE) {
-				ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, writer);
+				ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
 					case Protocol.PayType.PAY_TYPE_NONE:
-						ProtoWriter.WriteInt32((int)0, writer);
+						ProtoWriter.WriteInt32(0, writer);
 						break;
 					case Protocol.PayType.PAY_TYPE_GEM:
-						ProtoWriter.WriteInt32((int)1, writer);
+						ProtoWriter.WriteInt32(1, writer);
 						break;
 					case Protocol.PayType.PAY_TYPE_GOLD:
-						ProtoWriter.WriteInt32((int)2, writer);
+						ProtoWriter.WriteInt32(2, writer);
 						break;
 					case Protocol.PayType.PAY_TYPE_FRIEND_POINT:
-						ProtoWriter.WriteInt32((int)3, writer);
+						ProtoWriter.WriteInt32(3, writer);
 						break;
 					case Protocol.PayType.PAY_TYPE_FREE:
-						ProtoWriter.WriteInt32((int)4, writer);
+						ProtoWriter.WriteInt32(4, writer);
 						break;
 					default:
 						ProtoWriter.ThrowEnumException(writer, val);
@@ -147,7 +147,7 @@ public sealed partial class NorveLor : TypeModel {
 				}
 			}
 		}
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	/// <summary>
 	/// Enum locals start at default(T) and are overwritten only when their field appears; an absent
@@ -157,15 +157,15 @@ public sealed partial class NorveLor : TypeModel {
 		Protocol.ForgingType forging_type = default(Protocol.ForgingType);
 		Protocol.PayType pay_type = default(Protocol.PayType);
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			case 1: {
 				long val;
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_ForgeFickleItem(), reader);
 				}
-				val = (long)reader.ReadInt64();
-				obj.user_id = (long)val;
+				val = reader.ReadInt64();
+				obj.user_id = val;
 				break;
 			}
 			case 2: {
@@ -175,9 +175,9 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				val = reader.ReadInt32();
 				switch(val) {
-				case (int)0: forging_type = Protocol.ForgingType.FORGING_TYPE_NONE; break;
-				case (int)1: forging_type = Protocol.ForgingType.FORGING_TYPE_NORMAL; break;
-				case (int)2: forging_type = Protocol.ForgingType.FORGING_TYPE_PREMIOR; break;
+				case 0: forging_type = Protocol.ForgingType.FORGING_TYPE_NONE; break;
+				case 1: forging_type = Protocol.ForgingType.FORGING_TYPE_NORMAL; break;
+				case 2: forging_type = Protocol.ForgingType.FORGING_TYPE_PREMIOR; break;
 				// An unknown wire number throws, so one unmapped enum value fails the whole
 				// message instead of being kept as an unknown field.
 				default: reader.ThrowEnumException(typeof(Protocol.ForgingType), val); break;
@@ -192,11 +192,11 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				val = reader.ReadInt32();
 				switch(val) {
-				case (int)0: pay_type = Protocol.PayType.PAY_TYPE_NONE; break;
-				case (int)1: pay_type = Protocol.PayType.PAY_TYPE_GEM; break;
-				case (int)2: pay_type = Protocol.PayType.PAY_TYPE_GOLD; break;
-				case (int)3: pay_type = Protocol.PayType.PAY_TYPE_FRIEND_POINT; break;
-				case (int)4: pay_type = Protocol.PayType.PAY_TYPE_FREE; break;
+				case 0: pay_type = Protocol.PayType.PAY_TYPE_NONE; break;
+				case 1: pay_type = Protocol.PayType.PAY_TYPE_GEM; break;
+				case 2: pay_type = Protocol.PayType.PAY_TYPE_GOLD; break;
+				case 3: pay_type = Protocol.PayType.PAY_TYPE_FRIEND_POINT; break;
+				case 4: pay_type = Protocol.PayType.PAY_TYPE_FREE; break;
 				default: reader.ThrowEnumException(typeof(Protocol.PayType), val); break;
 				}
 				obj.pay_type = pay_type;
@@ -206,7 +206,7 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_ForgeFickleItem(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -222,7 +222,7 @@ public sealed partial class NorveLor : TypeModel {
 	/// </summary>
 	private static void Write(Protocol.C2S_GetAcquaintanceList obj, ProtoWriter writer) {
 		if(obj.GetType() != typeof(Protocol.C2S_GetAcquaintanceList)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetAcquaintanceList), obj.GetType());
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	/// <summary>
 	/// Every field is unknown to this type, so all of them land in the extension data and are
@@ -230,13 +230,13 @@ public sealed partial class NorveLor : TypeModel {
 	/// </summary>
 	private static Protocol.C2S_GetAcquaintanceList Read(Protocol.C2S_GetAcquaintanceList obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetAcquaintanceList(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -255,19 +255,19 @@ public sealed partial class NorveLor : TypeModel {
 		{
 			Protocol.PlatformType val = obj.platform_type;
 			if(val != Protocol.PlatformType.PLATFORM_TYPE_NONE) {
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
 					case Protocol.PlatformType.PLATFORM_TYPE_NONE:
-						ProtoWriter.WriteInt32((int)0, writer);
+						ProtoWriter.WriteInt32(0, writer);
 						break;
 					case Protocol.PlatformType.PLATFORM_TYPE_ANDROID:
-						ProtoWriter.WriteInt32((int)1, writer);
+						ProtoWriter.WriteInt32(1, writer);
 						break;
 					case Protocol.PlatformType.PLATFORM_TYPE_IOS:
-						ProtoWriter.WriteInt32((int)2, writer);
+						ProtoWriter.WriteInt32(2, writer);
 						break;
 					case Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER:
-						ProtoWriter.WriteInt32((int)3, writer);
+						ProtoWriter.WriteInt32(3, writer);
 						break;
 					default:
 						ProtoWriter.ThrowEnumException(writer, val);
@@ -277,24 +277,24 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		{
 			int val = obj.bundle_version;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
 		{
 			int val = obj.cl_version;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetAssetServerInfo Read(Protocol.C2S_GetAssetServerInfo obj, ProtoReader reader) {
 		Protocol.PlatformType platform_type = default(Protocol.PlatformType);
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			case 1: {
 				int val;
@@ -303,10 +303,10 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				val = reader.ReadInt32();
 				switch(val) {
-				case (int)0: platform_type = Protocol.PlatformType.PLATFORM_TYPE_NONE; break;
-				case (int)1: platform_type = Protocol.PlatformType.PLATFORM_TYPE_ANDROID; break;
-				case (int)2: platform_type = Protocol.PlatformType.PLATFORM_TYPE_IOS; break;
-				case (int)3: platform_type = Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER; break;
+				case 0: platform_type = Protocol.PlatformType.PLATFORM_TYPE_NONE; break;
+				case 1: platform_type = Protocol.PlatformType.PLATFORM_TYPE_ANDROID; break;
+				case 2: platform_type = Protocol.PlatformType.PLATFORM_TYPE_IOS; break;
+				case 3: platform_type = Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER; break;
 				// Wire values above 3 throw here, so a newer platform number is rejected rather
 				// than passed through.
 				default: reader.ThrowEnumException(typeof(Protocol.PlatformType), val); break;
@@ -319,8 +319,8 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetAssetServerInfo(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.bundle_version = (int)val;
+				val = reader.ReadInt32();
+				obj.bundle_version = val;
 				break;
 			}
 			case 3: {
@@ -328,15 +328,15 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetAssetServerInfo(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.cl_version = (int)val;
+				val = reader.ReadInt32();
+				obj.cl_version = val;
 				break;
 			}
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetAssetServerInfo(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -351,17 +351,17 @@ public sealed partial class NorveLor : TypeModel {
 	/// </summary>
 	private static void Write(Protocol.C2S_GetCoopMissionList obj, ProtoWriter writer) {
 		if(obj.GetType() != typeof(Protocol.C2S_GetCoopMissionList)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetCoopMissionList), obj.GetType());
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetCoopMissionList Read(Protocol.C2S_GetCoopMissionList obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetCoopMissionList(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -376,17 +376,17 @@ public sealed partial class NorveLor : TypeModel {
 	/// </summary>
 	private static void Write(Protocol.C2S_GetDailyMissionList obj, ProtoWriter writer) {
 		if(obj.GetType() != typeof(Protocol.C2S_GetDailyMissionList)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetDailyMissionList), obj.GetType());
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetDailyMissionList Read(Protocol.C2S_GetDailyMissionList obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetDailyMissionList(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -401,17 +401,17 @@ public sealed partial class NorveLor : TypeModel {
 	/// </summary>
 	private static void Write(Protocol.C2S_GetDestroyPotCount obj, ProtoWriter writer) {
 		if(obj.GetType() != typeof(Protocol.C2S_GetDestroyPotCount)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetDestroyPotCount), obj.GetType());
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetDestroyPotCount Read(Protocol.C2S_GetDestroyPotCount obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetDestroyPotCount(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -426,17 +426,17 @@ public sealed partial class NorveLor : TypeModel {
 	/// </summary>
 	private static void Write(Protocol.C2S_GetEventMapInfo obj, ProtoWriter writer) {
 		if(obj.GetType() != typeof(Protocol.C2S_GetEventMapInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetEventMapInfo), obj.GetType());
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetEventMapInfo Read(Protocol.C2S_GetEventMapInfo obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventMapInfo(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -454,31 +454,31 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_GetEventRanking)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetEventRanking), obj.GetType());
 		{
 			int val = obj.event_dungeon_id;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetEventRanking Read(Protocol.C2S_GetEventRanking obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			case 1: {
 				int val;
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventRanking(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.event_dungeon_id = (int)val;
+				val = reader.ReadInt32();
+				obj.event_dungeon_id = val;
 				break;
 			}
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventRanking(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -496,8 +496,8 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_GetEventRankingList)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetEventRankingList), obj.GetType());
 		{
 			int val = obj.event_dungeon_id;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
@@ -505,37 +505,37 @@ public sealed partial class NorveLor : TypeModel {
 			bool val = obj.all;
 			// Only true is written; false is the default and leaves field 2 off the wire.
 			if(val) {
-				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
+				ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(val, writer);
 			}
 		}
 		{
 			int val = obj.offset;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
 		{
 			int val = obj.limit;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetEventRankingList Read(Protocol.C2S_GetEventRankingList obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			case 1: {
 				int val;
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventRankingList(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.event_dungeon_id = (int)val;
+				val = reader.ReadInt32();
+				obj.event_dungeon_id = val;
 				break;
 			}
 			case 2: {
@@ -545,8 +545,8 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				// Boolean is read from a varint, where 0 gives false and a non-zero value gives
 				// true.
-				val = (bool)reader.ReadBoolean();
-				obj.all = (bool)val;
+				val = reader.ReadBoolean();
+				obj.all = val;
 				break;
 			}
 			case 3: {
@@ -554,8 +554,8 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventRankingList(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.offset = (int)val;
+				val = reader.ReadInt32();
+				obj.offset = val;
 				break;
 			}
 			case 4: {
@@ -563,15 +563,15 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventRankingList(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.limit = (int)val;
+				val = reader.ReadInt32();
+				obj.limit = val;
 				break;
 			}
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventRankingList(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -589,31 +589,31 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_GetEventStageInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetEventStageInfo), obj.GetType());
 		{
 			int val = obj.map_id;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
 		{
 			int val = obj.event_id;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetEventStageInfo Read(Protocol.C2S_GetEventStageInfo obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			case 1: {
 				int val;
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventStageInfo(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.map_id = (int)val;
+				val = reader.ReadInt32();
+				obj.map_id = val;
 				break;
 			}
 			case 2: {
@@ -621,15 +621,15 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventStageInfo(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.event_id = (int)val;
+				val = reader.ReadInt32();
+				obj.event_id = val;
 				break;
 			}
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetEventStageInfo(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -647,23 +647,23 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_GetExcellentUserInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetExcellentUserInfo), obj.GetType());
 		{
 			long val = obj.user_id;
-			if(val != (long)0) {
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt64(val, writer);
 			}
 		}
 		{
 			int val = obj.map_id;
-			if(val != (int)0) {
-				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(val, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 	private static Protocol.C2S_GetExcellentUserInfo Read(Protocol.C2S_GetExcellentUserInfo obj, ProtoReader reader) {
 		int key;
-		while((key = reader.ReadFieldHeader()) > (int)0) {
+		while((key = reader.ReadFieldHeader()) > 0) {
 			switch(key) {
 			case 1: {
 				long val;
@@ -672,8 +672,8 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				// A field sent as int32 by a peer still reads correctly here, because both sizes
 				// use the same varint form.
-				val = (long)reader.ReadInt64();
-				obj.user_id = (long)val;
+				val = reader.ReadInt64();
+				obj.user_id = val;
 				break;
 			}
 			case 2: {
@@ -681,15 +681,15 @@ public sealed partial class NorveLor : TypeModel {
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetExcellentUserInfo(), reader);
 				}
-				val = (int)reader.ReadInt32();
-				obj.map_id = (int)val;
+				val = reader.ReadInt32();
+				obj.map_id = val;
 				break;
 			}
 			default:
 				if(obj == null) {
 					ProtoReader.NoteObject(obj = new Protocol.C2S_GetExcellentUserInfo(), reader);
 				}
-				reader.AppendExtensionData((IExtensible)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -707,24 +707,24 @@ public sealed partial class NorveLor : TypeModel {
 		if(obj.GetType() != typeof(Protocol.C2S_GetFickleForgingList)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetFickleForgingList), obj.GetType());
 		{
 			long val = obj.user_id;
-			if(val != (long)0) {
-				ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, writer);
+			if(val != 0) {
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt64(val, writer);
 			}
 		}
 		{
 			Protocol.ForgingType val = obj.forging_type;
 			if(val != Protocol.ForgingType.FORGING_TYPE_NONE) {
-				ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, writer);
+				ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				switch(val) {
 					case Protocol.ForgingType.FORGING_TYPE_NONE:
-						ProtoWriter.WriteInt32((int)0, writer);
+						ProtoWriter.WriteInt32(0, writer);
 						break;
 					case Protocol.ForgingType.FORGING_TYPE_NORMAL:
-						ProtoWriter.WriteInt32((int)1, writer);
+						ProtoWriter.WriteInt32(1, writer);
 						break;
 					case Protocol.ForgingType.FORGING_TYPE_PREMIOR:
-						ProtoWriter.WriteInt32((int)2, writer);
+						ProtoWriter.WriteInt32(2, writer);
 						break;
 					default:
 						ProtoWriter.ThrowEnumException(writer, val);
@@ -732,6 +732,6 @@ public sealed partial class NorveLor : TypeModel {
 				}
 			}
 		}
-		ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 }

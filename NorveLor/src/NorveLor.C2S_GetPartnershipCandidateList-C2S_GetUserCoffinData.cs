@@ -19,34 +19,34 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetPartnershipCandidateList)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetPartnershipCandidateList), o.GetType());
 			
 			{
-				long val = (long)o.user_id;
+				long val = o.user_id;
 				// Zero is never written. user_id 0 produces no bytes, and a reader then leaves
 				// user_id at whatever its target already holds. So on the wire 0 cannot be told
 				// apart from "not set".
-				if (val != (long)0)
+				if (val != 0)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					// Worked example: user_id 300 goes out as 08 AC 02. That is header byte 0x08
 					// (field 1 shifted left 3, wire type 0), then 300 in 7-bit groups, low group
 					// first with the continuation bit (0xAC, 0x02). A negative id always takes ten
 					// varint bytes.
-					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.list_count;
+				int val = o.list_count;
 				if (val != default(int))
 				{
 					// A negative list_count, for example -1, is written as ten varint bytes,
 					// because WriteInt32 sign-extends negatives to 64 bits on the wire.
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				Protocol.PartnerSelectType val = (Protocol.PartnerSelectType)o.select_type;
+				Protocol.PartnerSelectType val = o.select_type;
 				if (val != default(Protocol.PartnerSelectType))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
@@ -63,13 +63,13 @@ using Protocol;
 							global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
 							break;
 						case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_NONE:
-							global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+							global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 							break;
 						case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_FACEBOOK:
-							global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+							global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 							break;
 						case Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_RANDOM:
-							global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+							global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 							break;
 					}
 				}
@@ -79,7 +79,7 @@ using Protocol;
 			// after the known fields. A message that is read and then re-sent therefore keeps
 			// fields this class has no case for. The cast throws if the type does not implement
 			// IExtensible.
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		/// <summary>
 		/// When o is non-null this merges into it. Only fields present in the input are assigned,
@@ -107,7 +107,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						long val = (long)reader.ReadInt64();
+						long val = reader.ReadInt64();
 						o.user_id = val;
 						break;
 					}
@@ -119,7 +119,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.list_count = val;
 						break;
 					}
@@ -160,7 +160,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -186,35 +186,35 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetRaidEndInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetRaidEndInfo), o.GetType());
 			
 			{
-				long val = (long)o.raid_user_id;
+				long val = o.raid_user_id;
 				// raid_user_id is compared as a long. Only exactly 0 is skipped, so every non-zero
 				// id, negative included, is sent.
-				if (val != (long)0)
+				if (val != 0)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.raid_id;
+				int val = o.raid_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.raid_index;
+				int val = o.raid_index;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetRaidEndInfo Read(Protocol.C2S_GetRaidEndInfo o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -231,7 +231,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						long val = (long)reader.ReadInt64();
+						long val = reader.ReadInt64();
 						o.raid_user_id = val;
 						break;
 					}
@@ -243,7 +243,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.raid_id = val;
 						break;
 					}
@@ -255,7 +255,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.raid_index = val;
 						break;
 					}
@@ -266,7 +266,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -291,24 +291,24 @@ using Protocol;
 				// offset and limit follow the zero-skip rule. With offset 0 and limit 0 the body
 				// is empty. Worked example: offset 20, limit 10 gives 08 14 10 0A, which is header
 				// 0x08 then 20, and header 0x10 then 10.
-				int val = (int)o.offset;
+				int val = o.offset;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.limit;
+				int val = o.limit;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetRaidEndList Read(Protocol.C2S_GetRaidEndList o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -325,7 +325,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.offset = val;
 						break;
 					}
@@ -337,7 +337,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.limit = val;
 						break;
 					}
@@ -348,7 +348,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -367,27 +367,27 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetRaidHelperCandidate)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetRaidHelperCandidate), o.GetType());
 			
 			{
-				int val = (int)o.raid_id;
+				int val = o.raid_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.raid_index;
+				int val = o.raid_index;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
 				// A call_helper_type equal to the enum default is omitted like any zero field. A
 				// reader then sees field 3 absent and keeps its existing value.
-				Protocol.RaidHelperCallType val = (Protocol.RaidHelperCallType)o.call_helper_type;
+				Protocol.RaidHelperCallType val = o.call_helper_type;
 				if (val != default(Protocol.RaidHelperCallType))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
@@ -400,19 +400,19 @@ using Protocol;
 							global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
 							break;
 						case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE:
-							global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+							global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 							break;
 						case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND:
-							global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+							global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 							break;
 						case Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM:
-							global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+							global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 							break;
 					}
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetRaidHelperCandidate Read(Protocol.C2S_GetRaidHelperCandidate o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -429,7 +429,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.raid_id = val;
 						break;
 					}
@@ -441,7 +441,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.raid_index = val;
 						break;
 					}
@@ -474,7 +474,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -493,33 +493,33 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetRaidInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetRaidInfo), o.GetType());
 			
 			{
-				long val = (long)o.raid_user_id;
-				if (val != (long)0)
+				long val = o.raid_user_id;
+				if (val != 0)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.raid_id;
+				int val = o.raid_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.raid_index;
+				int val = o.raid_index;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetRaidInfo Read(Protocol.C2S_GetRaidInfo o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -536,7 +536,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						long val = (long)reader.ReadInt64();
+						long val = reader.ReadInt64();
 						o.raid_user_id = val;
 						break;
 					}
@@ -548,7 +548,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.raid_id = val;
 						break;
 					}
@@ -560,7 +560,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.raid_index = val;
 						break;
 					}
@@ -571,7 +571,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -590,24 +590,24 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetRaidList)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetRaidList), o.GetType());
 			
 			{
-				int val = (int)o.offset;
+				int val = o.offset;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.limit;
+				int val = o.limit;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetRaidList Read(Protocol.C2S_GetRaidList o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -624,7 +624,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.offset = val;
 						break;
 					}
@@ -636,7 +636,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.limit = val;
 						break;
 					}
@@ -647,7 +647,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -667,7 +667,7 @@ using Protocol;
 			
 			// This message has no fields of its own. An instance with no extension data writes
 			// zero bytes, which is still a complete, valid message.
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetRaidSummonList Read(Protocol.C2S_GetRaidSummonList o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -685,7 +685,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -703,7 +703,7 @@ using Protocol;
 		{
 			if (o.GetType() != typeof(Protocol.C2S_GetServerData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetServerData), o.GetType());
 			
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetServerData Read(Protocol.C2S_GetServerData o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -719,7 +719,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -738,15 +738,15 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetSpellShopList)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetSpellShopList), o.GetType());
 			
 			{
-				long val = (long)o.user_id;
-				if (val != (long)0)
+				long val = o.user_id;
+				if (val != 0)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetSpellShopList Read(Protocol.C2S_GetSpellShopList o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -763,7 +763,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						long val = (long)reader.ReadInt64();
+						long val = reader.ReadInt64();
 						o.user_id = val;
 						break;
 					}
@@ -774,7 +774,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -792,7 +792,7 @@ using Protocol;
 		{
 			if (o.GetType() != typeof(Protocol.C2S_GetUserAbility)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetUserAbility), o.GetType());
 			
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetUserAbility Read(Protocol.C2S_GetUserAbility o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -808,7 +808,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -827,15 +827,15 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetUserBlockList)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetUserBlockList), o.GetType());
 			
 			{
-				long val = (long)o.user_id;
-				if (val != (long)0)
+				long val = o.user_id;
+				if (val != 0)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetUserBlockList Read(Protocol.C2S_GetUserBlockList o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -852,7 +852,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						long val = (long)reader.ReadInt64();
+						long val = reader.ReadInt64();
 						o.user_id = val;
 						break;
 					}
@@ -863,7 +863,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -886,24 +886,24 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetUserChapterData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetUserChapterData), o.GetType());
 			
 			{
-				long val = (long)o.user_id;
-				if (val != (long)0)
+				long val = o.user_id;
+				if (val != 0)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.map_id;
+				int val = o.map_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 		private static Protocol.C2S_GetUserChapterData Read(Protocol.C2S_GetUserChapterData o, global::ProtoBuf.ProtoReader reader)
 		{
@@ -920,7 +920,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						long val = (long)reader.ReadInt64();
+						long val = reader.ReadInt64();
 						o.user_id = val;
 						break;
 					}
@@ -932,7 +932,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						int val = (int)reader.ReadInt32();
+						int val = reader.ReadInt32();
 						o.map_id = val;
 						break;
 					}
@@ -943,7 +943,7 @@ using Protocol;
 								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
 								o = oo;
 							}
-						reader.AppendExtensionData((global::ProtoBuf.IExtensible)o);
+						reader.AppendExtensionData(o);
 						break;
 				}
 			}
@@ -962,20 +962,20 @@ using Protocol;
 			if (o.GetType() != typeof(Protocol.C2S_GetUserCoffinData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_GetUserCoffinData), o.GetType());
 			
 			{
-				long val = (long)o.user_id;
-				if (val != (long)0)
+				long val = o.user_id;
+				if (val != 0)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt64((long)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.map_id;
+				int val = o.map_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
@@ -983,32 +983,32 @@ using Protocol;
 				// Field numbers in this message run 1, 2, 4, 5, 6, and nothing here writes number
 				// 3. The numbers are the wire contract with the reader on the other side, so
 				// stage_id stays on 4, dungeon_id on 5 and floor_id on 6 even though 3 is skipped.
-				int val = (int)o.stage_id;
+				int val = o.stage_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.dungeon_id;
+				int val = o.dungeon_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
 			{
-				int val = (int)o.floor_id;
+				int val = o.floor_id;
 				if (val != default(int))
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
+					global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
 				}
 			}
 
-			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)o, writer);
+			global::ProtoBuf.ProtoWriter.AppendExtensionData(o, writer);
 		}
 	}

@@ -38,7 +38,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_PlayAbilityGacha(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -53,9 +53,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     {
         // The type test is exact. A subclass of the message fails here instead of being written
         // with only the base fields.
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_PlayGacha))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_PlayGacha))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayGacha), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayGacha), instance.GetType());
         }
         {
             int value = instance.gacha_id;
@@ -106,7 +106,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         // Unknown fields kept by the reader's default branch are written back here, after the
         // known fields. This lets a message pass through this code without losing fields it does
         // not understand.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     /// <summary>
@@ -177,7 +177,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     // Field numbers this switch does not know are stored on the instance rather
                     // than discarded, so they survive being read and written again. New field
                     // numbers must get their own case, or they will end up in this extension data.
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -196,9 +196,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::Protocol.C2S_PlayJobGacha instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_PlayJobGacha))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_PlayJobGacha))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayJobGacha), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayJobGacha), instance.GetType());
         }
         {
             int value = instance.job_gacha_id;
@@ -224,7 +224,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_PlayJobGacha Read(global::Protocol.C2S_PlayJobGacha instance, global::ProtoBuf.ProtoReader source)
@@ -264,7 +264,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_PlayJobGacha(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -281,9 +281,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::Protocol.C2S_PlayLocationGacha instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_PlayLocationGacha))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_PlayLocationGacha))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayLocationGacha), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayLocationGacha), instance.GetType());
         }
         {
             int value = instance.gacha_id;
@@ -338,7 +338,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_PlayLocationGacha Read(global::Protocol.C2S_PlayLocationGacha instance, global::ProtoBuf.ProtoReader source)
@@ -402,7 +402,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_PlayLocationGacha(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -418,9 +418,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::Protocol.C2S_PlayLocationGachaMulti instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_PlayLocationGachaMulti))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_PlayLocationGachaMulti))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayLocationGachaMulti), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_PlayLocationGachaMulti), instance.GetType());
         }
         {
             int value = instance.gacha_id;
@@ -454,7 +454,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_PlayLocationGachaMulti Read(global::Protocol.C2S_PlayLocationGachaMulti instance, global::ProtoBuf.ProtoReader source)
@@ -502,7 +502,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_PlayLocationGachaMulti(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -519,9 +519,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::Protocol.C2S_ReceiveRaidReward instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_ReceiveRaidReward))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_ReceiveRaidReward))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_ReceiveRaidReward), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_ReceiveRaidReward), instance.GetType());
         }
         {
             System.Collections.Generic.List<global::Protocol.RaidUnique> list = instance.raid_unque;
@@ -543,7 +543,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         // The StartSubItem and EndSubItem pair fills in the length prefix once the
                         // nested Write has finished. Every Start needs exactly one matching End,
                         // even if the nested type writes no fields.
-                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)subItem, dest);
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(subItem, dest);
                         global::NorveLor.Write(subItem, dest);
                         global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
                     }
@@ -554,7 +554,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_ReceiveRaidReward Read(global::Protocol.C2S_ReceiveRaidReward instance, global::ProtoBuf.ProtoReader source)
@@ -601,7 +601,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_ReceiveRaidReward(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -614,9 +614,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
 
     private static void Write(global::Protocol.C2S_RecoverUserStamina instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_RecoverUserStamina))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_RecoverUserStamina))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_RecoverUserStamina), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_RecoverUserStamina), instance.GetType());
         }
         {
             // Both amounts are varint Int32 values, and each is omitted when zero, as with the
@@ -636,7 +636,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_RecoverUserStamina Read(global::Protocol.C2S_RecoverUserStamina instance, global::ProtoBuf.ProtoReader source)
@@ -668,7 +668,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_RecoverUserStamina(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -681,9 +681,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
 
     private static void Write(global::Protocol.C2S_RemoveFacebookId instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_RemoveFacebookId))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_RemoveFacebookId))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_RemoveFacebookId), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_RemoveFacebookId), instance.GetType());
         }
         {
             // user_id is a 64-bit varint. Zero is omitted, so an absent field 1 means the id is
@@ -695,7 +695,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_RemoveFacebookId Read(global::Protocol.C2S_RemoveFacebookId instance, global::ProtoBuf.ProtoReader source)
@@ -721,7 +721,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_RemoveFacebookId(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -734,9 +734,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
 
     private static void Write(global::Protocol.C2S_RemoveUserFriendList instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_RemoveUserFriendList))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_RemoveUserFriendList))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_RemoveUserFriendList), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_RemoveUserFriendList), instance.GetType());
         }
         {
             // A target id of 0 is never sent, so a message naming no target is written as
@@ -748,7 +748,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_RemoveUserFriendList Read(global::Protocol.C2S_RemoveUserFriendList instance, global::ProtoBuf.ProtoReader source)
@@ -772,7 +772,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_RemoveUserFriendList(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -785,9 +785,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
 
     private static void Write(global::Protocol.C2S_ResetUserSequenceList instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_ResetUserSequenceList))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_ResetUserSequenceList))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_ResetUserSequenceList), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_ResetUserSequenceList), instance.GetType());
         }
         {
             long value = instance.user_id;
@@ -832,7 +832,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::Protocol.C2S_ResetUserSequenceList Read(global::Protocol.C2S_ResetUserSequenceList instance, global::ProtoBuf.ProtoReader source)
@@ -902,7 +902,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     {
                         global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Protocol.C2S_ResetUserSequenceList(), source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     continue;
             }
         }
@@ -915,9 +915,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
 
     private static void Write(global::Protocol.C2S_SaleUserItem instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if ((object)((object)instance).GetType() != (object)typeof(global::Protocol.C2S_SaleUserItem))
+        if (instance.GetType() != (object)typeof(global::Protocol.C2S_SaleUserItem))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_SaleUserItem), ((object)instance).GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.C2S_SaleUserItem), instance.GetType());
         }
         {
             // user_id is field 1 and the repeated ItemInfo entries are field 2, each written as
@@ -942,7 +942,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         // Field 2 uses the String wire type because each item is a nested message,
                         // not a packed run of values.
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)subItem, dest);
+                        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(subItem, dest);
                         // Calls the Write overload for ItemInfo. Overloads are chosen by the
                         // static type, so the element type of the list decides which nested writer
                         // runs.
@@ -956,6 +956,6 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 }
             }
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 }

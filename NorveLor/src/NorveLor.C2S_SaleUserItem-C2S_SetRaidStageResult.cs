@@ -886,19 +886,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch (value)
             {
                 case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_NONE:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+                    ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
                 case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_WIN:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+                    ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_RETIRE:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+                    ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_HP:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+                    ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 case Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_LOSE_TURN:
-                    ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+                    ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:
                     // Any value without a case, for example one produced by casting an arbitrary

@@ -105,7 +105,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 				long val;
 				// A field equal to its default is omitted, and the reader then leaves the property
 				// at whatever the constructor sets. Both sides must agree on defaults.
-				if((val = instance.user_id) != ((long)0))
+				if((val = instance.user_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 					ProtoWriter.WriteInt64(val, dest);
@@ -133,7 +133,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// list_no
 			{
 				int val;
-				if((val = instance.list_no) != ((int)0))
+				if((val = instance.list_no) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);
@@ -141,7 +141,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// is_last
 			{
 				bool val;
-				if((val = instance.is_last) != ((bool)false))
+				if((val = instance.is_last) != false)
 				{
 					// A true value is written as the single byte 1 after header 0x20, and false is
 					// omitted.
@@ -244,7 +244,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		// user_id
 			{
 				long val;
-				if((val = instance.user_id) != ((long)0))
+				if((val = instance.user_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 					ProtoWriter.WriteInt64(val, dest);
@@ -288,7 +288,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 				global::Protocol.ChangeItemReason val;
 				// A value equal to (ChangeItemReason)0 is left off the wire, so the switch below
 				// only ever sees non-zero values.
-				if((val = instance.change_item_reason) != ((global::Protocol.ChangeItemReason)0))
+				if((val = instance.change_item_reason) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 					// Each known member is written as its wire number, and any other value throws
@@ -406,7 +406,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		// job_id
 			{
 				int val;
-				if((val = instance.job_id) != ((int)0))
+				if((val = instance.job_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);
@@ -414,7 +414,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// unique_id
 			{
 				long val;
-				if((val = instance.unique_id) != ((long)0))
+				if((val = instance.unique_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 					ProtoWriter.WriteInt64(val, dest);
@@ -422,7 +422,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// in_bag_flg
 			{
 				bool val;
-				if((val = instance.in_bag_flg) != ((bool)false))
+				if((val = instance.in_bag_flg) != false)
 				{
 					ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 					ProtoWriter.WriteBoolean(val, dest);
@@ -486,7 +486,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		// user_id
 			{
 				long val;
-				if((val = instance.user_id) != ((long)0))
+				if((val = instance.user_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 					ProtoWriter.WriteInt64(val, dest);
@@ -494,7 +494,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// buy_type
 			{
 				global::Protocol.DungeonBuyType val;
-				if((val = instance.buy_type) != ((global::Protocol.DungeonBuyType)0))
+				if((val = instance.buy_type) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 					int raw = (int)val;
@@ -507,7 +507,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// param
 			{
 				int val;
-				if((val = instance.param) != ((int)0))
+				if((val = instance.param) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);
@@ -654,7 +654,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		// map_id
 			{
 				int val;
-				if((val = instance.map_id) != ((int)0))
+				if((val = instance.map_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);
@@ -662,16 +662,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// state
 			{
 				global::Protocol.MapState val;
-				if((val = instance.state) != ((global::Protocol.MapState)0))
+				if((val = instance.state) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-					if ((int)val == 0) ProtoWriter.WriteInt32(0, dest);
+					if (val == 0) ProtoWriter.WriteInt32(0, dest);
 					else ProtoWriter.ThrowEnumException(dest, val);
 				}
 			}		// flag
 			{
 				int val;
-				if((val = instance.flag) != ((int)0))
+				if((val = instance.flag) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);
@@ -737,7 +737,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		// coffin_id
 			{
 				long val;
-				if((val = instance.coffin_id) != ((long)0))
+				if((val = instance.coffin_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 					ProtoWriter.WriteInt64(val, dest);
@@ -745,7 +745,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// coffin_apper_no
 			{
 				int val;
-				if((val = instance.coffin_apper_no) != ((int)0))
+				if((val = instance.coffin_apper_no) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);
@@ -753,7 +753,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// user_id
 			{
 				long val;
-				if((val = instance.user_id) != ((long)0))
+				if((val = instance.user_id) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 					ProtoWriter.WriteInt64(val, dest);
@@ -771,7 +771,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// death_position_x
 			{
 				int val;
-				if((val = instance.death_position_x) != ((int)0))
+				if((val = instance.death_position_x) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);
@@ -779,7 +779,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 			}		// death_position_y
 			{
 				int val;
-				if((val = instance.death_position_y) != ((int)0))
+				if((val = instance.death_position_y) != 0)
 				{
 					ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val, dest);

@@ -87,7 +87,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         // its base shape and silently losing members.
         if(obj.GetType() != typeof(global::Protocol.CoffinGetData)) ThrowUnexpectedSubtype(typeof(global::Protocol.CoffinGetData), obj.GetType());
         long x1 = obj.coffin_id;
-        if (x1 != (long)0) {
+        if (x1 != 0) {
             // The tag is the field number shifted left by 3, ORed with the wire type. Field 1 as
             // Variant (0) gives (1<<3)|0 = 0x08.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -96,7 +96,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteInt64(x1, writer);
         }
         int x2 = obj.coffin_apper_no;
-        if (x2 != (int)0) {
+        if (x2 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x2, writer);
         }
@@ -144,12 +144,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     private static void Write(global::Protocol.CoffinMailData obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Protocol.CoffinMailData)) ThrowUnexpectedSubtype(typeof(global::Protocol.CoffinMailData), obj.GetType());
         long x6 = obj.coffin_id;
-        if (x6 != (long)0) {
+        if (x6 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(x6, writer);
         }
         long x7 = obj.user_id;
-        if (x7 != (long)0) {
+        if (x7 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(x7, writer);
         }
@@ -183,29 +183,29 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             }
         }
         int xa = obj.death_position_x;
-        if (xa != (int)0) {
+        if (xa != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xa, writer);
         }
         int xb = obj.death_position_y;
-        if (xb != (int)0) {
+        if (xb != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xb, writer);
         }
         // death_date, read_date and item_get_date are 32-bit varints. A negative value is
         // sign-extended to 10 bytes on the wire.
         int xc = obj.death_date;
-        if (xc != (int)0) {
+        if (xc != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xc, writer);
         }
         int xd = obj.read_date;
-        if (xd != (int)0) {
+        if (xd != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xd, writer);
         }
         int xe = obj.item_get_date;
-        if (xe != (int)0) {
+        if (xe != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xe, writer);
         }
@@ -350,19 +350,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         if (x1 != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
             // The cast to IExtensible supplies the instance StartSubItem uses for its tracking.
-            global::ProtoBuf.SubItemToken st = global::ProtoBuf.ProtoWriter.StartSubItem(((global::ProtoBuf.IExtensible)x1), writer);
+            global::ProtoBuf.SubItemToken st = global::ProtoBuf.ProtoWriter.StartSubItem(x1, writer);
             Write(x1, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(st, writer);
         }
         var x3 = obj.user_receive_stamina_status;
         if (x3 != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
-            global::ProtoBuf.SubItemToken st = global::ProtoBuf.ProtoWriter.StartSubItem(((global::ProtoBuf.IExtensible)x3), writer);
+            global::ProtoBuf.SubItemToken st = global::ProtoBuf.ProtoWriter.StartSubItem(x3, writer);
             Write(x3, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(st, writer);
         }
         int x4 = obj.week_mission_clear_count;
-        if (x4 != (int)0) {
+        if (x4 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x4, writer);
         }
@@ -474,49 +474,49 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     private static void Write(global::Protocol.DailyMissionInfo obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Protocol.DailyMissionInfo)) ThrowUnexpectedSubtype(typeof(global::Protocol.DailyMissionInfo), obj.GetType());
         int x1 = obj.daily_mission_id;
-        if (x1 != (int)0) {
+        if (x1 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x1, writer);
         }
         int x2 = obj.mission_date;
-        if (x2 != (int)0) {
+        if (x2 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x2, writer);
         }
         int x3 = obj.mission_daily_index;
-        if (x3 != (int)0) {
+        if (x3 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x3, writer);
         }
         int x4 = obj.mission_id;
-        if (x4 != (int)0) {
+        if (x4 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x4, writer);
         }
         int x5 = obj.mission_type;
-        if (x5 != (int)0) {
+        if (x5 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x5, writer);
         }
         int x6 = obj.clear_value;
-        if (x6 != (int)0) {
+        if (x6 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x6, writer);
         }
         var x7 = obj.mission_reward;
         if (x7 != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
-            global::ProtoBuf.SubItemToken st = global::ProtoBuf.ProtoWriter.StartSubItem(((global::ProtoBuf.IExtensible)x7), writer);
+            global::ProtoBuf.SubItemToken st = global::ProtoBuf.ProtoWriter.StartSubItem(x7, writer);
             Write(x7, writer);
             global::ProtoBuf.ProtoWriter.EndSubItem(st, writer);
         }
         int x8 = obj.add_value;
-        if (x8 != (int)0) {
+        if (x8 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x8, writer);
         }
         int x9 = obj.after_value;
-        if (x9 != (int)0) {
+        if (x9 != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(x9, writer);
         }
@@ -534,17 +534,17 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteString(xb, writer);
         }
         int xc = obj.param0;
-        if (xc != (int)0) {
+        if (xc != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xc, writer);
         }
         int xd = obj.param1;
-        if (xd != (int)0) {
+        if (xd != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xd, writer);
         }
         int xe = obj.param2;
-        if (xe != (int)0) {
+        if (xe != 0) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(xe, writer);
         }

@@ -377,23 +377,23 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckM
     {switch (obj) { // obj
 case global::Protocol.DungeonBuyType.BUY_TYPE_NONE:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(0, writer);
   break;
 case global::Protocol.DungeonBuyType.BUY_TYPE_HP_RECOVER:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(1, writer);
   break;
 case global::Protocol.DungeonBuyType.BUY_TYPE_MONSTER_KILL:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(2, writer);
   break;
 case global::Protocol.DungeonBuyType.BUY_TYPE_SEND_WAREHOUSE:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(3, writer);
   break;
 case global::Protocol.DungeonBuyType.BUY_TYPE_ESCAPE:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(4, writer);
   break;
 // An undefined value throws. The header has already been written when it does, so the writer's
 // output is incomplete.
@@ -571,15 +571,15 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.Dunge
     {switch (obj) { // obj
 case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_INIT:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(0, writer);
   break;
 case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_START:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(1, writer);
   break;
 case global::Protocol.DungeonStartStatusType.DUNGEON_START_STATUS_TYPE_END:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-  ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+  ProtoBuf.ProtoWriter.WriteInt32(2, writer);
   break;
 default:
   ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);

@@ -9,8 +9,8 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         {
             // Only the exact type is handled. A subclass would lose its extra fields, so it is
             // rejected rather than written as a base EventMapInfo.
-            if (((object)(obj)).GetType() != typeof(global::Protocol.EventMapInfo))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.EventMapInfo), ((object)(obj)).GetType());
+            if (obj.GetType() != typeof(global::Protocol.EventMapInfo))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.EventMapInfo), obj.GetType());
             int num_map_id;
             if((num_map_id = obj.map_id) != default(int))
             {
@@ -124,7 +124,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.EventMapInfo)obj).map_id = num;
+                        obj.map_id = num;
                         continue;
                     case 2:
                         if(obj == null)
@@ -133,34 +133,34 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         // The null check keeps a field already set on a passed-in object from
                         // being cleared. This matters when Read merges into an existing instance.
                         if (s != null)
-                            ((global::Protocol.EventMapInfo)obj).name_key = s;
+                            obj.name_key = s;
                         continue;
                     case 3:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         s = reader.ReadString();
                         if (s != null)
-                            ((global::Protocol.EventMapInfo)obj).info_key = s;
+                            obj.info_key = s;
                         continue;
                     case 4:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         s = reader.ReadString();
                         if (s != null)
-                            ((global::Protocol.EventMapInfo)obj).level_key = s;
+                            obj.level_key = s;
                         continue;
                     case 5:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.EventMapInfo)obj).attribute_id = num;
+                        obj.attribute_id = num;
                         continue;
                     case 6:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         s = reader.ReadString();
                         if (s != null)
-                            ((global::Protocol.EventMapInfo)obj).bg = s;
+                            obj.bg = s;
                         continue;
                     case 7:
                         if(obj == null)
@@ -189,44 +189,44 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                                 stageStatusType = global::Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
                                 break;
                         }
-                        ((global::Protocol.EventMapInfo)obj).map_status_type = stageStatusType;
+                        obj.map_status_type = stageStatusType;
                         continue;
                     case 8:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.EventMapInfo)obj).event_id = num;
+                        obj.event_id = num;
                         continue;
                     case 9:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.EventMapInfo)obj).rest_second = num;
+                        obj.rest_second = num;
                         continue;
                     case 10:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.EventMapInfo)obj).boss_monster_id = num;
+                        obj.boss_monster_id = num;
                         continue;
                     case 11:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.EventMapInfo)obj).priority = num;
+                        obj.priority = num;
                         continue;
                 }
                 // A field number not handled above falls through to here. The raw field is stored
                 // as extension data on the object instead of being dropped.
                 if(obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
-                reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
             // An empty message still yields a new instance, never null, so callers get an object
             // with every field at its default.
             if(obj == null)
                 global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventMapInfo(), reader);
-            return (global::Protocol.EventMapInfo)obj;
+            return obj;
         }
         
         /// <summary>
@@ -367,8 +367,8 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         {
             // An exact-type check like the one for EventMapInfo. Derived FailedData objects are
             // refused instead of being written as the base type.
-            if (((object)(obj)).GetType() != typeof(global::Protocol.FailedData))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.FailedData), ((object)(obj)).GetType());
+            if (obj.GetType() != typeof(global::Protocol.FailedData))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.FailedData), obj.GetType());
             global::Protocol.ResultDungeon num_result_dungeon;
             // A zero-valued enum is never written, so LEVEL_FAIL (0) is omitted and the reader
             // leaves the field at its default. This round-trips only because 0 is also the default
@@ -612,7 +612,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                                 resultDungeon = global::Protocol.ResultDungeon.TX_DG_RESULT_R152;
                                 break;
                         }
-                        ((global::Protocol.FailedData)obj).result_dungeon = resultDungeon;
+                        obj.result_dungeon = resultDungeon;
                         continue;
                     case 2:
                         if(obj == null)
@@ -677,44 +677,44 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                                 dungeonSituation = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S150;
                                 break;
                         }
-                        ((global::Protocol.FailedData)obj).result_dungeon_situation = dungeonSituation;
+                        obj.result_dungeon_situation = dungeonSituation;
                         continue;
                     case 3:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.FailedData(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.FailedData)obj).death_position_x = num;
+                        obj.death_position_x = num;
                         continue;
                     case 4:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.FailedData(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.FailedData)obj).death_position_y = num;
+                        obj.death_position_y = num;
                         continue;
                     case 5:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.FailedData(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.FailedData)obj).result_dungeon_param = num;
+                        obj.result_dungeon_param = num;
                         continue;
                     case 6:
                         if(obj == null)
                             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.FailedData(), reader);
                         num = reader.ReadInt32();
-                        ((global::Protocol.FailedData)obj).result_dungeon_situation_param = num;
+                        obj.result_dungeon_situation_param = num;
                         continue;
                 }
                 if(obj == null)
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.FailedData(), reader);
                 // A field number above 6, or one that is not handled, is kept as extension data.
                 // It will be written out again by Write.
-                reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                reader.AppendExtensionData(obj);
             }
             // If no fields were present, a fresh FailedData with all defaults is returned instead
             // of null.
             if(obj == null)
                 global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.FailedData(), reader);
-            return (global::Protocol.FailedData)obj;
+            return obj;
         }
         
         /// <summary>
@@ -723,8 +723,8 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         /// </summary>
         private static void Write(global::Protocol.FloorBlockData obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object)(obj)).GetType() != typeof(global::Protocol.FloorBlockData))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.FloorBlockData), ((object)(obj)).GetType());
+            if (obj.GetType() != typeof(global::Protocol.FloorBlockData))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.FloorBlockData), obj.GetType());
             global::System.Collections.Generic.List<int> list;
             // A null list writes nothing, and so does an empty list. The reader cannot tell the
             // two apart.

@@ -13,7 +13,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     {
         // Only the exact ForgeItemInfo type is accepted; a derived instance throws here instead of
         // being written without its extra fields.
-        if(((object)obj).GetType() != typeof(Protocol.ForgeItemInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.ForgeItemInfo), ((object)obj).GetType());
+        if(obj.GetType() != typeof(Protocol.ForgeItemInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.ForgeItemInfo), obj.GetType());
         Protocol.ItemInfo val = obj.item_info;
         // A null item_info writes no field 1 at all. On read, a message without field 1 leaves
         // item_info as it was on the target, or null on a new object.
@@ -36,7 +36,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         }
         // Unknown fields kept from an earlier read are written back after the known ones, so a
         // round trip through an older client keeps newer fields.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Reads into obj if one is given, otherwise creates a new ForgeItemInfo. An empty message
@@ -55,7 +55,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         // The new object is created lazily and registered with the reader as soon
                         // as it exists, before its fields are filled in. Every case repeats this
                         // because the first field seen can be any of them.
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.ForgeItemInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.ForgeItemInfo(), source);
                     }
                     global::ProtoBuf.SubItemToken val2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     // Passing the existing item_info lets a repeated field 1 merge into the same
@@ -63,15 +63,15 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     Protocol.ItemInfo val4 = Read(obj.item_info, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(val2, source);
                     // A nested read that returns null leaves the current item_info untouched.
-                    if((object)(Protocol.ItemInfo)val4 != null)
+                    if(val4 != null)
                     {
-                        obj.item_info = (Protocol.ItemInfo)val4;
+                        obj.item_info = val4;
                     }
                     break;
                 case 2:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.ForgeItemInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.ForgeItemInfo(), source);
                     }
                     float val6;
                     val6 = source.ReadSingle();
@@ -80,17 +80,17 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 default:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.ForgeItemInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.ForgeItemInfo(), source);
                     }
                     // Unrecognised field numbers are stored on the object rather than dropped. The
                     // write side appends them back out.
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     break;
             }
         // Covers a message with no fields at all, so callers always get an instance back.
         if (obj == null)
         {
-            global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.ForgeItemInfo()), source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.ForgeItemInfo(), source);
         }
         return obj;
     }
@@ -116,7 +116,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)obj);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
                 break;
         }
     }
@@ -170,7 +170,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)obj);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
                 break;
         }
     }
@@ -211,7 +211,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     private static void Write(Protocol.GachaInfo obj, global::ProtoBuf.ProtoWriter dest)
     {
         // Only the exact GachaInfo type is accepted; subclasses throw.
-        if(((object)obj).GetType() != typeof(Protocol.GachaInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.GachaInfo), ((object)obj).GetType());
+        if(obj.GetType() != typeof(Protocol.GachaInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.GachaInfo), obj.GetType());
         int val = obj.gacha_id;
         if(!global::System.Int32.Equals(val, default(int)))
         {
@@ -242,7 +242,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
-                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)val2);
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val2);
                     break;
             }
         }
@@ -289,7 +289,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:
-                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)val4);
+                    global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val4);
                     break;
             }
         }
@@ -360,7 +360,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             }
         }
         // Unknown fields read earlier are written back at the end.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Reads into obj or creates a new GachaInfo on the first field. An empty message yields a new
@@ -375,7 +375,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 1:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val2;
                     val2 = source.ReadInt32();
@@ -384,7 +384,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 2:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     Protocol.GachaType val4 = default(Protocol.GachaType);
                     int val3 = source.ReadInt32();
@@ -413,7 +413,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 3:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val6;
                     val6 = source.ReadInt32();
@@ -422,7 +422,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 4:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val8;
                     val8 = source.ReadInt32();
@@ -431,7 +431,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 5:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     string val9;
                     val9 = source.ReadString();
@@ -445,7 +445,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 6:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     Protocol.PayType val11 = default(Protocol.PayType);
                     int val10 = source.ReadInt32();
@@ -476,7 +476,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 7:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val13;
                     val13 = source.ReadInt32();
@@ -485,7 +485,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 8:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val15;
                     val15 = source.ReadInt32();
@@ -494,7 +494,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 9:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val17;
                     val17 = source.ReadInt32();
@@ -503,7 +503,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 10:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val19;
                     val19 = source.ReadInt32();
@@ -512,7 +512,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 11:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     bool val21;
                     val21 = source.ReadBoolean();
@@ -521,7 +521,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 12:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val23;
                     val23 = source.ReadInt32();
@@ -530,7 +530,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 13:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     int val25;
                     val25 = source.ReadInt32();
@@ -539,7 +539,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 14:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     string val26;
                     val26 = source.ReadString();
@@ -551,7 +551,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 15:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     string val28;
                     val28 = source.ReadString();
@@ -563,7 +563,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 16:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     // Values are appended to any existing list. Reading into a populated object
                     // adds to the list rather than replacing it.
@@ -601,16 +601,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 default:
                     if(obj == null)
                     {
-                        global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+                        global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
                     }
                     // Unrecognised fields are stored on the object for later write-back.
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                    source.AppendExtensionData(obj);
                     break;
             }
         // Guarantees a non-null result for an empty message.
         if (obj == null)
         {
-            global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new Protocol.GachaInfo()), source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.GachaInfo(), source);
         }
         return obj;
     }
@@ -636,7 +636,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)obj);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
                 break;
         }
     }
@@ -691,7 +691,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)obj);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
                 break;
         }
     }
@@ -768,7 +768,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)obj);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
                 break;
         }
     }
@@ -838,7 +838,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
-                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)obj);
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
                 break;
         }
     }
@@ -872,7 +872,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     private static void Write(Protocol.HandlingLog obj, global::ProtoBuf.ProtoWriter dest)
     {
         // Only the exact HandlingLog type is accepted; subclasses throw.
-        if(((object)obj).GetType() != typeof(Protocol.HandlingLog)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.HandlingLog), ((object)obj).GetType());
+        if(obj.GetType() != typeof(Protocol.HandlingLog)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.HandlingLog), obj.GetType());
         int val = obj.move_camera_count;
         if(!global::System.Int32.Equals(val, default(int)))
         {
@@ -932,6 +932,6 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             global::ProtoBuf.ProtoWriter.WriteBoolean(val7, dest);
         }
         // Unknown fields kept from an earlier read are written back last.
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 }

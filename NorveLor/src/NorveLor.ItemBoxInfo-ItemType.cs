@@ -6,16 +6,16 @@ public sealed partial class NorveLor : TypeModel {
   private static void Write(global::Protocol.ItemBoxInfo a, ProtoBuf.ProtoWriter b) {
     // Only the exact ItemBoxInfo type is accepted. A subclass throws here before anything is
     // written, because this writer emits only the fields declared below.
-    if ((object) a.GetType() != (object) typeof(global::Protocol.ItemBoxInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.ItemBoxInfo), a.GetType());
+    if (a.GetType() != (object) typeof(global::Protocol.ItemBoxInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.ItemBoxInfo), a.GetType());
     // Zero, false, null and empty values are skipped throughout. The reader then leaves such a
     // field at whatever the target object already holds, so an explicit zero cannot be told apart
     // from an absent field.
-    if (a.id != (long) (long) (0L)) {
+    if (a.id != 0L) {
       // Field 1 with wire type Variant gives header byte (1 << 3) | 0 = 0x08.
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt64((long) a.id, b);
+      ProtoBuf.ProtoWriter.WriteInt64(a.id, b);
     }
-    { global::Protocol.ItemBoxType senum = (global::Protocol.ItemBoxType) a.type;
+    { global::Protocol.ItemBoxType senum = a.type;
       // ITEM_BOX_EQUIP is the default and is not written, like a zero number. The reader then
       // keeps the object's existing type.
       if (senum != global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME) {
@@ -25,16 +25,16 @@ public sealed partial class NorveLor : TypeModel {
         // goes out as header 0x10 and then 0x02.
         switch (senum) {
           case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
+            ProtoBuf.ProtoWriter.WriteInt32(0, b);
             break;
           case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
+            ProtoBuf.ProtoWriter.WriteInt32(1, b);
             break;
           case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
+            ProtoBuf.ProtoWriter.WriteInt32(2, b);
             break;
           case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
+            ProtoBuf.ProtoWriter.WriteInt32(3, b);
             break;
           default:
             // Any value outside the named members throws. The field 2 header has already been
@@ -44,54 +44,54 @@ public sealed partial class NorveLor : TypeModel {
         }
       }
     }
-    if (a.send_time != (int) (int) (0)) {
+    if (a.send_time != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
       // A negative int32 is sign-extended on the wire. A limit or time of -1 therefore costs 10
       // bytes rather than 1.
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.send_time, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.send_time, b);
     }
-    if (a.sender_id != (long) (long) (0L)) {
+    if (a.sender_id != 0L) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt64((long) a.sender_id, b);
+      ProtoBuf.ProtoWriter.WriteInt64(a.sender_id, b);
     }
     // A null string and an empty string are both left out, so after a round trip neither can be
     // told from the other.
-    if (a.sender_name != null && a.sender_name != (string) (string)"") {
+    if (a.sender_name != null && a.sender_name != "") {
       ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, b);
-      ProtoBuf.ProtoWriter.WriteString((string) a.sender_name, b);
+      ProtoBuf.ProtoWriter.WriteString(a.sender_name, b);
     }
-    if (a.limit_time != (int) (int) (0)) {
+    if (a.limit_time != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.limit_time, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.limit_time, b);
     }
-    if (a.is_new != (bool) (bool) false) {
+    if (a.is_new != false) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteBoolean((bool) a.is_new, b);
+      ProtoBuf.ProtoWriter.WriteBoolean(a.is_new, b);
     }
-    { global::Protocol.InventoryType senum = (global::Protocol.InventoryType) a.inventory_type;
+    { global::Protocol.InventoryType senum = a.inventory_type;
       if (senum != global::Protocol.InventoryType.INVENTORY_TYPE_NONE) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
         switch (senum) {
           case global::Protocol.InventoryType.INVENTORY_TYPE_NONE:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
+            ProtoBuf.ProtoWriter.WriteInt32(0, b);
             break;
           case global::Protocol.InventoryType.INVENTORY_TYPE_GEM:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
+            ProtoBuf.ProtoWriter.WriteInt32(1, b);
             break;
           case global::Protocol.InventoryType.INVENTORY_TYPE_GOLD:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
+            ProtoBuf.ProtoWriter.WriteInt32(2, b);
             break;
           case global::Protocol.InventoryType.INVENTORY_TYPE_STAMINA:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
+            ProtoBuf.ProtoWriter.WriteInt32(3, b);
             break;
           case global::Protocol.InventoryType.INVENTORY_TYPE_ITEM:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 4, b);
+            ProtoBuf.ProtoWriter.WriteInt32(4, b);
             break;
           case global::Protocol.InventoryType.INVENTORY_TYPE_FRIEND_POINT:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 5, b);
+            ProtoBuf.ProtoWriter.WriteInt32(5, b);
             break;
           case global::Protocol.InventoryType.INVENTORY_TYPE_MONSTER:
-            ProtoBuf.ProtoWriter.WriteInt32((int) 6, b);
+            ProtoBuf.ProtoWriter.WriteInt32(6, b);
             break;
           default:
             global::ProtoBuf.ProtoWriter.ThrowEnumException(b, senum);
@@ -99,55 +99,55 @@ public sealed partial class NorveLor : TypeModel {
         }
       }
     }
-    if (a.gem != (int) (int) (0)) {
+    if (a.gem != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.gem, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.gem, b);
     }
-    if (a.gold != (int) (int) (0)) {
+    if (a.gold != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.gold, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.gold, b);
     }
-    if (a.stamina != (int) (int) (0)) {
+    if (a.stamina != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.stamina, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.stamina, b);
     }
     // The nested message is length-prefixed. StartSubItem and EndSubItem must stay paired around
     // the inner Write, or the length and the following fields are corrupted. Field 12 with wire
     // type String gives header (12 << 3) | 2 = 0x62.
-    if ((object) a.item_info != null) {
+    if (a.item_info != null) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, b);
       global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(a.item_info, b);
       // This overload rejects subclasses of ItemInfo in the same way as the outer check.
-      Write((global::Protocol.ItemInfo) a.item_info, b);
+      Write(a.item_info, b);
       ProtoBuf.ProtoWriter.EndSubItem(token, b);
     }
-    if (a.key_str != null && a.key_str != (string) (string)"") {
+    if (a.key_str != null && a.key_str != "") {
       ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, b);
-      ProtoBuf.ProtoWriter.WriteString((string) a.key_str, b);
+      ProtoBuf.ProtoWriter.WriteString(a.key_str, b);
     }
-    if ((object) a.monster_info != null) {
+    if (a.monster_info != null) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, b);
       global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(a.monster_info, b);
-      Write((global::Protocol.MonsterInfo) a.monster_info, b);
+      Write(a.monster_info, b);
       ProtoBuf.ProtoWriter.EndSubItem(token, b);
     }
-    if (a.friend_point != (int) (int) (0)) {
+    if (a.friend_point != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.friend_point, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.friend_point, b);
     }
     // Field 16 and above need a two-byte header. For example, (16 << 3) | 2 = 130 becomes 0x82
     // 0x01.
-    if (a.mail_title != null && a.mail_title != (string) (string)"") {
+    if (a.mail_title != null && a.mail_title != "") {
       ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, b);
-      ProtoBuf.ProtoWriter.WriteString((string) a.mail_title, b);
+      ProtoBuf.ProtoWriter.WriteString(a.mail_title, b);
     }
-    if (a.mail_contents != null && a.mail_contents != (string) (string)"") {
+    if (a.mail_contents != null && a.mail_contents != "") {
       ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, b);
-      ProtoBuf.ProtoWriter.WriteString((string) a.mail_contents, b);
+      ProtoBuf.ProtoWriter.WriteString(a.mail_contents, b);
     }
     // Fields that the reader did not recognise are written back last, so they survive a read and
     // write round trip after all known fields.
-    ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) (global::Protocol.ItemBoxInfo) a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
   }
   /// <summary>
   /// The target may be null. The object is created on the first field seen and registered with
@@ -158,26 +158,26 @@ public sealed partial class NorveLor : TypeModel {
     // the loop.
     int fieldNumber; while ((fieldNumber = b.ReadFieldHeader()) > 0) switch (fieldNumber) {
       case 1:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.id = (long) b.ReadInt64();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.id = b.ReadInt64();
         break;
       case 2: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         // Only codes 0 to 3 map to a member. Any other code throws, so an unknown type rejects the
         // whole message instead of storing an unnamed value.
         int value = b.ReadInt32();
         switch (value) {
           case 0:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME;
+            a.type = Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME;
             break;
           case 1:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND;
+            a.type = Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND;
             break;
           case 2:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES;
+            a.type = Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES;
             break;
           case 3:
-            a.type = (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN;
+            a.type = Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN;
             break;
           default:
             b.ThrowEnumException(typeof(global::Protocol.ItemBoxType), value);
@@ -186,54 +186,54 @@ public sealed partial class NorveLor : TypeModel {
         break;
       }
       case 3:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.send_time = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.send_time = b.ReadInt32();
         break;
       case 4:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.sender_id = (long) b.ReadInt64();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.sender_id = b.ReadInt64();
         break;
       case 5: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
         // A null result leaves the existing value unchanged.
-        if (obj != null) a.sender_name = (string) obj;
+        if (obj != null) a.sender_name = obj;
         break;
       }
       case 6:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.limit_time = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.limit_time = b.ReadInt32();
         break;
       case 7:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.is_new = (bool) b.ReadBoolean();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.is_new = b.ReadBoolean();
         break;
       case 8: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         // Codes 0 to 6 map to members, and anything else throws, matching the writer's codes for
         // field 8.
         int value = b.ReadInt32();
         switch (value) {
           case 0:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_NONE;
+            a.inventory_type = Protocol.InventoryType.INVENTORY_TYPE_NONE;
             break;
           case 1:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_GEM;
+            a.inventory_type = Protocol.InventoryType.INVENTORY_TYPE_GEM;
             break;
           case 2:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_GOLD;
+            a.inventory_type = Protocol.InventoryType.INVENTORY_TYPE_GOLD;
             break;
           case 3:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_STAMINA;
+            a.inventory_type = Protocol.InventoryType.INVENTORY_TYPE_STAMINA;
             break;
           case 4:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_ITEM;
+            a.inventory_type = Protocol.InventoryType.INVENTORY_TYPE_ITEM;
             break;
           case 5:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_FRIEND_POINT;
+            a.inventory_type = Protocol.InventoryType.INVENTORY_TYPE_FRIEND_POINT;
             break;
           case 6:
-            a.inventory_type = (global::Protocol.InventoryType) global::Protocol.InventoryType.INVENTORY_TYPE_MONSTER;
+            a.inventory_type = Protocol.InventoryType.INVENTORY_TYPE_MONSTER;
             break;
           default:
             b.ThrowEnumException(typeof(global::Protocol.InventoryType), value);
@@ -242,69 +242,69 @@ public sealed partial class NorveLor : TypeModel {
         break;
       }
       case 9:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.gem = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.gem = b.ReadInt32();
         break;
       case 10:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.gold = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.gold = b.ReadInt32();
         break;
       case 11:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.stamina = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.stamina = b.ReadInt32();
         break;
       case 12: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var subItem = ProtoBuf.ProtoReader.StartSubItem(b);
         // The existing item_info is passed in, so a repeated field 12 merges into the same object
         // instead of replacing it.
-        var obj = Read((global::Protocol.ItemInfo) a.item_info, b);
+        var obj = Read(a.item_info, b);
         // This must run after the inner Read so that the reader resumes at the byte just past the
         // nested message.
         ProtoBuf.ProtoReader.EndSubItem(subItem, b);
         // The existing reference is kept when the inner read yields null.
-        if (obj != null) a.item_info = (global::Protocol.ItemInfo) obj;
+        if (obj != null) a.item_info = obj;
         break;
       }
       case 13: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
-        if (obj != null) a.key_str = (string) obj;
+        if (obj != null) a.key_str = obj;
         break;
       }
       case 14: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var subItem = ProtoBuf.ProtoReader.StartSubItem(b);
         // The existing monster_info is passed in, so a repeated field 14 feeds into the same
         // object.
-        var obj = Read((global::Protocol.MonsterInfo) a.monster_info, b);
+        var obj = Read(a.monster_info, b);
         ProtoBuf.ProtoReader.EndSubItem(subItem, b);
-        if (obj != null) a.monster_info = (global::Protocol.MonsterInfo) obj;
+        if (obj != null) a.monster_info = obj;
         break;
       }
       case 15:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
-        a.friend_point = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        a.friend_point = b.ReadInt32();
         break;
       case 16: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
-        if (obj != null) a.mail_title = (string) obj;
+        if (obj != null) a.mail_title = obj;
         break;
       }
       case 17: {
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         var obj = b.ReadString();
-        if (obj != null) a.mail_contents = (string) obj;
+        if (obj != null) a.mail_contents = obj;
         break;
       }
       default:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
         // Unknown field numbers are stored as extension data instead of being skipped. The writer
         // emits them again at the end.
-        b.AppendExtensionData((ProtoBuf.IExtensible) a);
+        b.AppendExtensionData(a);
         break;
-    } if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
+    } if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemBoxInfo(), b);
     return a;
   }
   /// <summary>
@@ -315,16 +315,16 @@ public sealed partial class NorveLor : TypeModel {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
     switch (a) {
       case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
+        ProtoBuf.ProtoWriter.WriteInt32(0, b);
         break;
       case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
+        ProtoBuf.ProtoWriter.WriteInt32(1, b);
         break;
       case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
+        ProtoBuf.ProtoWriter.WriteInt32(2, b);
         break;
       case global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
+        ProtoBuf.ProtoWriter.WriteInt32(3, b);
         break;
       default:
         global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -338,16 +338,16 @@ public sealed partial class NorveLor : TypeModel {
     int value = b.ReadInt32();
     switch (value) {
       case 0:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME;
+        return Protocol.ItemBoxType.ITEM_BOX_TYPE_GAME;
 
       case 1:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND;
+        return Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND;
 
       case 2:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES;
+        return Protocol.ItemBoxType.ITEM_BOX_TYPE_FRIEND_RES;
 
       case 3:
-        return (global::Protocol.ItemBoxType) global::Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN;
+        return Protocol.ItemBoxType.ITEM_BOX_TYPE_COFFIN;
 
       default:
         b.ThrowEnumException(typeof(global::Protocol.ItemBoxType), value);
@@ -363,34 +363,34 @@ public sealed partial class NorveLor : TypeModel {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
     switch (a) {
       case global::Protocol.ItemCategory.ITEM_CATEGORY_NONE:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
+        ProtoBuf.ProtoWriter.WriteInt32(0, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_KNIFE:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
+        ProtoBuf.ProtoWriter.WriteInt32(1, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_SWORD:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
+        ProtoBuf.ProtoWriter.WriteInt32(2, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_HAMMER:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
+        ProtoBuf.ProtoWriter.WriteInt32(3, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_AXE:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 4, b);
+        ProtoBuf.ProtoWriter.WriteInt32(4, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_LANCE:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 5, b);
+        ProtoBuf.ProtoWriter.WriteInt32(5, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_CLAW:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 6, b);
+        ProtoBuf.ProtoWriter.WriteInt32(6, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_WAND:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 7, b);
+        ProtoBuf.ProtoWriter.WriteInt32(7, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_SHIELD:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 8, b);
+        ProtoBuf.ProtoWriter.WriteInt32(8, b);
         break;
       case global::Protocol.ItemCategory.ITEM_CATEGORY_ACCESSORY:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 9, b);
+        ProtoBuf.ProtoWriter.WriteInt32(9, b);
         break;
       default:
         global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -404,34 +404,34 @@ public sealed partial class NorveLor : TypeModel {
     int value = b.ReadInt32();
     switch (value) {
       case 0:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_NONE;
+        return Protocol.ItemCategory.ITEM_CATEGORY_NONE;
 
       case 1:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_KNIFE;
+        return Protocol.ItemCategory.ITEM_CATEGORY_KNIFE;
 
       case 2:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_SWORD;
+        return Protocol.ItemCategory.ITEM_CATEGORY_SWORD;
 
       case 3:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_HAMMER;
+        return Protocol.ItemCategory.ITEM_CATEGORY_HAMMER;
 
       case 4:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_AXE;
+        return Protocol.ItemCategory.ITEM_CATEGORY_AXE;
 
       case 5:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_LANCE;
+        return Protocol.ItemCategory.ITEM_CATEGORY_LANCE;
 
       case 6:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_CLAW;
+        return Protocol.ItemCategory.ITEM_CATEGORY_CLAW;
 
       case 7:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_WAND;
+        return Protocol.ItemCategory.ITEM_CATEGORY_WAND;
 
       case 8:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_SHIELD;
+        return Protocol.ItemCategory.ITEM_CATEGORY_SHIELD;
 
       case 9:
-        return (global::Protocol.ItemCategory) global::Protocol.ItemCategory.ITEM_CATEGORY_ACCESSORY;
+        return Protocol.ItemCategory.ITEM_CATEGORY_ACCESSORY;
 
       default:
         b.ThrowEnumException(typeof(global::Protocol.ItemCategory), value);
@@ -441,55 +441,55 @@ public sealed partial class NorveLor : TypeModel {
   }
   private static void Write(global::Protocol.ItemInfo a, ProtoBuf.ProtoWriter b) {
     // Only the exact ItemInfo type is written, and subclasses throw.
-    if ((object) a.GetType() != (object) typeof(global::Protocol.ItemInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.ItemInfo), a.GetType());
+    if (a.GetType() != (object) typeof(global::Protocol.ItemInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.ItemInfo), a.GetType());
     // As in ItemBoxInfo, zero numbers and false flags are skipped, and the reader keeps the
     // target's existing value for them.
-    if (a.unique_item_id != (long) (long) (0L)) {
+    if (a.unique_item_id != 0L) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt64((long) a.unique_item_id, b);
+      ProtoBuf.ProtoWriter.WriteInt64(a.unique_item_id, b);
     }
-    if (a.item_id != (int) (int) (0)) {
+    if (a.item_id != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.item_id, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.item_id, b);
     }
-    if (a.item_level != (int) (int) (0)) {
+    if (a.item_level != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.item_level, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.item_level, b);
     }
-    if (a.count != (int) (int) (0)) {
+    if (a.count != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.count, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.count, b);
     }
-    if (a.skill1 != (int) (int) (0)) {
+    if (a.skill1 != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.skill1, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.skill1, b);
     }
-    if (a.skill2 != (int) (int) (0)) {
+    if (a.skill2 != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.skill2, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.skill2, b);
     }
-    if (a.skill3 != (int) (int) (0)) {
+    if (a.skill3 != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.skill3, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.skill3, b);
     }
-    if (a.skill4 != (int) (int) (0)) {
+    if (a.skill4 != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.skill4, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.skill4, b);
     }
-    if (a.skill5 != (int) (int) (0)) {
+    if (a.skill5 != 0) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32((int) a.skill5, b);
+      ProtoBuf.ProtoWriter.WriteInt32(a.skill5, b);
     }
-    if (a.is_equip != (bool) (bool) false) {
+    if (a.is_equip != false) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteBoolean((bool) a.is_equip, b);
+      ProtoBuf.ProtoWriter.WriteBoolean(a.is_equip, b);
     }
-    if (a.in_bag_flg != (bool) (bool) false) {
+    if (a.in_bag_flg != false) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteBoolean((bool) a.in_bag_flg, b);
+      ProtoBuf.ProtoWriter.WriteBoolean(a.in_bag_flg, b);
     }
     // Unrecognised fields kept by the reader are appended after the known fields.
-    ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) (global::Protocol.ItemInfo) a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
   }
   /// <summary>
   /// A non-null target is filled in place, which is how field 12 of ItemBoxInfo merges repeated
@@ -498,55 +498,55 @@ public sealed partial class NorveLor : TypeModel {
   private static global::Protocol.ItemInfo Read(global::Protocol.ItemInfo a, ProtoBuf.ProtoReader b) {
     int fieldNumber; while ((fieldNumber = b.ReadFieldHeader()) > 0) switch (fieldNumber) {
       case 1:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.unique_item_id = (long) b.ReadInt64();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.unique_item_id = b.ReadInt64();
         break;
       case 2:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.item_id = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.item_id = b.ReadInt32();
         break;
       case 3:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.item_level = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.item_level = b.ReadInt32();
         break;
       case 4:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.count = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.count = b.ReadInt32();
         break;
       case 5:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.skill1 = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.skill1 = b.ReadInt32();
         break;
       case 6:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.skill2 = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.skill2 = b.ReadInt32();
         break;
       case 7:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.skill3 = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.skill3 = b.ReadInt32();
         break;
       case 8:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.skill4 = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.skill4 = b.ReadInt32();
         break;
       case 9:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.skill5 = (int) b.ReadInt32();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.skill5 = b.ReadInt32();
         break;
       case 10:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.is_equip = (bool) b.ReadBoolean();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.is_equip = b.ReadBoolean();
         break;
       case 11:
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        a.in_bag_flg = (bool) b.ReadBoolean();
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        a.in_bag_flg = b.ReadBoolean();
         break;
       default:
         // Unknown field numbers go into extension data, which keeps them for the next write.
-        if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
-        b.AppendExtensionData((ProtoBuf.IExtensible) a);
+        if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+        b.AppendExtensionData(a);
         break;
-    } if ((object) a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
+    } if (a == null) ProtoBuf.ProtoReader.NoteObject(a = new global::Protocol.ItemInfo(), b);
     return a;
   }
   /// <summary>
@@ -557,19 +557,19 @@ public sealed partial class NorveLor : TypeModel {
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
     switch (a) {
       case global::Protocol.ItemType.ITEM_TYPE_NONE:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
+        ProtoBuf.ProtoWriter.WriteInt32(0, b);
         break;
       case global::Protocol.ItemType.ITEM_TYPE_NORMAL:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
+        ProtoBuf.ProtoWriter.WriteInt32(1, b);
         break;
       case global::Protocol.ItemType.ITEM_TYPE_EQUIP:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
+        ProtoBuf.ProtoWriter.WriteInt32(2, b);
         break;
       case global::Protocol.ItemType.ITEM_TYPE_SKILL:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
+        ProtoBuf.ProtoWriter.WriteInt32(3, b);
         break;
       case global::Protocol.ItemType.ITEM_TYPE_KEY:
-        ProtoBuf.ProtoWriter.WriteInt32((int) 4, b);
+        ProtoBuf.ProtoWriter.WriteInt32(4, b);
         break;
       default:
         global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -583,19 +583,19 @@ public sealed partial class NorveLor : TypeModel {
     int value = b.ReadInt32();
     switch (value) {
       case 0:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_NONE;
+        return Protocol.ItemType.ITEM_TYPE_NONE;
 
       case 1:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_NORMAL;
+        return Protocol.ItemType.ITEM_TYPE_NORMAL;
 
       case 2:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_EQUIP;
+        return Protocol.ItemType.ITEM_TYPE_EQUIP;
 
       case 3:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_SKILL;
+        return Protocol.ItemType.ITEM_TYPE_SKILL;
 
       case 4:
-        return (global::Protocol.ItemType) global::Protocol.ItemType.ITEM_TYPE_KEY;
+        return Protocol.ItemType.ITEM_TYPE_KEY;
 
       default:
         b.ThrowEnumException(typeof(global::Protocol.ItemType), value);

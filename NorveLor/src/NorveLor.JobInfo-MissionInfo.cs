@@ -191,7 +191,7 @@ public sealed partial class NorveLor : TypeModel
 					}
 					// Ids 0 to 2 map to GenderUnknow, GenderMale and GenderFemale. Any other
 					// number throws here and aborts the whole read.
-					global::Protocol.GenderType genderType = (global::Protocol.GenderType)0;
+					global::Protocol.GenderType genderType = 0;
 					int num6 = b.ReadInt32();
 					switch (num6)
 					{
@@ -265,7 +265,7 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static global::Protocol.LanguageType Read(global::Protocol.LanguageType a, global::ProtoBuf.ProtoReader b)
 	{
-		global::Protocol.LanguageType result = (global::Protocol.LanguageType)0;
+		global::Protocol.LanguageType result = 0;
 		int num = b.ReadInt32();
 		switch (num)
 		{
@@ -446,7 +446,7 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static global::Protocol.LocationMatchStatusType Read(global::Protocol.LocationMatchStatusType a, global::ProtoBuf.ProtoReader b)
 	{
-		global::Protocol.LocationMatchStatusType result = (global::Protocol.LocationMatchStatusType)0;
+		global::Protocol.LocationMatchStatusType result = 0;
 		int num = b.ReadInt32();
 		switch (num)
 		{
@@ -501,7 +501,7 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static global::Protocol.MapFlag Read(global::Protocol.MapFlag a, global::ProtoBuf.ProtoReader b)
 	{
-		global::Protocol.MapFlag result = (global::Protocol.MapFlag)0;
+		global::Protocol.MapFlag result = 0;
 		int num = b.ReadInt32();
 		switch (num)
 		{
@@ -547,7 +547,7 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static global::Protocol.MapState Read(global::Protocol.MapState a, global::ProtoBuf.ProtoReader b)
 	{
-		global::Protocol.MapState result = (global::Protocol.MapState)0;
+		global::Protocol.MapState result = 0;
 		int num = b.ReadInt32();
 		if (num != 0)
 		{
@@ -705,7 +705,7 @@ public sealed partial class NorveLor : TypeModel
 		// This local is reset to 0 before each field 4 is parsed. If field 4 appears more than
 		// once, the last occurrence wins, and an unknown number throws rather than keeping an
 		// earlier good value.
-		global::Protocol.MissionStatusType missionStatusType = (global::Protocol.MissionStatusType)0;
+		global::Protocol.MissionStatusType missionStatusType = 0;
 		int fieldNumber;
 		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
@@ -735,7 +735,7 @@ public sealed partial class NorveLor : TypeModel
 							}
 							// This line clears any value left over from an earlier field 4 in the
 							// same message before the new varint is decoded.
-							missionStatusType = (global::Protocol.MissionStatusType)0;
+							missionStatusType = 0;
 							int num = b.ReadInt32();
 							switch (num)
 							{

@@ -219,7 +219,7 @@ public sealed partial class NorveLor : TypeModel
 		// The check is against the numeric value 0, not a named member. The switch below maps
 		// SKILLUPITEM to 0, so when SKILLUPITEM has the underlying value 0 it is never written and
 		// comes back only as the default.
-		if ((int)reward_type != 0)
+		if (reward_type != 0)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			// Each enum member is mapped explicitly to its wire number instead of being cast.

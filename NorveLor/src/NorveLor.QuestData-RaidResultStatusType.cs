@@ -22,9 +22,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
                 // The wire numbers are literals in these cases and are not taken from the enum's
                 // underlying values, so renumbering the C# members leaves the bytes unchanged. The
                 // matching Read switch must use the same numbers.
-                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
                 // A value cast from an undefined number matches no case and throws rather than
                 // being written as a raw integer.
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val); break;
@@ -86,9 +86,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_START: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::Protocol.QuestStatusType.QUEST_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -110,15 +110,15 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST: global::ProtoBuf.ProtoWriter.WriteInt32((int) 5, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 6, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK: global::ProtoBuf.ProtoWriter.WriteInt32((int) 7, writer); break;
-            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX: global::ProtoBuf.ProtoWriter.WriteInt32((int) 8, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DISCOVER: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_RANK: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_MVM: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LAST: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_DAMAGE: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
+            case global::Protocol.RaidBonusType.RAID_BONUS_TYPE_LUCK_MAX: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -239,9 +239,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -278,10 +278,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             switch (val)
             {
-                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val); break;
             }
         }
@@ -291,11 +291,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             switch (val2)
             {
-                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_OPEN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_CALC: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_REWARD: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
-                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_OPEN: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_CALC: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_REWARD: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+                case global::Protocol.RaidSystemStatusType.RAID_SYSTEM_STATUS_TYPE_END: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val2); break;
             }
         }
@@ -387,11 +387,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidEndStatus.RAID_END_STATUS_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidEndStatus.RAID_END_STATUS_PROGRESS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidEndStatus.RAID_END_STATUS_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-            case global::Protocol.RaidEndStatus.RAID_END_STATUS_ALREADY_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
-            case global::Protocol.RaidEndStatus.RAID_END_STATUS_END: global::ProtoBuf.ProtoWriter.WriteInt32((int) 4, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_PROGRESS: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_ALREADY_CLEAR: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::Protocol.RaidEndStatus.RAID_END_STATUS_END: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -414,9 +414,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::Protocol.RaidHelperCallType.RAID_HELPER_CALL_TYPE_RANDOM: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }
@@ -502,9 +502,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             switch (val)
             {
-                case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val); break;
             }
         }
@@ -520,9 +520,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
             switch (val2)
             {
-                case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-                case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-                case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_STAMINA: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+                case global::Protocol.RaidCostType.RAID_COST_TYPE_ITEM: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val2); break;
             }
         }
@@ -740,10 +740,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (obj)
         {
-            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, writer); break;
-            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, writer); break;
-            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, writer); break;
-            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, writer); break;
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_JOIN: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_FAILED: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::Protocol.RaidResultStatusType.RAID_RESULT_STATUS_TYPE_SUCCESS: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj); break;
         }
     }

@@ -22,7 +22,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 case 1:
                     // The instance is created on the first field and registered with NoteObject
                     // immediately, before any of its fields are read.
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserMessageFlg(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserMessageFlg(); ProtoReader.NoteObject(value, source); }
                     List<int> obj = value.used_message_flg_ids;
                     if(obj == null) obj = new List<int>();
                     // A repeated int field can arrive unpacked, with one header per element, or
@@ -46,7 +46,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     }
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserMessageFlg(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserMessageFlg(); ProtoReader.NoteObject(value, source); }
                     // Unknown field numbers are kept as extension data and written back by
                     // AppendExtensionData. Fields this reader does not know therefore survive a
                     // read followed by a write.
@@ -56,7 +56,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         }
         // A message with no fields never enters the loop. This line still returns a new instance,
         // so callers never get null back.
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserMessageFlg(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserMessageFlg(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     /// <summary>
@@ -78,10 +78,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     {
         int field;
         while((field = source.ReadFieldHeader()) > 0) {
-            if((object)value == null) { value = new Protocol.S2C_ChangeUserName(); ProtoReader.NoteObject(value, source); }
+            if(value == null) { value = new Protocol.S2C_ChangeUserName(); ProtoReader.NoteObject(value, source); }
             source.AppendExtensionData(value);
         }
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserName(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserName(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_ChangeUserOption obj, ProtoWriter dest)
@@ -93,7 +93,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         if(typed.language_type != LanguageType.LANGUAGE_TYPE_JAPANESE)
         {
             ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            switch((LanguageType)typed.language_type)
+            switch(typed.language_type)
             {
                 case LanguageType.LANGUAGE_TYPE_ENGLISH:
                     ProtoWriter.WriteInt32((int)LanguageType.LANGUAGE_TYPE_ENGLISH, dest);
@@ -107,7 +107,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 default:
                     // Values outside the three listed members throw instead of going out as raw
                     // integers. Adding an enum member needs a case here and in Read.
-                    ProtoWriter.ThrowEnumException(dest, (LanguageType)typed.language_type);
+                    ProtoWriter.ThrowEnumException(dest, typed.language_type);
                     break;
             }
         }
@@ -126,7 +126,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserOption(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserOption(); ProtoReader.NoteObject(value, source); }
                     // The raw integer is checked against the three known members before any
                     // assignment to value.
                     int raw = source.ReadInt32();
@@ -153,12 +153,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     value.language_type = token;
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserOption(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserOption(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserOption(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserOption(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_ChangeUserProfile obj, ProtoWriter dest)
@@ -171,10 +171,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     {
         int field;
         while((field = source.ReadFieldHeader()) > 0) {
-            if((object)value == null) { value = new Protocol.S2C_ChangeUserProfile(); ProtoReader.NoteObject(value, source); }
+            if(value == null) { value = new Protocol.S2C_ChangeUserProfile(); ProtoReader.NoteObject(value, source); }
             source.AppendExtensionData(value);
         }
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserProfile(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserProfile(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_ChangeUserQuestStatus obj, ProtoWriter dest)
@@ -198,16 +198,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserQuestStatus(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserQuestStatus(); ProtoReader.NoteObject(value, source); }
                     value.exist_reward = source.ReadBoolean();
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserQuestStatus(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserQuestStatus(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserQuestStatus(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserQuestStatus(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_ChangeUserRandomMsg obj, ProtoWriter dest)
@@ -220,10 +220,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     {
         int field;
         while((field = source.ReadFieldHeader()) > 0) {
-            if((object)value == null) { value = new Protocol.S2C_ChangeUserRandomMsg(); ProtoReader.NoteObject(value, source); }
+            if(value == null) { value = new Protocol.S2C_ChangeUserRandomMsg(); ProtoReader.NoteObject(value, source); }
             source.AppendExtensionData(value);
         }
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserRandomMsg(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserRandomMsg(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_ChangeUserSequenceStatus obj, ProtoWriter dest)
@@ -271,12 +271,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
                     value.exist_reward = source.ReadBoolean();
                     break;
                 case 2:
                 {
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
                     SequenceData tmp1 = value.next_sequence_data;
                     // StartSubItem limits the reader to the length prefix. Because of that, the
                     // nested ReadFieldHeader returns 0 at the end of the sub-message instead of
@@ -288,12 +288,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     SequenceData typed1 = Read(tmp1, source);
                     ProtoReader.EndSubItem(tok1, source);
                     // The existing value is kept if the nested Read yields null.
-                    if((object)typed1 != null) value.next_sequence_data = typed1;
+                    if(typed1 != null) value.next_sequence_data = typed1;
                     break;
                 }
                 case 3:
                 {
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
                     List<int> obj = value.reward_id_list;
                     if(obj == null) obj = new List<int>();
                     // This uses the same dual encoding as the message flag list. The Write above
@@ -312,12 +312,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     break;
                 }
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserSequenceStatus(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_ChangeUserWarehouse obj, ProtoWriter dest)
@@ -345,23 +345,23 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             {
                 case 1:
                 {
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserWarehouse(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserWarehouse(); ProtoReader.NoteObject(value, source); }
                     ItemInfo tmp1 = value.item_info;
                     SubItemToken tok1 = ProtoReader.StartSubItem(source);
                     // As with next_sequence_data, a repeated field 1 merges into the existing
                     // ItemInfo instead of replacing it.
                     ItemInfo typed1 = Read(tmp1, source);
                     ProtoReader.EndSubItem(tok1, source);
-                    if((object)typed1 != null) value.item_info = typed1;
+                    if(typed1 != null) value.item_info = typed1;
                     break;
                 }
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_ChangeUserWarehouse(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_ChangeUserWarehouse(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_ChangeUserWarehouse(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_ChangeUserWarehouse(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     /// <summary>
@@ -398,23 +398,23 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
                     value.user_id = source.ReadInt64();
                     break;
                 case 2:
-                    if((object)value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
                     var tmp1 = source.ReadString();
                     // auth_ticket is overwritten only when a string came back. Otherwise the value
                     // already on the instance stays.
                     if(tmp1 != null) value.auth_ticket = tmp1;
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_CheckAuthTicket(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_CheckBuyGem obj, ProtoWriter dest)
@@ -443,20 +443,20 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
                     value.monthly_charge_value = source.ReadInt32();
                     break;
                 case 2:
-                    if((object)value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
                     value.rest_charge_value = source.ReadInt32();
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_CheckBuyGem(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_CheckFollower obj, ProtoWriter dest)
@@ -490,24 +490,24 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
                     value.is_updated = source.ReadBoolean();
                     break;
                 case 2:
-                    if((object)value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
                     value.friend_num_max = source.ReadInt32();
                     break;
                 case 3:
-                    if((object)value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
                     value.follower_num = source.ReadInt32();
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_CheckFollower(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_CheckNewArrivals obj, ProtoWriter dest)
@@ -530,16 +530,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_CheckNewArrivals(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckNewArrivals(); ProtoReader.NoteObject(value, source); }
                     value.item_box_count = source.ReadInt32();
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_CheckNewArrivals(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckNewArrivals(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_CheckNewArrivals(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_CheckNewArrivals(); ProtoReader.NoteObject(value, source); }
         return value;
     }
     private static void Write(Protocol.S2C_CheckStartStage obj, ProtoWriter dest)
@@ -587,32 +587,32 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             switch(field)
             {
                 case 1:
-                    if((object)value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
                     value.stamina = source.ReadInt32();
                     break;
                 case 2:
-                    if((object)value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
                     value.stamina_max = source.ReadInt32();
                     break;
                 case 3:
-                    if((object)value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
                     value.recover_stamina_sec = source.ReadInt32();
                     break;
                 case 4:
-                    if((object)value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
                     value.gold = source.ReadInt32();
                     break;
                 case 5:
-                    if((object)value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
                     value.gold_art = source.ReadInt32();
                     break;
                 default:
-                    if((object)value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
+                    if(value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
-        if((object)value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
+        if(value == null) { value = new Protocol.S2C_CheckStartStage(); ProtoReader.NoteObject(value, source); }
         return value;
     }
 }

@@ -19,13 +19,13 @@ using Protocol;
         // StartSubItem reserves the length prefix, and EndSubItem fills it in after the nested
         // Write. The three calls must stay in this order and always be paired, or the stream is
         // corrupted.
-        global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoWriter.StartSubItem((object) user_simple_info, writer);
+        global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoWriter.StartSubItem(user_simple_info, writer);
         global::NorveLor.Write(user_simple_info, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
       }
       // Fields that Read could not map are written back last. A message that is read and then
       // re-sent keeps fields this schema does not know, placed after the known ones.
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
@@ -48,7 +48,7 @@ using Protocol;
           if (obj == null)
           {
             obj = new global::Protocol.S2C_CreateUserPartnership();
-            global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj, source);
           }
           // The existing nested object is passed to the nested Read. A second occurrence of field
           // 1 then merges into it instead of replacing it.
@@ -67,18 +67,18 @@ using Protocol;
           if (obj == null)
           {
             obj = new global::Protocol.S2C_CreateUserPartnership();
-            global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj, source);
           }
           // Unrecognised fields are kept as extension data rather than skipped, so Write can
           // reproduce them.
-          source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+          source.AppendExtensionData(obj);
         }
       }
       // An empty message still yields a new instance, so this method never returns null.
       if (obj == null)
       {
         obj = new global::Protocol.S2C_CreateUserPartnership();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -165,12 +165,12 @@ using Protocol;
           // Each list element gets its own header and length prefix; the list is not packed. Field
           // 11 with wire type String encodes as the single header byte (11 << 3) | 2 = 90.
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
-          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) current, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(current, writer);
           global::NorveLor.Write(current, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::Protocol.S2C_DestroyPot Read(
@@ -188,7 +188,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.get_gold = source.ReadInt32();
             continue;
@@ -196,7 +196,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.get_gem = source.ReadInt32();
             continue;
@@ -204,7 +204,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.get_stamina = source.ReadInt32();
             continue;
@@ -212,7 +212,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.have_gold = source.ReadInt32();
             continue;
@@ -220,7 +220,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.have_gold_art = source.ReadInt32();
             continue;
@@ -228,7 +228,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.have_gem = source.ReadInt32();
             continue;
@@ -236,7 +236,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.have_gem_art = source.ReadInt32();
             continue;
@@ -244,7 +244,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.have_stamina = source.ReadInt32();
             continue;
@@ -252,7 +252,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.recover_stamina_sec = source.ReadInt32();
             continue;
@@ -260,7 +260,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.today_destroy_count = source.ReadInt32();
             continue;
@@ -268,7 +268,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             List<global::Protocol.DailyMissionInfo> updateDailyMission = obj.update_daily_mission;
             if (updateDailyMission == null)
@@ -296,16 +296,16 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_DestroyPot();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            source.AppendExtensionData(obj);
             continue;
         }
       }
       if (obj == null)
       {
         obj = new global::Protocol.S2C_DestroyPot();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -321,7 +321,7 @@ using Protocol;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.ProtoWriter.WriteString(str, writer);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::Protocol.S2C_Echo Read(
@@ -336,7 +336,7 @@ using Protocol;
           if (obj == null)
           {
             obj = new global::Protocol.S2C_Echo();
-            global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj, source);
           }
           string str = source.ReadString();
           // The message field is assigned only when a string was read, so an existing value is not
@@ -349,15 +349,15 @@ using Protocol;
           if (obj == null)
           {
             obj = new global::Protocol.S2C_Echo();
-            global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj, source);
           }
-          source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+          source.AppendExtensionData(obj);
         }
       }
       if (obj == null)
       {
         obj = new global::Protocol.S2C_Echo();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -368,7 +368,7 @@ using Protocol;
         ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_EntryFacebookId), obj.GetType());
       // This reply declares no fields of its own. Only extension data is written, so an instance
       // without any serializes to zero bytes.
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::Protocol.S2C_EntryFacebookId Read(
@@ -383,14 +383,14 @@ using Protocol;
         if (obj == null)
         {
           obj = new global::Protocol.S2C_EntryFacebookId();
-          global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+          global::ProtoBuf.ProtoReader.NoteObject(obj, source);
         }
-        source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+        source.AppendExtensionData(obj);
       }
       if (obj == null)
       {
         obj = new global::Protocol.S2C_EntryFacebookId();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -428,12 +428,12 @@ using Protocol;
         foreach (global::Protocol.PartnerUser current in partnerUser)
         {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
-          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object) current, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(current, writer);
           global::NorveLor.Write(current, writer);
           global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::Protocol.S2C_EntryLocationGachaMulti Read(
@@ -449,7 +449,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_EntryLocationGachaMulti();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.host_user_id = source.ReadInt64();
             continue;
@@ -457,7 +457,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_EntryLocationGachaMulti();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.host_entry_date = source.ReadInt32();
             continue;
@@ -465,7 +465,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_EntryLocationGachaMulti();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.enry_rest_second = source.ReadInt32();
             continue;
@@ -473,7 +473,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_EntryLocationGachaMulti();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             List<global::Protocol.PartnerUser> partnerUser = obj.partner_user;
             if (partnerUser == null)
@@ -495,16 +495,16 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_EntryLocationGachaMulti();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            source.AppendExtensionData(obj);
             continue;
         }
       }
       if (obj == null)
       {
         obj = new global::Protocol.S2C_EntryLocationGachaMulti();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -514,7 +514,7 @@ using Protocol;
       if (obj.GetType() != typeof(global::Protocol.S2C_EntrySerialCode))
         ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_EntrySerialCode), obj.GetType());
       // As with S2C_EntryFacebookId, the output holds only extension data.
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::Protocol.S2C_EntrySerialCode Read(
@@ -527,14 +527,14 @@ using Protocol;
         if (obj == null)
         {
           obj = new global::Protocol.S2C_EntrySerialCode();
-          global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+          global::ProtoBuf.ProtoReader.NoteObject(obj, source);
         }
-        source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+        source.AppendExtensionData(obj);
       }
       if (obj == null)
       {
         obj = new global::Protocol.S2C_EntrySerialCode();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -549,11 +549,11 @@ using Protocol;
       if (user_info != null)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
-        global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoWriter.StartSubItem((object) user_info, writer);
+        global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoWriter.StartSubItem(user_info, writer);
         global::NorveLor.Write(user_info, writer);
         global::ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::Protocol.S2C_ExpandUserStamina Read(
@@ -568,7 +568,7 @@ using Protocol;
           if (obj == null)
           {
             obj = new global::Protocol.S2C_ExpandUserStamina();
-            global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj, source);
           }
           global::Protocol.UserInfo userInfo1 = obj.user_info;
           global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
@@ -585,15 +585,15 @@ using Protocol;
           if (obj == null)
           {
             obj = new global::Protocol.S2C_ExpandUserStamina();
-            global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+            global::ProtoBuf.ProtoReader.NoteObject(obj, source);
           }
-          source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+          source.AppendExtensionData(obj);
         }
       }
       if (obj == null)
       {
         obj = new global::Protocol.S2C_ExpandUserStamina();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -628,7 +628,7 @@ using Protocol;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(gemArt, writer);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     private static global::Protocol.S2C_ExtendItemBag Read(
@@ -645,7 +645,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_ExtendItemBag();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.extension_level = source.ReadInt32();
             continue;
@@ -653,7 +653,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_ExtendItemBag();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.item_bag_max = source.ReadInt32();
             continue;
@@ -661,7 +661,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_ExtendItemBag();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.gem = source.ReadInt32();
             continue;
@@ -669,7 +669,7 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_ExtendItemBag();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
             obj.gem_art = source.ReadInt32();
             continue;
@@ -677,16 +677,16 @@ using Protocol;
             if (obj == null)
             {
               obj = new global::Protocol.S2C_ExtendItemBag();
-              global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+              global::ProtoBuf.ProtoReader.NoteObject(obj, source);
             }
-            source.AppendExtensionData((global::ProtoBuf.IExtensible) obj);
+            source.AppendExtensionData(obj);
             continue;
         }
       }
       if (obj == null)
       {
         obj = new global::Protocol.S2C_ExtendItemBag();
-        global::ProtoBuf.ProtoReader.NoteObject((object) obj, source);
+        global::ProtoBuf.ProtoReader.NoteObject(obj, source);
       }
       return obj;
     }
@@ -748,6 +748,6 @@ using Protocol;
         global::ProtoBuf.ProtoWriter.WriteInt32(afterGemArt, writer);
       }
       // As in the other writers, unknown fields captured on read go out after the known ones.
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) obj, writer);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
   }

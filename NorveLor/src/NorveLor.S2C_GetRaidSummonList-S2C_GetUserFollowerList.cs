@@ -49,7 +49,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetRaidSummonList(), source);
         // Unknown field numbers are kept as extension data, so they survive a read followed by a
         // write.
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     // Reached for a payload with no fields at all, so callers never get null back.
@@ -75,7 +75,7 @@ public sealed partial class NorveLor : TypeModel
     }
     // Extension data is appended after the known fields, so preserved unknown fields come last in
     // the output.
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetServerData Read(Protocol.S2C_GetServerData instance, ProtoBuf.ProtoReader source)
@@ -95,7 +95,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetServerData(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -122,7 +122,7 @@ public sealed partial class NorveLor : TypeModel
           // elements are never packed.
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
           // The length prefix is settled when EndSubItem runs, once the element's size is known.
-          SubItemToken token = ProtoWriter.StartSubItem((object) spellData, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(spellData, dest);
           NorveLor.Write(spellData, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -133,7 +133,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetSpellShopList Read(Protocol.S2C_GetSpellShopList instance, ProtoBuf.ProtoReader source)
@@ -162,7 +162,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetSpellShopList(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -179,11 +179,11 @@ public sealed partial class NorveLor : TypeModel
     if (info != null)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-      SubItemToken token = ProtoWriter.StartSubItem((object) info, dest);
+      SubItemToken token = ProtoWriter.StartSubItem(info, dest);
       NorveLor.Write(info, dest);
       ProtoWriter.EndSubItem(token, dest);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserAbility Read(Protocol.S2C_GetUserAbility instance, ProtoBuf.ProtoReader source)
@@ -210,7 +210,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserAbility(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -232,7 +232,7 @@ public sealed partial class NorveLor : TypeModel
         {
           Protocol.UserSimpleInfo userSimpleInfo = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) userSimpleInfo, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(userSimpleInfo, dest);
           NorveLor.Write(userSimpleInfo, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -243,7 +243,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserBlockList Read(Protocol.S2C_GetUserBlockList instance, ProtoBuf.ProtoReader source)
@@ -272,7 +272,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserBlockList(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -303,7 +303,7 @@ public sealed partial class NorveLor : TypeModel
           Protocol.ChapterData chapterData = enumerator.Current;
           // Each chapter element is a separate length-delimited field 2 entry.
           ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) chapterData, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(chapterData, dest);
           NorveLor.Write(chapterData, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -314,7 +314,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserChapterData Read(Protocol.S2C_GetUserChapterData instance, ProtoBuf.ProtoReader source)
@@ -355,7 +355,7 @@ public sealed partial class NorveLor : TypeModel
           if (instance == null)
             ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserChapterData(), source);
           // Any field other than 1 or 2 goes to extension data.
-          source.AppendExtensionData((IExtensible) instance);
+          source.AppendExtensionData(instance);
           break;
       }
     }
@@ -378,7 +378,7 @@ public sealed partial class NorveLor : TypeModel
         {
           Protocol.CoffinData coffinData = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) coffinData, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(coffinData, dest);
           NorveLor.Write(coffinData, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -389,7 +389,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserCoffinData Read(Protocol.S2C_GetUserCoffinData instance, ProtoBuf.ProtoReader source)
@@ -418,7 +418,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserCoffinData(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -440,7 +440,7 @@ public sealed partial class NorveLor : TypeModel
         {
           Protocol.DeckInfo deckInfo = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) deckInfo, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(deckInfo, dest);
           NorveLor.Write(deckInfo, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -451,7 +451,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserDeckList Read(Protocol.S2C_GetUserDeckList instance, ProtoBuf.ProtoReader source)
@@ -480,7 +480,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserDeckList(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -502,7 +502,7 @@ public sealed partial class NorveLor : TypeModel
         {
           Protocol.SequenceData sequenceData = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) sequenceData, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(sequenceData, dest);
           NorveLor.Write(sequenceData, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -513,7 +513,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserEndSequenceList Read(Protocol.S2C_GetUserEndSequenceList instance, ProtoBuf.ProtoReader source)
@@ -542,7 +542,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserEndSequenceList(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -565,7 +565,7 @@ public sealed partial class NorveLor : TypeModel
         {
           Protocol.UserSimpleInfo userSimpleInfo = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) userSimpleInfo, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(userSimpleInfo, dest);
           NorveLor.Write(userSimpleInfo, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -576,7 +576,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserFacebookNotFriend Read(Protocol.S2C_GetUserFacebookNotFriend instance, ProtoBuf.ProtoReader source)
@@ -605,7 +605,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserFacebookNotFriend(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -628,7 +628,7 @@ public sealed partial class NorveLor : TypeModel
         {
           Protocol.LinkUserInfo linkUserInfo = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) linkUserInfo, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(linkUserInfo, dest);
           NorveLor.Write(linkUserInfo, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -639,7 +639,7 @@ public sealed partial class NorveLor : TypeModel
           enumerator.Dispose();
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 
   private static Protocol.S2C_GetUserFellowshipRecord Read(Protocol.S2C_GetUserFellowshipRecord instance, ProtoBuf.ProtoReader source)
@@ -668,7 +668,7 @@ public sealed partial class NorveLor : TypeModel
       {
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetUserFellowshipRecord(), source);
-        source.AppendExtensionData((IExtensible) instance);
+        source.AppendExtensionData(instance);
       }
     }
     if (instance == null)
@@ -699,7 +699,7 @@ public sealed partial class NorveLor : TypeModel
           Protocol.UserSimpleInfo userSimpleInfo = enumerator.Current;
           // The list uses field 2 here because field 1 is taken by count.
           ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) userSimpleInfo, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(userSimpleInfo, dest);
           NorveLor.Write(userSimpleInfo, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -711,6 +711,6 @@ public sealed partial class NorveLor : TypeModel
       }
     }
     // Extension data again goes last, after count and the list.
-    ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
+    ProtoWriter.AppendExtensionData(instance, dest);
   }
 }

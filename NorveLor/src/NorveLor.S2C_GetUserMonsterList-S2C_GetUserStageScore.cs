@@ -75,7 +75,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 
                           // Field numbers this method does not know are stored as extension data,
                           // so a later Write can emit them again.
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -97,7 +97,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     private static void Write(global::Protocol.S2C_GetUserNpcData a, ProtoBuf.ProtoWriter b) {
       // Only this exact type is accepted. A subclass would have only this type's fields written,
       // so any other type causes a throw instead.
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserNpcData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserNpcData), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserNpcData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserNpcData), a.GetType());}
             if(a.user_simple_info != null) {
 
                 // WireType.String is the length-delimited wire type used for every nested message.
@@ -113,7 +113,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             }
       // Unknown fields kept by an earlier Read are re-emitted after the known fields, so they
       // survive a round trip.
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     private static global::Protocol.S2C_GetUserNpcData Read(global::Protocol.S2C_GetUserNpcData a, ProtoBuf.ProtoReader b) {
@@ -151,7 +151,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -166,12 +166,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     }
 
     private static void Write(global::Protocol.S2C_GetUserPartnershipData a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserPartnershipData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserPartnershipData), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserPartnershipData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserPartnershipData), a.GetType());}
             // A null list writes nothing, and so does an empty one. A reader cannot tell the two
             // apart.
             if(a.link_user_info != null) {
 
-                    System.Collections.Generic.List<global::Protocol.LinkUserInfo> listValue = (System.Collections.Generic.List<global::Protocol.LinkUserInfo>)a.link_user_info;
+                    System.Collections.Generic.List<global::Protocol.LinkUserInfo> listValue = a.link_user_info;
                     // The count is read once, so the list must not change while it is being
                     // written.
                     for(int i = 0, count = listValue.Count; i < count; i++) {
@@ -186,7 +186,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 
                     }
             }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -230,7 +230,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -248,10 +248,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// Writes one S2C_GetUserQuestList. Each QuestData element becomes a separate field 1 entry.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserQuestList a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserQuestList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserQuestList), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserQuestList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserQuestList), a.GetType());}
             if(a.quest_data != null) {
 
-                    System.Collections.Generic.List<global::Protocol.QuestData> listValue = (System.Collections.Generic.List<global::Protocol.QuestData>)a.quest_data;
+                    System.Collections.Generic.List<global::Protocol.QuestData> listValue = a.quest_data;
                     for(int i = 0, count = listValue.Count; i < count; i++) {
                     global::Protocol.QuestData currentItem = listValue[i];
 
@@ -262,7 +262,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 
                     }
             }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -304,7 +304,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -323,7 +323,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// method.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserRanking a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserRanking)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserRanking), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserRanking)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserRanking), a.GetType());}
             int value;
       // Zero is not written. A reader that finds no field 1 leaves map_id at whatever it already
       // holds. For example, map_id = 5 writes 0x08 0x05, and map_id = 0 writes no bytes.
@@ -343,7 +343,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
       }
             if(a.stageRanking != null) {
 
-                    System.Collections.Generic.List<global::Protocol.StageRanking> listValue = (System.Collections.Generic.List<global::Protocol.StageRanking>)a.stageRanking;
+                    System.Collections.Generic.List<global::Protocol.StageRanking> listValue = a.stageRanking;
                     for(int i = 0, count = listValue.Count; i < count; i++) {
                     global::Protocol.StageRanking currentItem = listValue[i];
 
@@ -356,7 +356,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 
                     }
             }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -427,7 +427,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -445,10 +445,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// Writes one S2C_GetUserSequenceList. Its only known field is 2, and field 1 is never written.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserSequenceList a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserSequenceList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserSequenceList), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserSequenceList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserSequenceList), a.GetType());}
             if(a.sequence_data != null) {
 
-                    System.Collections.Generic.List<global::Protocol.SequenceData> listValue = (System.Collections.Generic.List<global::Protocol.SequenceData>)a.sequence_data;
+                    System.Collections.Generic.List<global::Protocol.SequenceData> listValue = a.sequence_data;
                     for(int i = 0, count = listValue.Count; i < count; i++) {
                     global::Protocol.SequenceData currentItem = listValue[i];
 
@@ -461,7 +461,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 
                     }
             }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -504,7 +504,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -524,10 +524,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// then field 3.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserShopItemList a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserShopItemList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserShopItemList), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserShopItemList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserShopItemList), a.GetType());}
             if(a.normal_item_info != null) {
 
-                    System.Collections.Generic.List<global::Protocol.ShopItemData> listValue = (System.Collections.Generic.List<global::Protocol.ShopItemData>)a.normal_item_info;
+                    System.Collections.Generic.List<global::Protocol.ShopItemData> listValue = a.normal_item_info;
                     for(int i = 0, count = listValue.Count; i < count; i++) {
                     global::Protocol.ShopItemData currentItem = listValue[i];
 
@@ -542,7 +542,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             // element type is the same.
             if(a.option_item_info != null) {
 
-                    System.Collections.Generic.List<global::Protocol.ShopItemData> listValue = (System.Collections.Generic.List<global::Protocol.ShopItemData>)a.option_item_info;
+                    System.Collections.Generic.List<global::Protocol.ShopItemData> listValue = a.option_item_info;
                     for(int i = 0, count = listValue.Count; i < count; i++) {
                     global::Protocol.ShopItemData currentItem = listValue[i];
 
@@ -560,7 +560,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.WriteInt32(value = (a.next_update_date), b);
 
       }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -640,7 +640,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -659,7 +659,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// UserSimpleInfo at field 1.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserSimpleData a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserSimpleData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserSimpleData), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserSimpleData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserSimpleData), a.GetType());}
             if(a.user_simple_info != null) {
 
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
@@ -669,7 +669,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.EndSubItem(token_, b);
 
             }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -707,7 +707,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -725,10 +725,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// Writes one S2C_GetUserSpellList as repeated field 1 entries of SpellData.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserSpellList a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserSpellList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserSpellList), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserSpellList)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserSpellList), a.GetType());}
             if(a.spell_data != null) {
 
-                    System.Collections.Generic.List<global::Protocol.SpellData> listValue = (System.Collections.Generic.List<global::Protocol.SpellData>)a.spell_data;
+                    System.Collections.Generic.List<global::Protocol.SpellData> listValue = a.spell_data;
                     for(int i = 0, count = listValue.Count; i < count; i++) {
                     global::Protocol.SpellData currentItem = listValue[i];
 
@@ -740,7 +740,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     }
             }
 
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -782,7 +782,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -801,10 +801,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// written.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserStageData a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserStageData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserStageData), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserStageData)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserStageData), a.GetType());}
             if(a.stage_data_list != null) {
 
-                    System.Collections.Generic.List<global::Protocol.StageData> listValue = (System.Collections.Generic.List<global::Protocol.StageData>)a.stage_data_list;
+                    System.Collections.Generic.List<global::Protocol.StageData> listValue = a.stage_data_list;
                     for(int i = 0, count = listValue.Count; i < count; i++) {
                     global::Protocol.StageData currentItem = listValue[i];
 
@@ -816,7 +816,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 
                     }
             }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
     /// <summary>
@@ -859,7 +859,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoReader.NoteObject(a, b);
             }
 
-                          b.AppendExtensionData((ProtoBuf.IExtensible)a);
+                          b.AppendExtensionData(a);
                           break;
                     }
                 }
@@ -878,7 +878,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
     /// S2C_GetUserRanking, but field 4 is a single message here instead of a list.
     /// </summary>
     private static void Write(global::Protocol.S2C_GetUserStageScore a, ProtoBuf.ProtoWriter b) {
-      if ((object)(((object)(a)).GetType()) != typeof(global::Protocol.S2C_GetUserStageScore)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserStageScore), ((object)(a)).GetType());}
+      if ((object)(a.GetType()) != typeof(global::Protocol.S2C_GetUserStageScore)) {ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_GetUserStageScore), a.GetType());}
             int value;
       // Zero is omitted. For example, map_id = 2 writes 0x08 0x02.
       if(a.map_id != 0) {
@@ -905,7 +905,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 ProtoBuf.ProtoWriter.EndSubItem(token_, b);
 
             }
-      ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
+      ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
 
   #endregion

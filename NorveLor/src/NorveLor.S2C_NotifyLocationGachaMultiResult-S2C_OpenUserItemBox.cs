@@ -9,7 +9,7 @@ public sealed partial class NorveLor : TypeModel
     {
         // Only the exact message type is accepted. A derived instance would lose its extra members
         // on the wire, so a subtype is rejected here rather than being written as its base.
-        if((object)((object)obj).GetType() != (object)typeof(Protocol.S2C_NotifyLocationGachaMultiResult)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyLocationGachaMultiResult), ((object)obj).GetType());
+        if(obj.GetType() != (object)typeof(Protocol.S2C_NotifyLocationGachaMultiResult)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyLocationGachaMultiResult), obj.GetType());
         long val9 = obj.host_user_id;
         // Zero is the protobuf default, so it is left off the wire entirely. A reader that never
         // sees field 1 keeps host_user_id at 0, which gives the same result.
@@ -38,7 +38,7 @@ public sealed partial class NorveLor : TypeModel
             ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
             // The token returned by StartSubItem must be passed to the matching EndSubItem. The
             // writer uses it to fill in the length prefix for this nested record.
-            SubItemToken val12 = ProtoWriter.StartSubItem((object)val11, writer);
+            SubItemToken val12 = ProtoWriter.StartSubItem(val11, writer);
             Write(val11, writer);
             ProtoWriter.EndSubItem(val12, writer);
         }
@@ -84,7 +84,7 @@ public sealed partial class NorveLor : TypeModel
         }
         // Unknown fields kept from an earlier read are written back after the known ones. This
         // lets a message round-trip data this build does not understand.
-        ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Reads fields until a header of 0, which marks the end of the stream or of the enclosing
@@ -101,21 +101,21 @@ public sealed partial class NorveLor : TypeModel
             {
                 // The instance is created lazily on the first field and registered with
                 // NoteObject, so the reader can track it as the object under construction.
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiResult()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
                 long val36 = reader.ReadInt64();
                 obj.host_user_id = val36;
                 continue;
             }
             if(fieldNumber == 2)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiResult()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
                 int val37 = reader.ReadInt32();
                 obj.host_entry_date = val37;
                 continue;
             }
             if(fieldNumber == 3)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiResult()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
                 List<PartnerUserResult> val39 = obj.partner_user;
                 if (val39 == null) val39 = new List<PartnerUserResult>();
                 // Consecutive entries for the same field are read in one pass. TryReadFieldHeader
@@ -135,7 +135,7 @@ public sealed partial class NorveLor : TypeModel
             }
             if(fieldNumber == 4)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiResult()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
                 List<int> val42 = obj.new_monser_id;
                 if (val42 == null) val42 = new List<int>();
                 // Field 4 is accepted in both encodings. Separate varints arrive with a Varint
@@ -165,7 +165,7 @@ public sealed partial class NorveLor : TypeModel
             }
             if(fieldNumber == 5)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiResult()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
                 // The value is read as an int32 and mapped back through the same fixed table the
                 // writer uses.
                 int val46 = reader.ReadInt32();
@@ -195,17 +195,17 @@ public sealed partial class NorveLor : TypeModel
             }
             // Any field number not handled above is stored as extension data instead of being
             // discarded, so it can be written out again later.
-            if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiResult()), reader);
-            reader.AppendExtensionData((IExtensible)obj);
+            if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
+            reader.AppendExtensionData(obj);
         }
         // An empty message, with no fields at all, still yields a new instance rather than null.
-        if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiResult()), reader);
+        if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
         return obj;
     }
     private static void Write(S2C_NotifyLocationGachaMultiStatus obj, ProtoWriter writer)
     {
         // The exact-type check mirrors the one in the result message's writer.
-        if((object)((object)obj).GetType() != (object)typeof(Protocol.S2C_NotifyLocationGachaMultiStatus)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyLocationGachaMultiStatus), ((object)obj).GetType());
+        if(obj.GetType() != (object)typeof(Protocol.S2C_NotifyLocationGachaMultiStatus)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyLocationGachaMultiStatus), obj.GetType());
         List<PartnerUser> list1 = obj.change_partner_user;
         PartnerUser val23;
         // Each changed partner is written as a separate length-delimited record under field 1.
@@ -213,7 +213,7 @@ public sealed partial class NorveLor : TypeModel
         {
             val23 = list1[loop];
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            SubItemToken val28 = ProtoWriter.StartSubItem((object)val23, writer);
+            SubItemToken val28 = ProtoWriter.StartSubItem(val23, writer);
             Write(val23, writer);
             ProtoWriter.EndSubItem(val28, writer);
         }
@@ -243,7 +243,7 @@ public sealed partial class NorveLor : TypeModel
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val27, writer);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Decodes the status notification using the same skip-defaults and keep-unknown-fields rules
@@ -256,7 +256,7 @@ public sealed partial class NorveLor : TypeModel
         {
             if(fieldNumber == 1)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus(), reader);
                 List<PartnerUser> val3 = obj.change_partner_user;
                 if (val3 == null) val3 = new List<PartnerUser>();
                 num2 = reader.FieldNumber;
@@ -275,40 +275,40 @@ public sealed partial class NorveLor : TypeModel
                 // Here the value is read before the instance exists. The order does not matter,
                 // because the reader has already consumed the bytes either way.
                 long val20 = reader.ReadInt64();
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus(), reader);
                 obj.cancel_host_id = val20;
                 continue;
             }
             if(fieldNumber == 3)
             {
                 int val21 = reader.ReadInt32();
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus(), reader);
                 obj.cancel_host_entry_date = val21;
                 continue;
             }
             if(fieldNumber == 4)
             {
                 long val22 = reader.ReadInt64();
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus(), reader);
                 obj.change_status_host_id = val22;
                 continue;
             }
             if(fieldNumber == 5)
             {
                 int val23 = reader.ReadInt32();
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus(), reader);
                 obj.change_status_host_entry_date = val23;
                 continue;
             }
-            if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus()), reader);
-            reader.AppendExtensionData((IExtensible)obj);
+            if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus(), reader);
+            reader.AppendExtensionData(obj);
         }
-        if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus()), reader);
+        if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiStatus(), reader);
         return obj;
     }
     private static void Write(S2C_NotifyPlayLocationGacha obj, ProtoWriter writer)
     {
-        if((object)((object)obj).GetType() != (object)typeof(Protocol.S2C_NotifyPlayLocationGacha)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyPlayLocationGacha), ((object)obj).GetType());
+        if(obj.GetType() != (object)typeof(Protocol.S2C_NotifyPlayLocationGacha)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyPlayLocationGacha), obj.GetType());
         // Rewarded monsters repeat under field 1, one length-delimited record each.
         List<MonsterInfo> list3 = obj.monster_info;
         MonsterInfo val34;
@@ -317,7 +317,7 @@ public sealed partial class NorveLor : TypeModel
         {
             val34 = list3[loop];
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            val35 = ProtoWriter.StartSubItem((object)val34, writer);
+            val35 = ProtoWriter.StartSubItem(val34, writer);
             Write(val34, writer);
             ProtoWriter.EndSubItem(val35, writer);
         }
@@ -327,7 +327,7 @@ public sealed partial class NorveLor : TypeModel
         if(val36 != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-            val35 = ProtoWriter.StartSubItem((object)val36, writer);
+            val35 = ProtoWriter.StartSubItem(val36, writer);
             Write(val36, writer);
             ProtoWriter.EndSubItem(val35, writer);
         }
@@ -335,7 +335,7 @@ public sealed partial class NorveLor : TypeModel
         if(val37 != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-            val35 = ProtoWriter.StartSubItem((object)val37, writer);
+            val35 = ProtoWriter.StartSubItem(val37, writer);
             Write(val37, writer);
             ProtoWriter.EndSubItem(val35, writer);
         }
@@ -385,7 +385,7 @@ public sealed partial class NorveLor : TypeModel
                     break;
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static S2C_NotifyPlayLocationGacha Read(S2C_NotifyPlayLocationGacha obj, ProtoReader reader)
     {
@@ -396,7 +396,7 @@ public sealed partial class NorveLor : TypeModel
             SubItemToken val4;
             if(fieldNumber == 1)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
                 List<MonsterInfo> val3 = obj.monster_info;
                 if (val3 == null) val3 = new List<MonsterInfo>();
                 num2 = reader.FieldNumber;
@@ -412,7 +412,7 @@ public sealed partial class NorveLor : TypeModel
             }
             if(fieldNumber == 2)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
                 // An existing bonus monster is passed in, so repeated occurrences of field 2 merge
                 // into one object instead of replacing it.
                 MonsterInfo val6 = obj.bonus_monster_info;
@@ -425,7 +425,7 @@ public sealed partial class NorveLor : TypeModel
             }
             if(fieldNumber == 3)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
                 ItemInfo val9 = obj.bonus_item_info;
                 val4 = ProtoReader.StartSubItem(reader);
                 ItemInfo val10 = Read(val9, reader);
@@ -435,7 +435,7 @@ public sealed partial class NorveLor : TypeModel
             }
             if(fieldNumber == 4)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
                 List<int> val13 = obj.new_monser_id;
                 if (val13 == null) val13 = new List<int>();
                 if (reader.WireType != ProtoBuf.WireType.String)
@@ -460,14 +460,14 @@ public sealed partial class NorveLor : TypeModel
             }
             if(fieldNumber == 5)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
                 long val17 = reader.ReadInt64();
                 obj.partner_user_id = val17;
                 continue;
             }
             if(fieldNumber == 6)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
                 string val18 = reader.ReadString();
                 // A null result leaves any previous name in place.
                 if(val18 != null) obj.partner_user_name = val18;
@@ -475,7 +475,7 @@ public sealed partial class NorveLor : TypeModel
             }
             if(fieldNumber == 7)
             {
-                if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+                if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
                 int val19 = reader.ReadInt32();
                 switch(val19)
                 {
@@ -499,10 +499,10 @@ public sealed partial class NorveLor : TypeModel
                 obj.locationMatchStatusType = val20;
                 continue;
             }
-            if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
-            reader.AppendExtensionData((IExtensible)obj);
+            if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
+            reader.AppendExtensionData(obj);
         }
-        if (obj == null) ProtoReader.NoteObject((object)(obj = new Protocol.S2C_NotifyPlayLocationGacha()), reader);
+        if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
         return obj;
     }
     /// <summary>
@@ -512,7 +512,7 @@ public sealed partial class NorveLor : TypeModel
     /// </summary>
     private static void Write(S2C_OpenUserItemBox obj, ProtoWriter writer)
     {
-        if((object)((object)obj).GetType() != (object)typeof(Protocol.S2C_OpenUserItemBox)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_OpenUserItemBox), ((object)obj).GetType());
+        if(obj.GetType() != (object)typeof(Protocol.S2C_OpenUserItemBox)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_OpenUserItemBox), obj.GetType());
         // Box ids are int64 and are written unpacked, each with header (1 << 3) | 0 = 0x08.
         List<long> list5 = obj.opend_item_box_id_list;
         if(list5 != null) for(int loop = 0; loop < list5.Count; ++loop)
@@ -581,7 +581,7 @@ public sealed partial class NorveLor : TypeModel
             val72 = list6[loop];
             // Each granted item uses header (10 << 3) | 2 = 0x52 and its own length prefix.
             ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
-            val78 = ProtoWriter.StartSubItem((object)val72, writer);
+            val78 = ProtoWriter.StartSubItem(val72, writer);
             Write(val72, writer);
             ProtoWriter.EndSubItem(val78, writer);
         }
@@ -591,7 +591,7 @@ public sealed partial class NorveLor : TypeModel
         {
             val73 = list7[loop];
             ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
-            val78 = ProtoWriter.StartSubItem((object)val73, writer);
+            val78 = ProtoWriter.StartSubItem(val73, writer);
             Write(val73, writer);
             ProtoWriter.EndSubItem(val78, writer);
         }
@@ -617,6 +617,6 @@ public sealed partial class NorveLor : TypeModel
                 ProtoWriter.WriteInt32(val77, writer);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
 }

@@ -52,7 +52,7 @@ public sealed partial class NorveLor : TypeModel {
 				// that Write can emit them again.
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_RecoverUserStamina(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -74,7 +74,7 @@ public sealed partial class NorveLor : TypeModel {
 				// With no declared fields, every incoming field lands in extension data.
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_RemoveFacebookId(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -92,7 +92,7 @@ public sealed partial class NorveLor : TypeModel {
 			switch (num) {
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_RemoveUserFriendList(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -110,7 +110,7 @@ public sealed partial class NorveLor : TypeModel {
 			switch (num) {
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_ResetUserSequenceList(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -122,7 +122,7 @@ public sealed partial class NorveLor : TypeModel {
 		if (obj.GetType() != typeof(global::Protocol.S2C_SaleUserItem)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_SaleUserItem), obj.GetType());
 		// Zero is the default and is not written. A reader sees an absent field as 0, so a sent
 		// zero and a missing field cannot be told apart.
-		if (obj.gold != (global::System.Int32)0) {
+		if (obj.gold != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			// Varint encoding: 300 takes two bytes (0xAC 0x02). A negative Int32 is sign-extended
 			// to 64 bits and always takes ten bytes.
@@ -140,15 +140,15 @@ public sealed partial class NorveLor : TypeModel {
 				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		if (obj.gem != (global::System.Int32)0) {
+		if (obj.gem != 0) {
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.gem, dest);
 		}
-		if (obj.gold_art != (global::System.Int32)0) {
+		if (obj.gold_art != 0) {
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.gold_art, dest);
 		}
-		if (obj.gem_art != (global::System.Int32)0) {
+		if (obj.gem_art != 0) {
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.gem_art, dest);
 		}
@@ -198,7 +198,7 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SaleUserItem(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -208,17 +208,17 @@ public sealed partial class NorveLor : TypeModel {
 	}
 	private static void Write(global::Protocol.S2C_SaleUserMonster obj, ProtoWriter dest) {
 		if (obj.GetType() != typeof(global::Protocol.S2C_SaleUserMonster)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_SaleUserMonster), obj.GetType());
-		if (obj.gain_gold != (global::System.Int32)0) {
+		if (obj.gain_gold != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.gain_gold, dest);
 		}
 		// after_gold is skipped when it is 0, like every Int32 field here, so a reader cannot
 		// distinguish a zero balance from a missing field.
-		if (obj.after_gold != (global::System.Int32)0) {
+		if (obj.after_gold != 0) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.after_gold, dest);
 		}
-		if (obj.after_gold_art != (global::System.Int32)0) {
+		if (obj.after_gold_art != 0) {
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.after_gold_art, dest);
 		}
@@ -245,7 +245,7 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SaleUserMonster(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -255,7 +255,7 @@ public sealed partial class NorveLor : TypeModel {
 	}
 	private static void Write(global::Protocol.S2C_Sample obj, ProtoWriter dest) {
 		if (obj.GetType() != typeof(global::Protocol.S2C_Sample)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_Sample), obj.GetType());
-		if (obj.int_value != (global::System.Int32)0) {
+		if (obj.int_value != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.int_value, dest);
 		}
@@ -286,7 +286,7 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_Sample(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -331,7 +331,7 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SearchUserData(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -349,7 +349,7 @@ public sealed partial class NorveLor : TypeModel {
 			switch (num) {
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SendCoffinItem(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -363,32 +363,32 @@ public sealed partial class NorveLor : TypeModel {
 	/// </summary>
 	private static void Write(global::Protocol.S2C_SendInvitationReward obj, ProtoWriter dest) {
 		if (obj.GetType() != typeof(global::Protocol.S2C_SendInvitationReward)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_SendInvitationReward), obj.GetType());
-		if (obj.get_gem != (global::System.Int32)0) {
+		if (obj.get_gem != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.get_gem, dest);
 		}
-		if (obj.get_stamina != (global::System.Int32)0) {
+		if (obj.get_stamina != 0) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.get_stamina, dest);
 		}
-		if (obj.have_gem != (global::System.Int32)0) {
+		if (obj.have_gem != 0) {
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.have_gem, dest);
 		}
-		if (obj.have_gem_art != (global::System.Int32)0) {
+		if (obj.have_gem_art != 0) {
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.have_gem_art, dest);
 		}
-		if (obj.have_stamina != (global::System.Int32)0) {
+		if (obj.have_stamina != 0) {
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.have_stamina, dest);
 		}
 		// recover_stamina_sec follows the same zero-skip rule, so a value of 0 is never sent.
-		if (obj.recover_stamina_sec != (global::System.Int32)0) {
+		if (obj.recover_stamina_sec != 0) {
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.recover_stamina_sec, dest);
 		}
-		if (obj.invited_count != (global::System.Int32)0) {
+		if (obj.invited_count != 0) {
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.invited_count, dest);
 		}
@@ -435,7 +435,7 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SendInvitationReward(), source);
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					break;
 				}
 			}
@@ -445,15 +445,15 @@ public sealed partial class NorveLor : TypeModel {
 	}
 	private static void Write(global::Protocol.S2C_SendUserStamina obj, ProtoWriter dest) {
 		if (obj.GetType() != typeof(global::Protocol.S2C_SendUserStamina)) TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.S2C_SendUserStamina), obj.GetType());
-		if (obj.stamina != (global::System.Int32)0) {
+		if (obj.stamina != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.stamina, dest);
 		}
-		if (obj.recover_stamina_sec != (global::System.Int32)0) {
+		if (obj.recover_stamina_sec != 0) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.recover_stamina_sec, dest);
 		}
-		if (obj.recovered_bonus_stamina != (global::System.Int32)0) {
+		if (obj.recovered_bonus_stamina != 0) {
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(obj.recovered_bonus_stamina, dest);
 		}

@@ -34,11 +34,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 }
                 {
                     Protocol.MapState num = obj.state;
-                    if (num != (Protocol.MapState)0)
+                    if (num != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                         var tmp = num;
-                        if (tmp == (Protocol.MapState)0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
+                        if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp);
                     }
                 }
@@ -67,13 +67,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     // The object is created lazily by whichever field comes first. NoteObject
                     // registers it with the reader for reference tracking.
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageData(), reader);
-                    (obj).map_id = (int)reader.ReadInt32();
+                    (obj).map_id = reader.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageData(), reader);
-                    (obj).stage_id = (int)reader.ReadInt32();
+                    (obj).stage_id = reader.ReadInt32();
                     break;
                 }
                 case 4:
@@ -83,7 +83,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     // exception instead of being stored.
                     int tmp = reader.ReadInt32();
                     Protocol.MapState state = default(Protocol.MapState);
-                    if (tmp == 0) state = (Protocol.MapState)0;
+                    if (tmp == 0) state = 0;
                     else reader.ThrowEnumException(typeof(Protocol.MapState), tmp);
                     (obj).state = state;
                     break;
@@ -91,7 +91,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 case 5:
                 {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageData(), reader);
-                    (obj).flag = (int)reader.ReadInt32();
+                    (obj).flag = reader.ReadInt32();
                     break;
                 }
                 default:
@@ -117,7 +117,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             var tmp = obj;
             // Only the declared values 0 to 9 are written. Any other cast value throws instead of
             // producing a number other readers cannot map.
-            if (tmp == (Protocol.StageEvaluateRankType)0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
+            if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             else if (tmp == (Protocol.StageEvaluateRankType)1) ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             else if (tmp == (Protocol.StageEvaluateRankType)2) ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             else if (tmp == (Protocol.StageEvaluateRankType)3) ProtoBuf.ProtoWriter.WriteInt32(3, writer);
@@ -135,7 +135,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             // The obj argument is ignored; the result comes wholly from the wire value.
             int value = reader.ReadInt32();
             switch (value) {
-                case 0: return (Protocol.StageEvaluateRankType)0;
+                case 0: return 0;
                 case 1: return (Protocol.StageEvaluateRankType)1;
                 case 2: return (Protocol.StageEvaluateRankType)2;
                 case 3: return (Protocol.StageEvaluateRankType)3;
@@ -158,7 +158,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			// Standalone field 1 again. The known values here are 0 to 4.
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             var tmp = obj;
-            if (tmp == (Protocol.StageEvaluateType)0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
+            if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             else if (tmp == (Protocol.StageEvaluateType)1) ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             else if (tmp == (Protocol.StageEvaluateType)2) ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             else if (tmp == (Protocol.StageEvaluateType)3) ProtoBuf.ProtoWriter.WriteInt32(3, writer);
@@ -170,7 +170,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         {
             int value = reader.ReadInt32();
             switch (value) {
-                case 0: return (Protocol.StageEvaluateType)0;
+                case 0: return 0;
                 case 1: return (Protocol.StageEvaluateType)1;
                 case 2: return (Protocol.StageEvaluateType)2;
                 case 3: return (Protocol.StageEvaluateType)3;
@@ -250,11 +250,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     Protocol.StageStatusType num = obj.stage_status_type;
                     // Status 0 is never written. Values 1 to 3 are written, and any other value
                     // throws.
-                    if (num != (Protocol.StageStatusType)0)
+                    if (num != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                         var tmp = num;
-                        if (tmp == (Protocol.StageStatusType)0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
+                        if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else if (tmp == (Protocol.StageStatusType)1) ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         else if (tmp == (Protocol.StageStatusType)2) ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         else if (tmp == (Protocol.StageStatusType)3) ProtoBuf.ProtoWriter.WriteInt32(3, writer);
@@ -289,19 +289,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 case 1:
                 {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageInfo(), reader);
-                    (obj).map_id = (int)reader.ReadInt32();
+                    (obj).map_id = reader.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageInfo(), reader);
-                    (obj).stage_id = (int)reader.ReadInt32();
+                    (obj).stage_id = reader.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageInfo(), reader);
-                    (obj).event_key = (int)reader.ReadInt32();
+                    (obj).event_key = reader.ReadInt32();
                     break;
                 }
                 case 4:
@@ -323,13 +323,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 case 6:
                 {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageInfo(), reader);
-                    (obj).stamina = (int)reader.ReadInt32();
+                    (obj).stamina = reader.ReadInt32();
                     break;
                 }
                 case 7:
                 {
                     if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.StageInfo(), reader);
-                    (obj).rest_second = (int)reader.ReadInt32();
+                    (obj).rest_second = reader.ReadInt32();
                     break;
                 }
                 case 8:
@@ -340,7 +340,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     int tmp = reader.ReadInt32();
                     Protocol.StageStatusType status = default(Protocol.StageStatusType);
                     switch (tmp) {
-                        case 0: status = (Protocol.StageStatusType)0; break;
+                        case 0: status = 0; break;
                         case 1: status = (Protocol.StageStatusType)1; break;
                         case 2: status = (Protocol.StageStatusType)2; break;
                         case 3: status = (Protocol.StageStatusType)3; break;
@@ -454,11 +454,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     Protocol.ResultDungeon num = obj.result_dungeon;
                     // ResultDungeon values go up in steps of 10 from 0 to 150, plus 151 and 152.
                     // Any other value throws while writing.
-                    if (num != (Protocol.ResultDungeon)0)
+                    if (num != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                         var tmp = num;
-                        if (tmp == (Protocol.ResultDungeon)0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
+                        if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else if (tmp == (Protocol.ResultDungeon)10) ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         else if (tmp == (Protocol.ResultDungeon)20) ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                         else if (tmp == (Protocol.ResultDungeon)30) ProtoBuf.ProtoWriter.WriteInt32(30, writer);
@@ -493,11 +493,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     // ResultDungeonSituation takes 0 to 150 in steps of 10, without the 151 and
                     // 152 that ResultDungeon adds.
                     Protocol.ResultDungeonSituation num = obj.result_dungeon_situation;
-                    if (num != (Protocol.ResultDungeonSituation)0)
+                    if (num != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
                         var tmp = num;
-                        if (tmp == (Protocol.ResultDungeonSituation)0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
+                        if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else if (tmp == (Protocol.ResultDungeonSituation)10) ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         else if (tmp == (Protocol.ResultDungeonSituation)20) ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                         else if (tmp == (Protocol.ResultDungeonSituation)30) ProtoBuf.ProtoWriter.WriteInt32(30, writer);

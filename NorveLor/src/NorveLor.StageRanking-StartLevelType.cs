@@ -66,7 +66,7 @@ public sealed partial class NorveLor : TypeModel {
                     // or that code is rejected on read.
                     switch (result_dungeon_code) {
                         case 0:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)0;
+                            result_dungeon0 = 0;
                             break;
                         case 10:
                             result_dungeon0 = (PrpgProtocol.ResultDungeon)10;
@@ -140,7 +140,7 @@ public sealed partial class NorveLor : TypeModel {
                     // situation code of 151 is rejected even though ResultDungeon allows it.
                     switch (result_dungeon_situation_code) {
                         case 0:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)0;
+                            result_dungeon_situation0 = 0;
                             break;
                         case 10:
                             result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)10;
@@ -215,7 +215,7 @@ public sealed partial class NorveLor : TypeModel {
                     PrpgProtocol.JobInfo temp_9 = temp_8;
                     // A null result leaves the existing job_info untouched rather than clearing
                     // it.
-                    if ((object)temp_9 != null) { value.job_info = temp_9; }
+                    if (temp_9 != null) { value.job_info = temp_9; }
                     break;
                 default:
                     // Unknown field numbers are kept as extension data on the instance rather than

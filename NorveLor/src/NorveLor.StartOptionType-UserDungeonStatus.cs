@@ -10,9 +10,9 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
       private static void Write(Protocol.StartOptionType obj, ProtoBuf.ProtoWriter dest) {
          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
          switch(obj) {
-            case Protocol.StartOptionType.START_OPTION_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-            case Protocol.StartOptionType.START_OPTION_TYPE_SATIETY: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
-            case Protocol.StartOptionType.START_OPTION_TYPE_AUTO: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
+            case Protocol.StartOptionType.START_OPTION_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case Protocol.StartOptionType.START_OPTION_TYPE_SATIETY: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case Protocol.StartOptionType.START_OPTION_TYPE_AUTO: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
             // A value outside the three members is rejected before anything is written after the
             // header. No unknown number reaches the wire.
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
@@ -27,9 +27,9 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          Protocol.StartOptionType returnValue = default(Protocol.StartOptionType);
          Int32 rawValue = source.ReadInt32();
          switch(rawValue) {
-            case (Int32) 0: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_NONE;break;
-            case (Int32) 1: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_SATIETY;break;
-            case (Int32) 2: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_AUTO;break;
+            case 0: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_NONE;break;
+            case 1: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_SATIETY;break;
+            case 2: returnValue = Protocol.StartOptionType.START_OPTION_TYPE_AUTO;break;
             // On an unknown number this throws. The default NONE assigned above is never returned
             // for unrecognised input.
             default: source.ThrowEnumException(typeof(Protocol.StartOptionType), rawValue); break;
@@ -48,49 +48,49 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          if (obj.GetType() != typeof(Protocol.TreasureBoxDropInfo))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.TreasureBoxDropInfo), obj.GetType());
          {
-         Int32 val1 = (Int32)((Protocol.TreasureBoxDropInfo)obj).floor_id;
+         Int32 val1 = obj.floor_id;
          if(val1 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val1, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
          }
-         Int32 val2 = (Int32)((Protocol.TreasureBoxDropInfo)obj).arrive_counter;
+         Int32 val2 = obj.arrive_counter;
          if(val2 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val2, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
          }
          {
-            Protocol.RewardType val3 = (Protocol.RewardType)((Protocol.TreasureBoxDropInfo)obj).reward_type;
+            Protocol.RewardType val3 = obj.reward_type;
             // Whichever RewardType member equals default is omitted, like the integer fields. A
             // drop with that reward type therefore round-trips only because the reader's fresh
             // object starts at the same default.
             if(val3 != default(Protocol.RewardType)) {
                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-               switch((Protocol.RewardType)val3) {
-                  case Protocol.RewardType.REWARD_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-                  case Protocol.RewardType.REWARD_TYPE_GEM: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
-                  case Protocol.RewardType.REWARD_TYPE_GOLD: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
-                  case Protocol.RewardType.REWARD_TYPE_STAMINA: ProtoBuf.ProtoWriter.WriteInt32((Int32) 3, dest); break;
-                  case Protocol.RewardType.REWARD_TYPE_ITEM: ProtoBuf.ProtoWriter.WriteInt32((Int32) 4, dest); break;
-                  case Protocol.RewardType.REWARD_TYPE_MONSTER: ProtoBuf.ProtoWriter.WriteInt32((Int32) 5, dest); break;
+               switch(val3) {
+                  case Protocol.RewardType.REWARD_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_GEM: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_GOLD: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_STAMINA: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_ITEM: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+                  case Protocol.RewardType.REWARD_TYPE_MONSTER: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
                   // An undefined RewardType throws after the tag-3 header has already been
                   // written. The writer's output is unusable after that.
                   default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val3); break;
                }
             }
          }
-         Int32 val4 = (Int32)((Protocol.TreasureBoxDropInfo)obj).reward_value;
+         Int32 val4 = obj.reward_value;
          if(val4 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
          }
-         Int32 val5 = (Int32)((Protocol.TreasureBoxDropInfo)obj).treasure_prefab_id;
+         Int32 val5 = obj.treasure_prefab_id;
          if(val5 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val5, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
          }
          // Unknown fields captured on read are written back after the known ones. This lets a
          // message pass through this client without losing fields added by a newer peer.
-         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
          }
       }
 
@@ -103,7 +103,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          while((field = source.ReadFieldHeader()) > 0) {
             Int32 rawVal;
             switch(field) {
-               case (Int32) 1:
+               case 1:
                   // The object is created lazily on the first tag and registered with the reader
                   // before any member is set. The same check repeats in every branch because any
                   // tag may come first.
@@ -114,55 +114,55 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   }
                   // Integers are read as plain int32 varints. Negative numbers therefore cost ten
                   // bytes on the wire, and the writer must use the matching WriteInt32.
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.floor_id = rawVal;
                   break;
-               case (Int32) 2:
+               case 2:
                   if(value == null) {
                     Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.arrive_counter = rawVal;
                   break;
-               case (Int32) 3:
+               case 3:
                   if(value == null) {
                     Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   switch(rawVal) {
-                     case (Int32) 0: rawVal3 = Protocol.RewardType.REWARD_TYPE_NONE;break;
-                     case (Int32) 1: rawVal3 = Protocol.RewardType.REWARD_TYPE_GEM;break;
-                     case (Int32) 2: rawVal3 = Protocol.RewardType.REWARD_TYPE_GOLD;break;
-                     case (Int32) 3: rawVal3 = Protocol.RewardType.REWARD_TYPE_STAMINA;break;
-                     case (Int32) 4: rawVal3 = Protocol.RewardType.REWARD_TYPE_ITEM;break;
-                     case (Int32) 5: rawVal3 = Protocol.RewardType.REWARD_TYPE_MONSTER;break;
+                     case 0: rawVal3 = Protocol.RewardType.REWARD_TYPE_NONE;break;
+                     case 1: rawVal3 = Protocol.RewardType.REWARD_TYPE_GEM;break;
+                     case 2: rawVal3 = Protocol.RewardType.REWARD_TYPE_GOLD;break;
+                     case 3: rawVal3 = Protocol.RewardType.REWARD_TYPE_STAMINA;break;
+                     case 4: rawVal3 = Protocol.RewardType.REWARD_TYPE_ITEM;break;
+                     case 5: rawVal3 = Protocol.RewardType.REWARD_TYPE_MONSTER;break;
                      // An out-of-range reward number aborts the read instead of storing an
                      // undefined enum value.
                      default: source.ThrowEnumException(typeof(Protocol.RewardType), rawVal); break;
                   }
-                  rawVal3 = (Protocol.RewardType)rawVal3;
+                  rawVal3 = rawVal3;
                   value.reward_type = rawVal3;
                   break;
-               case (Int32) 4:
+               case 4:
                   if(value == null) {
                     Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.reward_value = rawVal;
                   break;
-               case (Int32) 5:
+               case 5:
                   if(value == null) {
                     Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.treasure_prefab_id = rawVal;
                   break;
                // Tags without a case are kept as extension data, so they can be re-emitted by the
@@ -173,7 +173,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  source.AppendExtensionData((ProtoBuf.IExtensible)value);
+                  source.AppendExtensionData(value);
                   break;
             }
          }
@@ -195,12 +195,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
       private static void Write(Protocol.UnitAttributeBaseType obj, ProtoBuf.ProtoWriter dest) {
          ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
          switch(obj) {
-            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_FIRE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
-            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_GREEN: ProtoBuf.ProtoWriter.WriteInt32((Int32) 2, dest); break;
-            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_WATER: ProtoBuf.ProtoWriter.WriteInt32((Int32) 3, dest); break;
-            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_LIGHT: ProtoBuf.ProtoWriter.WriteInt32((Int32) 4, dest); break;
-            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_DARK: ProtoBuf.ProtoWriter.WriteInt32((Int32) 5, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_FIRE: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_GREEN: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_WATER: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_LIGHT: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+            case Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_DARK: ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
          }
       }
@@ -213,12 +213,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          Protocol.UnitAttributeBaseType returnValue = default(Protocol.UnitAttributeBaseType);
          Int32 rawValue = source.ReadInt32();
          switch(rawValue) {
-            case (Int32) 0: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_NONE;break;
-            case (Int32) 1: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_FIRE;break;
-            case (Int32) 2: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_GREEN;break;
-            case (Int32) 3: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_WATER;break;
-            case (Int32) 4: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_LIGHT;break;
-            case (Int32) 5: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_DARK;break;
+            case 0: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_NONE;break;
+            case 1: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_FIRE;break;
+            case 2: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_GREEN;break;
+            case 3: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_WATER;break;
+            case 4: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_LIGHT;break;
+            case 5: returnValue = Protocol.UnitAttributeBaseType.UNIT_COLOR_TYPE_DARK;break;
             default: source.ThrowEnumException(typeof(Protocol.UnitAttributeBaseType), rawValue); break;
          }
          return returnValue;
@@ -233,42 +233,42 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          if (obj.GetType() != typeof(Protocol.UserAbilityInfo))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.UserAbilityInfo), obj.GetType());
          {
-         Int32 val1 = (Int32)((Protocol.UserAbilityInfo)obj).job_id;
+         Int32 val1 = obj.job_id;
          if(val1 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val1, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
          }
-         Int32 val2 = (Int32)((Protocol.UserAbilityInfo)obj).ability_id;
+         Int32 val2 = obj.ability_id;
          if(val2 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val2, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
          }
-         Int32 val3 = (Int32)((Protocol.UserAbilityInfo)obj).ability_level;
+         Int32 val3 = obj.ability_level;
          if(val3 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val3, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
          }
-         Int32 val4 = (Int32)((Protocol.UserAbilityInfo)obj).remaining;
+         Int32 val4 = obj.remaining;
          if(val4 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
          }
-         Int32 val5 = (Int32)((Protocol.UserAbilityInfo)obj).tmp_job_id;
+         Int32 val5 = obj.tmp_job_id;
          if(val5 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val5, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
          }
-         Int32 val6 = (Int32)((Protocol.UserAbilityInfo)obj).tmp_ability_id;
+         Int32 val6 = obj.tmp_ability_id;
          if(val6 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val6, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val6, dest);
          }
-         Int32 val7 = (Int32)((Protocol.UserAbilityInfo)obj).tmp_ability_level;
+         Int32 val7 = obj.tmp_ability_level;
          if(val7 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val7, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val7, dest);
          }
-         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
          }
       }
 
@@ -281,67 +281,67 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          while((field = source.ReadFieldHeader()) > 0) {
             Int32 rawVal;
             switch(field) {
-               case (Int32) 1:
+               case 1:
                   if(value == null) {
                     Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.job_id = rawVal;
                   break;
-               case (Int32) 2:
+               case 2:
                   if(value == null) {
                     Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.ability_id = rawVal;
                   break;
-               case (Int32) 3:
+               case 3:
                   if(value == null) {
                     Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.ability_level = rawVal;
                   break;
-               case (Int32) 4:
+               case 4:
                   if(value == null) {
                     Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.remaining = rawVal;
                   break;
-               case (Int32) 5:
+               case 5:
                   if(value == null) {
                     Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.tmp_job_id = rawVal;
                   break;
-               case (Int32) 6:
+               case 6:
                   if(value == null) {
                     Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.tmp_ability_id = rawVal;
                   break;
-               case (Int32) 7:
+               case 7:
                   if(value == null) {
                     Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.tmp_ability_level = rawVal;
                   break;
                default:
@@ -350,7 +350,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  source.AppendExtensionData((ProtoBuf.IExtensible)value);
+                  source.AppendExtensionData(value);
                   break;
             }
          }
@@ -370,25 +370,25 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          if (obj.GetType() != typeof(Protocol.UserApplication))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.UserApplication), obj.GetType());
          {
-         Protocol.UserSimpleInfo val1 = (Protocol.UserSimpleInfo)((Protocol.UserApplication)obj).simple_info;
+         Protocol.UserSimpleInfo val1 = obj.simple_info;
          // A null summary is left out entirely. The reader then keeps whatever simple_info the
          // target already holds.
-         if(val1 != (object)null) {
+         if(val1 != null) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
             // The nested message is length-delimited. The token must be closed with EndSubItem on
             // the same writer before any further field is written, or the length prefix is wrong.
             ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(val1, dest);
-            NorveLor.Write((Protocol.UserSimpleInfo)val1, dest);
+            NorveLor.Write(val1, dest);
             ProtoBuf.ProtoWriter.EndSubItem(token, dest);
          }
-         String val2 = (String)((Protocol.UserApplication)obj).comment;
+         String val2 = obj.comment;
          // Both null and empty comments are skipped, so the reader cannot distinguish them. It
          // keeps its existing comment in both cases.
          if(val2 != null && val2 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val2, dest);
+            ProtoBuf.ProtoWriter.WriteString(val2, dest);
          }
-         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
          }
       }
 
@@ -397,7 +397,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          while((field = source.ReadFieldHeader()) > 0) {
             String rawVal;
             switch(field) {
-               case (Int32) 1:
+               case 1:
                   if(value == null) {
                     Protocol.UserApplication tmp = new Protocol.UserApplication();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
@@ -413,13 +413,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   // A null result never erases a summary that is already present.
                   if(subVal != null) value.simple_info = subVal;
                   break;
-               case (Int32) 2:
+               case 2:
                   if(value == null) {
                     Protocol.UserApplication tmp = new Protocol.UserApplication();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   // A null string never overwrites a comment that is already set.
                   if(rawVal != null) value.comment = rawVal;
                   break;
@@ -429,7 +429,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  source.AppendExtensionData((ProtoBuf.IExtensible)value);
+                  source.AppendExtensionData(value);
                   break;
             }
          }
@@ -450,12 +450,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          if (obj.GetType() != typeof(Protocol.UserChara))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.UserChara), obj.GetType());
          {
-         Int32 val1 = (Int32)((Protocol.UserChara)obj).chara_id;
+         Int32 val1 = obj.chara_id;
          if(val1 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val1, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
          }
-         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
          }
       }
 
@@ -468,13 +468,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          while((field = source.ReadFieldHeader()) > 0) {
             Int32 rawVal;
             switch(field) {
-               case (Int32) 1:
+               case 1:
                   if(value == null) {
                     Protocol.UserChara tmp = new Protocol.UserChara();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.chara_id = rawVal;
                   break;
                default:
@@ -483,7 +483,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  source.AppendExtensionData((ProtoBuf.IExtensible)value);
+                  source.AppendExtensionData(value);
                   break;
             }
          }
@@ -504,47 +504,47 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          if (obj.GetType() != typeof(Protocol.UserComment))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.UserComment), obj.GetType());
          {
-         String val1 = (String)((Protocol.UserComment)obj).greeting;
+         String val1 = obj.greeting;
          if(val1 != null && val1 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val1, dest);
+            ProtoBuf.ProtoWriter.WriteString(val1, dest);
          }
-         String val2 = (String)((Protocol.UserComment)obj).danger;
+         String val2 = obj.danger;
          if(val2 != null && val2 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val2, dest);
+            ProtoBuf.ProtoWriter.WriteString(val2, dest);
          }
-         String val3 = (String)((Protocol.UserComment)obj).hungry;
+         String val3 = obj.hungry;
          if(val3 != null && val3 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val3, dest);
+            ProtoBuf.ProtoWriter.WriteString(val3, dest);
          }
-         String val4 = (String)((Protocol.UserComment)obj).use_recover_item;
+         String val4 = obj.use_recover_item;
          if(val4 != null && val4 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val4, dest);
+            ProtoBuf.ProtoWriter.WriteString(val4, dest);
          }
-         String val5 = (String)((Protocol.UserComment)obj).use_food;
+         String val5 = obj.use_food;
          if(val5 != null && val5 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val5, dest);
+            ProtoBuf.ProtoWriter.WriteString(val5, dest);
          }
-         String val6 = (String)((Protocol.UserComment)obj).get_coffin;
+         String val6 = obj.get_coffin;
          if(val6 != null && val6 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val6, dest);
+            ProtoBuf.ProtoWriter.WriteString(val6, dest);
          }
-         String val7 = (String)((Protocol.UserComment)obj).get_treasure;
+         String val7 = obj.get_treasure;
          if(val7 != null && val7 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val7, dest);
+            ProtoBuf.ProtoWriter.WriteString(val7, dest);
          }
-         String val8 = (String)((Protocol.UserComment)obj).wait;
+         String val8 = obj.wait;
          if(val8 != null && val8 != "") {
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString((String) val8, dest);
+            ProtoBuf.ProtoWriter.WriteString(val8, dest);
          }
-         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
          }
       }
 
@@ -557,76 +557,76 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          while((field = source.ReadFieldHeader()) > 0) {
             String rawVal;
             switch(field) {
-               case (Int32) 1:
+               case 1:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.greeting = rawVal;
                   break;
-               case (Int32) 2:
+               case 2:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.danger = rawVal;
                   break;
-               case (Int32) 3:
+               case 3:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.hungry = rawVal;
                   break;
-               case (Int32) 4:
+               case 4:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.use_recover_item = rawVal;
                   break;
-               case (Int32) 5:
+               case 5:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.use_food = rawVal;
                   break;
-               case (Int32) 6:
+               case 6:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.get_coffin = rawVal;
                   break;
-               case (Int32) 7:
+               case 7:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.get_treasure = rawVal;
                   break;
-               case (Int32) 8:
+               case 8:
                   if(value == null) {
                     Protocol.UserComment tmp = new Protocol.UserComment();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (String)source.ReadString();
+                  rawVal = source.ReadString();
                   if(rawVal != null) value.wait = rawVal;
                   break;
                default:
@@ -635,7 +635,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  source.AppendExtensionData((ProtoBuf.IExtensible)value);
+                  source.AppendExtensionData(value);
                   break;
             }
          }
@@ -660,43 +660,43 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          {
             // Only the members listed in this switch can be sent. Any other value, including one
             // cast from a raw integer, throws, so the peer never receives a number it cannot map.
-            Protocol.UserGameStatusType val1 = (Protocol.UserGameStatusType)((Protocol.UserDungeonStatus)obj).user_game_status;
+            Protocol.UserGameStatusType val1 = obj.user_game_status;
             // The member equal to default is never written. The reader then leaves the field at
             // whatever the target object already held, which is the type's default for a fresh
             // object.
             if(val1 != default(Protocol.UserGameStatusType)) {
                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-               switch((Protocol.UserGameStatusType)val1) {
-                  case Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32((Int32) 0, dest); break;
-                  case Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN: ProtoBuf.ProtoWriter.WriteInt32((Int32) 1, dest); break;
+               switch(val1) {
+                  case Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+                  case Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
                   default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val1); break;
                }
             }
          }
-         Int32 val2 = (Int32)((Protocol.UserDungeonStatus)obj).map_id;
+         Int32 val2 = obj.map_id;
          if(val2 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val2, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
          }
-         Int32 val3 = (Int32)((Protocol.UserDungeonStatus)obj).stage_id;
+         Int32 val3 = obj.stage_id;
          if(val3 != default(Int32)) {
             // Tag 4, not 3, carries stage_id, and the Read method below uses the same tag.
             // Changing either side alone makes stage_id land in the extension data instead of the
             // field.
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val3, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
          }
-         Int32 val4 = (Int32)((Protocol.UserDungeonStatus)obj).dungeon_id;
+         Int32 val4 = obj.dungeon_id;
          if(val4 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
          }
-         Int32 val5 = (Int32)((Protocol.UserDungeonStatus)obj).floor_id;
+         Int32 val5 = obj.floor_id;
          if(val5 != default(Int32)) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32((Int32) val5, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
          }
-         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
          }
       }
 
@@ -711,57 +711,57 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          while((field = source.ReadFieldHeader()) > 0) {
             Int32 rawVal;
             switch(field) {
-               case (Int32) 1:
+               case 1:
                   if(value == null) {
                     Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   switch(rawVal) {
-                     case (Int32) 0: rawVal1 = Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE;break;
-                     case (Int32) 1: rawVal1 = Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN;break;
+                     case 0: rawVal1 = Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_NONE;break;
+                     case 1: rawVal1 = Protocol.UserGameStatusType.USER_GAME_STATUS_TYPE_COFFIN;break;
                      // An unknown status number aborts the whole read with an exception. The
                      // record is not kept with a fallback value.
                      default: source.ThrowEnumException(typeof(Protocol.UserGameStatusType), rawVal); break;
                   }
-                  rawVal1 = (Protocol.UserGameStatusType)rawVal1;
+                  rawVal1 = rawVal1;
                   value.user_game_status = rawVal1;
                   break;
-               case (Int32) 2:
+               case 2:
                   if(value == null) {
                     Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.map_id = rawVal;
                   break;
-               case (Int32) 4:
+               case 4:
                   if(value == null) {
                     Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.stage_id = rawVal;
                   break;
-               case (Int32) 5:
+               case 5:
                   if(value == null) {
                     Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.dungeon_id = rawVal;
                   break;
-               case (Int32) 6:
+               case 6:
                   if(value == null) {
                     Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  rawVal = (Int32)source.ReadInt32();
+                  rawVal = source.ReadInt32();
                   value.floor_id = rawVal;
                   break;
                default:
@@ -770,7 +770,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(tmp, source);
                     value = tmp;
                   }
-                  source.AppendExtensionData((ProtoBuf.IExtensible)value);
+                  source.AppendExtensionData(value);
                   break;
             }
          }

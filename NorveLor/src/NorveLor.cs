@@ -36,7 +36,7 @@ public sealed partial class NorveLor : TypeModel {
 	private static void Write( Protocol.BonusMonsterInfo value, ProtoBuf.ProtoWriter writer) {
 		// The exact-type check makes an instance of a derived class throw instead of being written
 		// with only the base fields, which would silently drop the subclass's own data.
-		if ((object)(((Protocol.BonusMonsterInfo)value).GetType()) != (object)typeof(Protocol.BonusMonsterInfo)) { ThrowUnexpectedSubtype(typeof(Protocol.BonusMonsterInfo), ((Protocol.BonusMonsterInfo)value).GetType()); }
+		if (value.GetType() != (object)typeof(Protocol.BonusMonsterInfo)) { ThrowUnexpectedSubtype(typeof(Protocol.BonusMonsterInfo), value.GetType()); }
 		if (value.monster_info != null) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
 			// The sub-item token brackets the nested message so its length prefix covers exactly
@@ -87,7 +87,7 @@ public sealed partial class NorveLor : TypeModel {
 			case 1:
 				// The message is created only when its first field arrives. NoteObject registers
 				// it with the reader before any nested read runs.
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
 				Protocol.MonsterInfo monsterInfo = value.monster_info;
 				SubItemToken token = ProtoReader.StartSubItem(reader);
 				// The existing monster_info is passed in so that a second field 1 merges into the
@@ -95,12 +95,12 @@ public sealed partial class NorveLor : TypeModel {
 				// place.
 				monsterInfo = Read(monsterInfo, reader);
 				ProtoReader.EndSubItem(token, reader);
-				if ((object)monsterInfo != null) {
+				if (monsterInfo != null) {
 					value.monster_info = monsterInfo;
 				}
 				break;
 			case 2:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
 				int stageBonusValue = reader.ReadInt32();
 				// Any wire value outside 0 to 5 throws, so the whole message fails rather than
 				// falling back to UNKNOWN.
@@ -117,7 +117,7 @@ public sealed partial class NorveLor : TypeModel {
 				value.stage_bonus_type = stageBonusType;
 				break;
 			case 3:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
 				int raidBonusValue = reader.ReadInt32();
 				// Any wire value outside 0 to 8 throws, and the partly read message is lost.
 				switch (raidBonusValue) {
@@ -136,7 +136,7 @@ public sealed partial class NorveLor : TypeModel {
 				value.raid_bonus_type = raidBonusType;
 				break;
 			default:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
 				// Unrecognised field numbers are stored on the message. AppendExtensionData in
 				// Write emits them again after the known fields, so a round trip keeps data from
 				// newer schemas.
@@ -146,7 +146,7 @@ public sealed partial class NorveLor : TypeModel {
 		}
 		// A message with no fields at all, zero bytes on the wire, still returns a new empty
 		// instance rather than null.
-		if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
+		if (value == null) { ProtoReader.NoteObject(value = new Protocol.BonusMonsterInfo(), reader); }
 		return value;
 	}
 	private static void Write( Protocol.BuySpellType value, ProtoBuf.ProtoWriter writer) {
@@ -175,7 +175,7 @@ public sealed partial class NorveLor : TypeModel {
 		return result;
 	}
 	private static void Write( Protocol.C2S_AddDirectUserData value, ProtoBuf.ProtoWriter writer) {
-		if ((object)(((Protocol.C2S_AddDirectUserData)value).GetType()) != (object)typeof(Protocol.C2S_AddDirectUserData)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AddDirectUserData), ((Protocol.C2S_AddDirectUserData)value).GetType()); }
+		if (value.GetType() != (object)typeof(Protocol.C2S_AddDirectUserData)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AddDirectUserData), value.GetType()); }
 		// PresentBox maps to wire 0, the protobuf default, so it is omitted. Only GiftBox produces
 		// a field 1.
 		if (value.add_direct_type != Protocol.AddDirectType.ADD_DIRECT_TYPE_NONE) {
@@ -195,7 +195,7 @@ public sealed partial class NorveLor : TypeModel {
 		while ((num = reader.ReadFieldHeader()) > 0) {
 			switch (num) {
 			case 1:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
 				int addDirectValue = reader.ReadInt32();
 				switch (addDirectValue) {
 				case 0: addDirectType = Protocol.AddDirectType.ADD_DIRECT_TYPE_NONE; break;
@@ -205,16 +205,16 @@ public sealed partial class NorveLor : TypeModel {
 				value.add_direct_type = addDirectType;
 				break;
 			default:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
 				reader.AppendExtensionData(value);
 				break;
 			}
 		}
-		if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
+		if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
 		return value;
 	}
 	private static void Write( Protocol.C2S_AddFriend value, ProtoBuf.ProtoWriter writer) {
-		if ((object)(((Protocol.C2S_AddFriend)value).GetType()) != (object)typeof(Protocol.C2S_AddFriend)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AddFriend), ((Protocol.C2S_AddFriend)value).GetType()); }
+		if (value.GetType() != (object)typeof(Protocol.C2S_AddFriend)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AddFriend), value.GetType()); }
 		// UNKNOWN maps to 0 and is omitted.
 		if (value.user_search_type != Protocol.UserSearchType.USER_SEARCH_TYPE_NONE) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -251,7 +251,7 @@ public sealed partial class NorveLor : TypeModel {
 		while ((num = reader.ReadFieldHeader()) > 0) {
 			switch (num) {
 			case 1:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 				int userSearchValue = reader.ReadInt32();
 				switch (userSearchValue) {
 				case 0: userSearchType = Protocol.UserSearchType.USER_SEARCH_TYPE_NONE; break;
@@ -265,7 +265,7 @@ public sealed partial class NorveLor : TypeModel {
 				value.user_search_type = userSearchType;
 				break;
 			case 2:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 				string friendCode = reader.ReadString();
 				// A null string from the reader leaves the existing value untouched.
 				if (friendCode != null) {
@@ -273,26 +273,26 @@ public sealed partial class NorveLor : TypeModel {
 				}
 				break;
 			case 3:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 				long addUserId = reader.ReadInt64();
 				value.add_user_id = addUserId;
 				break;
 			case 4:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 				long facebookId = reader.ReadInt64();
 				value.fecebook_id = facebookId;
 				break;
 			default:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 				reader.AppendExtensionData(value);
 				break;
 			}
 		}
-		if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
+		if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 		return value;
 	}
 	private static void Write( Protocol.C2S_AgreeFriend value, ProtoBuf.ProtoWriter writer) {
-		if ((object)(((Protocol.C2S_AgreeFriend)value).GetType()) != (object)typeof(Protocol.C2S_AgreeFriend)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AgreeFriend), ((Protocol.C2S_AgreeFriend)value).GetType()); }
+		if (value.GetType() != (object)typeof(Protocol.C2S_AgreeFriend)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_AgreeFriend), value.GetType()); }
 		if (value.target_user_id != 0L) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt64(value.target_user_id, writer);
@@ -309,26 +309,26 @@ public sealed partial class NorveLor : TypeModel {
 		while ((num = reader.ReadFieldHeader()) > 0) {
 			switch (num) {
 			case 1:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
 				long targetUserId = reader.ReadInt64();
 				value.target_user_id = targetUserId;
 				break;
 			case 2:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
 				bool isAgree = reader.ReadBoolean();
 				value.is_agree = isAgree;
 				break;
 			default:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
 				reader.AppendExtensionData(value);
 				break;
 			}
 		}
-		if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
+		if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
 		return value;
 	}
 	private static void Write( Protocol.C2S_ApplyFriend value, ProtoBuf.ProtoWriter writer) {
-		if ((object)(((Protocol.C2S_ApplyFriend)value).GetType()) != (object)typeof(Protocol.C2S_ApplyFriend)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_ApplyFriend), ((Protocol.C2S_ApplyFriend)value).GetType()); }
+		if (value.GetType() != (object)typeof(Protocol.C2S_ApplyFriend)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_ApplyFriend), value.GetType()); }
 		if (value.target_user_id != 0L) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt64(value.target_user_id, writer);
@@ -344,28 +344,28 @@ public sealed partial class NorveLor : TypeModel {
 		while ((num = reader.ReadFieldHeader()) > 0) {
 			switch (num) {
 			case 1:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
 				long targetUserId = reader.ReadInt64();
 				value.target_user_id = targetUserId;
 				break;
 			case 2:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
 				string comment = reader.ReadString();
 				if (comment != null) {
 					value.comment = comment;
 				}
 				break;
 			default:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
 				reader.AppendExtensionData(value);
 				break;
 			}
 		}
-		if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
+		if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
 		return value;
 	}
 	private static void Write( Protocol.C2S_BuyGem value, ProtoBuf.ProtoWriter writer) {
-		if ((object)(((Protocol.C2S_BuyGem)value).GetType()) != (object)typeof(Protocol.C2S_BuyGem)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_BuyGem), ((Protocol.C2S_BuyGem)value).GetType()); }
+		if (value.GetType() != (object)typeof(Protocol.C2S_BuyGem)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_BuyGem), value.GetType()); }
 		// Zero means no transaction id and is not sent.
 		if (value.delivery_tx_id != 0L) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -402,19 +402,19 @@ public sealed partial class NorveLor : TypeModel {
 		while ((num = reader.ReadFieldHeader()) > 0) {
 			switch (num) {
 			case 1:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
 				long deliveryTxId = reader.ReadInt64();
 				value.delivery_tx_id = deliveryTxId;
 				break;
 			case 2:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
 				string deliveryReceipt = reader.ReadString();
 				if (deliveryReceipt != null) {
 					value.delivery_receipt = deliveryReceipt;
 				}
 				break;
 			case 3:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
 				// A repeated field 3 adds to the list already on the message rather than replacing
 				// it, following protobuf merge rules.
 				List<Protocol.HspItemInfo> itemList = value.item_list;
@@ -434,16 +434,16 @@ public sealed partial class NorveLor : TypeModel {
 				} while (reader.TryReadFieldHeader(fieldNumber));
 				break;
 			default:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
 				reader.AppendExtensionData(value);
 				break;
 			}
 		}
-		if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
+		if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
 		return value;
 	}
 	private static void Write( Protocol.C2S_BuyUserGold value, ProtoBuf.ProtoWriter writer) {
-		if ((object)(((Protocol.C2S_BuyUserGold)value).GetType()) != (object)typeof(Protocol.C2S_BuyUserGold)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_BuyUserGold), ((Protocol.C2S_BuyUserGold)value).GetType()); }
+		if (value.GetType() != (object)typeof(Protocol.C2S_BuyUserGold)) { ThrowUnexpectedSubtype(typeof(Protocol.C2S_BuyUserGold), value.GetType()); }
 		if (value.user_id != 0L) {
 			ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteInt64(value.user_id, writer);
@@ -471,34 +471,34 @@ public sealed partial class NorveLor : TypeModel {
 		while ((num = reader.ReadFieldHeader()) > 0) {
 			switch (num) {
 			case 1:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
 				long userId = reader.ReadInt64();
 				value.user_id = userId;
 				break;
 			case 2:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
 				string shopKeyName = reader.ReadString();
 				if (shopKeyName != null) {
 					value.shop_key_name = shopKeyName;
 				}
 				break;
 			case 3:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
 				int currentGem = reader.ReadInt32();
 				value.current_gem = currentGem;
 				break;
 			case 4:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
 				int currentGold = reader.ReadInt32();
 				value.current_gold = currentGold;
 				break;
 			default:
-				if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
+				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
 				reader.AppendExtensionData(value);
 				break;
 			}
 		}
-		if ((object)value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
+		if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
 		return value;
 	}
 }
