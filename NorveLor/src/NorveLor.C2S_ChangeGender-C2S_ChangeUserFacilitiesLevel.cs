@@ -24,11 +24,10 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeGender c2S_ChangeGender = new C2S_ChangeGender();
+						obj = new C2S_ChangeGender();
 						// Every creation site registers the new instance with the reader before
 						// any field is stored into it. Keep that order when adding fields.
-						ProtoReader.NoteObject(c2S_ChangeGender, reader);
-						obj = c2S_ChangeGender;
+						ProtoReader.NoteObject(obj, reader);
 					}
 					// The raw bytes of an unrecognised field are kept on obj so that Write can
 					// emit them again.
@@ -38,9 +37,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeGender c2S_ChangeGender2 = new C2S_ChangeGender();
-						ProtoReader.NoteObject(c2S_ChangeGender2, reader);
-						obj = c2S_ChangeGender2;
+						obj = new C2S_ChangeGender();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					int num2 = reader.ReadInt32();
 					// The wire values 0, 1 and 2 map to MALE, FEMALE and INVISIBLE. Any other
@@ -69,9 +67,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeGender c2S_ChangeGender3 = new C2S_ChangeGender();
-					ProtoReader.NoteObject(c2S_ChangeGender3, reader);
-					obj = c2S_ChangeGender3;
+					obj = new C2S_ChangeGender();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				int job_id = reader.ReadInt32();
 				obj.job_id = job_id;
@@ -80,9 +77,8 @@ public sealed partial class NorveLor : TypeModel
 		// An empty message still yields a new instance, so a Read never returns null.
 		if (obj == null)
 		{
-			C2S_ChangeGender c2S_ChangeGender4 = new C2S_ChangeGender();
-			ProtoReader.NoteObject(c2S_ChangeGender4, reader);
-			obj = c2S_ChangeGender4;
+			obj = new C2S_ChangeGender();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -117,9 +113,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeJob c2S_ChangeJob = new C2S_ChangeJob();
-					ProtoReader.NoteObject(c2S_ChangeJob, reader);
-					obj = c2S_ChangeJob;
+					obj = new C2S_ChangeJob();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.AppendExtensionData(obj);
 			}
@@ -127,9 +122,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeJob c2S_ChangeJob2 = new C2S_ChangeJob();
-					ProtoReader.NoteObject(c2S_ChangeJob2, reader);
-					obj = c2S_ChangeJob2;
+					obj = new C2S_ChangeJob();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				int job_id = reader.ReadInt32();
 				obj.job_id = job_id;
@@ -137,9 +131,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeJob c2S_ChangeJob3 = new C2S_ChangeJob();
-			ProtoReader.NoteObject(c2S_ChangeJob3, reader);
-			obj = c2S_ChangeJob3;
+			obj = new C2S_ChangeJob();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -178,9 +171,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeJobColor c2S_ChangeJobColor = new C2S_ChangeJobColor();
-					ProtoReader.NoteObject(c2S_ChangeJobColor, reader);
-					obj = c2S_ChangeJobColor;
+					obj = new C2S_ChangeJobColor();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.AppendExtensionData(obj);
 			}
@@ -188,9 +180,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeJobColor c2S_ChangeJobColor2 = new C2S_ChangeJobColor();
-					ProtoReader.NoteObject(c2S_ChangeJobColor2, reader);
-					obj = c2S_ChangeJobColor2;
+					obj = new C2S_ChangeJobColor();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				// Entries are added to any list obj already holds rather than replacing it.
 				List<JobInfo> list = obj.job_list ?? new List<JobInfo>();
@@ -214,9 +205,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeJobColor c2S_ChangeJobColor3 = new C2S_ChangeJobColor();
-			ProtoReader.NoteObject(c2S_ChangeJobColor3, reader);
-			obj = c2S_ChangeJobColor3;
+			obj = new C2S_ChangeJobColor();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -250,9 +240,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeMissionStatus c2S_ChangeMissionStatus = new C2S_ChangeMissionStatus();
-					ProtoReader.NoteObject(c2S_ChangeMissionStatus, reader);
-					obj = c2S_ChangeMissionStatus;
+					obj = new C2S_ChangeMissionStatus();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.AppendExtensionData(obj);
 			}
@@ -260,9 +249,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeMissionStatus c2S_ChangeMissionStatus2 = new C2S_ChangeMissionStatus();
-					ProtoReader.NoteObject(c2S_ChangeMissionStatus2, reader);
-					obj = c2S_ChangeMissionStatus2;
+					obj = new C2S_ChangeMissionStatus();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				// This uses the same run-reading pattern as the job list: adjacent field-1 entries
 				// are read in one loop, and each becomes a fresh element.
@@ -281,9 +269,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeMissionStatus c2S_ChangeMissionStatus3 = new C2S_ChangeMissionStatus();
-			ProtoReader.NoteObject(c2S_ChangeMissionStatus3, reader);
-			obj = c2S_ChangeMissionStatus3;
+			obj = new C2S_ChangeMissionStatus();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -323,9 +310,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserAvatar c2S_ChangeUserAvatar = new C2S_ChangeUserAvatar();
-						ProtoReader.NoteObject(c2S_ChangeUserAvatar, reader);
-						obj = c2S_ChangeUserAvatar;
+						obj = new C2S_ChangeUserAvatar();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					reader.AppendExtensionData(obj);
 				}
@@ -333,9 +319,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserAvatar c2S_ChangeUserAvatar2 = new C2S_ChangeUserAvatar();
-						ProtoReader.NoteObject(c2S_ChangeUserAvatar2, reader);
-						obj = c2S_ChangeUserAvatar2;
+						obj = new C2S_ChangeUserAvatar();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					int avatar_id = reader.ReadInt32();
 					obj.avatar_id = avatar_id;
@@ -345,9 +330,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeUserAvatar c2S_ChangeUserAvatar3 = new C2S_ChangeUserAvatar();
-					ProtoReader.NoteObject(c2S_ChangeUserAvatar3, reader);
-					obj = c2S_ChangeUserAvatar3;
+					obj = new C2S_ChangeUserAvatar();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				// Fields 1 and 2 must keep the same numbers and integer widths as in Write, or
 				// values land in the wrong member.
@@ -357,9 +341,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeUserAvatar c2S_ChangeUserAvatar4 = new C2S_ChangeUserAvatar();
-			ProtoReader.NoteObject(c2S_ChangeUserAvatar4, reader);
-			obj = c2S_ChangeUserAvatar4;
+			obj = new C2S_ChangeUserAvatar();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -396,9 +379,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter = new C2S_ChangeUserCurrentChapter();
-						ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter, reader);
-						obj = c2S_ChangeUserCurrentChapter;
+						obj = new C2S_ChangeUserCurrentChapter();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					reader.AppendExtensionData(obj);
 				}
@@ -406,9 +388,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter2 = new C2S_ChangeUserCurrentChapter();
-						ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter2, reader);
-						obj = c2S_ChangeUserCurrentChapter2;
+						obj = new C2S_ChangeUserCurrentChapter();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					int map_id = reader.ReadInt32();
 					obj.map_id = map_id;
@@ -418,9 +399,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter3 = new C2S_ChangeUserCurrentChapter();
-					ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter3, reader);
-					obj = c2S_ChangeUserCurrentChapter3;
+					obj = new C2S_ChangeUserCurrentChapter();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				long user_id = reader.ReadInt64();
 				obj.user_id = user_id;
@@ -428,9 +408,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeUserCurrentChapter c2S_ChangeUserCurrentChapter4 = new C2S_ChangeUserCurrentChapter();
-			ProtoReader.NoteObject(c2S_ChangeUserCurrentChapter4, reader);
-			obj = c2S_ChangeUserCurrentChapter4;
+			obj = new C2S_ChangeUserCurrentChapter();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -522,9 +501,8 @@ public sealed partial class NorveLor : TypeModel
 										{
 											if (obj == null)
 											{
-												C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug = new C2S_ChangeUserDataDebug();
-												ProtoReader.NoteObject(c2S_ChangeUserDataDebug, reader);
-												obj = c2S_ChangeUserDataDebug;
+												obj = new C2S_ChangeUserDataDebug();
+												ProtoReader.NoteObject(obj, reader);
 											}
 											reader.AppendExtensionData(obj);
 										}
@@ -532,9 +510,8 @@ public sealed partial class NorveLor : TypeModel
 										{
 											if (obj == null)
 											{
-												C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug2 = new C2S_ChangeUserDataDebug();
-												ProtoReader.NoteObject(c2S_ChangeUserDataDebug2, reader);
-												obj = c2S_ChangeUserDataDebug2;
+												obj = new C2S_ChangeUserDataDebug();
+												ProtoReader.NoteObject(obj, reader);
 											}
 											int send_monster_id = reader.ReadInt32();
 											obj.send_monster_id = send_monster_id;
@@ -544,9 +521,8 @@ public sealed partial class NorveLor : TypeModel
 									{
 										if (obj == null)
 										{
-											C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug3 = new C2S_ChangeUserDataDebug();
-											ProtoReader.NoteObject(c2S_ChangeUserDataDebug3, reader);
-											obj = c2S_ChangeUserDataDebug3;
+											obj = new C2S_ChangeUserDataDebug();
+											ProtoReader.NoteObject(obj, reader);
 										}
 										int set_stage_id_number = reader.ReadInt32();
 										obj.set_stage_id_number = set_stage_id_number;
@@ -556,9 +532,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (obj == null)
 									{
-										C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug4 = new C2S_ChangeUserDataDebug();
-										ProtoReader.NoteObject(c2S_ChangeUserDataDebug4, reader);
-										obj = c2S_ChangeUserDataDebug4;
+										obj = new C2S_ChangeUserDataDebug();
+										ProtoReader.NoteObject(obj, reader);
 									}
 									bool set_best_stage_id_max = reader.ReadBoolean();
 									obj.set_best_stage_id_max = set_best_stage_id_max;
@@ -568,9 +543,8 @@ public sealed partial class NorveLor : TypeModel
 							{
 								if (obj == null)
 								{
-									C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug5 = new C2S_ChangeUserDataDebug();
-									ProtoReader.NoteObject(c2S_ChangeUserDataDebug5, reader);
-									obj = c2S_ChangeUserDataDebug5;
+									obj = new C2S_ChangeUserDataDebug();
+									ProtoReader.NoteObject(obj, reader);
 								}
 								bool reset_best_stage_id = reader.ReadBoolean();
 								obj.reset_best_stage_id = reset_best_stage_id;
@@ -580,9 +554,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (obj == null)
 							{
-								C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug6 = new C2S_ChangeUserDataDebug();
-								ProtoReader.NoteObject(c2S_ChangeUserDataDebug6, reader);
-								obj = c2S_ChangeUserDataDebug6;
+								obj = new C2S_ChangeUserDataDebug();
+								ProtoReader.NoteObject(obj, reader);
 							}
 							int add_stamina = reader.ReadInt32();
 							obj.add_stamina = add_stamina;
@@ -592,9 +565,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (obj == null)
 						{
-							C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug7 = new C2S_ChangeUserDataDebug();
-							ProtoReader.NoteObject(c2S_ChangeUserDataDebug7, reader);
-							obj = c2S_ChangeUserDataDebug7;
+							obj = new C2S_ChangeUserDataDebug();
+							ProtoReader.NoteObject(obj, reader);
 						}
 						int add_friend_point = reader.ReadInt32();
 						obj.add_friend_point = add_friend_point;
@@ -604,9 +576,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug8 = new C2S_ChangeUserDataDebug();
-						ProtoReader.NoteObject(c2S_ChangeUserDataDebug8, reader);
-						obj = c2S_ChangeUserDataDebug8;
+						obj = new C2S_ChangeUserDataDebug();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					int add_gem = reader.ReadInt32();
 					obj.add_gem = add_gem;
@@ -616,9 +587,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug9 = new C2S_ChangeUserDataDebug();
-					ProtoReader.NoteObject(c2S_ChangeUserDataDebug9, reader);
-					obj = c2S_ChangeUserDataDebug9;
+					obj = new C2S_ChangeUserDataDebug();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				int add_gold = reader.ReadInt32();
 				obj.add_gold = add_gold;
@@ -626,9 +596,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeUserDataDebug c2S_ChangeUserDataDebug10 = new C2S_ChangeUserDataDebug();
-			ProtoReader.NoteObject(c2S_ChangeUserDataDebug10, reader);
-			obj = c2S_ChangeUserDataDebug10;
+			obj = new C2S_ChangeUserDataDebug();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -671,9 +640,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserDeck c2S_ChangeUserDeck = new C2S_ChangeUserDeck();
-						ProtoReader.NoteObject(c2S_ChangeUserDeck, reader);
-						obj = c2S_ChangeUserDeck;
+						obj = new C2S_ChangeUserDeck();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					reader.AppendExtensionData(obj);
 				}
@@ -681,9 +649,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserDeck c2S_ChangeUserDeck2 = new C2S_ChangeUserDeck();
-						ProtoReader.NoteObject(c2S_ChangeUserDeck2, reader);
-						obj = c2S_ChangeUserDeck2;
+						obj = new C2S_ChangeUserDeck();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					int main_deck_index_id = reader.ReadInt32();
 					obj.main_deck_index_id = main_deck_index_id;
@@ -693,9 +660,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeUserDeck c2S_ChangeUserDeck3 = new C2S_ChangeUserDeck();
-					ProtoReader.NoteObject(c2S_ChangeUserDeck3, reader);
-					obj = c2S_ChangeUserDeck3;
+					obj = new C2S_ChangeUserDeck();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				List<DeckInfo> list = obj.change_deck_info ?? new List<DeckInfo>();
 				int fieldNumber = reader.FieldNumber;
@@ -712,9 +678,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeUserDeck c2S_ChangeUserDeck4 = new C2S_ChangeUserDeck();
-			ProtoReader.NoteObject(c2S_ChangeUserDeck4, reader);
-			obj = c2S_ChangeUserDeck4;
+			obj = new C2S_ChangeUserDeck();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -764,9 +729,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (obj == null)
 						{
-							C2S_ChangeUserEquip c2S_ChangeUserEquip = new C2S_ChangeUserEquip();
-							ProtoReader.NoteObject(c2S_ChangeUserEquip, reader);
-							obj = c2S_ChangeUserEquip;
+							obj = new C2S_ChangeUserEquip();
+							ProtoReader.NoteObject(obj, reader);
 						}
 						reader.AppendExtensionData(obj);
 					}
@@ -774,9 +738,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (obj == null)
 						{
-							C2S_ChangeUserEquip c2S_ChangeUserEquip2 = new C2S_ChangeUserEquip();
-							ProtoReader.NoteObject(c2S_ChangeUserEquip2, reader);
-							obj = c2S_ChangeUserEquip2;
+							obj = new C2S_ChangeUserEquip();
+							ProtoReader.NoteObject(obj, reader);
 						}
 						SubItemToken token = ProtoReader.StartSubItem(reader);
 						// Passing the current shield_item_info lets a repeated field 3 merge into
@@ -796,9 +759,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (obj == null)
 					{
-						C2S_ChangeUserEquip c2S_ChangeUserEquip3 = new C2S_ChangeUserEquip();
-						ProtoReader.NoteObject(c2S_ChangeUserEquip3, reader);
-						obj = c2S_ChangeUserEquip3;
+						obj = new C2S_ChangeUserEquip();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					SubItemToken token2 = ProtoReader.StartSubItem(reader);
 					// This follows the same merge rule as the shield branch: a repeated field 2
@@ -817,9 +779,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (obj == null)
 				{
-					C2S_ChangeUserEquip c2S_ChangeUserEquip4 = new C2S_ChangeUserEquip();
-					ProtoReader.NoteObject(c2S_ChangeUserEquip4, reader);
-					obj = c2S_ChangeUserEquip4;
+					obj = new C2S_ChangeUserEquip();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				long user_id = reader.ReadInt64();
 				obj.user_id = user_id;
@@ -827,9 +788,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (obj == null)
 		{
-			C2S_ChangeUserEquip c2S_ChangeUserEquip5 = new C2S_ChangeUserEquip();
-			ProtoReader.NoteObject(c2S_ChangeUserEquip5, reader);
-			obj = c2S_ChangeUserEquip5;
+			obj = new C2S_ChangeUserEquip();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}

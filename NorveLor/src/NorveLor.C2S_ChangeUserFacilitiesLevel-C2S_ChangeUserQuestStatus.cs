@@ -27,9 +27,8 @@ public sealed partial class NorveLor : TypeModel
 				// any field may arrive first.
 				if (a == null)
 				{
-					C2S_ChangeUserFacilitiesLevel c2S_ChangeUserFacilitiesLevel = new C2S_ChangeUserFacilitiesLevel();
-					ProtoReader.NoteObject(c2S_ChangeUserFacilitiesLevel, b);
-					a = c2S_ChangeUserFacilitiesLevel;
+					a = new C2S_ChangeUserFacilitiesLevel();
+					ProtoReader.NoteObject(a, b);
 				}
 				long user_id = b.ReadInt64();
 				a.user_id = user_id;
@@ -39,9 +38,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserFacilitiesLevel c2S_ChangeUserFacilitiesLevel2 = new C2S_ChangeUserFacilitiesLevel();
-					ProtoReader.NoteObject(c2S_ChangeUserFacilitiesLevel2, b);
-					a = c2S_ChangeUserFacilitiesLevel2;
+					a = new C2S_ChangeUserFacilitiesLevel();
+					ProtoReader.NoteObject(a, b);
 				}
 				int num2 = b.ReadInt32();
 				switch (num2)
@@ -87,9 +85,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserFacilitiesLevel c2S_ChangeUserFacilitiesLevel3 = new C2S_ChangeUserFacilitiesLevel();
-					ProtoReader.NoteObject(c2S_ChangeUserFacilitiesLevel3, b);
-					a = c2S_ChangeUserFacilitiesLevel3;
+					a = new C2S_ChangeUserFacilitiesLevel();
+					ProtoReader.NoteObject(a, b);
 				}
 				int level = b.ReadInt32();
 				a.level = level;
@@ -98,9 +95,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserFacilitiesLevel c2S_ChangeUserFacilitiesLevel4 = new C2S_ChangeUserFacilitiesLevel();
-					ProtoReader.NoteObject(c2S_ChangeUserFacilitiesLevel4, b);
-					a = c2S_ChangeUserFacilitiesLevel4;
+					a = new C2S_ChangeUserFacilitiesLevel();
+					ProtoReader.NoteObject(a, b);
 				}
 				// Unknown field numbers are kept as extension data rather than dropped. Write
 				// re-emits them after the known fields.
@@ -111,9 +107,8 @@ public sealed partial class NorveLor : TypeModel
 		// null back.
 		if (a == null)
 		{
-			C2S_ChangeUserFacilitiesLevel c2S_ChangeUserFacilitiesLevel5 = new C2S_ChangeUserFacilitiesLevel();
-			ProtoReader.NoteObject(c2S_ChangeUserFacilitiesLevel5, b);
-			a = c2S_ChangeUserFacilitiesLevel5;
+			a = new C2S_ChangeUserFacilitiesLevel();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -162,9 +157,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserFavorite c2S_ChangeUserFavorite = new C2S_ChangeUserFavorite();
-					ProtoReader.NoteObject(c2S_ChangeUserFavorite, b);
-					a = c2S_ChangeUserFavorite;
+					a = new C2S_ChangeUserFavorite();
+					ProtoReader.NoteObject(a, b);
 				}
 				long user_id = b.ReadInt64();
 				a.user_id = user_id;
@@ -174,9 +168,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserFavorite c2S_ChangeUserFavorite2 = new C2S_ChangeUserFavorite();
-					ProtoReader.NoteObject(c2S_ChangeUserFavorite2, b);
-					a = c2S_ChangeUserFavorite2;
+					a = new C2S_ChangeUserFavorite();
+					ProtoReader.NoteObject(a, b);
 				}
 				long target_user_id = b.ReadInt64();
 				a.target_user_id = target_user_id;
@@ -186,9 +179,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserFavorite c2S_ChangeUserFavorite3 = new C2S_ChangeUserFavorite();
-					ProtoReader.NoteObject(c2S_ChangeUserFavorite3, b);
-					a = c2S_ChangeUserFavorite3;
+					a = new C2S_ChangeUserFavorite();
+					ProtoReader.NoteObject(a, b);
 				}
 				bool is_add = b.ReadBoolean();
 				a.is_add = is_add;
@@ -197,18 +189,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserFavorite c2S_ChangeUserFavorite4 = new C2S_ChangeUserFavorite();
-					ProtoReader.NoteObject(c2S_ChangeUserFavorite4, b);
-					a = c2S_ChangeUserFavorite4;
+					a = new C2S_ChangeUserFavorite();
+					ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserFavorite c2S_ChangeUserFavorite5 = new C2S_ChangeUserFavorite();
-			ProtoReader.NoteObject(c2S_ChangeUserFavorite5, b);
-			a = c2S_ChangeUserFavorite5;
+			a = new C2S_ChangeUserFavorite();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -256,9 +246,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserHelp c2S_ChangeUserHelp = new C2S_ChangeUserHelp();
-					ProtoReader.NoteObject(c2S_ChangeUserHelp, b);
-					a = c2S_ChangeUserHelp;
+					a = new C2S_ChangeUserHelp();
+					ProtoReader.NoteObject(a, b);
 				}
 				long user_id = b.ReadInt64();
 				a.user_id = user_id;
@@ -268,9 +257,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserHelp c2S_ChangeUserHelp2 = new C2S_ChangeUserHelp();
-					ProtoReader.NoteObject(c2S_ChangeUserHelp2, b);
-					a = c2S_ChangeUserHelp2;
+					a = new C2S_ChangeUserHelp();
+					ProtoReader.NoteObject(a, b);
 				}
 				List<int> list = a.help_ids;
 				if (list == null)
@@ -308,9 +296,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserHelp c2S_ChangeUserHelp3 = new C2S_ChangeUserHelp();
-					ProtoReader.NoteObject(c2S_ChangeUserHelp3, b);
-					a = c2S_ChangeUserHelp3;
+					a = new C2S_ChangeUserHelp();
+					ProtoReader.NoteObject(a, b);
 				}
 				List<int> list2 = a.remove_help_ids;
 				if (list2 == null)
@@ -338,17 +325,15 @@ public sealed partial class NorveLor : TypeModel
 			}
 			if (a == null)
 			{
-				C2S_ChangeUserHelp c2S_ChangeUserHelp4 = new C2S_ChangeUserHelp();
-				ProtoReader.NoteObject(c2S_ChangeUserHelp4, b);
-				a = c2S_ChangeUserHelp4;
+				a = new C2S_ChangeUserHelp();
+				ProtoReader.NoteObject(a, b);
 			}
 			b.AppendExtensionData(a);
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserHelp c2S_ChangeUserHelp5 = new C2S_ChangeUserHelp();
-			ProtoReader.NoteObject(c2S_ChangeUserHelp5, b);
-			a = c2S_ChangeUserHelp5;
+			a = new C2S_ChangeUserHelp();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -401,9 +386,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserItemBag c2S_ChangeUserItemBag = new C2S_ChangeUserItemBag();
-					ProtoReader.NoteObject(c2S_ChangeUserItemBag, b);
-					a = c2S_ChangeUserItemBag;
+					a = new C2S_ChangeUserItemBag();
+					ProtoReader.NoteObject(a, b);
 				}
 				long user_id = b.ReadInt64();
 				a.user_id = user_id;
@@ -413,9 +397,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserItemBag c2S_ChangeUserItemBag2 = new C2S_ChangeUserItemBag();
-					ProtoReader.NoteObject(c2S_ChangeUserItemBag2, b);
-					a = c2S_ChangeUserItemBag2;
+					a = new C2S_ChangeUserItemBag();
+					ProtoReader.NoteObject(a, b);
 				}
 				List<ItemInfo> list = a.add_item;
 				if (list == null)
@@ -442,9 +425,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserItemBag c2S_ChangeUserItemBag3 = new C2S_ChangeUserItemBag();
-					ProtoReader.NoteObject(c2S_ChangeUserItemBag3, b);
-					a = c2S_ChangeUserItemBag3;
+					a = new C2S_ChangeUserItemBag();
+					ProtoReader.NoteObject(a, b);
 				}
 				List<ItemInfo> list2 = a.remove_item;
 				if (list2 == null)
@@ -466,18 +448,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserItemBag c2S_ChangeUserItemBag4 = new C2S_ChangeUserItemBag();
-					ProtoReader.NoteObject(c2S_ChangeUserItemBag4, b);
-					a = c2S_ChangeUserItemBag4;
+					a = new C2S_ChangeUserItemBag();
+					ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserItemBag c2S_ChangeUserItemBag5 = new C2S_ChangeUserItemBag();
-			ProtoReader.NoteObject(c2S_ChangeUserItemBag5, b);
-			a = c2S_ChangeUserItemBag5;
+			a = new C2S_ChangeUserItemBag();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -507,9 +487,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserMainDeckIdx c2S_ChangeUserMainDeckIdx = new C2S_ChangeUserMainDeckIdx();
-					ProtoReader.NoteObject(c2S_ChangeUserMainDeckIdx, b);
-					a = c2S_ChangeUserMainDeckIdx;
+					a = new C2S_ChangeUserMainDeckIdx();
+					ProtoReader.NoteObject(a, b);
 				}
 				int deck_index_id = b.ReadInt32();
 				a.deck_index_id = deck_index_id;
@@ -518,18 +497,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserMainDeckIdx c2S_ChangeUserMainDeckIdx2 = new C2S_ChangeUserMainDeckIdx();
-					ProtoReader.NoteObject(c2S_ChangeUserMainDeckIdx2, b);
-					a = c2S_ChangeUserMainDeckIdx2;
+					a = new C2S_ChangeUserMainDeckIdx();
+					ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserMainDeckIdx c2S_ChangeUserMainDeckIdx3 = new C2S_ChangeUserMainDeckIdx();
-			ProtoReader.NoteObject(c2S_ChangeUserMainDeckIdx3, b);
-			a = c2S_ChangeUserMainDeckIdx3;
+			a = new C2S_ChangeUserMainDeckIdx();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -576,9 +553,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserMessageFlg c2S_ChangeUserMessageFlg = new C2S_ChangeUserMessageFlg();
-					ProtoReader.NoteObject(c2S_ChangeUserMessageFlg, b);
-					a = c2S_ChangeUserMessageFlg;
+					a = new C2S_ChangeUserMessageFlg();
+					ProtoReader.NoteObject(a, b);
 				}
 				long user_id = b.ReadInt64();
 				a.user_id = user_id;
@@ -588,9 +564,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserMessageFlg c2S_ChangeUserMessageFlg2 = new C2S_ChangeUserMessageFlg();
-					ProtoReader.NoteObject(c2S_ChangeUserMessageFlg2, b);
-					a = c2S_ChangeUserMessageFlg2;
+					a = new C2S_ChangeUserMessageFlg();
+					ProtoReader.NoteObject(a, b);
 				}
 				List<int> list = a.message_flg_ids;
 				if (list == null)
@@ -621,9 +596,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserMessageFlg c2S_ChangeUserMessageFlg3 = new C2S_ChangeUserMessageFlg();
-					ProtoReader.NoteObject(c2S_ChangeUserMessageFlg3, b);
-					a = c2S_ChangeUserMessageFlg3;
+					a = new C2S_ChangeUserMessageFlg();
+					ProtoReader.NoteObject(a, b);
 				}
 				List<int> list2 = a.remove_message_flg_ids;
 				if (list2 == null)
@@ -652,17 +626,15 @@ public sealed partial class NorveLor : TypeModel
 			}
 			if (a == null)
 			{
-				C2S_ChangeUserMessageFlg c2S_ChangeUserMessageFlg4 = new C2S_ChangeUserMessageFlg();
-				ProtoReader.NoteObject(c2S_ChangeUserMessageFlg4, b);
-				a = c2S_ChangeUserMessageFlg4;
+				a = new C2S_ChangeUserMessageFlg();
+				ProtoReader.NoteObject(a, b);
 			}
 			b.AppendExtensionData(a);
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserMessageFlg c2S_ChangeUserMessageFlg5 = new C2S_ChangeUserMessageFlg();
-			ProtoReader.NoteObject(c2S_ChangeUserMessageFlg5, b);
-			a = c2S_ChangeUserMessageFlg5;
+			a = new C2S_ChangeUserMessageFlg();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -693,9 +665,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserName c2S_ChangeUserName = new C2S_ChangeUserName();
-					ProtoReader.NoteObject(c2S_ChangeUserName, b);
-					a = c2S_ChangeUserName;
+					a = new C2S_ChangeUserName();
+					ProtoReader.NoteObject(a, b);
 				}
 				string text = b.ReadString();
 				if (text != null)
@@ -707,18 +678,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserName c2S_ChangeUserName2 = new C2S_ChangeUserName();
-					ProtoReader.NoteObject(c2S_ChangeUserName2, b);
-					a = c2S_ChangeUserName2;
+					a = new C2S_ChangeUserName();
+					ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserName c2S_ChangeUserName3 = new C2S_ChangeUserName();
-			ProtoReader.NoteObject(c2S_ChangeUserName3, b);
-			a = c2S_ChangeUserName3;
+			a = new C2S_ChangeUserName();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -776,9 +745,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserOption c2S_ChangeUserOption = new C2S_ChangeUserOption();
-					ProtoReader.NoteObject(c2S_ChangeUserOption, b);
-					a = c2S_ChangeUserOption;
+					a = new C2S_ChangeUserOption();
+					ProtoReader.NoteObject(a, b);
 				}
 				bool change_language = b.ReadBoolean();
 				a.change_language = change_language;
@@ -788,9 +756,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserOption c2S_ChangeUserOption2 = new C2S_ChangeUserOption();
-					ProtoReader.NoteObject(c2S_ChangeUserOption2, b);
-					a = c2S_ChangeUserOption2;
+					a = new C2S_ChangeUserOption();
+					ProtoReader.NoteObject(a, b);
 				}
 				int num2 = b.ReadInt32();
 				switch (num2)
@@ -814,18 +781,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserOption c2S_ChangeUserOption3 = new C2S_ChangeUserOption();
-					ProtoReader.NoteObject(c2S_ChangeUserOption3, b);
-					a = c2S_ChangeUserOption3;
+					a = new C2S_ChangeUserOption();
+					ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserOption c2S_ChangeUserOption4 = new C2S_ChangeUserOption();
-			ProtoReader.NoteObject(c2S_ChangeUserOption4, b);
-			a = c2S_ChangeUserOption4;
+			a = new C2S_ChangeUserOption();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -858,9 +823,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserProfile c2S_ChangeUserProfile = new C2S_ChangeUserProfile();
-					ProtoReader.NoteObject(c2S_ChangeUserProfile, b);
-					a = c2S_ChangeUserProfile;
+					a = new C2S_ChangeUserProfile();
+					ProtoReader.NoteObject(a, b);
 				}
 				// The current user_comment is passed in, so a repeated field 1 merges into the
 				// same object instead of replacing it.
@@ -879,18 +843,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					C2S_ChangeUserProfile c2S_ChangeUserProfile2 = new C2S_ChangeUserProfile();
-					ProtoReader.NoteObject(c2S_ChangeUserProfile2, b);
-					a = c2S_ChangeUserProfile2;
+					a = new C2S_ChangeUserProfile();
+					ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null)
 		{
-			C2S_ChangeUserProfile c2S_ChangeUserProfile3 = new C2S_ChangeUserProfile();
-			ProtoReader.NoteObject(c2S_ChangeUserProfile3, b);
-			a = c2S_ChangeUserProfile3;
+			a = new C2S_ChangeUserProfile();
+			ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}

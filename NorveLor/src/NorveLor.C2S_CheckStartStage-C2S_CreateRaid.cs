@@ -21,9 +21,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			long num2;
 			if (num == 1) {
 				if (a == null) {
-					Protocol.C2S_CheckStartStage C2S_CheckStartStage = new Protocol.C2S_CheckStartStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage, b);
-					a = C2S_CheckStartStage;
+					a = new Protocol.C2S_CheckStartStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt64();
 				a.user_id = num2;
@@ -32,36 +31,32 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				int num3;
 				if (num == 2) {
 					if (a == null) {
-						Protocol.C2S_CheckStartStage C2S_CheckStartStage2 = new Protocol.C2S_CheckStartStage();
-						ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage2, b);
-						a = C2S_CheckStartStage2;
+						a = new Protocol.C2S_CheckStartStage();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					a.map_id = num3;
 				}
 				else if (num == 4) {
 					if (a == null) {
-						Protocol.C2S_CheckStartStage C2S_CheckStartStage3 = new Protocol.C2S_CheckStartStage();
-						ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage3, b);
-						a = C2S_CheckStartStage3;
+						a = new Protocol.C2S_CheckStartStage();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					a.stage_id = num3;
 				}
 				else if (num == 5) {
 					if (a == null) {
-						Protocol.C2S_CheckStartStage C2S_CheckStartStage4 = new Protocol.C2S_CheckStartStage();
-						ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage4, b);
-						a = C2S_CheckStartStage4;
+						a = new Protocol.C2S_CheckStartStage();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					a.dungeon_id = num3;
 				}
 				else if (num == 6) {
 					if (a == null) {
-						Protocol.C2S_CheckStartStage C2S_CheckStartStage5 = new Protocol.C2S_CheckStartStage();
-						ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage5, b);
-						a = C2S_CheckStartStage5;
+						a = new Protocol.C2S_CheckStartStage();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					////checkDefined block
@@ -87,9 +82,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				}
 				else if (num == 7) {
 					if (a == null) {
-						Protocol.C2S_CheckStartStage C2S_CheckStartStage6 = new Protocol.C2S_CheckStartStage();
-						ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage6, b);
-						a = C2S_CheckStartStage6;
+						a = new Protocol.C2S_CheckStartStage();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					////checkDefined block
@@ -117,9 +111,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					System.Collections.Generic.List<Protocol.StartOptionType> list;
 					if (num == 8) {
 						if (a == null) {
-							Protocol.C2S_CheckStartStage C2S_CheckStartStage7 = new Protocol.C2S_CheckStartStage();
-							ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage7, b);
-							a = C2S_CheckStartStage7;
+							a = new Protocol.C2S_CheckStartStage();
+							ProtoBuf.ProtoReader.NoteObject(a, b);
 						}
 						list = a.start_option_type;
 						if (list == null) {
@@ -172,9 +165,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 						System.Collections.Generic.List<long> list4;
 						if (num == 9) {
 							if (a == null) {
-								Protocol.C2S_CheckStartStage C2S_CheckStartStage8 = new Protocol.C2S_CheckStartStage();
-								ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage8, b);
-								a = C2S_CheckStartStage8;
+								a = new Protocol.C2S_CheckStartStage();
+								ProtoBuf.ProtoReader.NoteObject(a, b);
 							}
 							list4 = a.collabo_user_id;
 							if (list4 == null) {
@@ -198,27 +190,24 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 						else {
 							if (num == 10) {
 								if (a == null) {
-									Protocol.C2S_CheckStartStage C2S_CheckStartStage9 = new Protocol.C2S_CheckStartStage();
-									ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage9, b);
-									a = C2S_CheckStartStage9;
+									a = new Protocol.C2S_CheckStartStage();
+									ProtoBuf.ProtoReader.NoteObject(a, b);
 								}
 								num3 = b.ReadInt32();
 								a.start_floor_id = num3;
 							}
 							else if (num == 11) {
 								if (a == null) {
-									Protocol.C2S_CheckStartStage C2S_CheckStartStage10 = new Protocol.C2S_CheckStartStage();
-									ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage10, b);
-									a = C2S_CheckStartStage10;
+									a = new Protocol.C2S_CheckStartStage();
+									ProtoBuf.ProtoReader.NoteObject(a, b);
 								}
 								num3 = b.ReadInt32();
 								a.event_dungeon_id = num3;
 							}
 							else if (num == 12) {
 								if (a == null) {
-									Protocol.C2S_CheckStartStage C2S_CheckStartStage11 = new Protocol.C2S_CheckStartStage();
-									ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage11, b);
-									a = C2S_CheckStartStage11;
+									a = new Protocol.C2S_CheckStartStage();
+									ProtoBuf.ProtoReader.NoteObject(a, b);
 								}
 								System.Collections.Generic.List<Protocol.ItemInfo> list5 = a.start_use_item_info;
 								if (list5 == null) {
@@ -236,9 +225,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 							}
 							else {
 								if (a == null) {
-									Protocol.C2S_CheckStartStage C2S_CheckStartStage12 = new Protocol.C2S_CheckStartStage();
-									ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage12, b);
-									a = C2S_CheckStartStage12;
+									a = new Protocol.C2S_CheckStartStage();
+									ProtoBuf.ProtoReader.NoteObject(a, b);
 								}
 								b.AppendExtensionData(a);
 							}
@@ -248,9 +236,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 		}
 		if (a == null) {
-			Protocol.C2S_CheckStartStage C2S_CheckStartStage13 = new Protocol.C2S_CheckStartStage();
-			ProtoBuf.ProtoReader.NoteObject(C2S_CheckStartStage13, b);
-			a = C2S_CheckStartStage13;
+			a = new Protocol.C2S_CheckStartStage();
+			ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -267,16 +254,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 		int num;
 		while ((num = b.ReadFieldHeader()) > 0) {
 			if (a == null) {
-				Protocol.C2S_CheckUserLoginReward C2S_CheckUserLoginReward = new Protocol.C2S_CheckUserLoginReward();
-				ProtoBuf.ProtoReader.NoteObject(C2S_CheckUserLoginReward, b);
-				a = C2S_CheckUserLoginReward;
+				a = new Protocol.C2S_CheckUserLoginReward();
+				ProtoBuf.ProtoReader.NoteObject(a, b);
 			}
 			b.AppendExtensionData(a);
 		}
 		if (a == null) {
-			Protocol.C2S_CheckUserLoginReward C2S_CheckUserLoginReward2 = new Protocol.C2S_CheckUserLoginReward();
-			ProtoBuf.ProtoReader.NoteObject(C2S_CheckUserLoginReward2, b);
-			a = C2S_CheckUserLoginReward2;
+			a = new Protocol.C2S_CheckUserLoginReward();
+			ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -293,16 +278,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 		int num;
 		while ((num = b.ReadFieldHeader()) > 0) {
 			if (a == null) {
-				Protocol.C2S_CheckUserStock C2S_CheckUserStock = new Protocol.C2S_CheckUserStock();
-				ProtoBuf.ProtoReader.NoteObject(C2S_CheckUserStock, b);
-				a = C2S_CheckUserStock;
+				a = new Protocol.C2S_CheckUserStock();
+				ProtoBuf.ProtoReader.NoteObject(a, b);
 			}
 			b.AppendExtensionData(a);
 		}
 		if (a == null) {
-			Protocol.C2S_CheckUserStock C2S_CheckUserStock2 = new Protocol.C2S_CheckUserStock();
-			ProtoBuf.ProtoReader.NoteObject(C2S_CheckUserStock2, b);
-			a = C2S_CheckUserStock2;
+			a = new Protocol.C2S_CheckUserStock();
+			ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -357,71 +340,63 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			int num2;
 			if (num == 1) {
 				if (a == null) {
-					Protocol.C2S_ContinueStage C2S_ContinueStage = new Protocol.C2S_ContinueStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage, b);
-					a = C2S_ContinueStage;
+					a = new Protocol.C2S_ContinueStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt32();
 				a.stage_id = num2;
 			}
 			else if (num == 2) {
 				if (a == null) {
-					Protocol.C2S_ContinueStage C2S_ContinueStage2 = new Protocol.C2S_ContinueStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage2, b);
-					a = C2S_ContinueStage2;
+					a = new Protocol.C2S_ContinueStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt32();
 				a.continue_floor_id = num2;
 			}
 			else if (num == 3) {
 				if (a == null) {
-					Protocol.C2S_ContinueStage C2S_ContinueStage3 = new Protocol.C2S_ContinueStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage3, b);
-					a = C2S_ContinueStage3;
+					a = new Protocol.C2S_ContinueStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt32();
 				a.total_play_count = num2;
 			}
 			else if (num == 4) {
 				if (a == null) {
-					Protocol.C2S_ContinueStage C2S_ContinueStage4 = new Protocol.C2S_ContinueStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage4, b);
-					a = C2S_ContinueStage4;
+					a = new Protocol.C2S_ContinueStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt32();
 				a.continue_count = num2;
 			}
 			else if (num == 5) {
 				if (a == null) {
-					Protocol.C2S_ContinueStage C2S_ContinueStage5 = new Protocol.C2S_ContinueStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage5, b);
-					a = C2S_ContinueStage5;
+					a = new Protocol.C2S_ContinueStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt32();
 				a.cl_gold = num2;
 			}
 			else if (num == 6) {
 				if (a == null) {
-					Protocol.C2S_ContinueStage C2S_ContinueStage6 = new Protocol.C2S_ContinueStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage6, b);
-					a = C2S_ContinueStage6;
+					a = new Protocol.C2S_ContinueStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt32();
 				a.cl_gem = num2;
 			}
 			else {
 				if (a == null) {
-					Protocol.C2S_ContinueStage C2S_ContinueStage7 = new Protocol.C2S_ContinueStage();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage7, b);
-					a = C2S_ContinueStage7;
+					a = new Protocol.C2S_ContinueStage();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null) {
-			Protocol.C2S_ContinueStage C2S_ContinueStage8 = new Protocol.C2S_ContinueStage();
-			ProtoBuf.ProtoReader.NoteObject(C2S_ContinueStage8, b);
-			a = C2S_ContinueStage8;
+			a = new Protocol.C2S_ContinueStage();
+			ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -470,9 +445,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			long num2;
 			if (num == 1) {
 				if (a == null) {
-					Protocol.C2S_ContinueUserDungeon C2S_ContinueUserDungeon = new Protocol.C2S_ContinueUserDungeon();
-					ProtoBuf.ProtoReader.NoteObject(C2S_ContinueUserDungeon, b);
-					a = C2S_ContinueUserDungeon;
+					a = new Protocol.C2S_ContinueUserDungeon();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				num2 = b.ReadInt64();
 				a.user_id = num2;
@@ -481,54 +455,48 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				int num3;
 				if (num == 2) {
 					if (a == null) {
-						Protocol.C2S_ContinueUserDungeon C2S_ContinueUserDungeon2 = new Protocol.C2S_ContinueUserDungeon();
-						ProtoBuf.ProtoReader.NoteObject(C2S_ContinueUserDungeon2, b);
-						a = C2S_ContinueUserDungeon2;
+						a = new Protocol.C2S_ContinueUserDungeon();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					a.map_id = num3;
 				}
 				else if (num == 3) {
 					if (a == null) {
-						Protocol.C2S_ContinueUserDungeon C2S_ContinueUserDungeon3 = new Protocol.C2S_ContinueUserDungeon();
-						ProtoBuf.ProtoReader.NoteObject(C2S_ContinueUserDungeon3, b);
-						a = C2S_ContinueUserDungeon3;
+						a = new Protocol.C2S_ContinueUserDungeon();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					a.stage_id = num3;
 				}
 				else if (num == 4) {
 					if (a == null) {
-						Protocol.C2S_ContinueUserDungeon C2S_ContinueUserDungeon4 = new Protocol.C2S_ContinueUserDungeon();
-						ProtoBuf.ProtoReader.NoteObject(C2S_ContinueUserDungeon4, b);
-						a = C2S_ContinueUserDungeon4;
+						a = new Protocol.C2S_ContinueUserDungeon();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					a.continue_floor_id = num3;
 				}
 				else if (num == 7) {
 					if (a == null) {
-						Protocol.C2S_ContinueUserDungeon C2S_ContinueUserDungeon5 = new Protocol.C2S_ContinueUserDungeon();
-						ProtoBuf.ProtoReader.NoteObject(C2S_ContinueUserDungeon5, b);
-						a = C2S_ContinueUserDungeon5;
+						a = new Protocol.C2S_ContinueUserDungeon();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					num3 = b.ReadInt32();
 					a.level = num3;
 				}
 				else {
 					if (a == null) {
-						Protocol.C2S_ContinueUserDungeon C2S_ContinueUserDungeon6 = new Protocol.C2S_ContinueUserDungeon();
-						ProtoBuf.ProtoReader.NoteObject(C2S_ContinueUserDungeon6, b);
-						a = C2S_ContinueUserDungeon6;
+						a = new Protocol.C2S_ContinueUserDungeon();
+						ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					b.AppendExtensionData(a);
 				}
 			}
 		}
 		if (a == null) {
-			Protocol.C2S_ContinueUserDungeon C2S_ContinueUserDungeon7 = new Protocol.C2S_ContinueUserDungeon();
-			ProtoBuf.ProtoReader.NoteObject(C2S_ContinueUserDungeon7, b);
-			a = C2S_ContinueUserDungeon7;
+			a = new Protocol.C2S_ContinueUserDungeon();
+			ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -602,9 +570,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			string text;
 			if (num == 1) {
 				if (a == null) {
-					Protocol.C2S_CreateChara C2S_CreateChara = new Protocol.C2S_CreateChara();
-					ProtoBuf.ProtoReader.NoteObject(C2S_CreateChara, b);
-					a = C2S_CreateChara;
+					a = new Protocol.C2S_CreateChara();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				text = b.ReadString();
 				if (text != null) {
@@ -613,9 +580,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 			else if (num == 2) {
 				if (a == null) {
-					Protocol.C2S_CreateChara C2S_CreateChara2 = new Protocol.C2S_CreateChara();
-					ProtoBuf.ProtoReader.NoteObject(C2S_CreateChara2, b);
-					a = C2S_CreateChara2;
+					a = new Protocol.C2S_CreateChara();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				text = b.ReadString();
 				if (text != null) {
@@ -624,9 +590,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 			else if (num == 3) {
 				if (a == null) {
-					Protocol.C2S_CreateChara C2S_CreateChara3 = new Protocol.C2S_CreateChara();
-					ProtoBuf.ProtoReader.NoteObject(C2S_CreateChara3, b);
-					a = C2S_CreateChara3;
+					a = new Protocol.C2S_CreateChara();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				int num2 = b.ReadInt32();
 				////checkDefined block
@@ -649,9 +614,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 			else if (num == 4) {
 				if (a == null) {
-					Protocol.C2S_CreateChara C2S_CreateChara4 = new Protocol.C2S_CreateChara();
-					ProtoBuf.ProtoReader.NoteObject(C2S_CreateChara4, b);
-					a = C2S_CreateChara4;
+					a = new Protocol.C2S_CreateChara();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				text = b.ReadString();
 				if (text != null) {
@@ -660,9 +624,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 			else if (num == 5) {
 				if (a == null) {
-					Protocol.C2S_CreateChara C2S_CreateChara5 = new Protocol.C2S_CreateChara();
-					ProtoBuf.ProtoReader.NoteObject(C2S_CreateChara5, b);
-					a = C2S_CreateChara5;
+					a = new Protocol.C2S_CreateChara();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				text = b.ReadString();
 				if (text != null) {
@@ -671,17 +634,15 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 			else {
 				if (a == null) {
-					Protocol.C2S_CreateChara C2S_CreateChara6 = new Protocol.C2S_CreateChara();
-					ProtoBuf.ProtoReader.NoteObject(C2S_CreateChara6, b);
-					a = C2S_CreateChara6;
+					a = new Protocol.C2S_CreateChara();
+					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				b.AppendExtensionData(a);
 			}
 		}
 		if (a == null) {
-			Protocol.C2S_CreateChara C2S_CreateChara7 = new Protocol.C2S_CreateChara();
-			ProtoBuf.ProtoReader.NoteObject(C2S_CreateChara7, b);
-			a = C2S_CreateChara7;
+			a = new Protocol.C2S_CreateChara();
+			ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}

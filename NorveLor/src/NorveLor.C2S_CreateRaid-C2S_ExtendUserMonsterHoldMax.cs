@@ -36,9 +36,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 									// returned.
 									if (instance == null)
 									{
-										global::Protocol.C2S_CreateRaid obj2 = new global::Protocol.C2S_CreateRaid();
-										ProtoBuf.ProtoReader.NoteObject(obj2, source);
-										instance = obj2;
+										instance = new global::Protocol.C2S_CreateRaid();
+										ProtoBuf.ProtoReader.NoteObject(instance, source);
 									}
 									// Unknown field numbers are kept as extension data instead of
 									// being skipped. Write's AppendExtensionData emits them again,
@@ -49,9 +48,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 								{
 									if (instance == null)
 									{
-										global::Protocol.C2S_CreateRaid obj3 = new global::Protocol.C2S_CreateRaid();
-										ProtoBuf.ProtoReader.NoteObject(obj3, source);
-										instance = obj3;
+										instance = new global::Protocol.C2S_CreateRaid();
+										ProtoBuf.ProtoReader.NoteObject(instance, source);
 									}
 									int line_send = source.ReadInt32();
 									instance.line_send = line_send;
@@ -61,9 +59,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 							{
 								if (instance == null)
 								{
-									global::Protocol.C2S_CreateRaid obj4 = new global::Protocol.C2S_CreateRaid();
-									ProtoBuf.ProtoReader.NoteObject(obj4, source);
-									instance = obj4;
+									instance = new global::Protocol.C2S_CreateRaid();
+									ProtoBuf.ProtoReader.NoteObject(instance, source);
 								}
 								System.Collections.Generic.List<long> user_id_list = instance.user_id_list;
 								if (user_id_list == null)
@@ -103,9 +100,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						{
 							if (instance == null)
 							{
-								global::Protocol.C2S_CreateRaid obj6 = new global::Protocol.C2S_CreateRaid();
-								ProtoBuf.ProtoReader.NoteObject(obj6, source);
-								instance = obj6;
+								instance = new global::Protocol.C2S_CreateRaid();
+								ProtoBuf.ProtoReader.NoteObject(instance, source);
 							}
 							// num is reused here for the raw enum value. The outer loop overwrites
 							// it with the next header, so nothing depends on it afterwards.
@@ -137,9 +133,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					{
 						if (instance == null)
 						{
-							global::Protocol.C2S_CreateRaid obj7 = new global::Protocol.C2S_CreateRaid();
-							ProtoBuf.ProtoReader.NoteObject(obj7, source);
-							instance = obj7;
+							instance = new global::Protocol.C2S_CreateRaid();
+							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
 						int use_stamina = source.ReadInt32();
 						instance.use_stamina = use_stamina;
@@ -149,9 +144,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_CreateRaid obj8 = new global::Protocol.C2S_CreateRaid();
-						ProtoBuf.ProtoReader.NoteObject(obj8, source);
-						instance = obj8;
+						instance = new global::Protocol.C2S_CreateRaid();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					int use_unique_item_id = source.ReadInt32();
 					instance.use_unique_item_id = use_unique_item_id;
@@ -161,9 +155,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_CreateRaid obj9 = new global::Protocol.C2S_CreateRaid();
-					ProtoBuf.ProtoReader.NoteObject(obj9, source);
-					instance = obj9;
+					instance = new global::Protocol.C2S_CreateRaid();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				int raid_id = source.ReadInt32();
 				instance.raid_id = raid_id;
@@ -173,9 +166,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		// keeps whatever the class initializes it to.
 		if (instance == null)
 		{
-			global::Protocol.C2S_CreateRaid obj10 = new global::Protocol.C2S_CreateRaid();
-			ProtoBuf.ProtoReader.NoteObject(obj10, source);
-			instance = obj10;
+			instance = new global::Protocol.C2S_CreateRaid();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -227,9 +219,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_CreateUserBlockList obj3 = new global::Protocol.C2S_CreateUserBlockList();
-						ProtoBuf.ProtoReader.NoteObject(obj3, source);
-						instance = obj3;
+						instance = new global::Protocol.C2S_CreateUserBlockList();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					source.AppendExtensionData(instance);
 				}
@@ -237,9 +228,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_CreateUserBlockList obj4 = new global::Protocol.C2S_CreateUserBlockList();
-						ProtoBuf.ProtoReader.NoteObject(obj4, source);
-						instance = obj4;
+						instance = new global::Protocol.C2S_CreateUserBlockList();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					long target_user_id = source.ReadInt64();
 					instance.target_user_id = target_user_id;
@@ -249,9 +239,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_CreateUserBlockList obj5 = new global::Protocol.C2S_CreateUserBlockList();
-					ProtoBuf.ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new global::Protocol.C2S_CreateUserBlockList();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				long user_id = source.ReadInt64();
 				instance.user_id = user_id;
@@ -259,9 +248,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_CreateUserBlockList obj6 = new global::Protocol.C2S_CreateUserBlockList();
-			ProtoBuf.ProtoReader.NoteObject(obj6, source);
-			instance = obj6;
+			instance = new global::Protocol.C2S_CreateUserBlockList();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -330,9 +318,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						{
 							if (instance == null)
 							{
-								global::Protocol.C2S_CreateUserNpc obj4 = new global::Protocol.C2S_CreateUserNpc();
-								ProtoBuf.ProtoReader.NoteObject(obj4, source);
-								instance = obj4;
+								instance = new global::Protocol.C2S_CreateUserNpc();
+								ProtoBuf.ProtoReader.NoteObject(instance, source);
 							}
 							source.AppendExtensionData(instance);
 						}
@@ -340,9 +327,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						{
 							if (instance == null)
 							{
-								global::Protocol.C2S_CreateUserNpc obj5 = new global::Protocol.C2S_CreateUserNpc();
-								ProtoBuf.ProtoReader.NoteObject(obj5, source);
-								instance = obj5;
+								instance = new global::Protocol.C2S_CreateUserNpc();
+								ProtoBuf.ProtoReader.NoteObject(instance, source);
 							}
 							int map_id = source.ReadInt32();
 							instance.map_id = map_id;
@@ -352,9 +338,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					{
 						if (instance == null)
 						{
-							global::Protocol.C2S_CreateUserNpc obj6 = new global::Protocol.C2S_CreateUserNpc();
-							ProtoBuf.ProtoReader.NoteObject(obj6, source);
-							instance = obj6;
+							instance = new global::Protocol.C2S_CreateUserNpc();
+							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
 						System.Collections.Generic.List<long> recommend_user_id = instance.recommend_user_id;
 						if (recommend_user_id == null)
@@ -387,9 +372,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_CreateUserNpc obj8 = new global::Protocol.C2S_CreateUserNpc();
-						ProtoBuf.ProtoReader.NoteObject(obj8, source);
-						instance = obj8;
+						instance = new global::Protocol.C2S_CreateUserNpc();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					int npc_id = source.ReadInt32();
 					instance.npc_id = npc_id;
@@ -399,9 +383,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_CreateUserNpc obj9 = new global::Protocol.C2S_CreateUserNpc();
-					ProtoBuf.ProtoReader.NoteObject(obj9, source);
-					instance = obj9;
+					instance = new global::Protocol.C2S_CreateUserNpc();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				long user_id = source.ReadInt64();
 				instance.user_id = user_id;
@@ -409,9 +392,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_CreateUserNpc obj10 = new global::Protocol.C2S_CreateUserNpc();
-			ProtoBuf.ProtoReader.NoteObject(obj10, source);
-			instance = obj10;
+			instance = new global::Protocol.C2S_CreateUserNpc();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -461,9 +443,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					{
 						if (instance == null)
 						{
-							global::Protocol.C2S_CreateUserPartnership obj3 = new global::Protocol.C2S_CreateUserPartnership();
-							ProtoBuf.ProtoReader.NoteObject(obj3, source);
-							instance = obj3;
+							instance = new global::Protocol.C2S_CreateUserPartnership();
+							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
 						source.AppendExtensionData(instance);
 					}
@@ -471,9 +452,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					{
 						if (instance == null)
 						{
-							global::Protocol.C2S_CreateUserPartnership obj4 = new global::Protocol.C2S_CreateUserPartnership();
-							ProtoBuf.ProtoReader.NoteObject(obj4, source);
-							instance = obj4;
+							instance = new global::Protocol.C2S_CreateUserPartnership();
+							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
 						int npc_id = source.ReadInt32();
 						instance.npc_id = npc_id;
@@ -483,9 +463,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_CreateUserPartnership obj5 = new global::Protocol.C2S_CreateUserPartnership();
-						ProtoBuf.ProtoReader.NoteObject(obj5, source);
-						instance = obj5;
+						instance = new global::Protocol.C2S_CreateUserPartnership();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					long target_user_id = source.ReadInt64();
 					instance.target_user_id = target_user_id;
@@ -495,9 +474,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_CreateUserPartnership obj6 = new global::Protocol.C2S_CreateUserPartnership();
-					ProtoBuf.ProtoReader.NoteObject(obj6, source);
-					instance = obj6;
+					instance = new global::Protocol.C2S_CreateUserPartnership();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				long user_id = source.ReadInt64();
 				instance.user_id = user_id;
@@ -505,9 +483,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_CreateUserPartnership obj7 = new global::Protocol.C2S_CreateUserPartnership();
-			ProtoBuf.ProtoReader.NoteObject(obj7, source);
-			instance = obj7;
+			instance = new global::Protocol.C2S_CreateUserPartnership();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -537,17 +514,15 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		{
 			if (instance == null)
 			{
-				global::Protocol.C2S_DestroyPot obj2 = new global::Protocol.C2S_DestroyPot();
-				ProtoBuf.ProtoReader.NoteObject(obj2, source);
-				instance = obj2;
+				instance = new global::Protocol.C2S_DestroyPot();
+				ProtoBuf.ProtoReader.NoteObject(instance, source);
 			}
 			source.AppendExtensionData(instance);
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_DestroyPot obj3 = new global::Protocol.C2S_DestroyPot();
-			ProtoBuf.ProtoReader.NoteObject(obj3, source);
-			instance = obj3;
+			instance = new global::Protocol.C2S_DestroyPot();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -579,9 +554,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_Echo obj4 = new global::Protocol.C2S_Echo();
-					ProtoBuf.ProtoReader.NoteObject(obj4, source);
-					instance = obj4;
+					instance = new global::Protocol.C2S_Echo();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 			}
@@ -589,9 +563,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_Echo obj5 = new global::Protocol.C2S_Echo();
-					ProtoBuf.ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new global::Protocol.C2S_Echo();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				string text = source.ReadString();
 				// A null result is not stored, so message keeps its earlier value.
@@ -603,9 +576,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_Echo obj6 = new global::Protocol.C2S_Echo();
-			ProtoBuf.ProtoReader.NoteObject(obj6, source);
-			instance = obj6;
+			instance = new global::Protocol.C2S_Echo();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -643,9 +615,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_EntryFacebookId obj3 = new global::Protocol.C2S_EntryFacebookId();
-						ProtoBuf.ProtoReader.NoteObject(obj3, source);
-						instance = obj3;
+						instance = new global::Protocol.C2S_EntryFacebookId();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					source.AppendExtensionData(instance);
 				}
@@ -653,9 +624,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_EntryFacebookId obj4 = new global::Protocol.C2S_EntryFacebookId();
-						ProtoBuf.ProtoReader.NoteObject(obj4, source);
-						instance = obj4;
+						instance = new global::Protocol.C2S_EntryFacebookId();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					long facebook_id = source.ReadInt64();
 					instance.facebook_id = facebook_id;
@@ -665,9 +635,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_EntryFacebookId obj5 = new global::Protocol.C2S_EntryFacebookId();
-					ProtoBuf.ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new global::Protocol.C2S_EntryFacebookId();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				long user_id = source.ReadInt64();
 				instance.user_id = user_id;
@@ -675,9 +644,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_EntryFacebookId obj6 = new global::Protocol.C2S_EntryFacebookId();
-			ProtoBuf.ProtoReader.NoteObject(obj6, source);
-			instance = obj6;
+			instance = new global::Protocol.C2S_EntryFacebookId();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -736,9 +704,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					{
 						if (instance == null)
 						{
-							global::Protocol.C2S_EntryLocationGachaMulti obj3 = new global::Protocol.C2S_EntryLocationGachaMulti();
-							ProtoBuf.ProtoReader.NoteObject(obj3, source);
-							instance = obj3;
+							instance = new global::Protocol.C2S_EntryLocationGachaMulti();
+							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
 						source.AppendExtensionData(instance);
 					}
@@ -746,9 +713,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					{
 						if (instance == null)
 						{
-							global::Protocol.C2S_EntryLocationGachaMulti obj4 = new global::Protocol.C2S_EntryLocationGachaMulti();
-							ProtoBuf.ProtoReader.NoteObject(obj4, source);
-							instance = obj4;
+							instance = new global::Protocol.C2S_EntryLocationGachaMulti();
+							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
 						double longitude = source.ReadDouble();
 						instance.longitude = longitude;
@@ -758,9 +724,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_EntryLocationGachaMulti obj5 = new global::Protocol.C2S_EntryLocationGachaMulti();
-						ProtoBuf.ProtoReader.NoteObject(obj5, source);
-						instance = obj5;
+						instance = new global::Protocol.C2S_EntryLocationGachaMulti();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					double latitude = source.ReadDouble();
 					instance.latitude = latitude;
@@ -770,9 +735,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_EntryLocationGachaMulti obj6 = new global::Protocol.C2S_EntryLocationGachaMulti();
-					ProtoBuf.ProtoReader.NoteObject(obj6, source);
-					instance = obj6;
+					instance = new global::Protocol.C2S_EntryLocationGachaMulti();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				int gacha_id = source.ReadInt32();
 				instance.gacha_id = gacha_id;
@@ -780,9 +744,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_EntryLocationGachaMulti obj7 = new global::Protocol.C2S_EntryLocationGachaMulti();
-			ProtoBuf.ProtoReader.NoteObject(obj7, source);
-			instance = obj7;
+			instance = new global::Protocol.C2S_EntryLocationGachaMulti();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -816,9 +779,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_EntrySerialCode obj4 = new global::Protocol.C2S_EntrySerialCode();
-					ProtoBuf.ProtoReader.NoteObject(obj4, source);
-					instance = obj4;
+					instance = new global::Protocol.C2S_EntrySerialCode();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 			}
@@ -826,9 +788,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_EntrySerialCode obj5 = new global::Protocol.C2S_EntrySerialCode();
-					ProtoBuf.ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new global::Protocol.C2S_EntrySerialCode();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				// The string is stored only when it is not null. Otherwise the previous
 				// serial_code stays in place.
@@ -841,9 +802,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_EntrySerialCode obj6 = new global::Protocol.C2S_EntrySerialCode();
-			ProtoBuf.ProtoReader.NoteObject(obj6, source);
-			instance = obj6;
+			instance = new global::Protocol.C2S_EntrySerialCode();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -885,9 +845,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_ExpandUserStamina obj3 = new global::Protocol.C2S_ExpandUserStamina();
-						ProtoBuf.ProtoReader.NoteObject(obj3, source);
-						instance = obj3;
+						instance = new global::Protocol.C2S_ExpandUserStamina();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					source.AppendExtensionData(instance);
 				}
@@ -895,9 +854,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_ExpandUserStamina obj4 = new global::Protocol.C2S_ExpandUserStamina();
-						ProtoBuf.ProtoReader.NoteObject(obj4, source);
-						instance = obj4;
+						instance = new global::Protocol.C2S_ExpandUserStamina();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					int item_id = source.ReadInt32();
 					instance.item_id = item_id;
@@ -907,9 +865,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_ExpandUserStamina obj5 = new global::Protocol.C2S_ExpandUserStamina();
-					ProtoBuf.ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new global::Protocol.C2S_ExpandUserStamina();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				long user_id = source.ReadInt64();
 				instance.user_id = user_id;
@@ -917,9 +874,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_ExpandUserStamina obj6 = new global::Protocol.C2S_ExpandUserStamina();
-			ProtoBuf.ProtoReader.NoteObject(obj6, source);
-			instance = obj6;
+			instance = new global::Protocol.C2S_ExpandUserStamina();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -961,9 +917,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_ExtendItemBag obj3 = new global::Protocol.C2S_ExtendItemBag();
-						ProtoBuf.ProtoReader.NoteObject(obj3, source);
-						instance = obj3;
+						instance = new global::Protocol.C2S_ExtendItemBag();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					source.AppendExtensionData(instance);
 				}
@@ -971,9 +926,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_ExtendItemBag obj4 = new global::Protocol.C2S_ExtendItemBag();
-						ProtoBuf.ProtoReader.NoteObject(obj4, source);
-						instance = obj4;
+						instance = new global::Protocol.C2S_ExtendItemBag();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					int extension_level = source.ReadInt32();
 					instance.extension_level = extension_level;
@@ -983,9 +937,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_ExtendItemBag obj5 = new global::Protocol.C2S_ExtendItemBag();
-					ProtoBuf.ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new global::Protocol.C2S_ExtendItemBag();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				long user_id = source.ReadInt64();
 				instance.user_id = user_id;
@@ -993,9 +946,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_ExtendItemBag obj6 = new global::Protocol.C2S_ExtendItemBag();
-			ProtoBuf.ProtoReader.NoteObject(obj6, source);
-			instance = obj6;
+			instance = new global::Protocol.C2S_ExtendItemBag();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -1041,9 +993,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_ExtendUserMonsterHoldMax obj3 = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
-						ProtoBuf.ProtoReader.NoteObject(obj3, source);
-						instance = obj3;
+						instance = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					source.AppendExtensionData(instance);
 				}
@@ -1051,9 +1002,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 				{
 					if (instance == null)
 					{
-						global::Protocol.C2S_ExtendUserMonsterHoldMax obj4 = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
-						ProtoBuf.ProtoReader.NoteObject(obj4, source);
-						instance = obj4;
+						instance = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
+						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
 					int cl_gem = source.ReadInt32();
 					instance.cl_gem = cl_gem;
@@ -1063,9 +1013,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 			{
 				if (instance == null)
 				{
-					global::Protocol.C2S_ExtendUserMonsterHoldMax obj5 = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
-					ProtoBuf.ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
+					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				int cl_gold = source.ReadInt32();
 				instance.cl_gold = cl_gold;
@@ -1073,9 +1022,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 		}
 		if (instance == null)
 		{
-			global::Protocol.C2S_ExtendUserMonsterHoldMax obj6 = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
-			ProtoBuf.ProtoReader.NoteObject(obj6, source);
-			instance = obj6;
+			instance = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
+			ProtoBuf.ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}

@@ -100,12 +100,11 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetPartnershipCandidateList();
+								o = new Protocol.C2S_GetPartnershipCandidateList();
 								// NoteObject registers the new instance with the reader as soon as
 								// it is created, so the object the reader tracks is the same one
 								// that gets filled and returned.
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						long val = reader.ReadInt64();
 						o.user_id = val;
@@ -115,9 +114,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetPartnershipCandidateList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetPartnershipCandidateList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.list_count = val;
@@ -127,9 +125,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetPartnershipCandidateList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetPartnershipCandidateList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						// The value is read as a plain int and mapped case by case: 0 to
 						// NO_VALUE_PartnerSelectType, 1 to ..._ASC, 2 to ..._DESC. The enum's own
@@ -156,9 +153,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetPartnershipCandidateList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetPartnershipCandidateList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -169,9 +165,8 @@ using Protocol;
 			// then yields a fresh object with every field at its default.
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetPartnershipCandidateList();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetPartnershipCandidateList();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -227,9 +222,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidEndInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidEndInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						long val = reader.ReadInt64();
 						o.raid_user_id = val;
@@ -239,9 +233,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidEndInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidEndInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.raid_id = val;
@@ -251,9 +244,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidEndInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidEndInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.raid_index = val;
@@ -262,9 +254,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidEndInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidEndInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -273,9 +264,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetRaidEndInfo();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetRaidEndInfo();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -321,9 +311,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidEndList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidEndList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.offset = val;
@@ -333,9 +322,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidEndList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidEndList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.limit = val;
@@ -344,9 +332,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidEndList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidEndList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -355,9 +342,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetRaidEndList();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetRaidEndList();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -425,9 +411,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidHelperCandidate();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidHelperCandidate();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.raid_id = val;
@@ -437,9 +422,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidHelperCandidate();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidHelperCandidate();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.raid_index = val;
@@ -449,9 +433,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidHelperCandidate();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidHelperCandidate();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int enumval = reader.ReadInt32();
 						Protocol.RaidHelperCallType val;
@@ -470,9 +453,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidHelperCandidate();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidHelperCandidate();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -481,9 +463,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetRaidHelperCandidate();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetRaidHelperCandidate();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -532,9 +513,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						long val = reader.ReadInt64();
 						o.raid_user_id = val;
@@ -544,9 +524,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.raid_id = val;
@@ -556,9 +535,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.raid_index = val;
@@ -567,9 +545,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -578,9 +555,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetRaidInfo();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetRaidInfo();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -620,9 +596,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.offset = val;
@@ -632,9 +607,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.limit = val;
@@ -643,9 +617,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -654,9 +627,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetRaidList();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetRaidList();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -681,9 +653,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetRaidSummonList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetRaidSummonList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -692,9 +663,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetRaidSummonList();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetRaidSummonList();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -715,9 +685,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetServerData();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetServerData();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -726,9 +695,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetServerData();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetServerData();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -759,9 +727,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetSpellShopList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetSpellShopList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						long val = reader.ReadInt64();
 						o.user_id = val;
@@ -770,9 +737,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetSpellShopList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetSpellShopList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -781,9 +747,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetSpellShopList();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetSpellShopList();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -804,9 +769,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetUserAbility();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetUserAbility();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -815,9 +779,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetUserAbility();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetUserAbility();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -848,9 +811,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetUserBlockList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetUserBlockList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						long val = reader.ReadInt64();
 						o.user_id = val;
@@ -859,9 +821,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetUserBlockList();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetUserBlockList();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -870,9 +831,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetUserBlockList();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetUserBlockList();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}
@@ -916,9 +876,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetUserChapterData();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetUserChapterData();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						long val = reader.ReadInt64();
 						o.user_id = val;
@@ -928,9 +887,8 @@ using Protocol;
 					{
 						if (o == null)
 							{
-								var oo = new Protocol.C2S_GetUserChapterData();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetUserChapterData();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						int val = reader.ReadInt32();
 						o.map_id = val;
@@ -939,9 +897,8 @@ using Protocol;
 					default:
 							if (o == null)
 							{
-								var oo = new Protocol.C2S_GetUserChapterData();
-								global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-								o = oo;
+								o = new Protocol.C2S_GetUserChapterData();
+								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
 						reader.AppendExtensionData(o);
 						break;
@@ -950,9 +907,8 @@ using Protocol;
 
 			if (o == null)
 			{
-				var oo = new Protocol.C2S_GetUserChapterData();
-				global::ProtoBuf.ProtoReader.NoteObject(oo, reader);
-				o = oo;
+				o = new Protocol.C2S_GetUserChapterData();
+				global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 			}
 			return o;
 		}

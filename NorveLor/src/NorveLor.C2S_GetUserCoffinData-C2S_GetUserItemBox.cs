@@ -34,9 +34,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									// The new instance is registered with the reader before any of
 									// its fields are filled.
-									Protocol.C2S_GetUserCoffinData created = new Protocol.C2S_GetUserCoffinData();
-									ProtoReader.NoteObject(created, reader);
-									value = created;
+									value = new Protocol.C2S_GetUserCoffinData();
+									ProtoReader.NoteObject(value, reader);
 								}
 								reader.AppendExtensionData(value);
 							}
@@ -44,9 +43,8 @@ public sealed partial class NorveLor : TypeModel
 							{
 								if (value == null)
 								{
-									Protocol.C2S_GetUserCoffinData created = new Protocol.C2S_GetUserCoffinData();
-									ProtoReader.NoteObject(created, reader);
-									value = created;
+									value = new Protocol.C2S_GetUserCoffinData();
+									ProtoReader.NoteObject(value, reader);
 								}
 								// Fields 2, 4, 5 and 6 are int32 varints. A negative value read
 								// here arrives as a 10-byte varint.
@@ -58,9 +56,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (value == null)
 							{
-								Protocol.C2S_GetUserCoffinData created = new Protocol.C2S_GetUserCoffinData();
-								ProtoReader.NoteObject(created, reader);
-								value = created;
+								value = new Protocol.C2S_GetUserCoffinData();
+								ProtoReader.NoteObject(value, reader);
 							}
 							int number = reader.ReadInt32();
 							value.dungeon_id = number;
@@ -70,9 +67,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserCoffinData created = new Protocol.C2S_GetUserCoffinData();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserCoffinData();
+							ProtoReader.NoteObject(value, reader);
 						}
 						int number = reader.ReadInt32();
 						value.stage_id = number;
@@ -82,9 +78,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserCoffinData created = new Protocol.C2S_GetUserCoffinData();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserCoffinData();
+						ProtoReader.NoteObject(value, reader);
 					}
 					int number = reader.ReadInt32();
 					value.map_id = number;
@@ -94,9 +89,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserCoffinData created = new Protocol.C2S_GetUserCoffinData();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserCoffinData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				userId = reader.ReadInt64();
 				value.user_id = userId;
@@ -106,9 +100,8 @@ public sealed partial class NorveLor : TypeModel
 		// result is never null, and all its fields are zero.
 		if (value == null)
 		{
-			Protocol.C2S_GetUserCoffinData created = new Protocol.C2S_GetUserCoffinData();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserCoffinData();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -208,9 +201,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserDeckList created = new Protocol.C2S_GetUserDeckList();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserDeckList();
+							ProtoReader.NoteObject(value, reader);
 						}
 						reader.AppendExtensionData(value);
 					}
@@ -218,9 +210,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserDeckList created = new Protocol.C2S_GetUserDeckList();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserDeckList();
+							ProtoReader.NoteObject(value, reader);
 						}
 						// New elements are added after any already in the list, so reading into an
 						// existing instance accumulates entries rather than replacing them.
@@ -261,9 +252,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserDeckList created = new Protocol.C2S_GetUserDeckList();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserDeckList();
+						ProtoReader.NoteObject(value, reader);
 					}
 					number = reader.ReadInt32();
 					// Wire numbers 0 to 3 map back to the enum. Any other number throws rather
@@ -295,9 +285,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserDeckList created = new Protocol.C2S_GetUserDeckList();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserDeckList();
+					ProtoReader.NoteObject(value, reader);
 				}
 				userId = reader.ReadInt64();
 				value.user_id = userId;
@@ -305,9 +294,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserDeckList created = new Protocol.C2S_GetUserDeckList();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserDeckList();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -339,9 +327,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserEndSequenceList created = new Protocol.C2S_GetUserEndSequenceList();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserEndSequenceList();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 			}
@@ -349,9 +336,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserEndSequenceList created = new Protocol.C2S_GetUserEndSequenceList();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserEndSequenceList();
+					ProtoReader.NoteObject(value, reader);
 				}
 				long userId = reader.ReadInt64();
 				value.user_id = userId;
@@ -359,9 +345,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserEndSequenceList created = new Protocol.C2S_GetUserEndSequenceList();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserEndSequenceList();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -408,9 +393,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserFacebookNotFriend created = new Protocol.C2S_GetUserFacebookNotFriend();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserFacebookNotFriend();
+						ProtoReader.NoteObject(value, reader);
 					}
 					reader.AppendExtensionData(value);
 				}
@@ -418,9 +402,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserFacebookNotFriend created = new Protocol.C2S_GetUserFacebookNotFriend();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserFacebookNotFriend();
+						ProtoReader.NoteObject(value, reader);
 					}
 					bool flag = reader.ReadBoolean();
 					value.all = flag;
@@ -430,9 +413,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserFacebookNotFriend created = new Protocol.C2S_GetUserFacebookNotFriend();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserFacebookNotFriend();
+					ProtoReader.NoteObject(value, reader);
 				}
 				List<long> list = value.facebook_id;
 				if (list == null)
@@ -463,9 +445,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserFacebookNotFriend created = new Protocol.C2S_GetUserFacebookNotFriend();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserFacebookNotFriend();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -514,9 +495,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserFellowshipRecord created = new Protocol.C2S_GetUserFellowshipRecord();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserFellowshipRecord();
+							ProtoReader.NoteObject(value, reader);
 						}
 						reader.AppendExtensionData(value);
 					}
@@ -524,9 +504,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserFellowshipRecord created = new Protocol.C2S_GetUserFellowshipRecord();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserFellowshipRecord();
+							ProtoReader.NoteObject(value, reader);
 						}
 						number = reader.ReadInt32();
 						value.offset = number;
@@ -536,9 +515,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserFellowshipRecord created = new Protocol.C2S_GetUserFellowshipRecord();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserFellowshipRecord();
+						ProtoReader.NoteObject(value, reader);
 					}
 					number = reader.ReadInt32();
 					value.limit = number;
@@ -548,9 +526,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserFellowshipRecord created = new Protocol.C2S_GetUserFellowshipRecord();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserFellowshipRecord();
+					ProtoReader.NoteObject(value, reader);
 				}
 				userId = reader.ReadInt64();
 				value.user_id = userId;
@@ -558,9 +535,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserFellowshipRecord created = new Protocol.C2S_GetUserFellowshipRecord();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserFellowshipRecord();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -608,9 +584,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserFollowerList created = new Protocol.C2S_GetUserFollowerList();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserFollowerList();
+							ProtoReader.NoteObject(value, reader);
 						}
 						reader.AppendExtensionData(value);
 					}
@@ -618,9 +593,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserFollowerList created = new Protocol.C2S_GetUserFollowerList();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserFollowerList();
+							ProtoReader.NoteObject(value, reader);
 						}
 						bool flag = reader.ReadBoolean();
 						value.all = flag;
@@ -630,9 +604,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserFollowerList created = new Protocol.C2S_GetUserFollowerList();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserFollowerList();
+						ProtoReader.NoteObject(value, reader);
 					}
 					number = reader.ReadInt32();
 					value.limit = number;
@@ -642,9 +615,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserFollowerList created = new Protocol.C2S_GetUserFollowerList();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserFollowerList();
+					ProtoReader.NoteObject(value, reader);
 				}
 				number = reader.ReadInt32();
 				value.offset = number;
@@ -652,9 +624,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserFollowerList created = new Protocol.C2S_GetUserFollowerList();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserFollowerList();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -679,17 +650,15 @@ public sealed partial class NorveLor : TypeModel
 			// No field number is known to this type, so every field read goes into extension data.
 			if (value == null)
 			{
-				Protocol.C2S_GetUserFriendCode created = new Protocol.C2S_GetUserFriendCode();
-				ProtoReader.NoteObject(created, reader);
-				value = created;
+				value = new Protocol.C2S_GetUserFriendCode();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserFriendCode created = new Protocol.C2S_GetUserFriendCode();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserFriendCode();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -738,9 +707,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserFriendList created = new Protocol.C2S_GetUserFriendList();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserFriendList();
+							ProtoReader.NoteObject(value, reader);
 						}
 						reader.AppendExtensionData(value);
 					}
@@ -748,9 +716,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (value == null)
 						{
-							Protocol.C2S_GetUserFriendList created = new Protocol.C2S_GetUserFriendList();
-							ProtoReader.NoteObject(created, reader);
-							value = created;
+							value = new Protocol.C2S_GetUserFriendList();
+							ProtoReader.NoteObject(value, reader);
 						}
 						bool flag = reader.ReadBoolean();
 						value.update_new_flg = flag;
@@ -760,9 +727,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserFriendList created = new Protocol.C2S_GetUserFriendList();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserFriendList();
+						ProtoReader.NoteObject(value, reader);
 					}
 					number = reader.ReadInt32();
 					value.offset = number;
@@ -772,9 +738,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserFriendList created = new Protocol.C2S_GetUserFriendList();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserFriendList();
+					ProtoReader.NoteObject(value, reader);
 				}
 				number = reader.ReadInt32();
 				value.limit = number;
@@ -782,9 +747,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserFriendList created = new Protocol.C2S_GetUserFriendList();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserFriendList();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -826,9 +790,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserFriendListForRaid created = new Protocol.C2S_GetUserFriendListForRaid();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserFriendListForRaid();
+						ProtoReader.NoteObject(value, reader);
 					}
 					reader.AppendExtensionData(value);
 				}
@@ -836,9 +799,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserFriendListForRaid created = new Protocol.C2S_GetUserFriendListForRaid();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserFriendListForRaid();
+						ProtoReader.NoteObject(value, reader);
 					}
 					number = reader.ReadInt32();
 					value.offset = number;
@@ -848,9 +810,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserFriendListForRaid created = new Protocol.C2S_GetUserFriendListForRaid();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserFriendListForRaid();
+					ProtoReader.NoteObject(value, reader);
 				}
 				number = reader.ReadInt32();
 				value.limit = number;
@@ -858,9 +819,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserFriendListForRaid created = new Protocol.C2S_GetUserFriendListForRaid();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserFriendListForRaid();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -892,9 +852,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserInfo created = new Protocol.C2S_GetUserInfo();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserInfo();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 			}
@@ -902,9 +861,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserInfo created = new Protocol.C2S_GetUserInfo();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserInfo();
+					ProtoReader.NoteObject(value, reader);
 				}
 				long userId = reader.ReadInt64();
 				value.user_id = userId;
@@ -912,9 +870,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserInfo created = new Protocol.C2S_GetUserInfo();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserInfo();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -955,9 +912,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserItemBox created = new Protocol.C2S_GetUserItemBox();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserItemBox();
+						ProtoReader.NoteObject(value, reader);
 					}
 					reader.AppendExtensionData(value);
 				}
@@ -965,9 +921,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (value == null)
 					{
-						Protocol.C2S_GetUserItemBox created = new Protocol.C2S_GetUserItemBox();
-						ProtoReader.NoteObject(created, reader);
-						value = created;
+						value = new Protocol.C2S_GetUserItemBox();
+						ProtoReader.NoteObject(value, reader);
 					}
 					number = reader.ReadInt32();
 					value.offset = number;
@@ -977,9 +932,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (value == null)
 				{
-					Protocol.C2S_GetUserItemBox created = new Protocol.C2S_GetUserItemBox();
-					ProtoReader.NoteObject(created, reader);
-					value = created;
+					value = new Protocol.C2S_GetUserItemBox();
+					ProtoReader.NoteObject(value, reader);
 				}
 				number = reader.ReadInt32();
 				value.limit = number;
@@ -987,9 +941,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (value == null)
 		{
-			Protocol.C2S_GetUserItemBox created = new Protocol.C2S_GetUserItemBox();
-			ProtoReader.NoteObject(created, reader);
-			value = created;
+			value = new Protocol.C2S_GetUserItemBox();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}

@@ -104,11 +104,10 @@
                             {
                                 if (instance == null)
                                 {
-                                    C2S_GetUserItemInfo c2S_GetUserItemInfo = new C2S_GetUserItemInfo();
+                                    instance = new C2S_GetUserItemInfo();
                                     // The new object is registered with the reader before any
                                     // member is assigned.
-                                    ProtoReader.NoteObject(c2S_GetUserItemInfo, protoReader);
-                                    instance = c2S_GetUserItemInfo;
+                                    ProtoReader.NoteObject(instance, protoReader);
                                 }
                                 // An unlisted field number is stored on the instance, not skipped,
                                 // so the matching Write can emit it again.
@@ -118,9 +117,8 @@
                             {
                                 if (instance == null)
                                 {
-                                    C2S_GetUserItemInfo c2S_GetUserItemInfo2 = new C2S_GetUserItemInfo();
-                                    ProtoReader.NoteObject(c2S_GetUserItemInfo2, protoReader);
-                                    instance = c2S_GetUserItemInfo2;
+                                    instance = new C2S_GetUserItemInfo();
+                                    ProtoReader.NoteObject(instance, protoReader);
                                 }
                                 // If a scalar field occurs more than once, each read overwrites
                                 // the last, so the final occurrence wins.
@@ -131,9 +129,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserItemInfo c2S_GetUserItemInfo3 = new C2S_GetUserItemInfo();
-                                ProtoReader.NoteObject(c2S_GetUserItemInfo3, protoReader);
-                                instance = c2S_GetUserItemInfo3;
+                                instance = new C2S_GetUserItemInfo();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             instance.offset = protoReader.ReadInt32();
                         }
@@ -142,9 +139,8 @@
                     {
                         if (instance == null)
                         {
-                            C2S_GetUserItemInfo c2S_GetUserItemInfo4 = new C2S_GetUserItemInfo();
-                            ProtoReader.NoteObject(c2S_GetUserItemInfo4, protoReader);
-                            instance = c2S_GetUserItemInfo4;
+                            instance = new C2S_GetUserItemInfo();
+                            ProtoReader.NoteObject(instance, protoReader);
                         }
                         // Wire numbers 0–4 map back to members in the same way Write maps them
                         // out. Any other number throws, so the member is never set to an unmapped
@@ -177,9 +173,8 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserItemInfo c2S_GetUserItemInfo5 = new C2S_GetUserItemInfo();
-                        ProtoReader.NoteObject(c2S_GetUserItemInfo5, protoReader);
-                        instance = c2S_GetUserItemInfo5;
+                        instance = new C2S_GetUserItemInfo();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     // A varint of any non-zero value reads as true.
                     instance.in_bag = protoReader.ReadBoolean();
@@ -189,9 +184,8 @@
             // never returns null.
             if (instance == null)
             {
-                C2S_GetUserItemInfo c2S_GetUserItemInfo6 = new C2S_GetUserItemInfo();
-                ProtoReader.NoteObject(c2S_GetUserItemInfo6, protoReader);
-                instance = c2S_GetUserItemInfo6;
+                instance = new C2S_GetUserItemInfo();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -218,18 +212,16 @@
             {
                 if (instance == null)
                 {
-                    C2S_GetUserJobList c2S_GetUserJobList = new C2S_GetUserJobList();
-                    ProtoReader.NoteObject(c2S_GetUserJobList, protoReader);
-                    instance = c2S_GetUserJobList;
+                    instance = new C2S_GetUserJobList();
+                    ProtoReader.NoteObject(instance, protoReader);
                 }
                 protoReader.AppendExtensionData(instance);
             }
             // An empty input still produces an instance rather than null.
             if (instance == null)
             {
-                C2S_GetUserJobList c2S_GetUserJobList2 = new C2S_GetUserJobList();
-                ProtoReader.NoteObject(c2S_GetUserJobList2, protoReader);
-                instance = c2S_GetUserJobList2;
+                instance = new C2S_GetUserJobList();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -284,9 +276,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList = new C2S_GetUserMonsterCollectionList();
-                                ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList, protoReader);
-                                instance = c2S_GetUserMonsterCollectionList;
+                                instance = new C2S_GetUserMonsterCollectionList();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             protoReader.AppendExtensionData(instance);
                         }
@@ -294,9 +285,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList2 = new C2S_GetUserMonsterCollectionList();
-                                ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList2, protoReader);
-                                instance = c2S_GetUserMonsterCollectionList2;
+                                instance = new C2S_GetUserMonsterCollectionList();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             instance.limit = protoReader.ReadInt32();
                         }
@@ -305,9 +295,8 @@
                     {
                         if (instance == null)
                         {
-                            C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList3 = new C2S_GetUserMonsterCollectionList();
-                            ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList3, protoReader);
-                            instance = c2S_GetUserMonsterCollectionList3;
+                            instance = new C2S_GetUserMonsterCollectionList();
+                            ProtoReader.NoteObject(instance, protoReader);
                         }
                         instance.offset = protoReader.ReadInt32();
                     }
@@ -316,9 +305,8 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList4 = new C2S_GetUserMonsterCollectionList();
-                        ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList4, protoReader);
-                        instance = c2S_GetUserMonsterCollectionList4;
+                        instance = new C2S_GetUserMonsterCollectionList();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     // This is read as int64 to match WriteInt64. Reading it as int32 would
                     // truncate ids above 2^31 − 1.
@@ -327,9 +315,8 @@
             }
             if (instance == null)
             {
-                C2S_GetUserMonsterCollectionList c2S_GetUserMonsterCollectionList5 = new C2S_GetUserMonsterCollectionList();
-                ProtoReader.NoteObject(c2S_GetUserMonsterCollectionList5, protoReader);
-                instance = c2S_GetUserMonsterCollectionList5;
+                instance = new C2S_GetUserMonsterCollectionList();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -382,9 +369,8 @@
                     {
                         if (instance == null)
                         {
-                            C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList = new C2S_GetUserMonsterInfoList();
-                            ProtoReader.NoteObject(c2S_GetUserMonsterInfoList, protoReader);
-                            instance = c2S_GetUserMonsterInfoList;
+                            instance = new C2S_GetUserMonsterInfoList();
+                            ProtoReader.NoteObject(instance, protoReader);
                         }
                         protoReader.AppendExtensionData(instance);
                     }
@@ -392,9 +378,8 @@
                     {
                         if (instance == null)
                         {
-                            C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList2 = new C2S_GetUserMonsterInfoList();
-                            ProtoReader.NoteObject(c2S_GetUserMonsterInfoList2, protoReader);
-                            instance = c2S_GetUserMonsterInfoList2;
+                            instance = new C2S_GetUserMonsterInfoList();
+                            ProtoReader.NoteObject(instance, protoReader);
                         }
                         // If the instance already holds a list, new values are appended to it
                         // rather than replacing it. Several occurrences of field 2, packed or not,
@@ -434,9 +419,8 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList3 = new C2S_GetUserMonsterInfoList();
-                        ProtoReader.NoteObject(c2S_GetUserMonsterInfoList3, protoReader);
-                        instance = c2S_GetUserMonsterInfoList3;
+                        instance = new C2S_GetUserMonsterInfoList();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     // If user_id occurs more than once, only its last value is kept.
                     instance.user_id = protoReader.ReadInt64();
@@ -444,9 +428,8 @@
             }
             if (instance == null)
             {
-                C2S_GetUserMonsterInfoList c2S_GetUserMonsterInfoList4 = new C2S_GetUserMonsterInfoList();
-                ProtoReader.NoteObject(c2S_GetUserMonsterInfoList4, protoReader);
-                instance = c2S_GetUserMonsterInfoList4;
+                instance = new C2S_GetUserMonsterInfoList();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -496,9 +479,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserMonsterList c2S_GetUserMonsterList = new C2S_GetUserMonsterList();
-                                ProtoReader.NoteObject(c2S_GetUserMonsterList, protoReader);
-                                instance = c2S_GetUserMonsterList;
+                                instance = new C2S_GetUserMonsterList();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             protoReader.AppendExtensionData(instance);
                         }
@@ -506,9 +488,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserMonsterList c2S_GetUserMonsterList2 = new C2S_GetUserMonsterList();
-                                ProtoReader.NoteObject(c2S_GetUserMonsterList2, protoReader);
-                                instance = c2S_GetUserMonsterList2;
+                                instance = new C2S_GetUserMonsterList();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             instance.limit = protoReader.ReadInt32();
                         }
@@ -517,9 +498,8 @@
                     {
                         if (instance == null)
                         {
-                            C2S_GetUserMonsterList c2S_GetUserMonsterList3 = new C2S_GetUserMonsterList();
-                            ProtoReader.NoteObject(c2S_GetUserMonsterList3, protoReader);
-                            instance = c2S_GetUserMonsterList3;
+                            instance = new C2S_GetUserMonsterList();
+                            ProtoReader.NoteObject(instance, protoReader);
                         }
                         instance.offset = protoReader.ReadInt32();
                     }
@@ -528,18 +508,16 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserMonsterList c2S_GetUserMonsterList4 = new C2S_GetUserMonsterList();
-                        ProtoReader.NoteObject(c2S_GetUserMonsterList4, protoReader);
-                        instance = c2S_GetUserMonsterList4;
+                        instance = new C2S_GetUserMonsterList();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     instance.user_id = protoReader.ReadInt64();
                 }
             }
             if (instance == null)
             {
-                C2S_GetUserMonsterList c2S_GetUserMonsterList5 = new C2S_GetUserMonsterList();
-                ProtoReader.NoteObject(c2S_GetUserMonsterList5, protoReader);
-                instance = c2S_GetUserMonsterList5;
+                instance = new C2S_GetUserMonsterList();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -589,9 +567,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserNpcData c2S_GetUserNpcData = new C2S_GetUserNpcData();
-                                ProtoReader.NoteObject(c2S_GetUserNpcData, protoReader);
-                                instance = c2S_GetUserNpcData;
+                                instance = new C2S_GetUserNpcData();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             protoReader.AppendExtensionData(instance);
                         }
@@ -599,9 +576,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserNpcData c2S_GetUserNpcData2 = new C2S_GetUserNpcData();
-                                ProtoReader.NoteObject(c2S_GetUserNpcData2, protoReader);
-                                instance = c2S_GetUserNpcData2;
+                                instance = new C2S_GetUserNpcData();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             instance.map_id = protoReader.ReadInt32();
                         }
@@ -610,9 +586,8 @@
                     {
                         if (instance == null)
                         {
-                            C2S_GetUserNpcData c2S_GetUserNpcData3 = new C2S_GetUserNpcData();
-                            ProtoReader.NoteObject(c2S_GetUserNpcData3, protoReader);
-                            instance = c2S_GetUserNpcData3;
+                            instance = new C2S_GetUserNpcData();
+                            ProtoReader.NoteObject(instance, protoReader);
                         }
                         instance.npc_id = protoReader.ReadInt32();
                     }
@@ -621,18 +596,16 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserNpcData c2S_GetUserNpcData4 = new C2S_GetUserNpcData();
-                        ProtoReader.NoteObject(c2S_GetUserNpcData4, protoReader);
-                        instance = c2S_GetUserNpcData4;
+                        instance = new C2S_GetUserNpcData();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     instance.user_id = protoReader.ReadInt64();
                 }
             }
             if (instance == null)
             {
-                C2S_GetUserNpcData c2S_GetUserNpcData5 = new C2S_GetUserNpcData();
-                ProtoReader.NoteObject(c2S_GetUserNpcData5, protoReader);
-                instance = c2S_GetUserNpcData5;
+                instance = new C2S_GetUserNpcData();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -669,9 +642,8 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserPartnershipData c2S_GetUserPartnershipData = new C2S_GetUserPartnershipData();
-                        ProtoReader.NoteObject(c2S_GetUserPartnershipData, protoReader);
-                        instance = c2S_GetUserPartnershipData;
+                        instance = new C2S_GetUserPartnershipData();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     protoReader.AppendExtensionData(instance);
                 }
@@ -679,18 +651,16 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserPartnershipData c2S_GetUserPartnershipData2 = new C2S_GetUserPartnershipData();
-                        ProtoReader.NoteObject(c2S_GetUserPartnershipData2, protoReader);
-                        instance = c2S_GetUserPartnershipData2;
+                        instance = new C2S_GetUserPartnershipData();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     instance.user_id = protoReader.ReadInt64();
                 }
             }
             if (instance == null)
             {
-                C2S_GetUserPartnershipData c2S_GetUserPartnershipData3 = new C2S_GetUserPartnershipData();
-                ProtoReader.NoteObject(c2S_GetUserPartnershipData3, protoReader);
-                instance = c2S_GetUserPartnershipData3;
+                instance = new C2S_GetUserPartnershipData();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -726,9 +696,8 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserQuestList c2S_GetUserQuestList = new C2S_GetUserQuestList();
-                        ProtoReader.NoteObject(c2S_GetUserQuestList, protoReader);
-                        instance = c2S_GetUserQuestList;
+                        instance = new C2S_GetUserQuestList();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     protoReader.AppendExtensionData(instance);
                 }
@@ -736,18 +705,16 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserQuestList c2S_GetUserQuestList2 = new C2S_GetUserQuestList();
-                        ProtoReader.NoteObject(c2S_GetUserQuestList2, protoReader);
-                        instance = c2S_GetUserQuestList2;
+                        instance = new C2S_GetUserQuestList();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     instance.user_id = protoReader.ReadInt64();
                 }
             }
             if (instance == null)
             {
-                C2S_GetUserQuestList c2S_GetUserQuestList3 = new C2S_GetUserQuestList();
-                ProtoReader.NoteObject(c2S_GetUserQuestList3, protoReader);
-                instance = c2S_GetUserQuestList3;
+                instance = new C2S_GetUserQuestList();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -835,9 +802,8 @@
                                         {
                                             if (instance == null)
                                             {
-                                                C2S_GetUserRanking c2S_GetUserRanking = new C2S_GetUserRanking();
-                                                ProtoReader.NoteObject(c2S_GetUserRanking, protoReader);
-                                                instance = c2S_GetUserRanking;
+                                                instance = new C2S_GetUserRanking();
+                                                ProtoReader.NoteObject(instance, protoReader);
                                             }
                                             protoReader.AppendExtensionData(instance);
                                         }
@@ -845,9 +811,8 @@
                                         {
                                             if (instance == null)
                                             {
-                                                C2S_GetUserRanking c2S_GetUserRanking2 = new C2S_GetUserRanking();
-                                                ProtoReader.NoteObject(c2S_GetUserRanking2, protoReader);
-                                                instance = c2S_GetUserRanking2;
+                                                instance = new C2S_GetUserRanking();
+                                                ProtoReader.NoteObject(instance, protoReader);
                                             }
                                             instance.limit = protoReader.ReadInt32();
                                         }
@@ -856,9 +821,8 @@
                                     {
                                         if (instance == null)
                                         {
-                                            C2S_GetUserRanking c2S_GetUserRanking3 = new C2S_GetUserRanking();
-                                            ProtoReader.NoteObject(c2S_GetUserRanking3, protoReader);
-                                            instance = c2S_GetUserRanking3;
+                                            instance = new C2S_GetUserRanking();
+                                            ProtoReader.NoteObject(instance, protoReader);
                                         }
                                         instance.offset = protoReader.ReadInt32();
                                     }
@@ -867,9 +831,8 @@
                                 {
                                     if (instance == null)
                                     {
-                                        C2S_GetUserRanking c2S_GetUserRanking4 = new C2S_GetUserRanking();
-                                        ProtoReader.NoteObject(c2S_GetUserRanking4, protoReader);
-                                        instance = c2S_GetUserRanking4;
+                                        instance = new C2S_GetUserRanking();
+                                        ProtoReader.NoteObject(instance, protoReader);
                                     }
                                     instance.ranking_type = protoReader.ReadInt32();
                                 }
@@ -878,9 +841,8 @@
                             {
                                 if (instance == null)
                                 {
-                                    C2S_GetUserRanking c2S_GetUserRanking5 = new C2S_GetUserRanking();
-                                    ProtoReader.NoteObject(c2S_GetUserRanking5, protoReader);
-                                    instance = c2S_GetUserRanking5;
+                                    instance = new C2S_GetUserRanking();
+                                    ProtoReader.NoteObject(instance, protoReader);
                                 }
                                 instance.dungeon_id = protoReader.ReadInt32();
                             }
@@ -889,9 +851,8 @@
                         {
                             if (instance == null)
                             {
-                                C2S_GetUserRanking c2S_GetUserRanking6 = new C2S_GetUserRanking();
-                                ProtoReader.NoteObject(c2S_GetUserRanking6, protoReader);
-                                instance = c2S_GetUserRanking6;
+                                instance = new C2S_GetUserRanking();
+                                ProtoReader.NoteObject(instance, protoReader);
                             }
                             instance.stage_id = protoReader.ReadInt32();
                         }
@@ -900,9 +861,8 @@
                     {
                         if (instance == null)
                         {
-                            C2S_GetUserRanking c2S_GetUserRanking7 = new C2S_GetUserRanking();
-                            ProtoReader.NoteObject(c2S_GetUserRanking7, protoReader);
-                            instance = c2S_GetUserRanking7;
+                            instance = new C2S_GetUserRanking();
+                            ProtoReader.NoteObject(instance, protoReader);
                         }
                         instance.map_id = protoReader.ReadInt32();
                     }
@@ -911,18 +871,16 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserRanking c2S_GetUserRanking8 = new C2S_GetUserRanking();
-                        ProtoReader.NoteObject(c2S_GetUserRanking8, protoReader);
-                        instance = c2S_GetUserRanking8;
+                        instance = new C2S_GetUserRanking();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     instance.user_id = protoReader.ReadInt64();
                 }
             }
             if (instance == null)
             {
-                C2S_GetUserRanking c2S_GetUserRanking9 = new C2S_GetUserRanking();
-                ProtoReader.NoteObject(c2S_GetUserRanking9, protoReader);
-                instance = c2S_GetUserRanking9;
+                instance = new C2S_GetUserRanking();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }
@@ -957,9 +915,8 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserSequenceList c2S_GetUserSequenceList = new C2S_GetUserSequenceList();
-                        ProtoReader.NoteObject(c2S_GetUserSequenceList, protoReader);
-                        instance = c2S_GetUserSequenceList;
+                        instance = new C2S_GetUserSequenceList();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     protoReader.AppendExtensionData(instance);
                 }
@@ -967,18 +924,16 @@
                 {
                     if (instance == null)
                     {
-                        C2S_GetUserSequenceList c2S_GetUserSequenceList2 = new C2S_GetUserSequenceList();
-                        ProtoReader.NoteObject(c2S_GetUserSequenceList2, protoReader);
-                        instance = c2S_GetUserSequenceList2;
+                        instance = new C2S_GetUserSequenceList();
+                        ProtoReader.NoteObject(instance, protoReader);
                     }
                     instance.user_id = protoReader.ReadInt64();
                 }
             }
             if (instance == null)
             {
-                C2S_GetUserSequenceList c2S_GetUserSequenceList3 = new C2S_GetUserSequenceList();
-                ProtoReader.NoteObject(c2S_GetUserSequenceList3, protoReader);
-                instance = c2S_GetUserSequenceList3;
+                instance = new C2S_GetUserSequenceList();
+                ProtoReader.NoteObject(instance, protoReader);
             }
             return instance;
         }

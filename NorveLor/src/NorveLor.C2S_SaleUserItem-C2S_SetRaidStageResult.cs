@@ -24,9 +24,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                         // are read.
                         if (instance == null)
                         {
-                            Protocol.C2S_SaleUserItem value = new Protocol.C2S_SaleUserItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SaleUserItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         long val = source.ReadInt64();
@@ -37,9 +36,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SaleUserItem value = new Protocol.C2S_SaleUserItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SaleUserItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         List<Protocol.ItemInfo> list4 = instance.item_info;
@@ -68,9 +66,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SaleUserItem value = new Protocol.C2S_SaleUserItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SaleUserItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         // Unknown field numbers are stored as extension data instead of being
                         // skipped. Write appends them again, so fields this model doesn't know
@@ -85,9 +82,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         // still yields a non-null instance here rather than null.
         if (instance == null)
         {
-            Protocol.C2S_SaleUserItem value = new Protocol.C2S_SaleUserItem();
-            ProtoBuf.ProtoReader.NoteObject(value, source);
-            instance = value;
+            instance = new Protocol.C2S_SaleUserItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
@@ -137,9 +133,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SaleUserMonster value = new Protocol.C2S_SaleUserMonster();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SaleUserMonster();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         List<int> list4 = instance.unique_monster_id;
@@ -184,9 +179,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SaleUserMonster value = new Protocol.C2S_SaleUserMonster();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SaleUserMonster();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                     };
@@ -196,9 +190,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
         if (instance == null)
         {
-            Protocol.C2S_SaleUserMonster value = new Protocol.C2S_SaleUserMonster();
-            ProtoBuf.ProtoReader.NoteObject(value, source);
-            instance = value;
+            instance = new Protocol.C2S_SaleUserMonster();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
@@ -251,9 +244,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_Sample value = new Protocol.C2S_Sample();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_Sample();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         // A negative int32 travels as a 10-byte varint, because it is
@@ -267,9 +259,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_Sample value = new Protocol.C2S_Sample();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_Sample();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         string val = source.ReadString();
@@ -285,9 +276,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_Sample value = new Protocol.C2S_Sample();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_Sample();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                     };
@@ -297,9 +287,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
         if (instance == null)
         {
-            Protocol.C2S_Sample value = new Protocol.C2S_Sample();
-            ProtoBuf.ProtoReader.NoteObject(value, source);
-            instance = value;
+            instance = new Protocol.C2S_Sample();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
@@ -342,9 +331,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SearchUserData value = new Protocol.C2S_SearchUserData();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SearchUserData();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         string val = source.ReadString();
@@ -359,9 +347,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SearchUserData value = new Protocol.C2S_SearchUserData();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SearchUserData();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                     };
@@ -371,9 +358,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
         if (instance == null)
         {
-            Protocol.C2S_SearchUserData value = new Protocol.C2S_SearchUserData();
-            ProtoBuf.ProtoReader.NoteObject(value, source);
-            instance = value;
+            instance = new Protocol.C2S_SearchUserData();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
@@ -478,9 +464,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         long val = source.ReadInt64();
@@ -492,9 +477,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         int val = source.ReadInt32();
@@ -506,9 +490,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         int val = source.ReadInt32();
@@ -520,9 +503,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         int val = source.ReadInt32();
@@ -534,9 +516,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         int val = source.ReadInt32();
@@ -548,9 +529,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         bool val = source.ReadBoolean();
@@ -562,9 +542,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         int val = source.ReadInt32();
@@ -576,9 +555,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         List<Protocol.CoffinGetData> list4 = instance.coffin_get_data;
@@ -605,9 +583,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendCoffinItem();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                     };
@@ -617,9 +594,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
         if (instance == null)
         {
-            Protocol.C2S_SendCoffinItem value = new Protocol.C2S_SendCoffinItem();
-            ProtoBuf.ProtoReader.NoteObject(value, source);
-            instance = value;
+            instance = new Protocol.C2S_SendCoffinItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
@@ -659,9 +635,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendInvitationReward value = new Protocol.C2S_SendInvitationReward();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendInvitationReward();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         long val = source.ReadInt64();
@@ -673,9 +648,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendInvitationReward value = new Protocol.C2S_SendInvitationReward();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendInvitationReward();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                     };
@@ -685,9 +659,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
         if (instance == null)
         {
-            Protocol.C2S_SendInvitationReward value = new Protocol.C2S_SendInvitationReward();
-            ProtoBuf.ProtoReader.NoteObject(value, source);
-            instance = value;
+            instance = new Protocol.C2S_SendInvitationReward();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
@@ -741,9 +714,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendUserStamina value = new Protocol.C2S_SendUserStamina();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendUserStamina();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         bool val = source.ReadBoolean();
@@ -755,9 +727,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendUserStamina value = new Protocol.C2S_SendUserStamina();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendUserStamina();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
                         List<long> list4 = instance.user_ids;
@@ -794,9 +765,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     {
                         if (instance == null)
                         {
-                            Protocol.C2S_SendUserStamina value = new Protocol.C2S_SendUserStamina();
-                            ProtoBuf.ProtoReader.NoteObject(value, source);
-                            instance = value;
+                            instance = new Protocol.C2S_SendUserStamina();
+                            ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         source.AppendExtensionData(instance);
                     };
@@ -806,9 +776,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
         if (instance == null)
         {
-            Protocol.C2S_SendUserStamina value = new Protocol.C2S_SendUserStamina();
-            ProtoBuf.ProtoReader.NoteObject(value, source);
-            instance = value;
+            instance = new Protocol.C2S_SendUserStamina();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }

@@ -36,18 +36,16 @@ public sealed partial class NorveLor : TypeModel
 								case 7:
 									if (instance == null)
 									{
-										Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-										ProtoReader.NoteObject(newInstance, source);
-										instance = newInstance;
+										instance = new Protocol.C2S_SetRaidStageResult();
+										ProtoReader.NoteObject(instance, source);
 									}
 									instance.total_damage = source.ReadInt32();
 									continue;
 								case 8:
 									if (instance == null)
 									{
-										Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-										ProtoReader.NoteObject(newInstance, source);
-										instance = newInstance;
+										instance = new Protocol.C2S_SetRaidStageResult();
+										ProtoReader.NoteObject(instance, source);
 									}
 									instance.kill_count = source.ReadInt32();
 									continue;
@@ -55,9 +53,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-										ProtoReader.NoteObject(newInstance, source);
-										instance = newInstance;
+										instance = new Protocol.C2S_SetRaidStageResult();
+										ProtoReader.NoteObject(instance, source);
 									}
 									// The status is mapped one value at a time, so a number from a
 									// newer enum throws instead of being cast blindly.
@@ -104,18 +101,16 @@ public sealed partial class NorveLor : TypeModel
 								case 10:
 									if (instance == null)
 									{
-										Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-										ProtoReader.NoteObject(newInstance, source);
-										instance = newInstance;
+										instance = new Protocol.C2S_SetRaidStageResult();
+										ProtoReader.NoteObject(instance, source);
 									}
 									instance.first_sv_start_time = source.ReadInt32();
 									continue;
 								case 11:
 									if (instance == null)
 									{
-										Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-										ProtoReader.NoteObject(newInstance, source);
-										instance = newInstance;
+										instance = new Protocol.C2S_SetRaidStageResult();
+										ProtoReader.NoteObject(instance, source);
 									}
 									instance.total_play_count = source.ReadInt32();
 									continue;
@@ -123,9 +118,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-										ProtoReader.NoteObject(newInstance, source);
-										instance = newInstance;
+										instance = new Protocol.C2S_SetRaidStageResult();
+										ProtoReader.NoteObject(instance, source);
 									}
 									List<Protocol.DeckMonsterResultData> deckList = instance.deck_monster_result_data;
 									if (deckList == null)
@@ -151,9 +145,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-										ProtoReader.NoteObject(newInstance, source);
-										instance = newInstance;
+										instance = new Protocol.C2S_SetRaidStageResult();
+										ProtoReader.NoteObject(instance, source);
 									}
 									Protocol.FloorResult existingFloorResult = instance.floor_result;
 									SubItemToken token = ProtoReader.StartSubItem(source);
@@ -172,9 +165,8 @@ public sealed partial class NorveLor : TypeModel
 								}
 								if (instance == null)
 								{
-									Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-									ProtoReader.NoteObject(newInstance, source);
-									instance = newInstance;
+									instance = new Protocol.C2S_SetRaidStageResult();
+									ProtoReader.NoteObject(instance, source);
 								}
 								// Unknown field numbers are stored on the instance for later
 								// re-emission instead of being skipped.
@@ -184,9 +176,8 @@ public sealed partial class NorveLor : TypeModel
 							{
 								if (instance == null)
 								{
-									Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-									ProtoReader.NoteObject(newInstance, source);
-									instance = newInstance;
+									instance = new Protocol.C2S_SetRaidStageResult();
+									ProtoReader.NoteObject(instance, source);
 								}
 								instance.raid_index = source.ReadInt32();
 							}
@@ -195,9 +186,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetRaidStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							instance.raid_id = source.ReadInt32();
 						}
@@ -206,9 +196,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (instance == null)
 						{
-							Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-							ProtoReader.NoteObject(newInstance, source);
-							instance = newInstance;
+							instance = new Protocol.C2S_SetRaidStageResult();
+							ProtoReader.NoteObject(instance, source);
 						}
 						// raid_host_id is the only 64-bit field in this message and must be read
 						// with ReadInt64 to match its wire width.
@@ -219,9 +208,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-						ProtoReader.NoteObject(newInstance, source);
-						instance = newInstance;
+						instance = new Protocol.C2S_SetRaidStageResult();
+						ProtoReader.NoteObject(instance, source);
 					}
 					instance.stage_id = source.ReadInt32();
 				}
@@ -230,18 +218,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-					ProtoReader.NoteObject(newInstance, source);
-					instance = newInstance;
+					instance = new Protocol.C2S_SetRaidStageResult();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.map_id = source.ReadInt32();
 			}
 		}
 		if (instance == null)
 		{
-			Protocol.C2S_SetRaidStageResult newInstance = new Protocol.C2S_SetRaidStageResult();
-			ProtoReader.NoteObject(newInstance, source);
-			instance = newInstance;
+			instance = new Protocol.C2S_SetRaidStageResult();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -471,9 +457,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							int rawValue = source.ReadInt32();
 							if (rawValue != 0)
@@ -520,27 +505,24 @@ public sealed partial class NorveLor : TypeModel
 						case 5:
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							instance.event_dungeon_id = source.ReadInt32();
 							continue;
 						case 6:
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							instance.first_sv_start_time = source.ReadInt32();
 							continue;
 						case 7:
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							instance.total_play_count = source.ReadInt32();
 							continue;
@@ -548,9 +530,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							List<Protocol.DeckMonsterResultData> deckList = instance.deck_monster_result_data;
 							if (deckList == null)
@@ -573,9 +554,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							List<Protocol.FloorResult> floorList = instance.floor_result;
 							if (floorList == null)
@@ -600,9 +580,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							Protocol.FailedData existingFailedData = instance.faild_data;
 							SubItemToken token = ProtoReader.StartSubItem(source);
@@ -620,9 +599,8 @@ public sealed partial class NorveLor : TypeModel
 						case 11:
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							instance.gain_gold_stage = source.ReadInt32();
 							continue;
@@ -630,9 +608,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							List<Protocol.StageEvaluateRankType> rankList = instance.stage_evaluate_rank_type_list;
 							if (rankList == null)
@@ -821,9 +798,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							Protocol.RaidStageData existingRaidStageData = instance.raid_stage_data;
 							SubItemToken token = ProtoReader.StartSubItem(source);
@@ -840,9 +816,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-								ProtoReader.NoteObject(newInstance, source);
-								instance = newInstance;
+								instance = new Protocol.C2S_SetStageResult();
+								ProtoReader.NoteObject(instance, source);
 							}
 							instance.max_chain_count = source.ReadInt32();
 							continue;
@@ -850,9 +825,8 @@ public sealed partial class NorveLor : TypeModel
 						}
 						if (instance == null)
 						{
-							Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-							ProtoReader.NoteObject(newInstance, source);
-							instance = newInstance;
+							instance = new Protocol.C2S_SetStageResult();
+							ProtoReader.NoteObject(instance, source);
 						}
 						source.AppendExtensionData(instance);
 					}
@@ -860,9 +834,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (instance == null)
 						{
-							Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-							ProtoReader.NoteObject(newInstance, source);
-							instance = newInstance;
+							instance = new Protocol.C2S_SetStageResult();
+							ProtoReader.NoteObject(instance, source);
 						}
 						instance.current_floor_id = source.ReadInt32();
 					}
@@ -871,9 +844,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-						ProtoReader.NoteObject(newInstance, source);
-						instance = newInstance;
+						instance = new Protocol.C2S_SetStageResult();
+						ProtoReader.NoteObject(instance, source);
 					}
 					instance.stage_id = source.ReadInt32();
 				}
@@ -882,18 +854,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-					ProtoReader.NoteObject(newInstance, source);
-					instance = newInstance;
+					instance = new Protocol.C2S_SetStageResult();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.map_id = source.ReadInt32();
 			}
 		}
 		if (instance == null)
 		{
-			Protocol.C2S_SetStageResult newInstance = new Protocol.C2S_SetStageResult();
-			ProtoReader.NoteObject(newInstance, source);
-			instance = newInstance;
+			instance = new Protocol.C2S_SetStageResult();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -927,9 +897,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.C2S_SetUserAbility newInstance = new Protocol.C2S_SetUserAbility();
-					ProtoReader.NoteObject(newInstance, source);
-					instance = newInstance;
+					instance = new Protocol.C2S_SetUserAbility();
+					ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 			}
@@ -937,18 +906,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.C2S_SetUserAbility newInstance = new Protocol.C2S_SetUserAbility();
-					ProtoReader.NoteObject(newInstance, source);
-					instance = newInstance;
+					instance = new Protocol.C2S_SetUserAbility();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.overwrite = source.ReadBoolean();
 			}
 		}
 		if (instance == null)
 		{
-			Protocol.C2S_SetUserAbility newInstance = new Protocol.C2S_SetUserAbility();
-			ProtoReader.NoteObject(newInstance, source);
-			instance = newInstance;
+			instance = new Protocol.C2S_SetUserAbility();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -993,9 +960,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						Protocol.C2S_SetUserChapterData newInstance = new Protocol.C2S_SetUserChapterData();
-						ProtoReader.NoteObject(newInstance, source);
-						instance = newInstance;
+						instance = new Protocol.C2S_SetUserChapterData();
+						ProtoReader.NoteObject(instance, source);
 					}
 					source.AppendExtensionData(instance);
 				}
@@ -1003,9 +969,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						Protocol.C2S_SetUserChapterData newInstance = new Protocol.C2S_SetUserChapterData();
-						ProtoReader.NoteObject(newInstance, source);
-						instance = newInstance;
+						instance = new Protocol.C2S_SetUserChapterData();
+						ProtoReader.NoteObject(instance, source);
 					}
 					Protocol.ChapterData existingChapterData = instance.chapter_data;
 					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -1022,18 +987,16 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.C2S_SetUserChapterData newInstance = new Protocol.C2S_SetUserChapterData();
-					ProtoReader.NoteObject(newInstance, source);
-					instance = newInstance;
+					instance = new Protocol.C2S_SetUserChapterData();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.user_id = source.ReadInt64();
 			}
 		}
 		if (instance == null)
 		{
-			Protocol.C2S_SetUserChapterData newInstance = new Protocol.C2S_SetUserChapterData();
-			ProtoReader.NoteObject(newInstance, source);
-			instance = newInstance;
+			instance = new Protocol.C2S_SetUserChapterData();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}

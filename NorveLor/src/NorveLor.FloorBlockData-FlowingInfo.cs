@@ -22,9 +22,8 @@ public sealed partial class NorveLor : TypeModel
 				// that is returned.
 				if (__pbn__obj == null)
 				{
-					FloorBlockData floorBlockData = new FloorBlockData();
-					ProtoReader.NoteObject(floorBlockData, __pbn__reader);
-					__pbn__obj = floorBlockData;
+					__pbn__obj = new FloorBlockData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<int> list = __pbn__obj.block_appear_count;
 				if (list == null)
@@ -62,9 +61,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorBlockData floorBlockData2 = new FloorBlockData();
-					ProtoReader.NoteObject(floorBlockData2, __pbn__reader);
-					__pbn__obj = floorBlockData2;
+					__pbn__obj = new FloorBlockData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<int> list2 = __pbn__obj.block_destroy_count;
 				if (list2 == null)
@@ -95,9 +93,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorBlockData floorBlockData3 = new FloorBlockData();
-					ProtoReader.NoteObject(floorBlockData3, __pbn__reader);
-					__pbn__obj = floorBlockData3;
+					__pbn__obj = new FloorBlockData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				// Unknown field numbers are stored on the object as raw extension data so that a
 				// later Write can emit them again unchanged.
@@ -110,9 +107,8 @@ public sealed partial class NorveLor : TypeModel
 		// input holds no fields.
 		if (__pbn__obj == null)
 		{
-			FloorBlockData floorBlockData4 = new FloorBlockData();
-			ProtoReader.NoteObject(floorBlockData4, __pbn__reader);
-			__pbn__obj = floorBlockData4;
+			__pbn__obj = new FloorBlockData();
+			ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 		}
 		return __pbn__obj;
 	}
@@ -170,9 +166,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorMonsterData floorMonsterData = new FloorMonsterData();
-					ProtoReader.NoteObject(floorMonsterData, __pbn__reader);
-					__pbn__obj = floorMonsterData;
+					__pbn__obj = new FloorMonsterData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int monster_id = __pbn__reader.ReadInt32();
 				__pbn__obj.monster_id = monster_id;
@@ -182,9 +177,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorMonsterData floorMonsterData2 = new FloorMonsterData();
-					ProtoReader.NoteObject(floorMonsterData2, __pbn__reader);
-					__pbn__obj = floorMonsterData2;
+					__pbn__obj = new FloorMonsterData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int appear_count = __pbn__reader.ReadInt32();
 				__pbn__obj.appear_count = appear_count;
@@ -194,9 +188,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorMonsterData floorMonsterData3 = new FloorMonsterData();
-					ProtoReader.NoteObject(floorMonsterData3, __pbn__reader);
-					__pbn__obj = floorMonsterData3;
+					__pbn__obj = new FloorMonsterData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int kill_count = __pbn__reader.ReadInt32();
 				__pbn__obj.kill_count = kill_count;
@@ -206,9 +199,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorMonsterData floorMonsterData4 = new FloorMonsterData();
-					ProtoReader.NoteObject(floorMonsterData4, __pbn__reader);
-					__pbn__obj = floorMonsterData4;
+					__pbn__obj = new FloorMonsterData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int use_skill_count = __pbn__reader.ReadInt32();
 				__pbn__obj.use_skill_count = use_skill_count;
@@ -218,9 +210,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorMonsterData floorMonsterData5 = new FloorMonsterData();
-					ProtoReader.NoteObject(floorMonsterData5, __pbn__reader);
-					__pbn__obj = floorMonsterData5;
+					__pbn__obj = new FloorMonsterData();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				__pbn__reader.AppendExtensionData(__pbn__obj);
 				break;
@@ -229,9 +220,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (__pbn__obj == null)
 		{
-			FloorMonsterData floorMonsterData6 = new FloorMonsterData();
-			ProtoReader.NoteObject(floorMonsterData6, __pbn__reader);
-			__pbn__obj = floorMonsterData6;
+			__pbn__obj = new FloorMonsterData();
+			ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 		}
 		return __pbn__obj;
 	}
@@ -471,9 +461,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult = new FloorResult();
-					ProtoReader.NoteObject(floorResult, __pbn__reader);
-					__pbn__obj = floorResult;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int floor_id = __pbn__reader.ReadInt32();
 				__pbn__obj.floor_id = floor_id;
@@ -483,9 +472,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult2 = new FloorResult();
-					ProtoReader.NoteObject(floorResult2, __pbn__reader);
-					__pbn__obj = floorResult2;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int play_second = __pbn__reader.ReadInt32();
 				__pbn__obj.play_second = play_second;
@@ -495,9 +483,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult3 = new FloorResult();
-					ProtoReader.NoteObject(floorResult3, __pbn__reader);
-					__pbn__obj = floorResult3;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int billing_value = __pbn__reader.ReadInt32();
 				__pbn__obj.billing_value = billing_value;
@@ -507,9 +494,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult4 = new FloorResult();
-					ProtoReader.NoteObject(floorResult4, __pbn__reader);
-					__pbn__obj = floorResult4;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int floor_type = __pbn__reader.ReadInt32();
 				__pbn__obj.floor_type = floor_type;
@@ -519,9 +505,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult5 = new FloorResult();
-					ProtoReader.NoteObject(floorResult5, __pbn__reader);
-					__pbn__obj = floorResult5;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<Protocol.ItemInfo> list = __pbn__obj.appear_item_info;
 				if (list == null)
@@ -547,9 +532,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult6 = new FloorResult();
-					ProtoReader.NoteObject(floorResult6, __pbn__reader);
-					__pbn__obj = floorResult6;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<Protocol.ItemInfo> list2 = __pbn__obj.get_item_info;
 				if (list2 == null)
@@ -571,9 +555,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult7 = new FloorResult();
-					ProtoReader.NoteObject(floorResult7, __pbn__reader);
-					__pbn__obj = floorResult7;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<Protocol.MonsterInfo> list3 = __pbn__obj.get_monster_info;
 				if (list3 == null)
@@ -595,9 +578,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult8 = new FloorResult();
-					ProtoReader.NoteObject(floorResult8, __pbn__reader);
-					__pbn__obj = floorResult8;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<Protocol.FloorMonsterData> list4 = __pbn__obj.floor_monster_data;
 				if (list4 == null)
@@ -619,9 +601,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult9 = new FloorResult();
-					ProtoReader.NoteObject(floorResult9, __pbn__reader);
-					__pbn__obj = floorResult9;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				Protocol.FloorBlockData floor_block_data = __pbn__obj.floor_block_data;
 				value = ProtoReader.StartSubItem(__pbn__reader);
@@ -643,9 +624,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult10 = new FloorResult();
-					ProtoReader.NoteObject(floorResult10, __pbn__reader);
-					__pbn__obj = floorResult10;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int fever_count = __pbn__reader.ReadInt32();
 				__pbn__obj.fever_count = fever_count;
@@ -655,9 +635,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult11 = new FloorResult();
-					ProtoReader.NoteObject(floorResult11, __pbn__reader);
-					__pbn__obj = floorResult11;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<Protocol.EventData> list5 = __pbn__obj.event_data;
 				if (list5 == null)
@@ -679,9 +658,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult12 = new FloorResult();
-					ProtoReader.NoteObject(floorResult12, __pbn__reader);
-					__pbn__obj = floorResult12;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int user_level = __pbn__reader.ReadInt32();
 				__pbn__obj.user_level = user_level;
@@ -691,9 +669,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult13 = new FloorResult();
-					ProtoReader.NoteObject(floorResult13, __pbn__reader);
-					__pbn__obj = floorResult13;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int user_atk = __pbn__reader.ReadInt32();
 				__pbn__obj.user_atk = user_atk;
@@ -703,9 +680,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult14 = new FloorResult();
-					ProtoReader.NoteObject(floorResult14, __pbn__reader);
-					__pbn__obj = floorResult14;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int user_hp = __pbn__reader.ReadInt32();
 				__pbn__obj.user_hp = user_hp;
@@ -715,9 +691,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult15 = new FloorResult();
-					ProtoReader.NoteObject(floorResult15, __pbn__reader);
-					__pbn__obj = floorResult15;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int user_def = __pbn__reader.ReadInt32();
 				__pbn__obj.user_def = user_def;
@@ -727,9 +702,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult16 = new FloorResult();
-					ProtoReader.NoteObject(floorResult16, __pbn__reader);
-					__pbn__obj = floorResult16;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				// ReadSingle consumes the four Fixed32 bytes that the writer emits for field 16.
 				float user_agi = __pbn__reader.ReadSingle();
@@ -740,9 +714,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult17 = new FloorResult();
-					ProtoReader.NoteObject(floorResult17, __pbn__reader);
-					__pbn__obj = floorResult17;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int turn_count = __pbn__reader.ReadInt32();
 				__pbn__obj.turn_count = turn_count;
@@ -752,9 +725,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult18 = new FloorResult();
-					ProtoReader.NoteObject(floorResult18, __pbn__reader);
-					__pbn__obj = floorResult18;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int damage_value = __pbn__reader.ReadInt32();
 				__pbn__obj.damage_value = damage_value;
@@ -764,9 +736,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult19 = new FloorResult();
-					ProtoReader.NoteObject(floorResult19, __pbn__reader);
-					__pbn__obj = floorResult19;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				Protocol.HandlingLog handling_log = __pbn__obj.handling_log;
 				value = ProtoReader.StartSubItem(__pbn__reader);
@@ -785,9 +756,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult20 = new FloorResult();
-					ProtoReader.NoteObject(floorResult20, __pbn__reader);
-					__pbn__obj = floorResult20;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int appear_treasure_box_count = __pbn__reader.ReadInt32();
 				__pbn__obj.appear_treasure_box_count = appear_treasure_box_count;
@@ -797,9 +767,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult21 = new FloorResult();
-					ProtoReader.NoteObject(floorResult21, __pbn__reader);
-					__pbn__obj = floorResult21;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int open_treasure_box_count = __pbn__reader.ReadInt32();
 				__pbn__obj.open_treasure_box_count = open_treasure_box_count;
@@ -809,9 +778,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult22 = new FloorResult();
-					ProtoReader.NoteObject(floorResult22, __pbn__reader);
-					__pbn__obj = floorResult22;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int get_treasure_gem = __pbn__reader.ReadInt32();
 				__pbn__obj.get_treasure_gem = get_treasure_gem;
@@ -821,9 +789,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult23 = new FloorResult();
-					ProtoReader.NoteObject(floorResult23, __pbn__reader);
-					__pbn__obj = floorResult23;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int get_treasure_gold = __pbn__reader.ReadInt32();
 				__pbn__obj.get_treasure_gold = get_treasure_gold;
@@ -833,9 +800,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult24 = new FloorResult();
-					ProtoReader.NoteObject(floorResult24, __pbn__reader);
-					__pbn__obj = floorResult24;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				List<int> list = __pbn__obj.open_treasure_box_appear_counter;
 				if (list == null)
@@ -866,9 +832,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult25 = new FloorResult();
-					ProtoReader.NoteObject(floorResult25, __pbn__reader);
-					__pbn__obj = floorResult25;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int rush_turn = __pbn__reader.ReadInt32();
 				__pbn__obj.rush_turn = rush_turn;
@@ -878,9 +843,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult26 = new FloorResult();
-					ProtoReader.NoteObject(floorResult26, __pbn__reader);
-					__pbn__obj = floorResult26;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int rush_count = __pbn__reader.ReadInt32();
 				__pbn__obj.rush_count = rush_count;
@@ -890,9 +854,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FloorResult floorResult27 = new FloorResult();
-					ProtoReader.NoteObject(floorResult27, __pbn__reader);
-					__pbn__obj = floorResult27;
+					__pbn__obj = new FloorResult();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				__pbn__reader.AppendExtensionData(__pbn__obj);
 				break;
@@ -901,9 +864,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (__pbn__obj == null)
 		{
-			FloorResult floorResult28 = new FloorResult();
-			ProtoReader.NoteObject(floorResult28, __pbn__reader);
-			__pbn__obj = floorResult28;
+			__pbn__obj = new FloorResult();
+			ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 		}
 		return __pbn__obj;
 	}
@@ -950,9 +912,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FlowingInfo flowingInfo = new FlowingInfo();
-					ProtoReader.NoteObject(flowingInfo, __pbn__reader);
-					__pbn__obj = flowingInfo;
+					__pbn__obj = new FlowingInfo();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int id = __pbn__reader.ReadInt32();
 				__pbn__obj.id = id;
@@ -962,9 +923,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FlowingInfo flowingInfo2 = new FlowingInfo();
-					ProtoReader.NoteObject(flowingInfo2, __pbn__reader);
-					__pbn__obj = flowingInfo2;
+					__pbn__obj = new FlowingInfo();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				string text = __pbn__reader.ReadString();
 				// The text is assigned only when the reader produced a string. Otherwise the
@@ -979,9 +939,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FlowingInfo flowingInfo3 = new FlowingInfo();
-					ProtoReader.NoteObject(flowingInfo3, __pbn__reader);
-					__pbn__obj = flowingInfo3;
+					__pbn__obj = new FlowingInfo();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				int rest_second = __pbn__reader.ReadInt32();
 				__pbn__obj.rest_second = rest_second;
@@ -991,9 +950,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (__pbn__obj == null)
 				{
-					FlowingInfo flowingInfo4 = new FlowingInfo();
-					ProtoReader.NoteObject(flowingInfo4, __pbn__reader);
-					__pbn__obj = flowingInfo4;
+					__pbn__obj = new FlowingInfo();
+					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				__pbn__reader.AppendExtensionData(__pbn__obj);
 				break;
@@ -1002,9 +960,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (__pbn__obj == null)
 		{
-			FlowingInfo flowingInfo5 = new FlowingInfo();
-			ProtoReader.NoteObject(flowingInfo5, __pbn__reader);
-			__pbn__obj = flowingInfo5;
+			__pbn__obj = new FlowingInfo();
+			ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 		}
 		return __pbn__obj;
 	}

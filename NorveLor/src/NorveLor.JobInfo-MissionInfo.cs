@@ -109,12 +109,11 @@ public sealed partial class NorveLor : TypeModel
 									{
 										if (a == null)
 										{
-											global::Protocol.JobInfo jobInfo = new global::Protocol.JobInfo();
+											a = new global::Protocol.JobInfo();
 											// NoteObject registers the new instance with the
 											// reader as soon as it exists. This has to happen
 											// before any nested data is read.
-											global::ProtoBuf.ProtoReader.NoteObject(jobInfo, b);
-											a = jobInfo;
+											global::ProtoBuf.ProtoReader.NoteObject(a, b);
 										}
 										// An unrecognised field number is kept as extension data
 										// instead of being skipped, which lets Write re-emit it
@@ -125,9 +124,8 @@ public sealed partial class NorveLor : TypeModel
 									{
 										if (a == null)
 										{
-											global::Protocol.JobInfo jobInfo2 = new global::Protocol.JobInfo();
-											global::ProtoBuf.ProtoReader.NoteObject(jobInfo2, b);
-											a = jobInfo2;
+											a = new global::Protocol.JobInfo();
+											global::ProtoBuf.ProtoReader.NoteObject(a, b);
 										}
 										int num = b.ReadInt32();
 										a.color_no = num;
@@ -137,9 +135,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (a == null)
 									{
-										global::Protocol.JobInfo jobInfo3 = new global::Protocol.JobInfo();
-										global::ProtoBuf.ProtoReader.NoteObject(jobInfo3, b);
-										a = jobInfo3;
+										a = new global::Protocol.JobInfo();
+										global::ProtoBuf.ProtoReader.NoteObject(a, b);
 									}
 									long num2 = b.ReadInt64();
 									a.shield_unique_id = num2;
@@ -149,9 +146,8 @@ public sealed partial class NorveLor : TypeModel
 							{
 								if (a == null)
 								{
-									global::Protocol.JobInfo jobInfo4 = new global::Protocol.JobInfo();
-									global::ProtoBuf.ProtoReader.NoteObject(jobInfo4, b);
-									a = jobInfo4;
+									a = new global::Protocol.JobInfo();
+									global::ProtoBuf.ProtoReader.NoteObject(a, b);
 								}
 								long num3 = b.ReadInt64();
 								a.weapon_unique_id = num3;
@@ -161,9 +157,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (a == null)
 							{
-								global::Protocol.JobInfo jobInfo5 = new global::Protocol.JobInfo();
-								global::ProtoBuf.ProtoReader.NoteObject(jobInfo5, b);
-								a = jobInfo5;
+								a = new global::Protocol.JobInfo();
+								global::ProtoBuf.ProtoReader.NoteObject(a, b);
 							}
 							int num4 = b.ReadInt32();
 							a.exp = num4;
@@ -173,9 +168,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (a == null)
 						{
-							global::Protocol.JobInfo jobInfo6 = new global::Protocol.JobInfo();
-							global::ProtoBuf.ProtoReader.NoteObject(jobInfo6, b);
-							a = jobInfo6;
+							a = new global::Protocol.JobInfo();
+							global::ProtoBuf.ProtoReader.NoteObject(a, b);
 						}
 						int num5 = b.ReadInt32();
 						a.level = num5;
@@ -185,9 +179,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (a == null)
 					{
-						global::Protocol.JobInfo jobInfo7 = new global::Protocol.JobInfo();
-						global::ProtoBuf.ProtoReader.NoteObject(jobInfo7, b);
-						a = jobInfo7;
+						a = new global::Protocol.JobInfo();
+						global::ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					// Ids 0 to 2 map to GenderUnknow, GenderMale and GenderFemale. Any other
 					// number throws here and aborts the whole read.
@@ -216,9 +209,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					global::Protocol.JobInfo jobInfo8 = new global::Protocol.JobInfo();
-					global::ProtoBuf.ProtoReader.NoteObject(jobInfo8, b);
-					a = jobInfo8;
+					a = new global::Protocol.JobInfo();
+					global::ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				int num7 = b.ReadInt32();
 				a.job_id = num7;
@@ -226,9 +218,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (a == null)
 		{
-			global::Protocol.JobInfo jobInfo9 = new global::Protocol.JobInfo();
-			global::ProtoBuf.ProtoReader.NoteObject(jobInfo9, b);
-			a = jobInfo9;
+			a = new global::Protocol.JobInfo();
+			global::ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		// The returned instance is either the caller's object, which has been mutated in place, or
 		// a newly created one. Callers should use the return value.
@@ -337,9 +328,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (a == null)
 						{
-							global::Protocol.LinkUserInfo linkUserInfo = new global::Protocol.LinkUserInfo();
-							global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo, b);
-							a = linkUserInfo;
+							a = new global::Protocol.LinkUserInfo();
+							global::ProtoBuf.ProtoReader.NoteObject(a, b);
 						}
 						b.AppendExtensionData(a);
 					}
@@ -347,9 +337,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (a == null)
 						{
-							global::Protocol.LinkUserInfo linkUserInfo2 = new global::Protocol.LinkUserInfo();
-							global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo2, b);
-							a = linkUserInfo2;
+							a = new global::Protocol.LinkUserInfo();
+							global::ProtoBuf.ProtoReader.NoteObject(a, b);
 						}
 						// The existing nested object is passed in, so a repeated field 3 merges
 						// into the same instance instead of replacing it.
@@ -371,9 +360,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (a == null)
 					{
-						global::Protocol.LinkUserInfo linkUserInfo3 = new global::Protocol.LinkUserInfo();
-						global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo3, b);
-						a = linkUserInfo3;
+						a = new global::Protocol.LinkUserInfo();
+						global::ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					global::Protocol.UserDungeonStatus user_dungeon_status = a.user_dungeon_status;
 					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(b);
@@ -390,9 +378,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					global::Protocol.LinkUserInfo linkUserInfo4 = new global::Protocol.LinkUserInfo();
-					global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo4, b);
-					a = linkUserInfo4;
+					a = new global::Protocol.LinkUserInfo();
+					global::ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				global::Protocol.UserSimpleInfo user_simple_info = a.user_simple_info;
 				global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(b);
@@ -407,9 +394,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (a == null)
 		{
-			global::Protocol.LinkUserInfo linkUserInfo5 = new global::Protocol.LinkUserInfo();
-			global::ProtoBuf.ProtoReader.NoteObject(linkUserInfo5, b);
-			a = linkUserInfo5;
+			a = new global::Protocol.LinkUserInfo();
+			global::ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -599,9 +585,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (a == null)
 					{
-						global::Protocol.MissionIdAndEvent missionIdAndEvent = new global::Protocol.MissionIdAndEvent();
-						global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent, b);
-						a = missionIdAndEvent;
+						a = new global::Protocol.MissionIdAndEvent();
+						global::ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					b.AppendExtensionData(a);
 				}
@@ -609,9 +594,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (a == null)
 					{
-						global::Protocol.MissionIdAndEvent missionIdAndEvent2 = new global::Protocol.MissionIdAndEvent();
-						global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent2, b);
-						a = missionIdAndEvent2;
+						a = new global::Protocol.MissionIdAndEvent();
+						global::ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					int num = b.ReadInt32();
 					a.mission_event_id = num;
@@ -621,9 +605,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					global::Protocol.MissionIdAndEvent missionIdAndEvent3 = new global::Protocol.MissionIdAndEvent();
-					global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent3, b);
-					a = missionIdAndEvent3;
+					a = new global::Protocol.MissionIdAndEvent();
+					global::ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				int num2 = b.ReadInt32();
 				a.mission_id = num2;
@@ -632,9 +615,8 @@ public sealed partial class NorveLor : TypeModel
 		// An empty message still yields a fresh MissionIdAndEvent instead of null.
 		if (a == null)
 		{
-			global::Protocol.MissionIdAndEvent missionIdAndEvent4 = new global::Protocol.MissionIdAndEvent();
-			global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEvent4, b);
-			a = missionIdAndEvent4;
+			a = new global::Protocol.MissionIdAndEvent();
+			global::ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}
@@ -719,9 +701,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (a == null)
 							{
-								global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus = new global::Protocol.MissionIdAndEventStatus();
-								global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus, b);
-								a = missionIdAndEventStatus;
+								a = new global::Protocol.MissionIdAndEventStatus();
+								global::ProtoBuf.ProtoReader.NoteObject(a, b);
 							}
 							b.AppendExtensionData(a);
 						}
@@ -729,9 +710,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (a == null)
 							{
-								global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus2 = new global::Protocol.MissionIdAndEventStatus();
-								global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus2, b);
-								a = missionIdAndEventStatus2;
+								a = new global::Protocol.MissionIdAndEventStatus();
+								global::ProtoBuf.ProtoReader.NoteObject(a, b);
 							}
 							// This line clears any value left over from an earlier field 4 in the
 							// same message before the new varint is decoded.
@@ -763,9 +743,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (a == null)
 						{
-							global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus3 = new global::Protocol.MissionIdAndEventStatus();
-							global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus3, b);
-							a = missionIdAndEventStatus3;
+							a = new global::Protocol.MissionIdAndEventStatus();
+							global::ProtoBuf.ProtoReader.NoteObject(a, b);
 						}
 						// The null check guards the assignment, so a missing string never clears a
 						// title that is already set.
@@ -780,9 +759,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (a == null)
 					{
-						global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus4 = new global::Protocol.MissionIdAndEventStatus();
-						global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus4, b);
-						a = missionIdAndEventStatus4;
+						a = new global::Protocol.MissionIdAndEventStatus();
+						global::ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
 					int num2 = b.ReadInt32();
 					a.mission_event_id = num2;
@@ -792,9 +770,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (a == null)
 				{
-					global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus5 = new global::Protocol.MissionIdAndEventStatus();
-					global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus5, b);
-					a = missionIdAndEventStatus5;
+					a = new global::Protocol.MissionIdAndEventStatus();
+					global::ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
 				int num3 = b.ReadInt32();
 				a.mission_id = num3;
@@ -804,9 +781,8 @@ public sealed partial class NorveLor : TypeModel
 		// instance is created here.
 		if (a == null)
 		{
-			global::Protocol.MissionIdAndEventStatus missionIdAndEventStatus6 = new global::Protocol.MissionIdAndEventStatus();
-			global::ProtoBuf.ProtoReader.NoteObject(missionIdAndEventStatus6, b);
-			a = missionIdAndEventStatus6;
+			a = new global::Protocol.MissionIdAndEventStatus();
+			global::ProtoBuf.ProtoReader.NoteObject(a, b);
 		}
 		return a;
 	}

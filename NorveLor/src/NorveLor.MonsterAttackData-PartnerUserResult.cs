@@ -24,27 +24,24 @@ public sealed partial class NorveLor : TypeModel
 				// check because any field number may come first.
 				if (instance == null)
 				{
-					Protocol.MonsterAttackData obj = new Protocol.MonsterAttackData();
-					ProtoReader.NoteObject(obj, source);
-					instance = obj;
+					instance = new Protocol.MonsterAttackData();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_id = source.ReadInt32();
 				break;
 			case 2:
 				if (instance == null)
 				{
-					Protocol.MonsterAttackData obj2 = new Protocol.MonsterAttackData();
-					ProtoReader.NoteObject(obj2, source);
-					instance = obj2;
+					instance = new Protocol.MonsterAttackData();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.count = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					Protocol.MonsterAttackData obj3 = new Protocol.MonsterAttackData();
-					ProtoReader.NoteObject(obj3, source);
-					instance = obj3;
+					instance = new Protocol.MonsterAttackData();
+					ProtoReader.NoteObject(instance, source);
 				}
 				// Unknown fields are buffered on the instance so the matching Write can emit them
 				// again through AppendExtensionData, and data from a newer schema is not lost on a
@@ -57,9 +54,8 @@ public sealed partial class NorveLor : TypeModel
 		// when the scope held no fields.
 		if (instance == null)
 		{
-			Protocol.MonsterAttackData obj4 = new Protocol.MonsterAttackData();
-			ProtoReader.NoteObject(obj4, source);
-			instance = obj4;
+			instance = new Protocol.MonsterAttackData();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -127,54 +123,48 @@ public sealed partial class NorveLor : TypeModel
 			case 1:
 				if (instance == null)
 				{
-					Protocol.MonsterCollectionInfo obj = new Protocol.MonsterCollectionInfo();
-					ProtoReader.NoteObject(obj, source);
-					instance = obj;
+					instance = new Protocol.MonsterCollectionInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_id = source.ReadInt32();
 				break;
 			case 2:
 				if (instance == null)
 				{
-					Protocol.MonsterCollectionInfo obj2 = new Protocol.MonsterCollectionInfo();
-					ProtoReader.NoteObject(obj2, source);
-					instance = obj2;
+					instance = new Protocol.MonsterCollectionInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.get_monster_count = source.ReadInt32();
 				break;
 			case 3:
 				if (instance == null)
 				{
-					Protocol.MonsterCollectionInfo obj3 = new Protocol.MonsterCollectionInfo();
-					ProtoReader.NoteObject(obj3, source);
-					instance = obj3;
+					instance = new Protocol.MonsterCollectionInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.kill_monster_count = source.ReadInt32();
 				break;
 			case 4:
 				if (instance == null)
 				{
-					Protocol.MonsterCollectionInfo obj4 = new Protocol.MonsterCollectionInfo();
-					ProtoReader.NoteObject(obj4, source);
-					instance = obj4;
+					instance = new Protocol.MonsterCollectionInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.first_get_date = source.ReadInt32();
 				break;
 			case 5:
 				if (instance == null)
 				{
-					Protocol.MonsterCollectionInfo obj5 = new Protocol.MonsterCollectionInfo();
-					ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new Protocol.MonsterCollectionInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.picture_book_id = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					Protocol.MonsterCollectionInfo obj6 = new Protocol.MonsterCollectionInfo();
-					ProtoReader.NoteObject(obj6, source);
-					instance = obj6;
+					instance = new Protocol.MonsterCollectionInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -182,9 +172,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			Protocol.MonsterCollectionInfo obj7 = new Protocol.MonsterCollectionInfo();
-			ProtoReader.NoteObject(obj7, source);
-			instance = obj7;
+			instance = new Protocol.MonsterCollectionInfo();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -271,27 +260,24 @@ public sealed partial class NorveLor : TypeModel
 			case 1:
 				if (instance == null)
 				{
-					Protocol.MonsterDropInfo obj = new Protocol.MonsterDropInfo();
-					ProtoReader.NoteObject(obj, source);
-					instance = obj;
+					instance = new Protocol.MonsterDropInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.floor_id = source.ReadInt32();
 				break;
 			case 2:
 				if (instance == null)
 				{
-					Protocol.MonsterDropInfo obj2 = new Protocol.MonsterDropInfo();
-					ProtoReader.NoteObject(obj2, source);
-					instance = obj2;
+					instance = new Protocol.MonsterDropInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_id = source.ReadInt32();
 				break;
 			case 3:
 				if (instance == null)
 				{
-					Protocol.MonsterDropInfo obj3 = new Protocol.MonsterDropInfo();
-					ProtoReader.NoteObject(obj3, source);
-					instance = obj3;
+					instance = new Protocol.MonsterDropInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.kill_counter = source.ReadInt32();
 				break;
@@ -299,9 +285,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.MonsterDropInfo obj4 = new Protocol.MonsterDropInfo();
-					ProtoReader.NoteObject(obj4, source);
-					instance = obj4;
+					instance = new Protocol.MonsterDropInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				// The current value is loaded first, but every wire number from 0 to 5 replaces
 				// it, and any other number throws. The preload only matters if ThrowEnumException
@@ -341,18 +326,16 @@ public sealed partial class NorveLor : TypeModel
 			case 5:
 				if (instance == null)
 				{
-					Protocol.MonsterDropInfo obj5 = new Protocol.MonsterDropInfo();
-					ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new Protocol.MonsterDropInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.reward_value = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					Protocol.MonsterDropInfo obj6 = new Protocol.MonsterDropInfo();
-					ProtoReader.NoteObject(obj6, source);
-					instance = obj6;
+					instance = new Protocol.MonsterDropInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -360,9 +343,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			Protocol.MonsterDropInfo obj7 = new Protocol.MonsterDropInfo();
-			ProtoReader.NoteObject(obj7, source);
-			instance = obj7;
+			instance = new Protocol.MonsterDropInfo();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -476,108 +458,96 @@ public sealed partial class NorveLor : TypeModel
 			case 1:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj, source);
-					instance = obj;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.user_id = source.ReadInt64();
 				break;
 			case 2:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj2 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj2, source);
-					instance = obj2;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.unique_monster_id = source.ReadInt32();
 				break;
 			case 3:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj3 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj3, source);
-					instance = obj3;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_id = source.ReadInt32();
 				break;
 			case 4:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj4 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj4, source);
-					instance = obj4;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_count = source.ReadInt32();
 				break;
 			case 5:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj5 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj5, source);
-					instance = obj5;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_level = source.ReadInt32();
 				break;
 			case 6:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj6 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj6, source);
-					instance = obj6;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_exp = source.ReadInt32();
 				break;
 			case 7:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj7 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj7, source);
-					instance = obj7;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_reliability = source.ReadInt32();
 				break;
 			case 8:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj8 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj8, source);
-					instance = obj8;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.skill1 = source.ReadInt32();
 				break;
 			case 9:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj9 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj9, source);
-					instance = obj9;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.skill2 = source.ReadInt32();
 				break;
 			case 10:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj10 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj10, source);
-					instance = obj10;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.skill3 = source.ReadInt32();
 				break;
 			case 11:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj11 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj11, source);
-					instance = obj11;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.skill4 = source.ReadInt32();
 				break;
 			case 12:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj12 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj12, source);
-					instance = obj12;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.skill5 = source.ReadInt32();
 				break;
@@ -585,9 +555,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj13 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj13, source);
-					instance = obj13;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				// ReadBoolean treats any nonzero varint as true.
 				bool is_favorite = source.ReadBoolean();
@@ -597,18 +566,16 @@ public sealed partial class NorveLor : TypeModel
 			case 14:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj14 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj14, source);
-					instance = obj14;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_luck = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					Protocol.MonsterInfo obj15 = new Protocol.MonsterInfo();
-					ProtoReader.NoteObject(obj15, source);
-					instance = obj15;
+					instance = new Protocol.MonsterInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -616,9 +583,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			Protocol.MonsterInfo obj16 = new Protocol.MonsterInfo();
-			ProtoReader.NoteObject(obj16, source);
-			instance = obj16;
+			instance = new Protocol.MonsterInfo();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -672,18 +638,16 @@ public sealed partial class NorveLor : TypeModel
 			case 1:
 				if (instance == null)
 				{
-					Protocol.MonsterMaterialInfo obj = new Protocol.MonsterMaterialInfo();
-					ProtoReader.NoteObject(obj, source);
-					instance = obj;
+					instance = new Protocol.MonsterMaterialInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.monster_id = source.ReadInt32();
 				break;
 			case 2:
 				if (instance == null)
 				{
-					Protocol.MonsterMaterialInfo obj2 = new Protocol.MonsterMaterialInfo();
-					ProtoReader.NoteObject(obj2, source);
-					instance = obj2;
+					instance = new Protocol.MonsterMaterialInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.luck_more = source.ReadInt32();
 				break;
@@ -691,9 +655,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.MonsterMaterialInfo obj3 = new Protocol.MonsterMaterialInfo();
-					ProtoReader.NoteObject(obj3, source);
-					instance = obj3;
+					instance = new Protocol.MonsterMaterialInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				System.Collections.Generic.List<Protocol.MonsterInfo> material_choices;
 				// Items from a repeated field 3 are appended to any list already on the instance,
@@ -725,9 +688,8 @@ public sealed partial class NorveLor : TypeModel
 			default:
 				if (instance == null)
 				{
-					Protocol.MonsterMaterialInfo obj4 = new Protocol.MonsterMaterialInfo();
-					ProtoReader.NoteObject(obj4, source);
-					instance = obj4;
+					instance = new Protocol.MonsterMaterialInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -735,9 +697,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			Protocol.MonsterMaterialInfo obj5 = new Protocol.MonsterMaterialInfo();
-			ProtoReader.NoteObject(obj5, source);
-			instance = obj5;
+			instance = new Protocol.MonsterMaterialInfo();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -830,9 +791,8 @@ public sealed partial class NorveLor : TypeModel
 			case 1:
 				if (instance == null)
 				{
-					Protocol.PartnerUser obj = new Protocol.PartnerUser();
-					ProtoReader.NoteObject(obj, source);
-					instance = obj;
+					instance = new Protocol.PartnerUser();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.user_id = source.ReadInt64();
 				break;
@@ -840,9 +800,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					Protocol.PartnerUser obj2 = new Protocol.PartnerUser();
-					ProtoReader.NoteObject(obj2, source);
-					instance = obj2;
+					instance = new Protocol.PartnerUser();
+					ProtoReader.NoteObject(instance, source);
 				}
 				string user_name = source.ReadString();
 				// The null check keeps a name already on the instance from being overwritten when
@@ -856,18 +815,16 @@ public sealed partial class NorveLor : TypeModel
 			case 3:
 				if (instance == null)
 				{
-					Protocol.PartnerUser obj3 = new Protocol.PartnerUser();
-					ProtoReader.NoteObject(obj3, source);
-					instance = obj3;
+					instance = new Protocol.PartnerUser();
+					ProtoReader.NoteObject(instance, source);
 				}
 				instance.gacha_count = source.ReadInt32();
 				break;
 			default:
 				if (instance == null)
 				{
-					Protocol.PartnerUser obj4 = new Protocol.PartnerUser();
-					ProtoReader.NoteObject(obj4, source);
-					instance = obj4;
+					instance = new Protocol.PartnerUser();
+					ProtoReader.NoteObject(instance, source);
 				}
 				source.AppendExtensionData(instance);
 				break;
@@ -875,9 +832,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			Protocol.PartnerUser obj5 = new Protocol.PartnerUser();
-			ProtoReader.NoteObject(obj5, source);
-			instance = obj5;
+			instance = new Protocol.PartnerUser();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}

@@ -19,9 +19,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PartnerUserResult value = new PartnerUserResult();
-					ProtoReader.NoteObject(value, r);
-					instance = value;
+					instance = new PartnerUserResult();
+					ProtoReader.NoteObject(instance, r);
 				}
 				long num = r.ReadInt64();
 				instance.user_id = num;
@@ -30,9 +29,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PartnerUserResult value2 = new PartnerUserResult();
-					ProtoReader.NoteObject(value2, r);
-					instance = value2;
+					instance = new PartnerUserResult();
+					ProtoReader.NoteObject(instance, r);
 				}
 				string text = r.ReadString();
 				if (text != null)
@@ -44,9 +42,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PartnerUserResult value3 = new PartnerUserResult();
-					ProtoReader.NoteObject(value3, r);
-					instance = value3;
+					instance = new PartnerUserResult();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num2 = r.ReadInt32();
 				instance.gacha_count = num2;
@@ -55,9 +52,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PartnerUserResult value4 = new PartnerUserResult();
-					ProtoReader.NoteObject(value4, r);
-					instance = value4;
+					instance = new PartnerUserResult();
+					ProtoReader.NoteObject(instance, r);
 				}
 				// When the field is absent the new list is filled, but it is never assigned back
 				// to instance.monster_info, so those items are not kept on the result.
@@ -85,9 +81,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PartnerUserResult value5 = new PartnerUserResult();
-					ProtoReader.NoteObject(value5, r);
-					instance = value5;
+					instance = new PartnerUserResult();
+					ProtoReader.NoteObject(instance, r);
 				}
 				SubItemToken subItemToken = ProtoReader.StartSubItem(r);
 				// The current bonus_item_info is passed in so that a repeated field 5 merges into
@@ -106,9 +101,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PartnerUserResult value6 = new PartnerUserResult();
-					ProtoReader.NoteObject(value6, r);
-					instance = value6;
+					instance = new PartnerUserResult();
+					ProtoReader.NoteObject(instance, r);
 				}
 				// As with field 4, a list created here because the field was null is not stored
 				// back on instance.
@@ -144,9 +138,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PartnerUserResult value7 = new PartnerUserResult();
-					ProtoReader.NoteObject(value7, r);
-					instance = value7;
+					instance = new PartnerUserResult();
+					ProtoReader.NoteObject(instance, r);
 				}
 				// Unrecognised field numbers are stored on the instance as extension data. This
 				// lets them survive a later write instead of being dropped.
@@ -157,9 +150,8 @@ public sealed partial class NorveLor : TypeModel
 		// never get null back.
 		if (instance == null)
 		{
-			PartnerUserResult value8 = new PartnerUserResult();
-			ProtoReader.NoteObject(value8, r);
-			instance = value8;
+			instance = new PartnerUserResult();
+			ProtoReader.NoteObject(instance, r);
 		}
 		return instance;
 	}
@@ -501,9 +493,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value = new PlayLog();
-					ProtoReader.NoteObject(value, r);
-					instance = value;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num = r.ReadInt32();
 				instance.max_floor = num;
@@ -512,9 +503,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value2 = new PlayLog();
-					ProtoReader.NoteObject(value2, r);
-					instance = value2;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num2 = r.ReadInt32();
 				instance.max_level = num2;
@@ -523,9 +513,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value3 = new PlayLog();
-					ProtoReader.NoteObject(value3, r);
-					instance = value3;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num3 = r.ReadInt32();
 				instance.gain_gold = num3;
@@ -534,9 +523,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value4 = new PlayLog();
-					ProtoReader.NoteObject(value4, r);
-					instance = value4;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num4 = r.ReadInt32();
 				instance.use_skill_count = num4;
@@ -545,9 +533,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value5 = new PlayLog();
-					ProtoReader.NoteObject(value5, r);
-					instance = value5;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num5 = r.ReadInt32();
 				instance.use_recover_item_count = num5;
@@ -556,9 +543,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value6 = new PlayLog();
-					ProtoReader.NoteObject(value6, r);
-					instance = value6;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num6 = r.ReadInt32();
 				instance.use_food_count = num6;
@@ -567,9 +553,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value7 = new PlayLog();
-					ProtoReader.NoteObject(value7, r);
-					instance = value7;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num7 = r.ReadInt32();
 				instance.continue_count = num7;
@@ -578,9 +563,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value8 = new PlayLog();
-					ProtoReader.NoteObject(value8, r);
-					instance = value8;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num8 = r.ReadInt32();
 				instance.use_spell1_count = num8;
@@ -589,9 +573,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value9 = new PlayLog();
-					ProtoReader.NoteObject(value9, r);
-					instance = value9;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num9 = r.ReadInt32();
 				instance.use_spell2_count = num9;
@@ -600,9 +583,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value10 = new PlayLog();
-					ProtoReader.NoteObject(value10, r);
-					instance = value10;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num10 = r.ReadInt32();
 				instance.use_spell3_count = num10;
@@ -611,9 +593,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value11 = new PlayLog();
-					ProtoReader.NoteObject(value11, r);
-					instance = value11;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num11 = r.ReadInt32();
 				instance.max_attack_value = num11;
@@ -622,9 +603,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value12 = new PlayLog();
-					ProtoReader.NoteObject(value12, r);
-					instance = value12;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num12 = r.ReadInt32();
 				instance.max_hp = num12;
@@ -633,9 +613,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value13 = new PlayLog();
-					ProtoReader.NoteObject(value13, r);
-					instance = value13;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num13 = r.ReadInt32();
 				instance.gain_gold_from_monster = num13;
@@ -644,9 +623,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value14 = new PlayLog();
-					ProtoReader.NoteObject(value14, r);
-					instance = value14;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num14 = r.ReadInt32();
 				instance.gain_gold_from_gold_bag = num14;
@@ -655,9 +633,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value15 = new PlayLog();
-					ProtoReader.NoteObject(value15, r);
-					instance = value15;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num15 = r.ReadInt32();
 				instance.gain_gold_from_floor_bonus = num15;
@@ -666,9 +643,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value16 = new PlayLog();
-					ProtoReader.NoteObject(value16, r);
-					instance = value16;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num16 = r.ReadInt32();
 				instance.play_second = num16;
@@ -677,9 +653,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value17 = new PlayLog();
-					ProtoReader.NoteObject(value17, r);
-					instance = value17;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num17 = r.ReadInt32();
 				instance.gain_gold_from_ability = num17;
@@ -688,9 +663,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value18 = new PlayLog();
-					ProtoReader.NoteObject(value18, r);
-					instance = value18;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num18 = r.ReadInt32();
 				instance.gain_gem = num18;
@@ -699,9 +673,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value19 = new PlayLog();
-					ProtoReader.NoteObject(value19, r);
-					instance = value19;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				int num19 = r.ReadInt32();
 				instance.gain_gem_from_treasure = num19;
@@ -710,9 +683,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					PlayLog value20 = new PlayLog();
-					ProtoReader.NoteObject(value20, r);
-					instance = value20;
+					instance = new PlayLog();
+					ProtoReader.NoteObject(instance, r);
 				}
 				// Field numbers above 19, or any number not listed, are kept as extension data for
 				// Write to re-emit.
@@ -722,9 +694,8 @@ public sealed partial class NorveLor : TypeModel
 		// Empty input produces a PlayLog with every counter left at its default.
 		if (instance == null)
 		{
-			PlayLog value21 = new PlayLog();
-			ProtoReader.NoteObject(value21, r);
-			instance = value21;
+			instance = new PlayLog();
+			ProtoReader.NoteObject(instance, r);
 		}
 		return instance;
 	}

@@ -204,9 +204,8 @@ public sealed partial class NorveLor : TypeModel
                         // a nested object points back to it.
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         // Wire numbers map to RaidBonusType members by position, from 0 through 8.
@@ -278,9 +277,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         // ItemBoxType accepts only the numbers 0 to 3. Any other number throws.
@@ -319,9 +317,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         // InventoryType accepts only the numbers 0 to 6. Any other number throws.
@@ -375,9 +372,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.gem = num;
@@ -387,9 +383,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.gold = num;
@@ -399,9 +394,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.stamina = num;
@@ -411,9 +405,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         // The current item_info is passed in so that a repeated field 7 merges
                         // into the same object instead of replacing it.
@@ -438,9 +431,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.friend_point = num;
@@ -450,9 +442,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         // Field 9 follows the same merge rule as field 7: the existing
                         // monster_info is reused and is replaced only by a non-null result.
@@ -471,9 +462,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.String str = source.ReadString();
                         // A null string from the reader leaves name_key unchanged. An empty string
@@ -488,9 +478,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.String contentKey = source.ReadString();
                         if (contentKey != null)
@@ -503,9 +492,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.String fromUserName = source.ReadString();
                         if (fromUserName != null)
@@ -518,9 +506,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidReward();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         // from_user_id is read as a 64-bit varint. A value sent as a 32-bit field
                         // would still decode, because protobuf varints share one encoding.
@@ -534,9 +521,8 @@ public sealed partial class NorveLor : TypeModel
             // can emit it unchanged.
             if (value == null)
             {
-                global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-                global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                value = created;
+                value = new global::Protocol.RaidReward();
+                global::ProtoBuf.ProtoReader.NoteObject(value, source);
             }
             source.AppendExtensionData(value);
         }
@@ -544,9 +530,8 @@ public sealed partial class NorveLor : TypeModel
         // caller then receives a default RaidReward instead of null.
         if (value == null)
         {
-            global::Protocol.RaidReward created = new global::Protocol.RaidReward();
-            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-            value = created;
+            value = new global::Protocol.RaidReward();
+            global::ProtoBuf.ProtoReader.NoteObject(value, source);
         }
         return value;
     }
@@ -617,9 +602,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidStageData created = new global::Protocol.RaidStageData();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidStageData();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.raid_host_id = num;
@@ -629,9 +613,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidStageData created = new global::Protocol.RaidStageData();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidStageData();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.raid_id = num;
@@ -641,9 +624,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidStageData created = new global::Protocol.RaidStageData();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidStageData();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.raid_index = num;
@@ -653,9 +635,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidStageData created = new global::Protocol.RaidStageData();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidStageData();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.total_damage = num;
@@ -665,9 +646,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidStageData created = new global::Protocol.RaidStageData();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidStageData();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.kill_count = num;
@@ -676,17 +656,15 @@ public sealed partial class NorveLor : TypeModel
             }
             if (value == null)
             {
-                global::Protocol.RaidStageData created = new global::Protocol.RaidStageData();
-                global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                value = created;
+                value = new global::Protocol.RaidStageData();
+                global::ProtoBuf.ProtoReader.NoteObject(value, source);
             }
             source.AppendExtensionData(value);
         }
         if (value == null)
         {
-            global::Protocol.RaidStageData created = new global::Protocol.RaidStageData();
-            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-            value = created;
+            value = new global::Protocol.RaidStageData();
+            global::ProtoBuf.ProtoReader.NoteObject(value, source);
         }
         return value;
     }
@@ -819,9 +797,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUnique created = new global::Protocol.RaidUnique();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUnique();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.Int64 raidUserId = source.ReadInt64();
                         value.raid_user_id = raidUserId;
@@ -831,9 +808,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUnique created = new global::Protocol.RaidUnique();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUnique();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.raid_id = num;
@@ -843,9 +819,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUnique created = new global::Protocol.RaidUnique();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUnique();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.raid_index = num;
@@ -854,17 +829,15 @@ public sealed partial class NorveLor : TypeModel
             }
             if (value == null)
             {
-                global::Protocol.RaidUnique created = new global::Protocol.RaidUnique();
-                global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                value = created;
+                value = new global::Protocol.RaidUnique();
+                global::ProtoBuf.ProtoReader.NoteObject(value, source);
             }
             source.AppendExtensionData(value);
         }
         if (value == null)
         {
-            global::Protocol.RaidUnique created = new global::Protocol.RaidUnique();
-            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-            value = created;
+            value = new global::Protocol.RaidUnique();
+            global::ProtoBuf.ProtoReader.NoteObject(value, source);
         }
         return value;
     }
@@ -966,9 +939,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         // The existing monster object is handed to the nested reader, so repeated
                         // field 1 entries merge into one object.
@@ -987,9 +959,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.get_raid_point = num;
@@ -999,9 +970,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.Int64 userId = source.ReadInt64();
                         value.user_id = userId;
@@ -1011,9 +981,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.String str = source.ReadString();
                         // A null string leaves user_name untouched. An empty string replaces it.
@@ -1027,9 +996,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.user_rank = num;
@@ -1039,9 +1007,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.ranking = num;
@@ -1051,9 +1018,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.last_login = num;
@@ -1063,9 +1029,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.get_friend_point = num;
@@ -1075,9 +1040,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.get_prize_monster_count = num;
@@ -1087,9 +1051,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RaidUserInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.Boolean flag = source.ReadBoolean();
                         value.is_join = flag;
@@ -1098,17 +1061,15 @@ public sealed partial class NorveLor : TypeModel
             }
             if (value == null)
             {
-                global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-                global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                value = created;
+                value = new global::Protocol.RaidUserInfo();
+                global::ProtoBuf.ProtoReader.NoteObject(value, source);
             }
             source.AppendExtensionData(value);
         }
         if (value == null)
         {
-            global::Protocol.RaidUserInfo created = new global::Protocol.RaidUserInfo();
-            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-            value = created;
+            value = new global::Protocol.RaidUserInfo();
+            global::ProtoBuf.ProtoReader.NoteObject(value, source);
         }
         return value;
     }
@@ -1168,9 +1129,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RankingInfo created = new global::Protocol.RankingInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RankingInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::Protocol.UserSimpleInfo user_info = value.user_info;
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
@@ -1187,9 +1147,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RankingInfo created = new global::Protocol.RankingInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RankingInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.rank = num;
@@ -1199,9 +1158,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RankingInfo created = new global::Protocol.RankingInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RankingInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.score = num;
@@ -1211,9 +1169,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.RankingInfo created = new global::Protocol.RankingInfo();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.RankingInfo();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.Boolean flag = source.ReadBoolean();
                         value.is_friend = flag;
@@ -1222,17 +1179,15 @@ public sealed partial class NorveLor : TypeModel
             }
             if (value == null)
             {
-                global::Protocol.RankingInfo created = new global::Protocol.RankingInfo();
-                global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                value = created;
+                value = new global::Protocol.RankingInfo();
+                global::ProtoBuf.ProtoReader.NoteObject(value, source);
             }
             source.AppendExtensionData(value);
         }
         if (value == null)
         {
-            global::Protocol.RankingInfo created = new global::Protocol.RankingInfo();
-            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-            value = created;
+            value = new global::Protocol.RankingInfo();
+            global::ProtoBuf.ProtoReader.NoteObject(value, source);
         }
         return value;
     }
@@ -1278,9 +1233,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.ReqSample created = new global::Protocol.ReqSample();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.ReqSample();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         num = source.ReadInt32();
                         value.int_value = num;
@@ -1290,9 +1244,8 @@ public sealed partial class NorveLor : TypeModel
                     {
                         if (value == null)
                         {
-                            global::Protocol.ReqSample created = new global::Protocol.ReqSample();
-                            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                            value = created;
+                            value = new global::Protocol.ReqSample();
+                            global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
                         global::System.String str = source.ReadString();
                         // A null string keeps the current stirng_value. An empty string replaces
@@ -1306,17 +1259,15 @@ public sealed partial class NorveLor : TypeModel
             }
             if (value == null)
             {
-                global::Protocol.ReqSample created = new global::Protocol.ReqSample();
-                global::ProtoBuf.ProtoReader.NoteObject(created, source);
-                value = created;
+                value = new global::Protocol.ReqSample();
+                global::ProtoBuf.ProtoReader.NoteObject(value, source);
             }
             source.AppendExtensionData(value);
         }
         if (value == null)
         {
-            global::Protocol.ReqSample created = new global::Protocol.ReqSample();
-            global::ProtoBuf.ProtoReader.NoteObject(created, source);
-            value = created;
+            value = new global::Protocol.ReqSample();
+            global::ProtoBuf.ProtoReader.NoteObject(value, source);
         }
         return value;
     }

@@ -22,12 +22,11 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         // The instance is registered with the reader before any field is stored
                         // into it, so the reader's object tracking covers it from the first field
                         // on.
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     // A varint written by WriteInt32 reads back unchanged here, including negative
                     // values.
@@ -37,9 +36,8 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int monsterHoldMax = reader.ReadInt32();
                     obj.monster_hold_max = monsterHoldMax;
@@ -47,9 +45,8 @@ public sealed partial class NorveLor : TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int currentGem = reader.ReadInt32();
                     obj.current_gem = currentGem;
@@ -57,9 +54,8 @@ public sealed partial class NorveLor : TypeModel
                 case 4:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int currentGold = reader.ReadInt32();
                     obj.current_gold = currentGold;
@@ -67,9 +63,8 @@ public sealed partial class NorveLor : TypeModel
                 case 5:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int afterGold = reader.ReadInt32();
                     obj.after_gold = afterGold;
@@ -77,9 +72,8 @@ public sealed partial class NorveLor : TypeModel
                 case 6:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int afterGoldArt = reader.ReadInt32();
                     obj.after_gold_art = afterGoldArt;
@@ -87,9 +81,8 @@ public sealed partial class NorveLor : TypeModel
                 case 7:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int afterGem = reader.ReadInt32();
                     obj.after_gem = afterGem;
@@ -97,9 +90,8 @@ public sealed partial class NorveLor : TypeModel
                 case 8:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int afterGemArt = reader.ReadInt32();
                     obj.after_gem_art = afterGemArt;
@@ -109,9 +101,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -121,9 +112,8 @@ public sealed partial class NorveLor : TypeModel
         // registered. Callers therefore never receive null from this method.
         if (obj == null)
         {
-            Protocol.S2C_ExtendUserMonsterHoldMax created = new Protocol.S2C_ExtendUserMonsterHoldMax();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -188,9 +178,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendWarehouse created = new Protocol.S2C_ExtendWarehouse();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendWarehouse();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int extensionLevel = reader.ReadInt32();
                     obj.extension_level = extensionLevel;
@@ -198,9 +187,8 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendWarehouse created = new Protocol.S2C_ExtendWarehouse();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendWarehouse();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int warehouseMax = reader.ReadInt32();
                     obj.warehouse_max = warehouseMax;
@@ -208,9 +196,8 @@ public sealed partial class NorveLor : TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendWarehouse created = new Protocol.S2C_ExtendWarehouse();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendWarehouse();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int gem = reader.ReadInt32();
                     obj.gem = gem;
@@ -218,9 +205,8 @@ public sealed partial class NorveLor : TypeModel
                 case 4:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendWarehouse created = new Protocol.S2C_ExtendWarehouse();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendWarehouse();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int gemArt = reader.ReadInt32();
                     obj.gem_art = gemArt;
@@ -228,9 +214,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_ExtendWarehouse created = new Protocol.S2C_ExtendWarehouse();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ExtendWarehouse();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -238,9 +223,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_ExtendWarehouse created = new Protocol.S2C_ExtendWarehouse();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_ExtendWarehouse();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -305,9 +289,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_ForgeFickleItem created = new Protocol.S2C_ForgeFickleItem();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ForgeFickleItem();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     // The existing item_info is passed in so that a second field-1 entry merges
                     // into it rather than replacing it.
@@ -326,9 +309,8 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        Protocol.S2C_ForgeFickleItem created = new Protocol.S2C_ForgeFickleItem();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ForgeFickleItem();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int gem = reader.ReadInt32();
                     obj.gem = gem;
@@ -336,9 +318,8 @@ public sealed partial class NorveLor : TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        Protocol.S2C_ForgeFickleItem created = new Protocol.S2C_ForgeFickleItem();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ForgeFickleItem();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int gold = reader.ReadInt32();
                     obj.gold = gold;
@@ -346,9 +327,8 @@ public sealed partial class NorveLor : TypeModel
                 case 4:
                     if (obj == null)
                     {
-                        Protocol.S2C_ForgeFickleItem created = new Protocol.S2C_ForgeFickleItem();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ForgeFickleItem();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int gemArt = reader.ReadInt32();
                     obj.gem_art = gemArt;
@@ -356,9 +336,8 @@ public sealed partial class NorveLor : TypeModel
                 case 5:
                     if (obj == null)
                     {
-                        Protocol.S2C_ForgeFickleItem created = new Protocol.S2C_ForgeFickleItem();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ForgeFickleItem();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int goldArt = reader.ReadInt32();
                     obj.gold_art = goldArt;
@@ -366,9 +345,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_ForgeFickleItem created = new Protocol.S2C_ForgeFickleItem();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_ForgeFickleItem();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -376,9 +354,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_ForgeFickleItem created = new Protocol.S2C_ForgeFickleItem();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_ForgeFickleItem();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -431,9 +408,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAcquaintanceList created = new Protocol.S2C_GetAcquaintanceList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAcquaintanceList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     List<Protocol.UserSimpleInfo> infoLists = obj.info_list;
                     if (infoLists == null)
@@ -459,9 +435,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAcquaintanceList created = new Protocol.S2C_GetAcquaintanceList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAcquaintanceList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -469,9 +444,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_GetAcquaintanceList created = new Protocol.S2C_GetAcquaintanceList();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetAcquaintanceList();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -531,9 +505,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAssetServerInfo created = new Protocol.S2C_GetAssetServerInfo();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAssetServerInfo();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     // Only a non-null result overwrites the current value. A repeated field 1
                     // keeps the last string read.
@@ -546,9 +519,8 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAssetServerInfo created = new Protocol.S2C_GetAssetServerInfo();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAssetServerInfo();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     string masterReqFilePath = reader.ReadString();
                     if (masterReqFilePath != null)
@@ -559,9 +531,8 @@ public sealed partial class NorveLor : TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAssetServerInfo created = new Protocol.S2C_GetAssetServerInfo();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAssetServerInfo();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     string masterFileName = reader.ReadString();
                     if (masterFileName != null)
@@ -572,9 +543,8 @@ public sealed partial class NorveLor : TypeModel
                 case 4:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAssetServerInfo created = new Protocol.S2C_GetAssetServerInfo();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAssetServerInfo();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int masterVersion = reader.ReadInt32();
                     obj.master_version = masterVersion;
@@ -582,9 +552,8 @@ public sealed partial class NorveLor : TypeModel
                 case 5:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAssetServerInfo created = new Protocol.S2C_GetAssetServerInfo();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAssetServerInfo();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     string gameUrl = reader.ReadString();
                     if (gameUrl != null)
@@ -595,9 +564,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetAssetServerInfo created = new Protocol.S2C_GetAssetServerInfo();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetAssetServerInfo();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -605,9 +573,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_GetAssetServerInfo created = new Protocol.S2C_GetAssetServerInfo();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetAssetServerInfo();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -715,9 +682,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetCoopMissionList created = new Protocol.S2C_GetCoopMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetCoopMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int userMissionMaxCount = reader.ReadInt32();
                     obj.user_mission_max_count = userMissionMaxCount;
@@ -725,9 +691,8 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetCoopMissionList created = new Protocol.S2C_GetCoopMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetCoopMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int coopClearedValue = reader.ReadInt32();
                     obj.coop_cleared_value = coopClearedValue;
@@ -735,9 +700,8 @@ public sealed partial class NorveLor : TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetCoopMissionList created = new Protocol.S2C_GetCoopMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetCoopMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     List<int> targetValues = obj.target_value;
                     if (targetValues == null)
@@ -777,9 +741,8 @@ public sealed partial class NorveLor : TypeModel
                 case 4:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetCoopMissionList created = new Protocol.S2C_GetCoopMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetCoopMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     List<Protocol.CoopUserInfo> coopUserInfo = obj.coop_user_info;
                     if (coopUserInfo == null)
@@ -803,9 +766,8 @@ public sealed partial class NorveLor : TypeModel
                 case 5:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetCoopMissionList created = new Protocol.S2C_GetCoopMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetCoopMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     List<Protocol.MissionReward> missionReward = obj.mission_reward;
                     if (missionReward == null)
@@ -827,9 +789,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetCoopMissionList created = new Protocol.S2C_GetCoopMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetCoopMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -837,9 +798,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_GetCoopMissionList created = new Protocol.S2C_GetCoopMissionList();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetCoopMissionList();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -889,9 +849,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetDailyMissionList created = new Protocol.S2C_GetDailyMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetDailyMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     List<Protocol.DailyMissionInfo> dailyMissionInfos = obj.daily_mission_info;
                     if (dailyMissionInfos == null)
@@ -913,9 +872,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetDailyMissionList created = new Protocol.S2C_GetDailyMissionList();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetDailyMissionList();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -923,9 +881,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_GetDailyMissionList created = new Protocol.S2C_GetDailyMissionList();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetDailyMissionList();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -971,9 +928,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetDestroyPotCount created = new Protocol.S2C_GetDestroyPotCount();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetDestroyPotCount();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int destroyPotCount = reader.ReadInt32();
                     obj.destroy_pot_count = destroyPotCount;
@@ -981,9 +937,8 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetDestroyPotCount created = new Protocol.S2C_GetDestroyPotCount();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetDestroyPotCount();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     int nextUpdateSecond = reader.ReadInt32();
                     obj.next_update_second = nextUpdateSecond;
@@ -991,9 +946,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (obj == null)
                     {
-                        Protocol.S2C_GetDestroyPotCount created = new Protocol.S2C_GetDestroyPotCount();
-                        ProtoReader.NoteObject(created, reader);
-                        obj = created;
+                        obj = new Protocol.S2C_GetDestroyPotCount();
+                        ProtoReader.NoteObject(obj, reader);
                     }
                     reader.AppendExtensionData(obj);
                     break;
@@ -1001,9 +955,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_GetDestroyPotCount created = new Protocol.S2C_GetDestroyPotCount();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetDestroyPotCount();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }

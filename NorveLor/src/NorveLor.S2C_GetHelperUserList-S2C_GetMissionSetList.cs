@@ -19,7 +19,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 1:
                     // NoteObject registers the new instance with the reader before any nested
                     // HelperInfo is read, so the reader knows the object it is filling.
-                    if (obj == null) { object created = new Protocol.S2C_GetHelperUserList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetHelperUserList)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetHelperUserList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         // When the object already holds a list, new items are appended to it
                         // rather than replacing it, so reading into an existing instance merges
@@ -46,13 +46,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 // Unknown field numbers are kept rather than dropped, which needs an instance to
                 // hold them. That is why one is created first.
                 default:
-                    if (obj == null) { object created = new Protocol.S2C_GetHelperUserList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetHelperUserList)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetHelperUserList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     reader.AppendExtensionData(obj);
                     continue;
             }
         }
         // Empty input, with no fields at all, still returns a non-null instance.
-        if (obj == null) { object created = new Protocol.S2C_GetHelperUserList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetHelperUserList)created; }
+        if (obj == null) { obj = new Protocol.S2C_GetHelperUserList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -88,7 +88,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if (obj == null) { object created = new Protocol.S2C_GetInfomation(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInfomation)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetInfomation(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         var current = obj.infomation_data; var list = current ?? new List<Protocol.InfomationData>();
                         var fieldNumber = reader.FieldNumber;
@@ -104,12 +104,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     }
                     continue;
                 default:
-                    if (obj == null) { object created = new Protocol.S2C_GetInfomation(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInfomation)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetInfomation(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     reader.AppendExtensionData(obj);
                     continue;
             }
         }
-        if (obj == null) { object created = new Protocol.S2C_GetInfomation(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInfomation)created; }
+        if (obj == null) { obj = new Protocol.S2C_GetInfomation(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -139,7 +139,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if (obj == null) { object created = new Protocol.S2C_GetInterestsStageStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInterestsStageStatus)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetInterestsStageStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         var current = obj.user_simple_info; var list = current ?? new List<Protocol.UserSimpleInfo>();
                         var fieldNumber = reader.FieldNumber;
@@ -155,12 +155,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     }
                     continue;
                 default:
-                    if (obj == null) { object created = new Protocol.S2C_GetInterestsStageStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInterestsStageStatus)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetInterestsStageStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     reader.AppendExtensionData(obj);
                     continue;
             }
         }
-        if (obj == null) { object created = new Protocol.S2C_GetInterestsStageStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInterestsStageStatus)created; }
+        if (obj == null) { obj = new Protocol.S2C_GetInterestsStageStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -214,14 +214,14 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInvitationStatus)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadBoolean();
                         obj.can_invitation = value;
                     }
                     continue;
                 case 2:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInvitationStatus)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         // The wire carries a plain int32. It is translated through the switch
                         // below, not cast, so wire numbers stay independent of the enum's numeric
                         // values.
@@ -242,7 +242,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     continue;
                 case 3:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInvitationStatus)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadInt32();
                         // Overwrites any earlier value, so a later field 3 replaces an earlier
                         // one.
@@ -251,7 +251,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     continue;
                 case 4:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInvitationStatus)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         // DailyMissionInfo entries are appended to an existing list, as in the
                         // other repeated fields.
                         var current = obj.update_daily_mission; var list = current ?? new List<Protocol.DailyMissionInfo>();
@@ -268,12 +268,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     }
                     continue;
                 default:
-                    if (obj == null) { object created = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInvitationStatus)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     reader.AppendExtensionData(obj);
                     continue;
             }
         }
-        if (obj == null) { object created = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetInvitationStatus)created; }
+        if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -302,7 +302,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionList)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         var current = obj.mission_info; var list = current ?? new List<Protocol.MissionInfo>();
                         var fieldNumber = reader.FieldNumber;
@@ -318,12 +318,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     }
                     continue;
                 default:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionList)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     reader.AppendExtensionData(obj);
                     continue;
             }
         }
-        if (obj == null) { object created = new Protocol.S2C_GetMissionList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionList)created; }
+        if (obj == null) { obj = new Protocol.S2C_GetMissionList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -399,7 +399,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         // MissionReward entries are appended to an existing list, as in the other
                         // repeated fields.
@@ -417,7 +417,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     }
                     continue;
                 case 2:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         // Field 2 carries MissionIdAndEvent entries and uses the same
                         // append-and-consume-run pattern as field 1.
@@ -436,7 +436,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     continue;
                 case 3:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         // ReadInt32 accepts the ten-byte form of negative values produced by
                         // WriteInt32.
                         var value = reader.ReadInt32();
@@ -445,48 +445,48 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     continue;
                 case 4:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadInt32();
                         obj.have_gold_art = value;
                     }
                     continue;
                 case 5:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadInt32();
                         obj.have_gem = value;
                     }
                     continue;
                 case 6:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadInt32();
                         obj.have_gem_art = value;
                     }
                     continue;
                 case 7:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadInt32();
                         obj.have_friend_point = value;
                     }
                     continue;
                 case 8:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadInt32();
                         obj.have_stamina = value;
                     }
                     continue;
                 case 9:
                     {
-                        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         var value = reader.ReadInt32();
                         obj.recover_stamina_sec = value;
                     }
                     continue;
                 case 10:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         // Field 10 carries MonsterInfo entries, appended one nested message at a
                         // time.
@@ -506,9 +506,8 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 11:
                     if (obj == null)
                     {
-                        object created = new Protocol.S2C_GetMissionReward();
-                        global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-                        obj = (Protocol.S2C_GetMissionReward)created;
+                        obj = new Protocol.S2C_GetMissionReward();
+                        global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     {
                         List<int> current = obj.new_monser_id;
@@ -529,12 +528,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     }
                     continue;
                 default:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     reader.AppendExtensionData(obj);
                     continue;
             }
         }
-        if (obj == null) { object created = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionReward)created; }
+        if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -563,7 +562,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionSetList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionSetList)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionSetList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     {
                         var current = obj.mission_set_info; var list = current ?? new List<Protocol.MissionSetInfo>();
                         var fieldNumber = reader.FieldNumber;
@@ -579,12 +578,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                     }
                     continue;
                 default:
-                    if (obj == null) { object created = new Protocol.S2C_GetMissionSetList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionSetList)created; }
+                    if (obj == null) { obj = new Protocol.S2C_GetMissionSetList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                     reader.AppendExtensionData(obj);
                     continue;
             }
         }
-        if (obj == null) { object created = new Protocol.S2C_GetMissionSetList(); global::ProtoBuf.ProtoReader.NoteObject(created, reader); obj = (Protocol.S2C_GetMissionSetList)created; }
+        if (obj == null) { obj = new Protocol.S2C_GetMissionSetList(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 }

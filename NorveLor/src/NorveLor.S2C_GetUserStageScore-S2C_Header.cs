@@ -22,11 +22,10 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStageScore created = new Protocol.S2C_GetUserStageScore();
+                    obj = new Protocol.S2C_GetUserStageScore();
                     // NoteObject registers the new instance with the reader before any field is
                     // assigned, so references resolved later in the stream find this object.
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 value = reader.ReadInt32();
                 obj.map_id = value;
@@ -35,9 +34,8 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStageScore created = new Protocol.S2C_GetUserStageScore();
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    obj = new Protocol.S2C_GetUserStageScore();
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 value = reader.ReadInt32();
                 obj.stage_id = value;
@@ -46,9 +44,8 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStageScore created = new Protocol.S2C_GetUserStageScore();
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    obj = new Protocol.S2C_GetUserStageScore();
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 // Passing the current stageScore lets the nested reader merge into the existing
                 // instance instead of replacing it. The result is assigned only when non-null, so
@@ -66,9 +63,8 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStageScore created = new Protocol.S2C_GetUserStageScore();
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    obj = new Protocol.S2C_GetUserStageScore();
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 // Unknown fields are kept as extension data, so a later Write emits them again and
                 // data is not lost in a round trip.
@@ -77,9 +73,8 @@ public sealed partial class NorveLor : TypeModel
         }
         if (obj == null)
         {
-            Protocol.S2C_GetUserStageScore created = new Protocol.S2C_GetUserStageScore();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetUserStageScore();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -111,9 +106,8 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStageStar created = new Protocol.S2C_GetUserStageStar();
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    obj = new Protocol.S2C_GetUserStageStar();
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 int starCount = reader.ReadInt32();
                 obj.star_count = starCount;
@@ -122,18 +116,16 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStageStar created = new Protocol.S2C_GetUserStageStar();
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    obj = new Protocol.S2C_GetUserStageStar();
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 reader.AppendExtensionData(obj);
             }
         }
         if (obj == null)
         {
-            Protocol.S2C_GetUserStageStar created = new Protocol.S2C_GetUserStageStar();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetUserStageStar();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -169,9 +161,8 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStarList created = new Protocol.S2C_GetUserStarList();
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    obj = new Protocol.S2C_GetUserStarList();
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 // New items are appended to any list already on obj, so reading into an existing
                 // object adds to its stars rather than replacing them.
@@ -199,18 +190,16 @@ public sealed partial class NorveLor : TypeModel
             {
                 if (obj == null)
                 {
-                    Protocol.S2C_GetUserStarList created = new Protocol.S2C_GetUserStarList();
-                    ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    obj = new Protocol.S2C_GetUserStarList();
+                    ProtoReader.NoteObject(obj, reader);
                 }
                 reader.AppendExtensionData(obj);
             }
         }
         if (obj == null)
         {
-            Protocol.S2C_GetUserStarList created = new Protocol.S2C_GetUserStarList();
-            ProtoReader.NoteObject(created, reader);
-            obj = created;
+            obj = new Protocol.S2C_GetUserStarList();
+            ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }

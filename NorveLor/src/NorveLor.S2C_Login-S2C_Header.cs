@@ -30,12 +30,11 @@ public sealed partial class NorveLor : TypeModel
 							case 1:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
+										value = new global::Protocol.S2C_Login();
 										// The instance is registered with the reader before any
 										// field is stored, so reference tracking sees the same
 										// object that the remaining fields fill in.
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										ProtoReader.NoteObject(value, source);
 								}
 								long userId;
 								userId = source.ReadInt64();
@@ -45,9 +44,8 @@ public sealed partial class NorveLor : TypeModel
 							case 2:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								string authTicket;
 								authTicket = source.ReadString();
@@ -62,9 +60,8 @@ public sealed partial class NorveLor : TypeModel
 							case 3:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								List<int> readHelpIds;
 								// Items are appended to whatever list the instance already holds,
@@ -109,9 +106,8 @@ public sealed partial class NorveLor : TypeModel
 							case 4:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								List<int> messageFlgIds;
 								messageFlgIds = value.message_flg_id;
@@ -142,9 +138,8 @@ public sealed partial class NorveLor : TypeModel
 							case 5:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								bool updateFbFriend;
 								updateFbFriend = source.ReadBoolean();
@@ -154,9 +149,8 @@ public sealed partial class NorveLor : TypeModel
 							case 6:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								int serverUnixTime;
 								serverUnixTime = source.ReadInt32();
@@ -166,9 +160,8 @@ public sealed partial class NorveLor : TypeModel
 							case 7:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								string serverIp;
 								serverIp = source.ReadString();
@@ -181,9 +174,8 @@ public sealed partial class NorveLor : TypeModel
 							case 8:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								string serverVersion;
 								serverVersion = source.ReadString();
@@ -196,9 +188,8 @@ public sealed partial class NorveLor : TypeModel
 							case 9:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								List<int> randamMsgSerialIds;
 								randamMsgSerialIds = value.randam_msg_serial_id;
@@ -229,9 +220,8 @@ public sealed partial class NorveLor : TypeModel
 							case 10:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								string countryCode;
 								countryCode = source.ReadString();
@@ -244,9 +234,8 @@ public sealed partial class NorveLor : TypeModel
 							case 11:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								int languageValue = source.ReadInt32();
 								// The wire number maps to a member explicitly rather than by
@@ -265,9 +254,8 @@ public sealed partial class NorveLor : TypeModel
 							case 12:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								string helpId;
 								helpId = source.ReadString();
@@ -280,9 +268,8 @@ public sealed partial class NorveLor : TypeModel
 							case 13:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								int getFriendPoint;
 								getFriendPoint = source.ReadInt32();
@@ -292,9 +279,8 @@ public sealed partial class NorveLor : TypeModel
 							case 14:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								int interruptValue = source.ReadInt32();
 								// Only 0, 1 and 2 are accepted; any other number throws before
@@ -312,9 +298,8 @@ public sealed partial class NorveLor : TypeModel
 							case 15:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								int dungeonValue = source.ReadInt32();
 								// Same explicit mapping as above: only 0..2 are valid, and
@@ -332,9 +317,8 @@ public sealed partial class NorveLor : TypeModel
 							case 16:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								int totalPlayCount;
 								totalPlayCount = source.ReadInt32();
@@ -344,9 +328,8 @@ public sealed partial class NorveLor : TypeModel
 							case 17:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								int continueCount;
 								continueCount = source.ReadInt32();
@@ -356,9 +339,8 @@ public sealed partial class NorveLor : TypeModel
 							case 19:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								bool playedInitialGacha;
 								playedInitialGacha = source.ReadBoolean();
@@ -368,9 +350,8 @@ public sealed partial class NorveLor : TypeModel
 							case 20:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								bool playedInitialSynthesisEvolution;
 								playedInitialSynthesisEvolution = source.ReadBoolean();
@@ -382,9 +363,8 @@ public sealed partial class NorveLor : TypeModel
 							default:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Login();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Login();
+										ProtoReader.NoteObject(value, source);
 								}
 								source.AppendExtensionData(value);
 								break;
@@ -395,9 +375,8 @@ public sealed partial class NorveLor : TypeModel
 			// still created and registered.
 			if(value == null)
 			{
-					var temp = new global::Protocol.S2C_Login();
-					ProtoReader.NoteObject(temp, source);
-					value = temp;
+					value = new global::Protocol.S2C_Login();
+					ProtoReader.NoteObject(value, source);
 			}
 			
 			return value;
@@ -651,9 +630,8 @@ public sealed partial class NorveLor : TypeModel
 							default:
 								if(value==null)
 								{
-										var temp = new global::Protocol.S2C_Logout();
-										ProtoReader.NoteObject(temp, source);
-										value = temp;
+										value = new global::Protocol.S2C_Logout();
+										ProtoReader.NoteObject(value, source);
 								}
 								source.AppendExtensionData(value);
 								break;
@@ -662,9 +640,8 @@ public sealed partial class NorveLor : TypeModel
 			
 			if(value == null)
 			{
-					var temp = new global::Protocol.S2C_Logout();
-					ProtoReader.NoteObject(temp, source);
-					value = temp;
+					value = new global::Protocol.S2C_Logout();
+					ProtoReader.NoteObject(value, source);
 			}
 			
 			return value;
@@ -688,9 +665,8 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (value == null)
                     {
-                        var temp = new global::Protocol.S2C_Header();
-                        ProtoReader.NoteObject(temp, source);
-                        value = temp;
+                        value = new global::Protocol.S2C_Header();
+                        ProtoReader.NoteObject(value, source);
                     }
 
                     int resultValue = source.ReadInt32();
@@ -779,9 +755,8 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     if (value == null)
                     {
-                        var temp = new global::Protocol.S2C_Header();
-                        ProtoReader.NoteObject(temp, source);
-                        value = temp;
+                        value = new global::Protocol.S2C_Header();
+                        ProtoReader.NoteObject(value, source);
                     }
                     string resultMessage;
                     resultMessage = source.ReadString();
@@ -796,9 +771,8 @@ public sealed partial class NorveLor : TypeModel
                 case 3:
                     if (value == null)
                     {
-                        var temp = new global::Protocol.S2C_Header();
-                        ProtoReader.NoteObject(temp, source);
-                        value = temp;
+                        value = new global::Protocol.S2C_Header();
+                        ProtoReader.NoteObject(value, source);
                     }
                     int criticalValue = source.ReadInt32();
                     // Critical codes are accepted only in 0..12; any other number throws before
@@ -826,9 +800,8 @@ public sealed partial class NorveLor : TypeModel
                 case 4:
                     if (value == null)
                     {
-                        var temp = new global::Protocol.S2C_Header();
-                        ProtoReader.NoteObject(temp, source);
-                        value = temp;
+                        value = new global::Protocol.S2C_Header();
+                        ProtoReader.NoteObject(value, source);
                     }
                     string stackTrace;
                     stackTrace = source.ReadString();
@@ -841,9 +814,8 @@ public sealed partial class NorveLor : TypeModel
                 case 5:
                     if (value == null)
                     {
-                        var temp = new global::Protocol.S2C_Header();
-                        ProtoReader.NoteObject(temp, source);
-                        value = temp;
+                        value = new global::Protocol.S2C_Header();
+                        ProtoReader.NoteObject(value, source);
                     }
                     bool isSwitchingDate;
                     isSwitchingDate = source.ReadBoolean();
@@ -854,9 +826,8 @@ public sealed partial class NorveLor : TypeModel
                 default:
                     if (value == null)
                     {
-                        var temp = new global::Protocol.S2C_Header();
-                        ProtoReader.NoteObject(temp, source);
-                        value = temp;
+                        value = new global::Protocol.S2C_Header();
+                        ProtoReader.NoteObject(value, source);
                     }
                     source.AppendExtensionData(value);
                     break;
@@ -867,9 +838,8 @@ public sealed partial class NorveLor : TypeModel
         // defaults.
         if (value == null)
         {
-            var temp = new global::Protocol.S2C_Header();
-            ProtoReader.NoteObject(temp, source);
-            value = temp;
+            value = new global::Protocol.S2C_Header();
+            ProtoReader.NoteObject(value, source);
         }
 
         return value;

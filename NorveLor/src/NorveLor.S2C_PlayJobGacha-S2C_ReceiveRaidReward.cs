@@ -23,42 +23,42 @@ public sealed partial class NorveLor : TypeModel
             {
                 // Every branch repeats this lazy creation so the instance is registered with the
                 // reader through NoteObject before any of its fields are assigned.
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.acquired_job_id = reader.ReadInt32();
             }
             else if(num == 2)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.level = reader.ReadInt32();
             }
             else if(num == 3)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.exp = reader.ReadInt32();
             }
             else if(num == 4)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.gem = reader.ReadInt32();
             }
             else if(num == 5)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.gem_art = reader.ReadInt32();
             }
             else if(num == 6)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.gold = reader.ReadInt32();
             }
             else if(num == 7)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.gold_art = reader.ReadInt32();
             }
             else if(num == 8)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 // The current item_info is passed into Read, so incoming fields merge into an
                 // existing instance instead of discarding it.
                 Protocol.ItemInfo val = obj.item_info;
@@ -74,7 +74,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 9)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 // Elements are appended to whatever data_list already holds, so reading into a
                 // populated object accumulates entries rather than replacing them.
                 List<Protocol.S2C_PlayJobGacha.GachaData> list = obj.data_list != null ? obj.data_list : new List<Protocol.S2C_PlayJobGacha.GachaData>();
@@ -95,7 +95,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 10)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.JobInfo val2 = obj.bonus_job_info;
                 ProtoBuf.SubItemToken subItemToken2 = ProtoBuf.ProtoReader.StartSubItem(reader);
                 val2 = NorveLor.Read(val2, reader);
@@ -104,7 +104,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 11)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.ItemInfo val3 = obj.bonus_item_info;
                 ProtoBuf.SubItemToken subItemToken3 = ProtoBuf.ProtoReader.StartSubItem(reader);
                 val3 = NorveLor.Read(val3, reader);
@@ -113,7 +113,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 12)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<Protocol.JobInfo> list3 = obj.job_info_list != null ? obj.job_info_list : new List<Protocol.JobInfo>();
                 int fieldNumber = reader.FieldNumber;
                 do
@@ -127,7 +127,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 13)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<Protocol.ItemInfo> list5 = obj.item_info_list != null ? obj.item_info_list : new List<Protocol.ItemInfo>();
                 int fieldNumber = reader.FieldNumber;
                 do
@@ -143,12 +143,12 @@ public sealed partial class NorveLor : TypeModel
             {
                 // Field numbers this reader does not know are stored as extension data on the
                 // object. Write appends them back after the known fields.
-                if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 reader.AppendExtensionData(obj);
             }
         // With an empty payload the loop never runs, so this guarantees a non-null result. For
         // example, zero bytes yields a default S2C_PlayJobGacha.
-        if(obj == null) { Protocol.S2C_PlayJobGacha _newValue = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+        if(obj == null) { obj = new Protocol.S2C_PlayJobGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -193,7 +193,7 @@ public sealed partial class NorveLor : TypeModel
         while((num = reader.ReadFieldHeader()) > 0)
             if(num == 1)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha.GachaData _newValue = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.JobInfo val = obj.job_info;
                 ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                 val = NorveLor.Read(val, reader);
@@ -202,7 +202,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 2)
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha.GachaData _newValue = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.ItemInfo val2 = obj.item_info;
                 ProtoBuf.SubItemToken subItemToken2 = ProtoBuf.ProtoReader.StartSubItem(reader);
                 val2 = NorveLor.Read(val2, reader);
@@ -211,10 +211,10 @@ public sealed partial class NorveLor : TypeModel
             }
             else
             {
-                if(obj == null) { Protocol.S2C_PlayJobGacha.GachaData _newValue = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 reader.AppendExtensionData(obj);
             }
-        if(obj == null) { Protocol.S2C_PlayJobGacha.GachaData _newValue = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+        if(obj == null) { obj = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -313,7 +313,7 @@ public sealed partial class NorveLor : TypeModel
         while((num = reader.ReadFieldHeader()) > 0)
             if(num == 1)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<Protocol.MonsterInfo> list = obj.monster_info != null ? obj.monster_info : new List<Protocol.MonsterInfo>();
                 int fieldNumber = reader.FieldNumber;
                 do
@@ -327,7 +327,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 2)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.MonsterInfo val = obj.bonus_monster_info;
                 ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                 val = NorveLor.Read(val, reader);
@@ -336,7 +336,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 3)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.ItemInfo val2 = obj.bonus_item_info;
                 ProtoBuf.SubItemToken subItemToken2 = ProtoBuf.ProtoReader.StartSubItem(reader);
                 val2 = NorveLor.Read(val2, reader);
@@ -345,7 +345,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 4)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<int> list3 = obj.new_monser_id != null ? obj.new_monser_id : new List<int>();
                 // Accepts both encodings of a repeated int. A non-length-delimited wire type means
                 // one varint per header, so the loop gathers the consecutive ones.
@@ -368,12 +368,12 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 5)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 obj.partner_user_id = reader.ReadInt64();
             }
             else if(num == 6)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 string text = reader.ReadString();
                 // The null guard keeps an existing name if ReadString yields null. An empty string
                 // on the wire is still assigned.
@@ -381,7 +381,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 7)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 // Wire values 0 to 3 map to NO_MATCH, MATCH, MATCH_SP and MATCH_LP. Any other
                 // number throws, so an unknown status does not pass through as a bare cast.
                 int num2 = reader.ReadInt32();
@@ -397,10 +397,10 @@ public sealed partial class NorveLor : TypeModel
             }
             else
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 reader.AppendExtensionData(obj);
             }
-        if(obj == null) { Protocol.S2C_PlayLocationGacha _newValue = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+        if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -460,7 +460,7 @@ public sealed partial class NorveLor : TypeModel
         while((num = reader.ReadFieldHeader()) > 0)
             if(num == 1)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGachaMulti _newValue = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<Protocol.PartnerUserResult> list = obj.partner_user != null ? obj.partner_user : new List<Protocol.PartnerUserResult>();
                 int fieldNumber = reader.FieldNumber;
                 do
@@ -474,7 +474,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 2)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGachaMulti _newValue = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<int> list3 = obj.new_monser_id != null ? obj.new_monser_id : new List<int>();
                 // Same dual-encoding rule as field 4 of S2C_PlayLocationGacha: anything other than
                 // the String wire type is read as repeated varints.
@@ -495,7 +495,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 3)
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGachaMulti _newValue = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 // An unknown wire value throws here, so the enum mapping must stay in step with
                 // the writer above.
                 int num2 = reader.ReadInt32();
@@ -511,10 +511,10 @@ public sealed partial class NorveLor : TypeModel
             }
             else
             {
-                if(obj == null) { Protocol.S2C_PlayLocationGachaMulti _newValue = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 reader.AppendExtensionData(obj);
             }
-        if(obj == null) { Protocol.S2C_PlayLocationGachaMulti _newValue = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+        if(obj == null) { obj = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 
@@ -555,7 +555,7 @@ public sealed partial class NorveLor : TypeModel
         while((num = reader.ReadFieldHeader()) > 0)
             if(num == 1)
             {
-                if(obj == null) { Protocol.S2C_ReceiveRaidReward _newValue = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<Protocol.RaidUnique> list = obj.raid_unque != null ? obj.raid_unque : new List<Protocol.RaidUnique>();
                 int fieldNumber = reader.FieldNumber;
                 do
@@ -569,7 +569,7 @@ public sealed partial class NorveLor : TypeModel
             }
             else if(num == 2)
             {
-                if(obj == null) { Protocol.S2C_ReceiveRaidReward _newValue = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 List<int> list3 = obj.new_monser_ids != null ? obj.new_monser_ids : new List<int>();
                 // Either an unpacked run of varints or one packed block is accepted, and several
                 // blocks for the same field accumulate into the same list.
@@ -590,11 +590,11 @@ public sealed partial class NorveLor : TypeModel
             }
             else
             {
-                if(obj == null) { Protocol.S2C_ReceiveRaidReward _newValue = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+                if(obj == null) { obj = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 reader.AppendExtensionData(obj);
             }
         // An empty message still returns a default S2C_ReceiveRaidReward rather than null.
-        if(obj == null) { Protocol.S2C_ReceiveRaidReward _newValue = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(_newValue, reader); obj = _newValue; }
+        if(obj == null) { obj = new Protocol.S2C_ReceiveRaidReward(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
         return obj;
     }
 }

@@ -33,9 +33,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 // before any child data is read.
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result, reader);
-                    message = result;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 list = message.clear_medal;
                 if (list == null)
@@ -74,9 +73,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result2 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result2, reader);
-                    message = result2;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 list = message.new_clear_medal;
                 if (list == null)
@@ -104,9 +102,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result3 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result3, reader);
-                    message = result3;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Scalar int fields are plain varints. Each one replaces any value already set on
                 // a merged message.
@@ -118,9 +115,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result4 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result4, reader);
-                    message = result4;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.after_gold_normal = value;
@@ -130,9 +126,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result5 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result5, reader);
-                    message = result5;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.after_gold_art = value;
@@ -142,9 +137,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result6 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result6, reader);
-                    message = result6;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.get_friend_point = value;
@@ -154,9 +148,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result7 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result7, reader);
-                    message = result7;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.after_friend_point = value;
@@ -166,9 +159,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result8 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result8, reader);
-                    message = result8;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.have_stamina = value;
@@ -178,9 +170,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result9 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result9, reader);
-                    message = result9;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.recover_stamina_sec = value;
@@ -190,9 +181,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result10 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result10, reader);
-                    message = result10;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Repeated sub-messages are never packed. Each element has its own header and a
                 // length-delimited body, read here as a fresh ItemInfo.
@@ -221,9 +211,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result11 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result11, reader);
-                    message = result11;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop as field 10, for MonsterInfo entries.
                 List<Protocol.MonsterInfo> list3 = message.get_monster_info;
@@ -247,9 +236,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result12 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result12, reader);
-                    message = result12;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.get_player_exp = value;
@@ -259,9 +247,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result13 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result13, reader);
-                    message = result13;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.after_player_level = value;
@@ -271,9 +258,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result14 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result14, reader);
-                    message = result14;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.after_player_exp = value;
@@ -283,9 +269,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result15 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result15, reader);
-                    message = result15;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop, for DeckInfo entries.
                 List<Protocol.DeckInfo> list4 = message.deck_info;
@@ -309,9 +294,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result16 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result16, reader);
-                    message = result16;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // A repeated int32 that accepts both packed and unpacked encodings, like fields 1
                 // and 2.
@@ -343,9 +327,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result17 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result17, reader);
-                    message = result17;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.best_stage_id = value;
@@ -355,9 +338,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result18 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result18, reader);
-                    message = result18;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop, for MissionIdAndEventStatus entries.
                 List<Protocol.MissionIdAndEventStatus> list6 = message.clear_mission_data;
@@ -381,9 +363,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result19 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result19, reader);
-                    message = result19;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 // Only values 0 to 3 map to StageStatusType. Any other number goes to
@@ -413,9 +394,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult stageResult = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(stageResult, reader);
-                    message = stageResult;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.best_stage_cleared_id = value;
@@ -425,9 +405,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result20 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result20, reader);
-                    message = result20;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop, for BonusMonsterInfo entries.
                 List<Protocol.BonusMonsterInfo> list7 = message.bonus_monster_info;
@@ -451,9 +430,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result21 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result21, reader);
-                    message = result21;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.get_gem = value;
@@ -463,9 +441,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result22 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result22, reader);
-                    message = result22;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.after_gem_normal = value;
@@ -475,9 +452,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetStageResult result23 = new Protocol.S2C_SetStageResult();
-                    ProtoBuf.ProtoReader.NoteObject(result23, reader);
-                    message = result23;
+                    message = new Protocol.S2C_SetStageResult();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 value = reader.ReadInt32();
                 message.after_gem_art = value;
@@ -487,9 +463,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             // than dropped. This lets it be written back out later.
             if (message == null)
             {
-                Protocol.S2C_SetStageResult result24 = new Protocol.S2C_SetStageResult();
-                ProtoBuf.ProtoReader.NoteObject(result24, reader);
-                message = result24;
+                message = new Protocol.S2C_SetStageResult();
+                ProtoBuf.ProtoReader.NoteObject(message, reader);
             }
             reader.AppendExtensionData(message);
         }
@@ -497,9 +472,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
         // registered instance, never null.
         if (message == null)
         {
-            Protocol.S2C_SetStageResult result = new Protocol.S2C_SetStageResult();
-            ProtoBuf.ProtoReader.NoteObject(result, reader);
-            message = result;
+            message = new Protocol.S2C_SetStageResult();
+            ProtoBuf.ProtoReader.NoteObject(message, reader);
         }
         return message;
     }
@@ -544,9 +518,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetUserAbility result = new Protocol.S2C_SetUserAbility();
-                    ProtoBuf.ProtoReader.NoteObject(result, reader);
-                    message = result;
+                    message = new Protocol.S2C_SetUserAbility();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 // The existing info is passed in so that a repeated field 1 merges into it rather
@@ -567,9 +540,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetUserAbility result2 = new Protocol.S2C_SetUserAbility();
-                    ProtoBuf.ProtoReader.NoteObject(result2, reader);
-                    message = result2;
+                    message = new Protocol.S2C_SetUserAbility();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 reader.AppendExtensionData(message);
@@ -578,9 +550,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
         // With an empty stream, a new instance is still returned.
         if (message == null)
         {
-            Protocol.S2C_SetUserAbility result3 = new Protocol.S2C_SetUserAbility();
-            ProtoBuf.ProtoReader.NoteObject(result3, reader);
-            message = result3;
+            message = new Protocol.S2C_SetUserAbility();
+            ProtoBuf.ProtoReader.NoteObject(message, reader);
         }
 
         return message;
@@ -621,9 +592,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetUserChapterData result = new Protocol.S2C_SetUserChapterData();
-                    ProtoBuf.ProtoReader.NoteObject(result, reader);
-                    message = result;
+                    message = new Protocol.S2C_SetUserChapterData();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 // The existing chapter_data is the merge target for the nested Read.
@@ -641,9 +611,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetUserChapterData result2 = new Protocol.S2C_SetUserChapterData();
-                    ProtoBuf.ProtoReader.NoteObject(result2, reader);
-                    message = result2;
+                    message = new Protocol.S2C_SetUserChapterData();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 reader.AppendExtensionData(message);
@@ -651,9 +620,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
         }
         if (message == null)
         {
-            Protocol.S2C_SetUserChapterData result3 = new Protocol.S2C_SetUserChapterData();
-            ProtoBuf.ProtoReader.NoteObject(result3, reader);
-            message = result3;
+            message = new Protocol.S2C_SetUserChapterData();
+            ProtoBuf.ProtoReader.NoteObject(message, reader);
         }
 
         return message;
@@ -693,9 +661,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetUserStageData result = new Protocol.S2C_SetUserStageData();
-                    ProtoBuf.ProtoReader.NoteObject(result, reader);
-                    message = result;
+                    message = new Protocol.S2C_SetUserStageData();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 // The existing stage_data is the merge target for the nested Read.
@@ -713,9 +680,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_SetUserStageData result2 = new Protocol.S2C_SetUserStageData();
-                    ProtoBuf.ProtoReader.NoteObject(result2, reader);
-                    message = result2;
+                    message = new Protocol.S2C_SetUserStageData();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 reader.AppendExtensionData(message);
@@ -723,9 +689,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
         }
         if (message == null)
         {
-            Protocol.S2C_SetUserStageData result3 = new Protocol.S2C_SetUserStageData();
-            ProtoBuf.ProtoReader.NoteObject(result3, reader);
-            message = result3;
+            message = new Protocol.S2C_SetUserStageData();
+            ProtoBuf.ProtoReader.NoteObject(message, reader);
         }
 
         return message;
@@ -844,9 +809,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result, reader);
-                    message = result;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 int stamina = reader.ReadInt32();
@@ -857,9 +821,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result2 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result2, reader);
-                    message = result2;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 int recoverStaminaSec = reader.ReadInt32();
@@ -870,9 +833,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result3 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result3, reader);
-                    message = result3;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 int friendPoint = reader.ReadInt32();
@@ -883,9 +845,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result4 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result4, reader);
-                    message = result4;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 int svStartTime = reader.ReadInt32();
@@ -896,9 +857,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result5 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result5, reader);
-                    message = result5;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 int totalPlayCount = reader.ReadInt32();
@@ -909,9 +869,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result6 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result6, reader);
-                    message = result6;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 // Repeated sub-messages accept only the unpacked form, one header per element.
@@ -933,9 +892,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result7 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result7, reader);
-                    message = result7;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 // Same per-element loop, for MonsterDropInfo on field 7.
@@ -955,9 +913,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result8 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result8, reader);
-                    message = result8;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 // Any nonzero varint reads as true.
@@ -969,9 +926,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result9 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result9, reader);
-                    message = result9;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 // Same per-element loop, for TreasureBoxDropInfo on field 9.
@@ -991,9 +947,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             {
                 if (message == null)
                 {
-                    Protocol.S2C_StartStage result10 = new Protocol.S2C_StartStage();
-                    ProtoBuf.ProtoReader.NoteObject(result10, reader);
-                    message = result10;
+                    message = new Protocol.S2C_StartStage();
+                    ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
                 reader.AppendExtensionData(message);
@@ -1002,9 +957,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
         // An empty stream still yields a new instance rather than null.
         if (message == null)
         {
-            Protocol.S2C_StartStage result11 = new Protocol.S2C_StartStage();
-            ProtoBuf.ProtoReader.NoteObject(result11, reader);
-            message = result11;
+            message = new Protocol.S2C_StartStage();
+            ProtoBuf.ProtoReader.NoteObject(message, reader);
         }
 
         return message;

@@ -124,17 +124,15 @@ public sealed partial class NorveLor : TypeModel
         {
             if (obj == null)
             {
-                Protocol.S2C_UpdateUserFacebookFriend target = new Protocol.S2C_UpdateUserFacebookFriend();
-                ProtoReader.NoteObject(target, source);
-                obj = target;
+                obj = new Protocol.S2C_UpdateUserFacebookFriend();
+                ProtoReader.NoteObject(obj, source);
             }
             source.AppendExtensionData(obj);
         }
         if (obj == null)
         {
-            Protocol.S2C_UpdateUserFacebookFriend target = new Protocol.S2C_UpdateUserFacebookFriend();
-            ProtoReader.NoteObject(target, source);
-            obj = target;
+            obj = new Protocol.S2C_UpdateUserFacebookFriend();
+            ProtoReader.NoteObject(obj, source);
         }
         return obj;
     }

@@ -64,12 +64,11 @@ public sealed partial class NorveLor : TypeModel
 																					// survive a round trip.
 																					if (instance == null)
 																					{
-																						ScoreDetail scoreDetail = new ScoreDetail();
+																						instance = new ScoreDetail();
 																						// NoteObject registers the new object with the
 																						// reader before any nested reads. protobuf-net needs
 																						// this for its reference tracking.
-																						ProtoReader.NoteObject(scoreDetail, source);
-																						instance = scoreDetail;
+																						ProtoReader.NoteObject(instance, source);
 																					}
 																					source.AppendExtensionData(instance);
 																				}
@@ -77,9 +76,8 @@ public sealed partial class NorveLor : TypeModel
 																				{
 																					if (instance == null)
 																					{
-																						ScoreDetail scoreDetail2 = new ScoreDetail();
-																						ProtoReader.NoteObject(scoreDetail2, source);
-																						instance = scoreDetail2;
+																						instance = new ScoreDetail();
+																						ProtoReader.NoteObject(instance, source);
 																					}
 																					// Field 18 is read as a 32-bit float, unlike the
 																					// other scalar fields here, which are read as Int32.
@@ -93,9 +91,8 @@ public sealed partial class NorveLor : TypeModel
 																			{
 																				if (instance == null)
 																				{
-																					ScoreDetail scoreDetail3 = new ScoreDetail();
-																					ProtoReader.NoteObject(scoreDetail3, source);
-																					instance = scoreDetail3;
+																					instance = new ScoreDetail();
+																					ProtoReader.NoteObject(instance, source);
 																				}
 																				num2 = source.ReadInt32();
 																				instance.max_hp = num2;
@@ -105,9 +102,8 @@ public sealed partial class NorveLor : TypeModel
 																		{
 																			if (instance == null)
 																			{
-																				ScoreDetail scoreDetail4 = new ScoreDetail();
-																				ProtoReader.NoteObject(scoreDetail4, source);
-																				instance = scoreDetail4;
+																				instance = new ScoreDetail();
+																				ProtoReader.NoteObject(instance, source);
 																			}
 																			num2 = source.ReadInt32();
 																			instance.max_atk = num2;
@@ -117,9 +113,8 @@ public sealed partial class NorveLor : TypeModel
 																	{
 																		if (instance == null)
 																		{
-																			ScoreDetail scoreDetail5 = new ScoreDetail();
-																			ProtoReader.NoteObject(scoreDetail5, source);
-																			instance = scoreDetail5;
+																			instance = new ScoreDetail();
+																			ProtoReader.NoteObject(instance, source);
 																		}
 																		num2 = source.ReadInt32();
 																		instance.max_level = num2;
@@ -129,9 +124,8 @@ public sealed partial class NorveLor : TypeModel
 																{
 																	if (instance == null)
 																	{
-																		ScoreDetail scoreDetail6 = new ScoreDetail();
-																		ProtoReader.NoteObject(scoreDetail6, source);
-																		instance = scoreDetail6;
+																		instance = new ScoreDetail();
+																		ProtoReader.NoteObject(instance, source);
 																	}
 																	num2 = source.ReadInt32();
 																	instance.rescue_coffin_count = num2;
@@ -141,9 +135,8 @@ public sealed partial class NorveLor : TypeModel
 															{
 																if (instance == null)
 																{
-																	ScoreDetail scoreDetail7 = new ScoreDetail();
-																	ProtoReader.NoteObject(scoreDetail7, source);
-																	instance = scoreDetail7;
+																	instance = new ScoreDetail();
+																	ProtoReader.NoteObject(instance, source);
 																}
 																num2 = source.ReadInt32();
 																instance.gain_gold = num2;
@@ -153,9 +146,8 @@ public sealed partial class NorveLor : TypeModel
 														{
 															if (instance == null)
 															{
-																ScoreDetail scoreDetail8 = new ScoreDetail();
-																ProtoReader.NoteObject(scoreDetail8, source);
-																instance = scoreDetail8;
+																instance = new ScoreDetail();
+																ProtoReader.NoteObject(instance, source);
 															}
 															num2 = source.ReadInt32();
 															instance.stage_count = num2;
@@ -165,9 +157,8 @@ public sealed partial class NorveLor : TypeModel
 													{
 														if (instance == null)
 														{
-															ScoreDetail scoreDetail9 = new ScoreDetail();
-															ProtoReader.NoteObject(scoreDetail9, source);
-															instance = scoreDetail9;
+															instance = new ScoreDetail();
+															ProtoReader.NoteObject(instance, source);
 														}
 														num2 = source.ReadInt32();
 														instance.death_count = num2;
@@ -177,9 +168,8 @@ public sealed partial class NorveLor : TypeModel
 												{
 													if (instance == null)
 													{
-														ScoreDetail scoreDetail10 = new ScoreDetail();
-														ProtoReader.NoteObject(scoreDetail10, source);
-														instance = scoreDetail10;
+														instance = new ScoreDetail();
+														ProtoReader.NoteObject(instance, source);
 													}
 													num2 = source.ReadInt32();
 													instance.continue_count = num2;
@@ -189,9 +179,8 @@ public sealed partial class NorveLor : TypeModel
 											{
 												if (instance == null)
 												{
-													ScoreDetail scoreDetail11 = new ScoreDetail();
-													ProtoReader.NoteObject(scoreDetail11, source);
-													instance = scoreDetail11;
+													instance = new ScoreDetail();
+													ProtoReader.NoteObject(instance, source);
 												}
 												// Field 9 is a repeated sub-message. The do/while
 												// keeps reading while the next header has the same
@@ -224,9 +213,8 @@ public sealed partial class NorveLor : TypeModel
 										{
 											if (instance == null)
 											{
-												ScoreDetail scoreDetail12 = new ScoreDetail();
-												ProtoReader.NoteObject(scoreDetail12, source);
-												instance = scoreDetail12;
+												instance = new ScoreDetail();
+												ProtoReader.NoteObject(instance, source);
 											}
 											// Field 8 uses the same consecutive-run reading as
 											// field 9, with ItemInfo elements.
@@ -250,9 +238,8 @@ public sealed partial class NorveLor : TypeModel
 									{
 										if (instance == null)
 										{
-											ScoreDetail scoreDetail13 = new ScoreDetail();
-											ProtoReader.NoteObject(scoreDetail13, source);
-											instance = scoreDetail13;
+											instance = new ScoreDetail();
+											ProtoReader.NoteObject(instance, source);
 										}
 										List<ItemInfo> getList = instance.get_item_info;
 										if (getList == null)
@@ -274,9 +261,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										ScoreDetail scoreDetail14 = new ScoreDetail();
-										ProtoReader.NoteObject(scoreDetail14, source);
-										instance = scoreDetail14;
+										instance = new ScoreDetail();
+										ProtoReader.NoteObject(instance, source);
 									}
 									List<ItemInfo> useList = instance.use_item_info;
 									if (useList == null)
@@ -298,9 +284,8 @@ public sealed partial class NorveLor : TypeModel
 							{
 								if (instance == null)
 								{
-									ScoreDetail scoreDetail15 = new ScoreDetail();
-									ProtoReader.NoteObject(scoreDetail15, source);
-									instance = scoreDetail15;
+									instance = new ScoreDetail();
+									ProtoReader.NoteObject(instance, source);
 								}
 								num2 = source.ReadInt32();
 								instance.warp_floor_id = num2;
@@ -310,9 +295,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								ScoreDetail scoreDetail16 = new ScoreDetail();
-								ProtoReader.NoteObject(scoreDetail16, source);
-								instance = scoreDetail16;
+								instance = new ScoreDetail();
+								ProtoReader.NoteObject(instance, source);
 							}
 							num2 = source.ReadInt32();
 							instance.floor_type = num2;
@@ -322,9 +306,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (instance == null)
 						{
-							ScoreDetail scoreDetail17 = new ScoreDetail();
-							ProtoReader.NoteObject(scoreDetail17, source);
-							instance = scoreDetail17;
+							instance = new ScoreDetail();
+							ProtoReader.NoteObject(instance, source);
 						}
 						num2 = source.ReadInt32();
 						instance.billing_value = num2;
@@ -334,9 +317,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						ScoreDetail scoreDetail18 = new ScoreDetail();
-						ProtoReader.NoteObject(scoreDetail18, source);
-						instance = scoreDetail18;
+						instance = new ScoreDetail();
+						ProtoReader.NoteObject(instance, source);
 					}
 					num2 = source.ReadInt32();
 					// The wire numbers are mapped explicitly rather than cast. Reordering or
@@ -389,9 +371,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					ScoreDetail scoreDetail19 = new ScoreDetail();
-					ProtoReader.NoteObject(scoreDetail19, source);
-					instance = scoreDetail19;
+					instance = new ScoreDetail();
+					ProtoReader.NoteObject(instance, source);
 				}
 				num2 = source.ReadInt32();
 				instance.play_second = num2;
@@ -400,9 +381,8 @@ public sealed partial class NorveLor : TypeModel
 		// An empty message still produces a new object, so this method never returns null.
 		if (instance == null)
 		{
-			ScoreDetail scoreDetail20 = new ScoreDetail();
-			ProtoReader.NoteObject(scoreDetail20, source);
-			instance = scoreDetail20;
+			instance = new ScoreDetail();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -506,9 +486,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						SequenceData sequenceData = new SequenceData();
-						ProtoReader.NoteObject(sequenceData, source);
-						instance = sequenceData;
+						instance = new SequenceData();
+						ProtoReader.NoteObject(instance, source);
 					}
 					source.AppendExtensionData(instance);
 				}
@@ -516,9 +495,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						SequenceData sequenceData2 = new SequenceData();
-						ProtoReader.NoteObject(sequenceData2, source);
-						instance = sequenceData2;
+						instance = new SequenceData();
+						ProtoReader.NoteObject(instance, source);
 					}
 					num2 = source.ReadInt32();
 					instance.phase_id = num2;
@@ -528,9 +506,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					SequenceData sequenceData3 = new SequenceData();
-					ProtoReader.NoteObject(sequenceData3, source);
-					instance = sequenceData3;
+					instance = new SequenceData();
+					ProtoReader.NoteObject(instance, source);
 				}
 				num2 = source.ReadInt32();
 				instance.sequence_id = num2;
@@ -538,9 +515,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			SequenceData sequenceData4 = new SequenceData();
-			ProtoReader.NoteObject(sequenceData4, source);
-			instance = sequenceData4;
+			instance = new SequenceData();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -620,9 +596,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										SessionInfo sessionInfo = new SessionInfo();
-										ProtoReader.NoteObject(sessionInfo, source);
-										instance = sessionInfo;
+										instance = new SessionInfo();
+										ProtoReader.NoteObject(instance, source);
 									}
 									source.AppendExtensionData(instance);
 								}
@@ -630,9 +605,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										SessionInfo sessionInfo2 = new SessionInfo();
-										ProtoReader.NoteObject(sessionInfo2, source);
-										instance = sessionInfo2;
+										instance = new SessionInfo();
+										ProtoReader.NoteObject(instance, source);
 									}
 									num3 = source.ReadInt32();
 									instance.m_version = num3;
@@ -642,9 +616,8 @@ public sealed partial class NorveLor : TypeModel
 							{
 								if (instance == null)
 								{
-									SessionInfo sessionInfo3 = new SessionInfo();
-									ProtoReader.NoteObject(sessionInfo3, source);
-									instance = sessionInfo3;
+									instance = new SessionInfo();
+									ProtoReader.NoteObject(instance, source);
 								}
 								// The existing header is passed in, so a repeated field 5 merges
 								// into one object rather than replacing it. The property is
@@ -662,9 +635,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								SessionInfo sessionInfo4 = new SessionInfo();
-								ProtoReader.NoteObject(sessionInfo4, source);
-								instance = sessionInfo4;
+								instance = new SessionInfo();
+								ProtoReader.NoteObject(instance, source);
 							}
 							num3 = source.ReadInt32();
 							instance.server_id = num3;
@@ -674,9 +646,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (instance == null)
 						{
-							SessionInfo sessionInfo5 = new SessionInfo();
-							ProtoReader.NoteObject(sessionInfo5, source);
-							instance = sessionInfo5;
+							instance = new SessionInfo();
+							ProtoReader.NoteObject(instance, source);
 						}
 						// A null result leaves the previous value in place. Any string read here,
 						// including an empty one, replaces it.
@@ -691,9 +662,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						SessionInfo sessionInfo6 = new SessionInfo();
-						ProtoReader.NoteObject(sessionInfo6, source);
-						instance = sessionInfo6;
+						instance = new SessionInfo();
+						ProtoReader.NoteObject(instance, source);
 					}
 					num3 = source.ReadInt32();
 					instance.request_id = num3;
@@ -703,9 +673,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					SessionInfo sessionInfo7 = new SessionInfo();
-					ProtoReader.NoteObject(sessionInfo7, source);
-					instance = sessionInfo7;
+					instance = new SessionInfo();
+					ProtoReader.NoteObject(instance, source);
 				}
 				num2 = source.ReadUInt64();
 				instance.user_id = num2;
@@ -713,9 +682,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			SessionInfo sessionInfo8 = new SessionInfo();
-			ProtoReader.NoteObject(sessionInfo8, source);
-			instance = sessionInfo8;
+			instance = new SessionInfo();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -791,9 +759,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										ShopItemData shopItemData = new ShopItemData();
-										ProtoReader.NoteObject(shopItemData, source);
-										instance = shopItemData;
+										instance = new ShopItemData();
+										ProtoReader.NoteObject(instance, source);
 									}
 									source.AppendExtensionData(instance);
 								}
@@ -801,9 +768,8 @@ public sealed partial class NorveLor : TypeModel
 								{
 									if (instance == null)
 									{
-										ShopItemData shopItemData2 = new ShopItemData();
-										ProtoReader.NoteObject(shopItemData2, source);
-										instance = shopItemData2;
+										instance = new ShopItemData();
+										ProtoReader.NoteObject(instance, source);
 									}
 									num2 = source.ReadInt32();
 									instance.sale_limit_date = num2;
@@ -813,9 +779,8 @@ public sealed partial class NorveLor : TypeModel
 							{
 								if (instance == null)
 								{
-									ShopItemData shopItemData3 = new ShopItemData();
-									ProtoReader.NoteObject(shopItemData3, source);
-									instance = shopItemData3;
+									instance = new ShopItemData();
+									ProtoReader.NoteObject(instance, source);
 								}
 								num2 = source.ReadInt32();
 								instance.delivery_count = num2;
@@ -825,9 +790,8 @@ public sealed partial class NorveLor : TypeModel
 						{
 							if (instance == null)
 							{
-								ShopItemData shopItemData4 = new ShopItemData();
-								ProtoReader.NoteObject(shopItemData4, source);
-								instance = shopItemData4;
+								instance = new ShopItemData();
+								ProtoReader.NoteObject(instance, source);
 							}
 							num2 = source.ReadInt32();
 							instance.gem_sale_value = num2;
@@ -837,9 +801,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (instance == null)
 						{
-							ShopItemData shopItemData5 = new ShopItemData();
-							ProtoReader.NoteObject(shopItemData5, source);
-							instance = shopItemData5;
+							instance = new ShopItemData();
+							ProtoReader.NoteObject(instance, source);
 						}
 						num2 = source.ReadInt32();
 						instance.gold_sale_value = num2;
@@ -849,9 +812,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						ShopItemData shopItemData6 = new ShopItemData();
-						ProtoReader.NoteObject(shopItemData6, source);
-						instance = shopItemData6;
+						instance = new ShopItemData();
+						ProtoReader.NoteObject(instance, source);
 					}
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					// As with the session header, the existing item_info is merged into. A
@@ -868,9 +830,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					ShopItemData shopItemData7 = new ShopItemData();
-					ProtoReader.NoteObject(shopItemData7, source);
-					instance = shopItemData7;
+					instance = new ShopItemData();
+					ProtoReader.NoteObject(instance, source);
 				}
 				num2 = source.ReadInt32();
 				instance.shop_list_id = num2;
@@ -878,9 +839,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			ShopItemData shopItemData8 = new ShopItemData();
-			ProtoReader.NoteObject(shopItemData8, source);
-			instance = shopItemData8;
+			instance = new ShopItemData();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}
@@ -949,9 +909,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (instance == null)
 						{
-							SpellData spellData = new SpellData();
-							ProtoReader.NoteObject(spellData, source);
-							instance = spellData;
+							instance = new SpellData();
+							ProtoReader.NoteObject(instance, source);
 						}
 						source.AppendExtensionData(instance);
 					}
@@ -959,9 +918,8 @@ public sealed partial class NorveLor : TypeModel
 					{
 						if (instance == null)
 						{
-							SpellData spellData2 = new SpellData();
-							ProtoReader.NoteObject(spellData2, source);
-							instance = spellData2;
+							instance = new SpellData();
+							ProtoReader.NoteObject(instance, source);
 						}
 						num2 = source.ReadInt32();
 						instance.gem = num2;
@@ -971,9 +929,8 @@ public sealed partial class NorveLor : TypeModel
 				{
 					if (instance == null)
 					{
-						SpellData spellData3 = new SpellData();
-						ProtoReader.NoteObject(spellData3, source);
-						instance = spellData3;
+						instance = new SpellData();
+						ProtoReader.NoteObject(instance, source);
 					}
 					num2 = source.ReadInt32();
 					instance.count = num2;
@@ -983,9 +940,8 @@ public sealed partial class NorveLor : TypeModel
 			{
 				if (instance == null)
 				{
-					SpellData spellData4 = new SpellData();
-					ProtoReader.NoteObject(spellData4, source);
-					instance = spellData4;
+					instance = new SpellData();
+					ProtoReader.NoteObject(instance, source);
 				}
 				num2 = source.ReadInt32();
 				// Wire values 0 to 3 are accepted. Anything else throws and buy_spell_type keeps
@@ -1013,9 +969,8 @@ public sealed partial class NorveLor : TypeModel
 		}
 		if (instance == null)
 		{
-			SpellData spellData5 = new SpellData();
-			ProtoReader.NoteObject(spellData5, source);
-			instance = spellData5;
+			instance = new SpellData();
+			ProtoReader.NoteObject(instance, source);
 		}
 		return instance;
 	}

@@ -108,9 +108,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   // before any member is set. The same check repeats in every branch because any
                   // tag may come first.
                   if(value == null) {
-                    Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.TreasureBoxDropInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   // Integers are read as plain int32 varints. Negative numbers therefore cost ten
                   // bytes on the wire, and the writer must use the matching WriteInt32.
@@ -119,18 +118,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   break;
                case 2:
                   if(value == null) {
-                    Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.TreasureBoxDropInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.arrive_counter = rawVal;
                   break;
                case 3:
                   if(value == null) {
-                    Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.TreasureBoxDropInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   switch(rawVal) {
@@ -149,18 +146,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   break;
                case 4:
                   if(value == null) {
-                    Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.TreasureBoxDropInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.reward_value = rawVal;
                   break;
                case 5:
                   if(value == null) {
-                    Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.TreasureBoxDropInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.treasure_prefab_id = rawVal;
@@ -169,9 +164,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                // writer's AppendExtensionData.
                default:
                   if(value == null) {
-                    Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.TreasureBoxDropInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   source.AppendExtensionData(value);
                   break;
@@ -180,9 +174,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
          // An empty message still yields a new, registered instance. Callers therefore never get
          // null back from this method.
          if(value == null) {
-            Protocol.TreasureBoxDropInfo tmp = new Protocol.TreasureBoxDropInfo();
-            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-            value = tmp;
+            value = new Protocol.TreasureBoxDropInfo();
+            ProtoBuf.ProtoReader.NoteObject(value, source);
          }
          return value;
       }
@@ -283,81 +276,72 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             switch(field) {
                case 1:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.job_id = rawVal;
                   break;
                case 2:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.ability_id = rawVal;
                   break;
                case 3:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.ability_level = rawVal;
                   break;
                case 4:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.remaining = rawVal;
                   break;
                case 5:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.tmp_job_id = rawVal;
                   break;
                case 6:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.tmp_ability_id = rawVal;
                   break;
                case 7:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.tmp_ability_level = rawVal;
                   break;
                default:
                   if(value == null) {
-                    Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserAbilityInfo();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   source.AppendExtensionData(value);
                   break;
             }
          }
          if(value == null) {
-            Protocol.UserAbilityInfo tmp = new Protocol.UserAbilityInfo();
-            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-            value = tmp;
+            value = new Protocol.UserAbilityInfo();
+            ProtoBuf.ProtoReader.NoteObject(value, source);
          }
          return value;
       }
@@ -399,9 +383,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             switch(field) {
                case 1:
                   if(value == null) {
-                    Protocol.UserApplication tmp = new Protocol.UserApplication();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserApplication();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   // The nested read is bounded by the length prefix. EndSubItem checks that the
                   // reader stopped exactly at the end of the sub-message.
@@ -415,9 +398,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   break;
                case 2:
                   if(value == null) {
-                    Protocol.UserApplication tmp = new Protocol.UserApplication();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserApplication();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   // A null string never overwrites a comment that is already set.
@@ -425,18 +407,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   break;
                default:
                   if(value == null) {
-                    Protocol.UserApplication tmp = new Protocol.UserApplication();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserApplication();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   source.AppendExtensionData(value);
                   break;
             }
          }
          if(value == null) {
-            Protocol.UserApplication tmp = new Protocol.UserApplication();
-            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-            value = tmp;
+            value = new Protocol.UserApplication();
+            ProtoBuf.ProtoReader.NoteObject(value, source);
          }
          return value;
       }
@@ -470,27 +450,24 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             switch(field) {
                case 1:
                   if(value == null) {
-                    Protocol.UserChara tmp = new Protocol.UserChara();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserChara();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.chara_id = rawVal;
                   break;
                default:
                   if(value == null) {
-                    Protocol.UserChara tmp = new Protocol.UserChara();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserChara();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   source.AppendExtensionData(value);
                   break;
             }
          }
          if(value == null) {
-            Protocol.UserChara tmp = new Protocol.UserChara();
-            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-            value = tmp;
+            value = new Protocol.UserChara();
+            ProtoBuf.ProtoReader.NoteObject(value, source);
          }
          return value;
       }
@@ -559,90 +536,80 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             switch(field) {
                case 1:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.greeting = rawVal;
                   break;
                case 2:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.danger = rawVal;
                   break;
                case 3:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.hungry = rawVal;
                   break;
                case 4:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.use_recover_item = rawVal;
                   break;
                case 5:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.use_food = rawVal;
                   break;
                case 6:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.get_coffin = rawVal;
                   break;
                case 7:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.get_treasure = rawVal;
                   break;
                case 8:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadString();
                   if(rawVal != null) value.wait = rawVal;
                   break;
                default:
                   if(value == null) {
-                    Protocol.UserComment tmp = new Protocol.UserComment();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserComment();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   source.AppendExtensionData(value);
                   break;
             }
          }
          if(value == null) {
-            Protocol.UserComment tmp = new Protocol.UserComment();
-            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-            value = tmp;
+            value = new Protocol.UserComment();
+            ProtoBuf.ProtoReader.NoteObject(value, source);
          }
          return value;
       }
@@ -713,9 +680,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             switch(field) {
                case 1:
                   if(value == null) {
-                    Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserDungeonStatus();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   switch(rawVal) {
@@ -730,54 +696,48 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                   break;
                case 2:
                   if(value == null) {
-                    Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserDungeonStatus();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.map_id = rawVal;
                   break;
                case 4:
                   if(value == null) {
-                    Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserDungeonStatus();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.stage_id = rawVal;
                   break;
                case 5:
                   if(value == null) {
-                    Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserDungeonStatus();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.dungeon_id = rawVal;
                   break;
                case 6:
                   if(value == null) {
-                    Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserDungeonStatus();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   rawVal = source.ReadInt32();
                   value.floor_id = rawVal;
                   break;
                default:
                   if(value == null) {
-                    Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
-                    ProtoBuf.ProtoReader.NoteObject(tmp, source);
-                    value = tmp;
+                    value = new Protocol.UserDungeonStatus();
+                    ProtoBuf.ProtoReader.NoteObject(value, source);
                   }
                   source.AppendExtensionData(value);
                   break;
             }
          }
          if(value == null) {
-            Protocol.UserDungeonStatus tmp = new Protocol.UserDungeonStatus();
-            ProtoBuf.ProtoReader.NoteObject(tmp, source);
-            value = tmp;
+            value = new Protocol.UserDungeonStatus();
+            ProtoBuf.ProtoReader.NoteObject(value, source);
          }
          return value;
       }
