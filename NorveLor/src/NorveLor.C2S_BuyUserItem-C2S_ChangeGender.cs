@@ -126,29 +126,25 @@ public sealed partial class NorveLor : TypeModel
           // the reader before its fields are filled. The same lazy step heads every case.
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.user_id = val;
+            obj.user_id = reader.ReadInt64();
           }
           break;
         case 2:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.seller_user_id = val;
+            obj.seller_user_id = reader.ReadInt64();
           }
           break;
         case 3:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.shop_list_normal_index = val;
+            obj.shop_list_normal_index = reader.ReadInt32();
           }
           break;
         case 4:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.shop_list_option_index = val;
+            obj.shop_list_option_index = reader.ReadInt32();
           }
           break;
         case 5:
@@ -168,36 +164,31 @@ public sealed partial class NorveLor : TypeModel
         case 6:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.shop_type = val;
+            obj.shop_type = reader.ReadInt32();
           }
           break;
         case 7:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadBoolean();
-            obj.base_shop_flg = val;
+            obj.base_shop_flg = reader.ReadBoolean();
           }
           break;
         case 8:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.money_type = val;
+            obj.money_type = reader.ReadInt32();
           }
           break;
         case 9:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.current_gem = val;
+            obj.current_gem = reader.ReadInt32();
           }
           break;
         case 10:
           if (obj == null) { obj = new Protocol.C2S_BuyUserItem(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.current_gold = val;
+            obj.current_gold = reader.ReadInt32();
           }
           break;
         // Field numbers not listed above are kept rather than skipped, so they come back out
@@ -263,8 +254,7 @@ public sealed partial class NorveLor : TypeModel
         case 1:
           if (obj == null) { obj = new Protocol.C2S_BuyUserSpell(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.user_id = val;
+            obj.user_id = reader.ReadInt64();
           }
           break;
         case 2:
@@ -371,15 +361,13 @@ public sealed partial class NorveLor : TypeModel
         case 1:
           if (obj == null) { obj = new Protocol.C2S_CallRaidHelper(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.raid_id = val;
+            obj.raid_id = reader.ReadInt32();
           }
           break;
         case 2:
           if (obj == null) { obj = new Protocol.C2S_CallRaidHelper(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.raid_index = val;
+            obj.raid_index = reader.ReadInt32();
           }
           break;
         case 3:
@@ -469,8 +457,7 @@ public sealed partial class NorveLor : TypeModel
         case 1:
           if (obj == null) { obj = new Protocol.C2S_CancelApplyFriend(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.target_user_id = val;
+            obj.target_user_id = reader.ReadInt64();
           }
           break;
         default:
@@ -554,15 +541,13 @@ public sealed partial class NorveLor : TypeModel
         case 1:
           if (obj == null) { obj = new Protocol.C2S_CancelUserBlockList(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.user_id = val;
+            obj.user_id = reader.ReadInt64();
           }
           break;
         case 2:
           if (obj == null) { obj = new Protocol.C2S_CancelUserBlockList(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.target_user_id = val;
+            obj.target_user_id = reader.ReadInt64();
           }
           break;
         default:
@@ -603,15 +588,13 @@ public sealed partial class NorveLor : TypeModel
         case 1:
           if (obj == null) { obj = new Protocol.C2S_CancelUserNpc(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.user_id = val;
+            obj.user_id = reader.ReadInt64();
           }
           break;
         case 2:
           if (obj == null) { obj = new Protocol.C2S_CancelUserNpc(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt32();
-            obj.npc_id = val;
+            obj.npc_id = reader.ReadInt32();
           }
           break;
         default:
@@ -652,15 +635,13 @@ public sealed partial class NorveLor : TypeModel
         case 1:
           if (obj == null) { obj = new Protocol.C2S_CancelUserPartnership(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.user_id = val;
+            obj.user_id = reader.ReadInt64();
           }
           break;
         case 2:
           if (obj == null) { obj = new Protocol.C2S_CancelUserPartnership(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
           {
-            var val = reader.ReadInt64();
-            obj.target_user_id = val;
+            obj.target_user_id = reader.ReadInt64();
           }
           break;
         default:

@@ -70,8 +70,7 @@ public sealed partial class NorveLor : TypeModel
 					obj = new C2S_ChangeGender();
 					ProtoReader.NoteObject(obj, reader);
 				}
-				int job_id = reader.ReadInt32();
-				obj.job_id = job_id;
+				obj.job_id = reader.ReadInt32();
 			}
 		}
 		// An empty message still yields a new instance, so a Read never returns null.
@@ -125,8 +124,7 @@ public sealed partial class NorveLor : TypeModel
 					obj = new C2S_ChangeJob();
 					ProtoReader.NoteObject(obj, reader);
 				}
-				int job_id = reader.ReadInt32();
-				obj.job_id = job_id;
+				obj.job_id = reader.ReadInt32();
 			}
 		}
 		if (obj == null)
@@ -322,8 +320,7 @@ public sealed partial class NorveLor : TypeModel
 						obj = new C2S_ChangeUserAvatar();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					int avatar_id = reader.ReadInt32();
-					obj.avatar_id = avatar_id;
+					obj.avatar_id = reader.ReadInt32();
 				}
 			}
 			else
@@ -335,8 +332,7 @@ public sealed partial class NorveLor : TypeModel
 				}
 				// Fields 1 and 2 must keep the same numbers and integer widths as in Write, or
 				// values land in the wrong member.
-				long user_id = reader.ReadInt64();
-				obj.user_id = user_id;
+				obj.user_id = reader.ReadInt64();
 			}
 		}
 		if (obj == null)
@@ -391,8 +387,7 @@ public sealed partial class NorveLor : TypeModel
 						obj = new C2S_ChangeUserCurrentChapter();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					int map_id = reader.ReadInt32();
-					obj.map_id = map_id;
+					obj.map_id = reader.ReadInt32();
 				}
 			}
 			else
@@ -402,8 +397,7 @@ public sealed partial class NorveLor : TypeModel
 					obj = new C2S_ChangeUserCurrentChapter();
 					ProtoReader.NoteObject(obj, reader);
 				}
-				long user_id = reader.ReadInt64();
-				obj.user_id = user_id;
+				obj.user_id = reader.ReadInt64();
 			}
 		}
 		if (obj == null)
@@ -513,8 +507,7 @@ public sealed partial class NorveLor : TypeModel
 												obj = new C2S_ChangeUserDataDebug();
 												ProtoReader.NoteObject(obj, reader);
 											}
-											int send_monster_id = reader.ReadInt32();
-											obj.send_monster_id = send_monster_id;
+											obj.send_monster_id = reader.ReadInt32();
 										}
 									}
 									else
@@ -524,8 +517,7 @@ public sealed partial class NorveLor : TypeModel
 											obj = new C2S_ChangeUserDataDebug();
 											ProtoReader.NoteObject(obj, reader);
 										}
-										int set_stage_id_number = reader.ReadInt32();
-										obj.set_stage_id_number = set_stage_id_number;
+										obj.set_stage_id_number = reader.ReadInt32();
 									}
 								}
 								else
@@ -535,8 +527,7 @@ public sealed partial class NorveLor : TypeModel
 										obj = new C2S_ChangeUserDataDebug();
 										ProtoReader.NoteObject(obj, reader);
 									}
-									bool set_best_stage_id_max = reader.ReadBoolean();
-									obj.set_best_stage_id_max = set_best_stage_id_max;
+									obj.set_best_stage_id_max = reader.ReadBoolean();
 								}
 							}
 							else
@@ -546,8 +537,7 @@ public sealed partial class NorveLor : TypeModel
 									obj = new C2S_ChangeUserDataDebug();
 									ProtoReader.NoteObject(obj, reader);
 								}
-								bool reset_best_stage_id = reader.ReadBoolean();
-								obj.reset_best_stage_id = reset_best_stage_id;
+								obj.reset_best_stage_id = reader.ReadBoolean();
 							}
 						}
 						else
@@ -557,8 +547,7 @@ public sealed partial class NorveLor : TypeModel
 								obj = new C2S_ChangeUserDataDebug();
 								ProtoReader.NoteObject(obj, reader);
 							}
-							int add_stamina = reader.ReadInt32();
-							obj.add_stamina = add_stamina;
+							obj.add_stamina = reader.ReadInt32();
 						}
 					}
 					else
@@ -568,8 +557,7 @@ public sealed partial class NorveLor : TypeModel
 							obj = new C2S_ChangeUserDataDebug();
 							ProtoReader.NoteObject(obj, reader);
 						}
-						int add_friend_point = reader.ReadInt32();
-						obj.add_friend_point = add_friend_point;
+						obj.add_friend_point = reader.ReadInt32();
 					}
 				}
 				else
@@ -579,8 +567,7 @@ public sealed partial class NorveLor : TypeModel
 						obj = new C2S_ChangeUserDataDebug();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					int add_gem = reader.ReadInt32();
-					obj.add_gem = add_gem;
+					obj.add_gem = reader.ReadInt32();
 				}
 			}
 			else
@@ -590,8 +577,7 @@ public sealed partial class NorveLor : TypeModel
 					obj = new C2S_ChangeUserDataDebug();
 					ProtoReader.NoteObject(obj, reader);
 				}
-				int add_gold = reader.ReadInt32();
-				obj.add_gold = add_gold;
+				obj.add_gold = reader.ReadInt32();
 			}
 		}
 		if (obj == null)
@@ -652,8 +638,7 @@ public sealed partial class NorveLor : TypeModel
 						obj = new C2S_ChangeUserDeck();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					int main_deck_index_id = reader.ReadInt32();
-					obj.main_deck_index_id = main_deck_index_id;
+					obj.main_deck_index_id = reader.ReadInt32();
 				}
 			}
 			else
@@ -782,8 +767,7 @@ public sealed partial class NorveLor : TypeModel
 					obj = new C2S_ChangeUserEquip();
 					ProtoReader.NoteObject(obj, reader);
 				}
-				long user_id = reader.ReadInt64();
-				obj.user_id = user_id;
+				obj.user_id = reader.ReadInt64();
 			}
 		}
 		if (obj == null)

@@ -30,8 +30,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserFacilitiesLevel();
 					ProtoReader.NoteObject(a, b);
 				}
-				long user_id = b.ReadInt64();
-				a.user_id = user_id;
+				a.user_id = b.ReadInt64();
 				continue;
 			}
 			if (num == 2)
@@ -88,8 +87,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserFacilitiesLevel();
 					ProtoReader.NoteObject(a, b);
 				}
-				int level = b.ReadInt32();
-				a.level = level;
+				a.level = b.ReadInt32();
 			}
 			else
 			{
@@ -160,8 +158,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserFavorite();
 					ProtoReader.NoteObject(a, b);
 				}
-				long user_id = b.ReadInt64();
-				a.user_id = user_id;
+				a.user_id = b.ReadInt64();
 				continue;
 			}
 			if (num == 2)
@@ -171,8 +168,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserFavorite();
 					ProtoReader.NoteObject(a, b);
 				}
-				long target_user_id = b.ReadInt64();
-				a.target_user_id = target_user_id;
+				a.target_user_id = b.ReadInt64();
 				continue;
 			}
 			if (num == 3)
@@ -182,8 +178,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserFavorite();
 					ProtoReader.NoteObject(a, b);
 				}
-				bool is_add = b.ReadBoolean();
-				a.is_add = is_add;
+				a.is_add = b.ReadBoolean();
 			}
 			else
 			{
@@ -249,8 +244,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserHelp();
 					ProtoReader.NoteObject(a, b);
 				}
-				long user_id = b.ReadInt64();
-				a.user_id = user_id;
+				a.user_id = b.ReadInt64();
 				continue;
 			}
 			if (num == 2)
@@ -389,8 +383,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserItemBag();
 					ProtoReader.NoteObject(a, b);
 				}
-				long user_id = b.ReadInt64();
-				a.user_id = user_id;
+				a.user_id = b.ReadInt64();
 				continue;
 			}
 			if (num == 2)
@@ -490,8 +483,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserMainDeckIdx();
 					ProtoReader.NoteObject(a, b);
 				}
-				int deck_index_id = b.ReadInt32();
-				a.deck_index_id = deck_index_id;
+				a.deck_index_id = b.ReadInt32();
 			}
 			else
 			{
@@ -556,8 +548,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserMessageFlg();
 					ProtoReader.NoteObject(a, b);
 				}
-				long user_id = b.ReadInt64();
-				a.user_id = user_id;
+				a.user_id = b.ReadInt64();
 				continue;
 			}
 			if (num == 2)
@@ -748,8 +739,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserOption();
 					ProtoReader.NoteObject(a, b);
 				}
-				bool change_language = b.ReadBoolean();
-				a.change_language = change_language;
+				a.change_language = b.ReadBoolean();
 				continue;
 			}
 			if (num == 2)

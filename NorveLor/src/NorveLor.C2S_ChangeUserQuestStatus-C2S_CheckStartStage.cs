@@ -181,8 +181,7 @@ public sealed partial class NorveLor : TypeModel {
                 case 1:
                     {
                         if (obj == null) { obj = new global::Protocol.C2S_ChangeUserSequenceStatus(); ProtoReader.NoteObject(obj, source); }
-                        var val = source.ReadInt64();
-                        obj.user_id = val;
+                        obj.user_id = source.ReadInt64();
                         continue;
                     }
                 case 2:
@@ -199,8 +198,7 @@ public sealed partial class NorveLor : TypeModel {
                 case 3:
                     {
                         if (obj == null) { obj = new global::Protocol.C2S_ChangeUserSequenceStatus(); ProtoReader.NoteObject(obj, source); }
-                        var val = source.ReadBoolean();
-                        obj.is_clear = val;
+                        obj.is_clear = source.ReadBoolean();
                         continue;
                     }
                 default:
@@ -250,8 +248,7 @@ public sealed partial class NorveLor : TypeModel {
                 case 1:
                     {
                         if (obj == null) { obj = new global::Protocol.C2S_ChangeUserWarehouse(); ProtoReader.NoteObject(obj, source); }
-                        var val = source.ReadInt64();
-                        obj.user_id = val;
+                        obj.user_id = source.ReadInt64();
                         continue;
                     }
                 case 2:
@@ -266,8 +263,7 @@ public sealed partial class NorveLor : TypeModel {
                 case 3:
                     {
                         if (obj == null) { obj = new global::Protocol.C2S_ChangeUserWarehouse(); ProtoReader.NoteObject(obj, source); }
-                        var val = source.ReadBoolean();
-                        obj.is_get = val;
+                        obj.is_get = source.ReadBoolean();
                         continue;
                     }
                 default:

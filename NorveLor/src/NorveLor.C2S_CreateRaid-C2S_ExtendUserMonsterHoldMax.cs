@@ -51,8 +51,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 										instance = new global::Protocol.C2S_CreateRaid();
 										ProtoBuf.ProtoReader.NoteObject(instance, source);
 									}
-									int line_send = source.ReadInt32();
-									instance.line_send = line_send;
+									instance.line_send = source.ReadInt32();
 								}
 							}
 							else
@@ -136,8 +135,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 							instance = new global::Protocol.C2S_CreateRaid();
 							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
-						int use_stamina = source.ReadInt32();
-						instance.use_stamina = use_stamina;
+						instance.use_stamina = source.ReadInt32();
 					}
 				}
 				else
@@ -147,8 +145,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_CreateRaid();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					int use_unique_item_id = source.ReadInt32();
-					instance.use_unique_item_id = use_unique_item_id;
+					instance.use_unique_item_id = source.ReadInt32();
 				}
 			}
 			else
@@ -158,8 +155,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_CreateRaid();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				int raid_id = source.ReadInt32();
-				instance.raid_id = raid_id;
+				instance.raid_id = source.ReadInt32();
 			}
 		}
 		// Input with no fields at all still yields a new object rather than null. Every field then
@@ -231,8 +227,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_CreateUserBlockList();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					long target_user_id = source.ReadInt64();
-					instance.target_user_id = target_user_id;
+					instance.target_user_id = source.ReadInt64();
 				}
 			}
 			else
@@ -242,8 +237,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_CreateUserBlockList();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				long user_id = source.ReadInt64();
-				instance.user_id = user_id;
+				instance.user_id = source.ReadInt64();
 			}
 		}
 		if (instance == null)
@@ -330,8 +324,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 								instance = new global::Protocol.C2S_CreateUserNpc();
 								ProtoBuf.ProtoReader.NoteObject(instance, source);
 							}
-							int map_id = source.ReadInt32();
-							instance.map_id = map_id;
+							instance.map_id = source.ReadInt32();
 						}
 					}
 					else
@@ -375,8 +368,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_CreateUserNpc();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					int npc_id = source.ReadInt32();
-					instance.npc_id = npc_id;
+					instance.npc_id = source.ReadInt32();
 				}
 			}
 			else
@@ -386,8 +378,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_CreateUserNpc();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				long user_id = source.ReadInt64();
-				instance.user_id = user_id;
+				instance.user_id = source.ReadInt64();
 			}
 		}
 		if (instance == null)
@@ -455,8 +446,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 							instance = new global::Protocol.C2S_CreateUserPartnership();
 							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
-						int npc_id = source.ReadInt32();
-						instance.npc_id = npc_id;
+						instance.npc_id = source.ReadInt32();
 					}
 				}
 				else
@@ -466,8 +456,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_CreateUserPartnership();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					long target_user_id = source.ReadInt64();
-					instance.target_user_id = target_user_id;
+					instance.target_user_id = source.ReadInt64();
 				}
 			}
 			else
@@ -477,8 +466,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_CreateUserPartnership();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				long user_id = source.ReadInt64();
-				instance.user_id = user_id;
+				instance.user_id = source.ReadInt64();
 			}
 		}
 		if (instance == null)
@@ -627,8 +615,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_EntryFacebookId();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					long facebook_id = source.ReadInt64();
-					instance.facebook_id = facebook_id;
+					instance.facebook_id = source.ReadInt64();
 				}
 			}
 			else
@@ -638,8 +625,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_EntryFacebookId();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				long user_id = source.ReadInt64();
-				instance.user_id = user_id;
+				instance.user_id = source.ReadInt64();
 			}
 		}
 		if (instance == null)
@@ -716,8 +702,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 							instance = new global::Protocol.C2S_EntryLocationGachaMulti();
 							ProtoBuf.ProtoReader.NoteObject(instance, source);
 						}
-						double longitude = source.ReadDouble();
-						instance.longitude = longitude;
+						instance.longitude = source.ReadDouble();
 					}
 				}
 				else
@@ -727,8 +712,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_EntryLocationGachaMulti();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					double latitude = source.ReadDouble();
-					instance.latitude = latitude;
+					instance.latitude = source.ReadDouble();
 				}
 			}
 			else
@@ -738,8 +722,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_EntryLocationGachaMulti();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				int gacha_id = source.ReadInt32();
-				instance.gacha_id = gacha_id;
+				instance.gacha_id = source.ReadInt32();
 			}
 		}
 		if (instance == null)
@@ -857,8 +840,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_ExpandUserStamina();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					int item_id = source.ReadInt32();
-					instance.item_id = item_id;
+					instance.item_id = source.ReadInt32();
 				}
 			}
 			else
@@ -868,8 +850,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_ExpandUserStamina();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				long user_id = source.ReadInt64();
-				instance.user_id = user_id;
+				instance.user_id = source.ReadInt64();
 			}
 		}
 		if (instance == null)
@@ -929,8 +910,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_ExtendItemBag();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					int extension_level = source.ReadInt32();
-					instance.extension_level = extension_level;
+					instance.extension_level = source.ReadInt32();
 				}
 			}
 			else
@@ -940,8 +920,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_ExtendItemBag();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				long user_id = source.ReadInt64();
-				instance.user_id = user_id;
+				instance.user_id = source.ReadInt64();
 			}
 		}
 		if (instance == null)
@@ -1005,8 +984,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						instance = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					int cl_gem = source.ReadInt32();
-					instance.cl_gem = cl_gem;
+					instance.cl_gem = source.ReadInt32();
 				}
 			}
 			else
@@ -1016,8 +994,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 					instance = new global::Protocol.C2S_ExtendUserMonsterHoldMax();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				int cl_gold = source.ReadInt32();
-				instance.cl_gold = cl_gold;
+				instance.cl_gold = source.ReadInt32();
 			}
 		}
 		if (instance == null)

@@ -106,8 +106,7 @@ using Protocol;
 								// that gets filled and returned.
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						long val = reader.ReadInt64();
-						o.user_id = val;
+						o.user_id = reader.ReadInt64();
 						break;
 					}
 					case 2:
@@ -117,8 +116,7 @@ using Protocol;
 								o = new Protocol.C2S_GetPartnershipCandidateList();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.list_count = val;
+						o.list_count = reader.ReadInt32();
 						break;
 					}
 					case 3:
@@ -225,8 +223,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidEndInfo();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						long val = reader.ReadInt64();
-						o.raid_user_id = val;
+						o.raid_user_id = reader.ReadInt64();
 						break;
 					}
 					case 2:
@@ -236,8 +233,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidEndInfo();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.raid_id = val;
+						o.raid_id = reader.ReadInt32();
 						break;
 					}
 					case 3:
@@ -247,8 +243,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidEndInfo();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.raid_index = val;
+						o.raid_index = reader.ReadInt32();
 						break;
 					}
 					default:
@@ -314,8 +309,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidEndList();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.offset = val;
+						o.offset = reader.ReadInt32();
 						break;
 					}
 					case 2:
@@ -325,8 +319,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidEndList();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.limit = val;
+						o.limit = reader.ReadInt32();
 						break;
 					}
 					default:
@@ -414,8 +407,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidHelperCandidate();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.raid_id = val;
+						o.raid_id = reader.ReadInt32();
 						break;
 					}
 					case 2:
@@ -425,8 +417,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidHelperCandidate();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.raid_index = val;
+						o.raid_index = reader.ReadInt32();
 						break;
 					}
 					case 3:
@@ -516,8 +507,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidInfo();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						long val = reader.ReadInt64();
-						o.raid_user_id = val;
+						o.raid_user_id = reader.ReadInt64();
 						break;
 					}
 					case 2:
@@ -527,8 +517,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidInfo();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.raid_id = val;
+						o.raid_id = reader.ReadInt32();
 						break;
 					}
 					case 3:
@@ -538,8 +527,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidInfo();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.raid_index = val;
+						o.raid_index = reader.ReadInt32();
 						break;
 					}
 					default:
@@ -599,8 +587,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidList();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.offset = val;
+						o.offset = reader.ReadInt32();
 						break;
 					}
 					case 2:
@@ -610,8 +597,7 @@ using Protocol;
 								o = new Protocol.C2S_GetRaidList();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.limit = val;
+						o.limit = reader.ReadInt32();
 						break;
 					}
 					default:
@@ -730,8 +716,7 @@ using Protocol;
 								o = new Protocol.C2S_GetSpellShopList();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						long val = reader.ReadInt64();
-						o.user_id = val;
+						o.user_id = reader.ReadInt64();
 						break;
 					}
 					default:
@@ -814,8 +799,7 @@ using Protocol;
 								o = new Protocol.C2S_GetUserBlockList();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						long val = reader.ReadInt64();
-						o.user_id = val;
+						o.user_id = reader.ReadInt64();
 						break;
 					}
 					default:
@@ -879,8 +863,7 @@ using Protocol;
 								o = new Protocol.C2S_GetUserChapterData();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						long val = reader.ReadInt64();
-						o.user_id = val;
+						o.user_id = reader.ReadInt64();
 						break;
 					}
 					case 2:
@@ -890,8 +873,7 @@ using Protocol;
 								o = new Protocol.C2S_GetUserChapterData();
 								global::ProtoBuf.ProtoReader.NoteObject(o, reader);
 							}
-						int val = reader.ReadInt32();
-						o.map_id = val;
+						o.map_id = reader.ReadInt32();
 						break;
 					}
 					default:

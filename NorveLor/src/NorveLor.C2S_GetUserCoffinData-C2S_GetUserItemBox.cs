@@ -48,8 +48,7 @@ public sealed partial class NorveLor : TypeModel
 								}
 								// Fields 2, 4, 5 and 6 are int32 varints. A negative value read
 								// here arrives as a 10-byte varint.
-								int number = reader.ReadInt32();
-								value.floor_id = number;
+								value.floor_id = reader.ReadInt32();
 							}
 						}
 						else
@@ -59,8 +58,7 @@ public sealed partial class NorveLor : TypeModel
 								value = new Protocol.C2S_GetUserCoffinData();
 								ProtoReader.NoteObject(value, reader);
 							}
-							int number = reader.ReadInt32();
-							value.dungeon_id = number;
+							value.dungeon_id = reader.ReadInt32();
 						}
 					}
 					else
@@ -70,8 +68,7 @@ public sealed partial class NorveLor : TypeModel
 							value = new Protocol.C2S_GetUserCoffinData();
 							ProtoReader.NoteObject(value, reader);
 						}
-						int number = reader.ReadInt32();
-						value.stage_id = number;
+						value.stage_id = reader.ReadInt32();
 					}
 				}
 				else
@@ -81,8 +78,7 @@ public sealed partial class NorveLor : TypeModel
 						value = new Protocol.C2S_GetUserCoffinData();
 						ProtoReader.NoteObject(value, reader);
 					}
-					int number = reader.ReadInt32();
-					value.map_id = number;
+					value.map_id = reader.ReadInt32();
 				}
 			}
 			else
@@ -339,8 +335,7 @@ public sealed partial class NorveLor : TypeModel
 					value = new Protocol.C2S_GetUserEndSequenceList();
 					ProtoReader.NoteObject(value, reader);
 				}
-				long userId = reader.ReadInt64();
-				value.user_id = userId;
+				value.user_id = reader.ReadInt64();
 			}
 		}
 		if (value == null)
@@ -405,8 +400,7 @@ public sealed partial class NorveLor : TypeModel
 						value = new Protocol.C2S_GetUserFacebookNotFriend();
 						ProtoReader.NoteObject(value, reader);
 					}
-					bool flag = reader.ReadBoolean();
-					value.all = flag;
+					value.all = reader.ReadBoolean();
 				}
 			}
 			else
@@ -596,8 +590,7 @@ public sealed partial class NorveLor : TypeModel
 							value = new Protocol.C2S_GetUserFollowerList();
 							ProtoReader.NoteObject(value, reader);
 						}
-						bool flag = reader.ReadBoolean();
-						value.all = flag;
+						value.all = reader.ReadBoolean();
 					}
 				}
 				else
@@ -719,8 +712,7 @@ public sealed partial class NorveLor : TypeModel
 							value = new Protocol.C2S_GetUserFriendList();
 							ProtoReader.NoteObject(value, reader);
 						}
-						bool flag = reader.ReadBoolean();
-						value.update_new_flg = flag;
+						value.update_new_flg = reader.ReadBoolean();
 					}
 				}
 				else
@@ -864,8 +856,7 @@ public sealed partial class NorveLor : TypeModel
 					value = new Protocol.C2S_GetUserInfo();
 					ProtoReader.NoteObject(value, reader);
 				}
-				long userId = reader.ReadInt64();
-				value.user_id = userId;
+				value.user_id = reader.ReadInt64();
 			}
 		}
 		if (value == null)

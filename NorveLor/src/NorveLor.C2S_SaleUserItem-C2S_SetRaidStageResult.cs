@@ -28,8 +28,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        long val = source.ReadInt64();
-                        instance.user_id = val;
+                        instance.user_id = source.ReadInt64();
                     };
                     break;
                 case 2:
@@ -250,8 +249,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
                         // A negative int32 travels as a 10-byte varint, because it is
                         // sign-extended to 64 bits before encoding.
-                        int val = source.ReadInt32();
-                        instance.int_value = val;
+                        instance.int_value = source.ReadInt32();
                     }
                     ;
                     break;
@@ -468,8 +466,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        long val = source.ReadInt64();
-                        instance.user_id = val;
+                        instance.user_id = source.ReadInt64();
                     }
                     ;
                     break;
@@ -481,8 +478,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        int val = source.ReadInt32();
-                        instance.map_id = val;
+                        instance.map_id = source.ReadInt32();
                     }
                     ;
                     break;
@@ -494,8 +490,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        int val = source.ReadInt32();
-                        instance.stage_id = val;
+                        instance.stage_id = source.ReadInt32();
                     }
                     ;
                     break;
@@ -507,8 +502,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        int val = source.ReadInt32();
-                        instance.dungeon_id = val;
+                        instance.dungeon_id = source.ReadInt32();
                     }
                     ;
                     break;
@@ -520,8 +514,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        int val = source.ReadInt32();
-                        instance.floor_id = val;
+                        instance.floor_id = source.ReadInt32();
                     }
                     ;
                     break;
@@ -533,8 +526,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        bool val = source.ReadBoolean();
-                        instance.clear_flg = val;
+                        instance.clear_flg = source.ReadBoolean();
                     }
                     ;
                     break;
@@ -546,8 +538,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        int val = source.ReadInt32();
-                        instance.gold = val;
+                        instance.gold = source.ReadInt32();
                     }
                     ;
                     break;
@@ -639,8 +630,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        long val = source.ReadInt64();
-                        instance.facebook_id = val;
+                        instance.facebook_id = source.ReadInt64();
                     }
                     ;
                     break;
@@ -718,8 +708,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        bool val = source.ReadBoolean();
-                        instance.friend_all = val;
+                        instance.friend_all = source.ReadBoolean();
                     }
                     ;
                     break;

@@ -53,8 +53,7 @@ using ProtoBuf;
     {int fieldNumber; while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch (fieldNumber) {
 case 1: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckFrameInfo(), reader); // deck_frame_id
-  var val = reader.ReadInt32();
-  obj.deck_frame_id = val;
+  obj.deck_frame_id = reader.ReadInt32();
 }
 break;
 case 2: {
@@ -74,8 +73,7 @@ case 2: {
 break;
 case 3: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckFrameInfo(), reader); // is_reader
-  var val = reader.ReadBoolean();
-  obj.is_reader = val;
+  obj.is_reader = reader.ReadBoolean();
 }
 break;
 // Unknown field numbers are stored as extension data rather than dropped.
@@ -127,8 +125,7 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckF
     {int fieldNumber; while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch (fieldNumber) {
 case 1: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckInfo(), reader); // deck_index_id
-  var val = reader.ReadInt32();
-  obj.deck_index_id = val;
+  obj.deck_index_id = reader.ReadInt32();
 }
 break;
 case 2: {
@@ -148,8 +145,7 @@ case 2: {
 break;
 case 4: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckInfo(), reader); // is_main_deck
-  var val = reader.ReadBoolean();
-  obj.is_main_deck = val;
+  obj.is_main_deck = reader.ReadBoolean();
 }
 break;
 default:
@@ -279,86 +275,72 @@ if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckI
     {int fieldNumber; while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch (fieldNumber) {
 case 1: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // unique_monster_id
-  var val = reader.ReadInt32();
-  obj.unique_monster_id = val;
+  obj.unique_monster_id = reader.ReadInt32();
 }
 break;
 case 2: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // monster_id
-  var val = reader.ReadInt32();
-  obj.monster_id = val;
+  obj.monster_id = reader.ReadInt32();
 }
 break;
 case 3: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // skill_full_count
-  var val = reader.ReadInt32();
-  obj.skill_full_count = val;
+  obj.skill_full_count = reader.ReadInt32();
 }
 break;
 case 4: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // skill_use_count
-  var val = reader.ReadInt32();
-  obj.skill_use_count = val;
+  obj.skill_use_count = reader.ReadInt32();
 }
 break;
 case 5: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // reliability
-  var val = reader.ReadInt32();
-  obj.reliability = val;
+  obj.reliability = reader.ReadInt32();
 }
 break;
 case 6: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // level
-  var val = reader.ReadInt32();
-  obj.level = val;
+  obj.level = reader.ReadInt32();
 }
 break;
 case 7: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // atk
-  var val = reader.ReadInt32();
-  obj.atk = val;
+  obj.atk = reader.ReadInt32();
 }
 break;
 case 8: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // hp
-  var val = reader.ReadInt32();
-  obj.hp = val;
+  obj.hp = reader.ReadInt32();
 }
 break;
 case 9: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // def
-  var val = reader.ReadInt32();
-  obj.def = val;
+  obj.def = reader.ReadInt32();
 }
 break;
 case 10: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // agi
-  var val = reader.ReadSingle();
-  obj.agi = val;
+  obj.agi = reader.ReadSingle();
 }
 break;
 case 11: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // attack_damege
-  var val = reader.ReadInt32();
-  obj.attack_damege = val;
+  obj.attack_damege = reader.ReadInt32();
 }
 break;
 case 12: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // user_id
-  var val = reader.ReadInt64();
-  obj.user_id = val;
+  obj.user_id = reader.ReadInt64();
 }
 break;
 case 13: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // sp
-  var val = reader.ReadInt32();
-  obj.sp = val;
+  obj.sp = reader.ReadInt32();
 }
 break;
 case 14: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DeckMonsterResultData(), reader); // luck
-  var val = reader.ReadInt32();
-  obj.luck = val;
+  obj.luck = reader.ReadInt32();
 }
 break;
 default:
@@ -486,20 +468,17 @@ default: reader.ThrowEnumException(typeof(global::Protocol.DungeonBuyType), valu
     {int fieldNumber; while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch (fieldNumber) {
 case 1: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DungeonDailyMissionRecord(), reader); // ability_emit_count
-  var val = reader.ReadInt32();
-  obj.ability_emit_count = val;
+  obj.ability_emit_count = reader.ReadInt32();
 }
 break;
 case 2: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DungeonDailyMissionRecord(), reader); // tresure_open_count
-  var val = reader.ReadInt32();
-  obj.tresure_open_count = val;
+  obj.tresure_open_count = reader.ReadInt32();
 }
 break;
 case 3: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.DungeonDailyMissionRecord(), reader); // revive_count
-  var val = reader.ReadInt32();
-  obj.revive_count = val;
+  obj.revive_count = reader.ReadInt32();
 }
 break;
 case 4: {
@@ -637,20 +616,17 @@ default: reader.ThrowEnumException(typeof(global::Protocol.DungeonStartStatusTyp
     {int fieldNumber; while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch (fieldNumber) {
 case 1: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventData(), reader); // killed_monster_id
-  var val = reader.ReadInt32();
-  obj.killed_monster_id = val;
+  obj.killed_monster_id = reader.ReadInt32();
 }
 break;
 case 2: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventData(), reader); // killed_gimmic_id
-  var val = reader.ReadInt32();
-  obj.killed_gimmic_id = val;
+  obj.killed_gimmic_id = reader.ReadInt32();
 }
 break;
 case 3: {
   if(obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Protocol.EventData(), reader); // is_continue
-  var val = reader.ReadBoolean();
-  obj.is_continue = val;
+  obj.is_continue = reader.ReadBoolean();
 }
 break;
 default:

@@ -169,8 +169,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorMonsterData();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int monster_id = __pbn__reader.ReadInt32();
-				__pbn__obj.monster_id = monster_id;
+				__pbn__obj.monster_id = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 2:
@@ -180,8 +179,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorMonsterData();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int appear_count = __pbn__reader.ReadInt32();
-				__pbn__obj.appear_count = appear_count;
+				__pbn__obj.appear_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 3:
@@ -191,8 +189,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorMonsterData();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int kill_count = __pbn__reader.ReadInt32();
-				__pbn__obj.kill_count = kill_count;
+				__pbn__obj.kill_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 4:
@@ -202,8 +199,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorMonsterData();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int use_skill_count = __pbn__reader.ReadInt32();
-				__pbn__obj.use_skill_count = use_skill_count;
+				__pbn__obj.use_skill_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			default:
@@ -464,8 +460,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int floor_id = __pbn__reader.ReadInt32();
-				__pbn__obj.floor_id = floor_id;
+				__pbn__obj.floor_id = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 2:
@@ -475,8 +470,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int play_second = __pbn__reader.ReadInt32();
-				__pbn__obj.play_second = play_second;
+				__pbn__obj.play_second = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 3:
@@ -486,8 +480,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int billing_value = __pbn__reader.ReadInt32();
-				__pbn__obj.billing_value = billing_value;
+				__pbn__obj.billing_value = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 4:
@@ -497,8 +490,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int floor_type = __pbn__reader.ReadInt32();
-				__pbn__obj.floor_type = floor_type;
+				__pbn__obj.floor_type = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 5:
@@ -627,8 +619,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int fever_count = __pbn__reader.ReadInt32();
-				__pbn__obj.fever_count = fever_count;
+				__pbn__obj.fever_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 11:
@@ -661,8 +652,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int user_level = __pbn__reader.ReadInt32();
-				__pbn__obj.user_level = user_level;
+				__pbn__obj.user_level = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 13:
@@ -672,8 +662,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int user_atk = __pbn__reader.ReadInt32();
-				__pbn__obj.user_atk = user_atk;
+				__pbn__obj.user_atk = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 14:
@@ -683,8 +672,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int user_hp = __pbn__reader.ReadInt32();
-				__pbn__obj.user_hp = user_hp;
+				__pbn__obj.user_hp = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 15:
@@ -694,8 +682,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int user_def = __pbn__reader.ReadInt32();
-				__pbn__obj.user_def = user_def;
+				__pbn__obj.user_def = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 16:
@@ -706,8 +693,7 @@ public sealed partial class NorveLor : TypeModel
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
 				// ReadSingle consumes the four Fixed32 bytes that the writer emits for field 16.
-				float user_agi = __pbn__reader.ReadSingle();
-				__pbn__obj.user_agi = user_agi;
+				__pbn__obj.user_agi = __pbn__reader.ReadSingle();
 				break;
 			}
 			case 17:
@@ -717,8 +703,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int turn_count = __pbn__reader.ReadInt32();
-				__pbn__obj.turn_count = turn_count;
+				__pbn__obj.turn_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 18:
@@ -728,8 +713,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int damage_value = __pbn__reader.ReadInt32();
-				__pbn__obj.damage_value = damage_value;
+				__pbn__obj.damage_value = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 19:
@@ -759,8 +743,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int appear_treasure_box_count = __pbn__reader.ReadInt32();
-				__pbn__obj.appear_treasure_box_count = appear_treasure_box_count;
+				__pbn__obj.appear_treasure_box_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 21:
@@ -770,8 +753,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int open_treasure_box_count = __pbn__reader.ReadInt32();
-				__pbn__obj.open_treasure_box_count = open_treasure_box_count;
+				__pbn__obj.open_treasure_box_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 22:
@@ -781,8 +763,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int get_treasure_gem = __pbn__reader.ReadInt32();
-				__pbn__obj.get_treasure_gem = get_treasure_gem;
+				__pbn__obj.get_treasure_gem = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 23:
@@ -792,8 +773,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int get_treasure_gold = __pbn__reader.ReadInt32();
-				__pbn__obj.get_treasure_gold = get_treasure_gold;
+				__pbn__obj.get_treasure_gold = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 24:
@@ -835,8 +815,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int rush_turn = __pbn__reader.ReadInt32();
-				__pbn__obj.rush_turn = rush_turn;
+				__pbn__obj.rush_turn = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 26:
@@ -846,8 +825,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int rush_count = __pbn__reader.ReadInt32();
-				__pbn__obj.rush_count = rush_count;
+				__pbn__obj.rush_count = __pbn__reader.ReadInt32();
 				break;
 			}
 			default:
@@ -915,8 +893,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FlowingInfo();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int id = __pbn__reader.ReadInt32();
-				__pbn__obj.id = id;
+				__pbn__obj.id = __pbn__reader.ReadInt32();
 				break;
 			}
 			case 2:
@@ -942,8 +919,7 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FlowingInfo();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				int rest_second = __pbn__reader.ReadInt32();
-				__pbn__obj.rest_second = rest_second;
+				__pbn__obj.rest_second = __pbn__reader.ReadInt32();
 				break;
 			}
 			default:

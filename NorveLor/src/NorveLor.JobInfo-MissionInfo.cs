@@ -127,8 +127,7 @@ public sealed partial class NorveLor : TypeModel
 											a = new global::Protocol.JobInfo();
 											global::ProtoBuf.ProtoReader.NoteObject(a, b);
 										}
-										int num = b.ReadInt32();
-										a.color_no = num;
+										a.color_no = b.ReadInt32();
 									}
 								}
 								else
@@ -138,8 +137,7 @@ public sealed partial class NorveLor : TypeModel
 										a = new global::Protocol.JobInfo();
 										global::ProtoBuf.ProtoReader.NoteObject(a, b);
 									}
-									long num2 = b.ReadInt64();
-									a.shield_unique_id = num2;
+									a.shield_unique_id = b.ReadInt64();
 								}
 							}
 							else
@@ -149,8 +147,7 @@ public sealed partial class NorveLor : TypeModel
 									a = new global::Protocol.JobInfo();
 									global::ProtoBuf.ProtoReader.NoteObject(a, b);
 								}
-								long num3 = b.ReadInt64();
-								a.weapon_unique_id = num3;
+								a.weapon_unique_id = b.ReadInt64();
 							}
 						}
 						else
@@ -160,8 +157,7 @@ public sealed partial class NorveLor : TypeModel
 								a = new global::Protocol.JobInfo();
 								global::ProtoBuf.ProtoReader.NoteObject(a, b);
 							}
-							int num4 = b.ReadInt32();
-							a.exp = num4;
+							a.exp = b.ReadInt32();
 						}
 					}
 					else
@@ -171,8 +167,7 @@ public sealed partial class NorveLor : TypeModel
 							a = new global::Protocol.JobInfo();
 							global::ProtoBuf.ProtoReader.NoteObject(a, b);
 						}
-						int num5 = b.ReadInt32();
-						a.level = num5;
+						a.level = b.ReadInt32();
 					}
 				}
 				else
@@ -212,8 +207,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new global::Protocol.JobInfo();
 					global::ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
-				int num7 = b.ReadInt32();
-				a.job_id = num7;
+				a.job_id = b.ReadInt32();
 			}
 		}
 		if (a == null)
@@ -597,8 +591,7 @@ public sealed partial class NorveLor : TypeModel
 						a = new global::Protocol.MissionIdAndEvent();
 						global::ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
-					int num = b.ReadInt32();
-					a.mission_event_id = num;
+					a.mission_event_id = b.ReadInt32();
 				}
 			}
 			else
@@ -608,8 +601,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new global::Protocol.MissionIdAndEvent();
 					global::ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
-				int num2 = b.ReadInt32();
-				a.mission_id = num2;
+				a.mission_id = b.ReadInt32();
 			}
 		}
 		// An empty message still yields a fresh MissionIdAndEvent instead of null.
@@ -762,8 +754,7 @@ public sealed partial class NorveLor : TypeModel
 						a = new global::Protocol.MissionIdAndEventStatus();
 						global::ProtoBuf.ProtoReader.NoteObject(a, b);
 					}
-					int num2 = b.ReadInt32();
-					a.mission_event_id = num2;
+					a.mission_event_id = b.ReadInt32();
 				}
 			}
 			else
@@ -773,8 +764,7 @@ public sealed partial class NorveLor : TypeModel
 					a = new global::Protocol.MissionIdAndEventStatus();
 					global::ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
-				int num3 = b.ReadInt32();
-				a.mission_id = num3;
+				a.mission_id = b.ReadInt32();
 			}
 		}
 		// Like the other readers, this never returns null. If no field set up a target, the

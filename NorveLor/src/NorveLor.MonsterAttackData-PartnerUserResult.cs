@@ -559,8 +559,7 @@ public sealed partial class NorveLor : TypeModel
 					ProtoReader.NoteObject(instance, source);
 				}
 				// ReadBoolean treats any nonzero varint as true.
-				bool is_favorite = source.ReadBoolean();
-				instance.is_favorite = is_favorite;
+				instance.is_favorite = source.ReadBoolean();
 				break;
 			}
 			case 14:

@@ -22,8 +22,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PartnerUserResult();
 					ProtoReader.NoteObject(instance, r);
 				}
-				long num = r.ReadInt64();
-				instance.user_id = num;
+				instance.user_id = r.ReadInt64();
 			}
 			else if (field == 2)
 			{
@@ -45,8 +44,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PartnerUserResult();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num2 = r.ReadInt32();
-				instance.gacha_count = num2;
+				instance.gacha_count = r.ReadInt32();
 			}
 			else if (field == 4)
 			{
@@ -496,8 +494,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num = r.ReadInt32();
-				instance.max_floor = num;
+				instance.max_floor = r.ReadInt32();
 			}
 			else if (field == 2)
 			{
@@ -506,8 +503,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num2 = r.ReadInt32();
-				instance.max_level = num2;
+				instance.max_level = r.ReadInt32();
 			}
 			else if (field == 3)
 			{
@@ -516,8 +512,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num3 = r.ReadInt32();
-				instance.gain_gold = num3;
+				instance.gain_gold = r.ReadInt32();
 			}
 			else if (field == 4)
 			{
@@ -526,8 +521,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num4 = r.ReadInt32();
-				instance.use_skill_count = num4;
+				instance.use_skill_count = r.ReadInt32();
 			}
 			else if (field == 5)
 			{
@@ -536,8 +530,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num5 = r.ReadInt32();
-				instance.use_recover_item_count = num5;
+				instance.use_recover_item_count = r.ReadInt32();
 			}
 			else if (field == 6)
 			{
@@ -546,8 +539,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num6 = r.ReadInt32();
-				instance.use_food_count = num6;
+				instance.use_food_count = r.ReadInt32();
 			}
 			else if (field == 7)
 			{
@@ -556,8 +548,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num7 = r.ReadInt32();
-				instance.continue_count = num7;
+				instance.continue_count = r.ReadInt32();
 			}
 			else if (field == 8)
 			{
@@ -566,8 +557,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num8 = r.ReadInt32();
-				instance.use_spell1_count = num8;
+				instance.use_spell1_count = r.ReadInt32();
 			}
 			else if (field == 9)
 			{
@@ -576,8 +566,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num9 = r.ReadInt32();
-				instance.use_spell2_count = num9;
+				instance.use_spell2_count = r.ReadInt32();
 			}
 			else if (field == 10)
 			{
@@ -586,8 +575,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num10 = r.ReadInt32();
-				instance.use_spell3_count = num10;
+				instance.use_spell3_count = r.ReadInt32();
 			}
 			else if (field == 11)
 			{
@@ -596,8 +584,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num11 = r.ReadInt32();
-				instance.max_attack_value = num11;
+				instance.max_attack_value = r.ReadInt32();
 			}
 			else if (field == 12)
 			{
@@ -606,8 +593,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num12 = r.ReadInt32();
-				instance.max_hp = num12;
+				instance.max_hp = r.ReadInt32();
 			}
 			else if (field == 13)
 			{
@@ -616,8 +602,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num13 = r.ReadInt32();
-				instance.gain_gold_from_monster = num13;
+				instance.gain_gold_from_monster = r.ReadInt32();
 			}
 			else if (field == 14)
 			{
@@ -626,8 +611,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num14 = r.ReadInt32();
-				instance.gain_gold_from_gold_bag = num14;
+				instance.gain_gold_from_gold_bag = r.ReadInt32();
 			}
 			else if (field == 15)
 			{
@@ -636,8 +620,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num15 = r.ReadInt32();
-				instance.gain_gold_from_floor_bonus = num15;
+				instance.gain_gold_from_floor_bonus = r.ReadInt32();
 			}
 			else if (field == 16)
 			{
@@ -646,8 +629,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num16 = r.ReadInt32();
-				instance.play_second = num16;
+				instance.play_second = r.ReadInt32();
 			}
 			else if (field == 17)
 			{
@@ -656,8 +638,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num17 = r.ReadInt32();
-				instance.gain_gold_from_ability = num17;
+				instance.gain_gold_from_ability = r.ReadInt32();
 			}
 			else if (field == 18)
 			{
@@ -666,8 +647,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num18 = r.ReadInt32();
-				instance.gain_gem = num18;
+				instance.gain_gem = r.ReadInt32();
 			}
 			else if (field == 19)
 			{
@@ -676,8 +656,7 @@ public sealed partial class NorveLor : TypeModel
 					instance = new PlayLog();
 					ProtoReader.NoteObject(instance, r);
 				}
-				int num19 = r.ReadInt32();
-				instance.gain_gem_from_treasure = num19;
+				instance.gain_gem_from_treasure = r.ReadInt32();
 			}
 			else
 			{

@@ -511,8 +511,7 @@ public sealed partial class NorveLor : TypeModel
                         }
                         // from_user_id is read as a 64-bit varint. A value sent as a 32-bit field
                         // would still decode, because protobuf varints share one encoding.
-                        global::System.Int64 fromUserId = source.ReadInt64();
-                        value.from_user_id = fromUserId;
+                        value.from_user_id = source.ReadInt64();
                         continue;
                     }
             }
@@ -800,8 +799,7 @@ public sealed partial class NorveLor : TypeModel
                             value = new global::Protocol.RaidUnique();
                             global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
-                        global::System.Int64 raidUserId = source.ReadInt64();
-                        value.raid_user_id = raidUserId;
+                        value.raid_user_id = source.ReadInt64();
                         continue;
                     }
                 case 2:
@@ -973,8 +971,7 @@ public sealed partial class NorveLor : TypeModel
                             value = new global::Protocol.RaidUserInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
-                        global::System.Int64 userId = source.ReadInt64();
-                        value.user_id = userId;
+                        value.user_id = source.ReadInt64();
                         continue;
                     }
                 case 4:
@@ -1054,8 +1051,7 @@ public sealed partial class NorveLor : TypeModel
                             value = new global::Protocol.RaidUserInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
-                        global::System.Boolean flag = source.ReadBoolean();
-                        value.is_join = flag;
+                        value.is_join = source.ReadBoolean();
                         continue;
                     }
             }
@@ -1172,8 +1168,7 @@ public sealed partial class NorveLor : TypeModel
                             value = new global::Protocol.RankingInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(value, source);
                         }
-                        global::System.Boolean flag = source.ReadBoolean();
-                        value.is_friend = flag;
+                        value.is_friend = source.ReadBoolean();
                         continue;
                     }
             }

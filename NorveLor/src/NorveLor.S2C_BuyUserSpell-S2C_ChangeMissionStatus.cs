@@ -576,8 +576,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                         }
                         // Read as Int64 to match WriteInt64 in Write; reading it as Int32 would
                         // not keep ids beyond the 32-bit range.
-                        long val2 = source.ReadInt64();
-                        obj.cancel_host_id = val2;
+                        obj.cancel_host_id = source.ReadInt64();
                         break;
                     }
                 case 3 :

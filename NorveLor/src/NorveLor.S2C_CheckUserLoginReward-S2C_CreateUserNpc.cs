@@ -48,8 +48,7 @@ public sealed partial class NorveLor : TypeModel
                         // caller-supplied instance is filled in rather than replaced. NoteObject
                         // registers a newly created instance with the reader.
                         if (obj == null) { obj = new global::Protocol.S2C_CheckUserLoginReward(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.new_mail_count = val;
+                        obj.new_mail_count = reader.ReadInt32();
                         break;
                     }
                 default:
@@ -100,15 +99,13 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CheckUserStock(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.get_friend_point = val;
+                        obj.get_friend_point = reader.ReadInt32();
                         break;
                     }
                 case 2:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CheckUserStock(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.have_friend_point = val;
+                        obj.have_friend_point = reader.ReadInt32();
                         break;
                     }
                 default:
@@ -172,29 +169,25 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_ContinueStage(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.total_play_count = val;
+                        obj.total_play_count = reader.ReadInt32();
                         break;
                     }
                 case 2:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_ContinueStage(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.continue_count = val;
+                        obj.continue_count = reader.ReadInt32();
                         break;
                     }
                 case 3:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_ContinueStage(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.have_gem = val;
+                        obj.have_gem = reader.ReadInt32();
                         break;
                     }
                 case 4:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_ContinueStage(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.have_gem_art = val;
+                        obj.have_gem_art = reader.ReadInt32();
                         break;
                     }
                 default:
@@ -242,15 +235,13 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_ContinueUserDungeon(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.gem = val;
+                        obj.gem = reader.ReadInt32();
                         break;
                     }
                 case 2:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_ContinueUserDungeon(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.gem_art = val;
+                        obj.gem_art = reader.ReadInt32();
                         break;
                     }
                 default:
@@ -432,8 +423,7 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CreateChara(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        bool val = reader.ReadBoolean();
-                        obj.update_fb_friend = val;
+                        obj.update_fb_friend = reader.ReadBoolean();
                         break;
                     }
                 case 3:
@@ -449,8 +439,7 @@ public sealed partial class NorveLor : TypeModel
                 case 4:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CreateChara(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.server_unix_time = val;
+                        obj.server_unix_time = reader.ReadInt32();
                         break;
                     }
                 case 5:
@@ -545,8 +534,7 @@ public sealed partial class NorveLor : TypeModel
                 case 11:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CreateChara(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.main_deck_index = val;
+                        obj.main_deck_index = reader.ReadInt32();
                         break;
                     }
                 default:
@@ -640,15 +628,13 @@ public sealed partial class NorveLor : TypeModel
                 case 2:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CreateRaid(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.have_stamina = val;
+                        obj.have_stamina = reader.ReadInt32();
                         break;
                     }
                 case 3:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CreateRaid(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int val = reader.ReadInt32();
-                        obj.recover_stamina_sec = val;
+                        obj.recover_stamina_sec = reader.ReadInt32();
                         break;
                     }
                 case 4:
@@ -769,8 +755,7 @@ public sealed partial class NorveLor : TypeModel
                         if (obj == null) { obj = new global::Protocol.S2C_CreateUserNpc(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         // ReadInt64 accepts the full signed 64-bit range, so any id the writer can
                         // emit reads back unchanged.
-                        long val = reader.ReadInt64();
-                        obj.user_id = val;
+                        obj.user_id = reader.ReadInt64();
                         break;
                     }
                 default:

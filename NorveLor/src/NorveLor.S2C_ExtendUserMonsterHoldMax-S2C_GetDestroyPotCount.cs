@@ -30,8 +30,7 @@ public sealed partial class NorveLor : TypeModel
                     }
                     // A varint written by WriteInt32 reads back unchanged here, including negative
                     // values.
-                    int extendLevel = reader.ReadInt32();
-                    obj.extend_level = extendLevel;
+                    obj.extend_level = reader.ReadInt32();
                     break;
                 case 2:
                     if (obj == null)
@@ -39,8 +38,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int monsterHoldMax = reader.ReadInt32();
-                    obj.monster_hold_max = monsterHoldMax;
+                    obj.monster_hold_max = reader.ReadInt32();
                     break;
                 case 3:
                     if (obj == null)
@@ -48,8 +46,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int currentGem = reader.ReadInt32();
-                    obj.current_gem = currentGem;
+                    obj.current_gem = reader.ReadInt32();
                     break;
                 case 4:
                     if (obj == null)
@@ -57,8 +54,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int currentGold = reader.ReadInt32();
-                    obj.current_gold = currentGold;
+                    obj.current_gold = reader.ReadInt32();
                     break;
                 case 5:
                     if (obj == null)
@@ -66,8 +62,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int afterGold = reader.ReadInt32();
-                    obj.after_gold = afterGold;
+                    obj.after_gold = reader.ReadInt32();
                     break;
                 case 6:
                     if (obj == null)
@@ -75,8 +70,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int afterGoldArt = reader.ReadInt32();
-                    obj.after_gold_art = afterGoldArt;
+                    obj.after_gold_art = reader.ReadInt32();
                     break;
                 case 7:
                     if (obj == null)
@@ -84,8 +78,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int afterGem = reader.ReadInt32();
-                    obj.after_gem = afterGem;
+                    obj.after_gem = reader.ReadInt32();
                     break;
                 case 8:
                     if (obj == null)
@@ -93,8 +86,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendUserMonsterHoldMax();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int afterGemArt = reader.ReadInt32();
-                    obj.after_gem_art = afterGemArt;
+                    obj.after_gem_art = reader.ReadInt32();
                     break;
                 // Field numbers not listed above are not dropped. They are stored as extension
                 // data on obj, and Write re-emits them through AppendExtensionData.
@@ -181,8 +173,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendWarehouse();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int extensionLevel = reader.ReadInt32();
-                    obj.extension_level = extensionLevel;
+                    obj.extension_level = reader.ReadInt32();
                     break;
                 case 2:
                     if (obj == null)
@@ -190,8 +181,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendWarehouse();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int warehouseMax = reader.ReadInt32();
-                    obj.warehouse_max = warehouseMax;
+                    obj.warehouse_max = reader.ReadInt32();
                     break;
                 case 3:
                     if (obj == null)
@@ -199,8 +189,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendWarehouse();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int gem = reader.ReadInt32();
-                    obj.gem = gem;
+                    obj.gem = reader.ReadInt32();
                     break;
                 case 4:
                     if (obj == null)
@@ -208,8 +197,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ExtendWarehouse();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int gemArt = reader.ReadInt32();
-                    obj.gem_art = gemArt;
+                    obj.gem_art = reader.ReadInt32();
                     break;
                 default:
                     if (obj == null)
@@ -312,8 +300,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ForgeFickleItem();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int gem = reader.ReadInt32();
-                    obj.gem = gem;
+                    obj.gem = reader.ReadInt32();
                     break;
                 case 3:
                     if (obj == null)
@@ -321,8 +308,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ForgeFickleItem();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int gold = reader.ReadInt32();
-                    obj.gold = gold;
+                    obj.gold = reader.ReadInt32();
                     break;
                 case 4:
                     if (obj == null)
@@ -330,8 +316,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ForgeFickleItem();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int gemArt = reader.ReadInt32();
-                    obj.gem_art = gemArt;
+                    obj.gem_art = reader.ReadInt32();
                     break;
                 case 5:
                     if (obj == null)
@@ -339,8 +324,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_ForgeFickleItem();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int goldArt = reader.ReadInt32();
-                    obj.gold_art = goldArt;
+                    obj.gold_art = reader.ReadInt32();
                     break;
                 default:
                     if (obj == null)
@@ -546,8 +530,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_GetAssetServerInfo();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int masterVersion = reader.ReadInt32();
-                    obj.master_version = masterVersion;
+                    obj.master_version = reader.ReadInt32();
                     break;
                 case 5:
                     if (obj == null)
@@ -685,8 +668,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_GetCoopMissionList();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int userMissionMaxCount = reader.ReadInt32();
-                    obj.user_mission_max_count = userMissionMaxCount;
+                    obj.user_mission_max_count = reader.ReadInt32();
                     break;
                 case 2:
                     if (obj == null)
@@ -694,8 +676,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_GetCoopMissionList();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int coopClearedValue = reader.ReadInt32();
-                    obj.coop_cleared_value = coopClearedValue;
+                    obj.coop_cleared_value = reader.ReadInt32();
                     break;
                 case 3:
                     if (obj == null)
@@ -931,8 +912,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_GetDestroyPotCount();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int destroyPotCount = reader.ReadInt32();
-                    obj.destroy_pot_count = destroyPotCount;
+                    obj.destroy_pot_count = reader.ReadInt32();
                     break;
                 case 2:
                     if (obj == null)
@@ -940,8 +920,7 @@ public sealed partial class NorveLor : TypeModel
                         obj = new Protocol.S2C_GetDestroyPotCount();
                         ProtoReader.NoteObject(obj, reader);
                     }
-                    int nextUpdateSecond = reader.ReadInt32();
-                    obj.next_update_second = nextUpdateSecond;
+                    obj.next_update_second = reader.ReadInt32();
                     break;
                 default:
                     if (obj == null)

@@ -215,8 +215,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 1:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadBoolean();
-                        obj.can_invitation = value;
+                        obj.can_invitation = reader.ReadBoolean();
                     }
                     continue;
                 case 2:
@@ -243,10 +242,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                 case 3:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetInvitationStatus(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadInt32();
                         // Overwrites any earlier value, so a later field 3 replaces an earlier
                         // one.
-                        obj.invited_count = value;
+                        obj.invited_count = reader.ReadInt32();
                     }
                     continue;
                 case 4:
@@ -439,50 +437,43 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
                         if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                         // ReadInt32 accepts the ten-byte form of negative values produced by
                         // WriteInt32.
-                        var value = reader.ReadInt32();
-                        obj.have_gold = value;
+                        obj.have_gold = reader.ReadInt32();
                     }
                     continue;
                 case 4:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadInt32();
-                        obj.have_gold_art = value;
+                        obj.have_gold_art = reader.ReadInt32();
                     }
                     continue;
                 case 5:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadInt32();
-                        obj.have_gem = value;
+                        obj.have_gem = reader.ReadInt32();
                     }
                     continue;
                 case 6:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadInt32();
-                        obj.have_gem_art = value;
+                        obj.have_gem_art = reader.ReadInt32();
                     }
                     continue;
                 case 7:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadInt32();
-                        obj.have_friend_point = value;
+                        obj.have_friend_point = reader.ReadInt32();
                     }
                     continue;
                 case 8:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadInt32();
-                        obj.have_stamina = value;
+                        obj.have_stamina = reader.ReadInt32();
                     }
                     continue;
                 case 9:
                     {
                         if (obj == null) { obj = new Protocol.S2C_GetMissionReward(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        var value = reader.ReadInt32();
-                        obj.recover_stamina_sec = value;
+                        obj.recover_stamina_sec = reader.ReadInt32();
                     }
                     continue;
                 case 10:

@@ -88,8 +88,7 @@ public sealed partial class NorveLor : TypeModel
         if (instance == null)
           ProtoReader.NoteObject(instance = new Protocol.S2C_GetServerData(), source);
         // If field 1 appears more than once, the last value read wins.
-        int num = source.ReadInt32();
-        instance.server_unix_time = num;
+        instance.server_unix_time = source.ReadInt32();
       }
       else
       {

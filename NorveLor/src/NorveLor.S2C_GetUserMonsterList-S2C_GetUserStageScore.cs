@@ -629,8 +629,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             }
 
                         // If field 3 repeats, the last value wins.
-                        int value = b.ReadInt32();
-                        a.next_update_date = value;
+                        a.next_update_date = b.ReadInt32();
                         break;
                     }
                     default:

@@ -109,8 +109,7 @@ public sealed partial class NorveLor : TypeModel
                     obj = new Protocol.S2C_GetUserStageStar();
                     ProtoReader.NoteObject(obj, reader);
                 }
-                int starCount = reader.ReadInt32();
-                obj.star_count = starCount;
+                obj.star_count = reader.ReadInt32();
             }
             else
             {

@@ -102,15 +102,13 @@ public sealed partial class NorveLor : TypeModel
                 // The instance is created lazily on the first field and registered with
                 // NoteObject, so the reader can track it as the object under construction.
                 if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
-                long val36 = reader.ReadInt64();
-                obj.host_user_id = val36;
+                obj.host_user_id = reader.ReadInt64();
                 continue;
             }
             if(fieldNumber == 2)
             {
                 if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyLocationGachaMultiResult(), reader);
-                int val37 = reader.ReadInt32();
-                obj.host_entry_date = val37;
+                obj.host_entry_date = reader.ReadInt32();
                 continue;
             }
             if(fieldNumber == 3)
@@ -461,8 +459,7 @@ public sealed partial class NorveLor : TypeModel
             if(fieldNumber == 5)
             {
                 if (obj == null) ProtoReader.NoteObject(obj = new Protocol.S2C_NotifyPlayLocationGacha(), reader);
-                long val17 = reader.ReadInt64();
-                obj.partner_user_id = val17;
+                obj.partner_user_id = reader.ReadInt64();
                 continue;
             }
             if(fieldNumber == 6)

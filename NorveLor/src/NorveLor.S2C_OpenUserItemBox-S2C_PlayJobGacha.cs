@@ -73,8 +73,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gem = source.ReadInt32();
-                    value.gem = gem;
+                    value.gem = source.ReadInt32();
                     continue;
                 case 3:
                     if (value == null)
@@ -82,8 +81,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gemArt = source.ReadInt32();
-                    value.gem_art = gemArt;
+                    value.gem_art = source.ReadInt32();
                     continue;
                 case 4:
                     if (value == null)
@@ -91,8 +89,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gold = source.ReadInt32();
-                    value.gold = gold;
+                    value.gold = source.ReadInt32();
                     continue;
                 case 5:
                     if (value == null)
@@ -100,8 +97,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int goldArt = source.ReadInt32();
-                    value.gold_art = goldArt;
+                    value.gold_art = source.ReadInt32();
                     continue;
                 case 6:
                     if (value == null)
@@ -109,8 +105,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int stamina = source.ReadInt32();
-                    value.stamina = stamina;
+                    value.stamina = source.ReadInt32();
                     continue;
                 case 7:
                     if (value == null)
@@ -118,8 +113,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int staminaMax = source.ReadInt32();
-                    value.stamina_max = staminaMax;
+                    value.stamina_max = source.ReadInt32();
                     continue;
                 case 8:
                     if (value == null)
@@ -127,8 +121,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int recoverStaminaSec = source.ReadInt32();
-                    value.recover_stamina_sec = recoverStaminaSec;
+                    value.recover_stamina_sec = source.ReadInt32();
                     continue;
                 case 9:
                     if (value == null)
@@ -136,8 +129,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_OpenUserItemBox();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int friendPoint = source.ReadInt32();
-                    value.friend_point = friendPoint;
+                    value.friend_point = source.ReadInt32();
                     continue;
                 case 10:
                     if (value == null)
@@ -325,8 +317,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_PlayAbilityGacha();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gem = source.ReadInt32();
-                    value.gem = gem;
+                    value.gem = source.ReadInt32();
                     continue;
                 case 2:
                     if (value == null)
@@ -334,8 +325,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_PlayAbilityGacha();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gemArt = source.ReadInt32();
-                    value.gem_art = gemArt;
+                    value.gem_art = source.ReadInt32();
                     continue;
                 case 3:
                     if (value == null)
@@ -549,8 +539,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_PlayGacha();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gem = source.ReadInt32();
-                    value.gem = gem;
+                    value.gem = source.ReadInt32();
                     continue;
                 case 5:
                     if (value == null)
@@ -558,8 +547,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_PlayGacha();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gemArt = source.ReadInt32();
-                    value.gem_art = gemArt;
+                    value.gem_art = source.ReadInt32();
                     continue;
                 case 6:
                     if (value == null)
@@ -567,8 +555,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_PlayGacha();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int gold = source.ReadInt32();
-                    value.gold = gold;
+                    value.gold = source.ReadInt32();
                     continue;
                 case 7:
                     if (value == null)
@@ -576,8 +563,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_PlayGacha();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int goldArt = source.ReadInt32();
-                    value.gold_art = goldArt;
+                    value.gold_art = source.ReadInt32();
                     continue;
                 case 8:
                     if (value == null)
@@ -585,8 +571,7 @@ public sealed partial class NorveLor : TypeModel
                         value = new S2C_PlayGacha();
                         ProtoReader.NoteObject(value, source);
                     }
-                    int friendPoint = source.ReadInt32();
-                    value.friend_point = friendPoint;
+                    value.friend_point = source.ReadInt32();
                     continue;
                 case 9:
                     if (value == null)

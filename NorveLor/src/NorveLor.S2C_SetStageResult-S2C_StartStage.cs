@@ -813,8 +813,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
-                int stamina = reader.ReadInt32();
-                message.stamina = stamina;
+                message.stamina = reader.ReadInt32();
                 continue;
             }
             else if (field == 2)
@@ -825,8 +824,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
-                int recoverStaminaSec = reader.ReadInt32();
-                message.recover_stamina_sec = recoverStaminaSec;
+                message.recover_stamina_sec = reader.ReadInt32();
                 continue;
             }
             else if (field == 3)
@@ -837,8 +835,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
-                int friendPoint = reader.ReadInt32();
-                message.friend_point = friendPoint;
+                message.friend_point = reader.ReadInt32();
                 continue;
             }
             else if (field == 4)
@@ -849,8 +846,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
-                int svStartTime = reader.ReadInt32();
-                message.sv_start_time = svStartTime;
+                message.sv_start_time = reader.ReadInt32();
                 continue;
             }
             else if (field == 5)
@@ -861,8 +857,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
 
-                int totalPlayCount = reader.ReadInt32();
-                message.total_play_count = totalPlayCount;
+                message.total_play_count = reader.ReadInt32();
                 continue;
             }
             else if (field == 6)
@@ -918,8 +913,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 }
 
                 // Any nonzero varint reads as true.
-                bool flag = reader.ReadBoolean();
-                message.can_friend_apply = flag;
+                message.can_friend_apply = reader.ReadBoolean();
                 continue;
             }
             else if (field == 9)

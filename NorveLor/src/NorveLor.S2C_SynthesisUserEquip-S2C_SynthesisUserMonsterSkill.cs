@@ -101,22 +101,19 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
 				case 2:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserEquip(), source);
-					bool greatSuccess = source.ReadBoolean();
-					obj.great_success = greatSuccess;
+					obj.great_success = source.ReadBoolean();
 					continue;
 				}
 				case 3:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserEquip(), source);
-					int gem = source.ReadInt32();
-					obj.gem = gem;
+					obj.gem = source.ReadInt32();
 					continue;
 				}
 				case 4:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserEquip(), source);
-					int gemArt = source.ReadInt32();
-					obj.gem_art = gemArt;
+					obj.gem_art = source.ReadInt32();
 					continue;
 				}
 				case 5:
@@ -310,50 +307,43 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
 				case 2:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonster(), source);
-					int synthesisResult = source.ReadInt32();
-					obj.synthesis_result = synthesisResult;
+					obj.synthesis_result = source.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonster(), source);
-					int useGold = source.ReadInt32();
-					obj.use_gold = useGold;
+					obj.use_gold = source.ReadInt32();
 					continue;
 				}
 				case 4:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonster(), source);
-					int useGem = source.ReadInt32();
-					obj.use_gem = useGem;
+					obj.use_gem = source.ReadInt32();
 					continue;
 				}
 				case 5:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonster(), source);
-					int afterGoldNormal = source.ReadInt32();
-					obj.after_gold_normal = afterGoldNormal;
+					obj.after_gold_normal = source.ReadInt32();
 					continue;
 				}
 				case 6:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonster(), source);
-					int afterGoldArt = source.ReadInt32();
-					obj.after_gold_art = afterGoldArt;
+					obj.after_gold_art = source.ReadInt32();
 					continue;
 				}
 				case 7:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonster(), source);
-					int afterGemNormal = source.ReadInt32();
-					obj.after_gem_normal = afterGemNormal;
+					obj.after_gem_normal = source.ReadInt32();
 					continue;
 				}
 				case 8:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonster(), source);
-					int afterGemArt = source.ReadInt32();
-					obj.after_gem_art = afterGemArt;
+					obj.after_gem_art = source.ReadInt32();
 					continue;
 				}
 				case 9:
@@ -493,57 +483,49 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
 				case 2:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					int synthesisResult = source.ReadInt32();
-					obj.synthesis_result = synthesisResult;
+					obj.synthesis_result = source.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					int useGold = source.ReadInt32();
-					obj.use_gold = useGold;
+					obj.use_gold = source.ReadInt32();
 					continue;
 				}
 				case 4:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					int useGem = source.ReadInt32();
-					obj.use_gem = useGem;
+					obj.use_gem = source.ReadInt32();
 					continue;
 				}
 				case 5:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					int afterGold = source.ReadInt32();
-					obj.after_gold = afterGold;
+					obj.after_gold = source.ReadInt32();
 					continue;
 				}
 				case 6:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					int afterGoldArt = source.ReadInt32();
-					obj.after_gold_art = afterGoldArt;
+					obj.after_gold_art = source.ReadInt32();
 					continue;
 				}
 				case 7:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					int afterGem = source.ReadInt32();
-					obj.after_gem = afterGem;
+					obj.after_gem = source.ReadInt32();
 					continue;
 				}
 				case 8:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					int afterGemArt = source.ReadInt32();
-					obj.after_gem_art = afterGemArt;
+					obj.after_gem_art = source.ReadInt32();
 					continue;
 				}
 				case 9:
 				{
 					if(obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterEvolution(), source);
-					bool isNewMonster = source.ReadBoolean();
-					obj.is_new_monser = isNewMonster;
+					obj.is_new_monser = source.ReadBoolean();
 					continue;
 				}
 				case 10:

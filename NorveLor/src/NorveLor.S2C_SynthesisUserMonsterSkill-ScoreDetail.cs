@@ -53,44 +53,37 @@ public sealed partial class NorveLor : TypeModel
                         ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterSkill(), source);
                     // Read as a plain int32 varint, so the sender must use the same non-zigzag
                     // encoding for these fields.
-                    int synthesis_result = source.ReadInt32();
-                    obj.synthesis_result = synthesis_result;
+                    obj.synthesis_result = source.ReadInt32();
                     continue;
                 case 3:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterSkill(), source);
-                    int use_gold = source.ReadInt32();
-                    obj.use_gold = use_gold;
+                    obj.use_gold = source.ReadInt32();
                     continue;
                 case 4:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterSkill(), source);
-                    int use_gem = source.ReadInt32();
-                    obj.use_gem = use_gem;
+                    obj.use_gem = source.ReadInt32();
                     continue;
                 case 5:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterSkill(), source);
-                    int after_gold = source.ReadInt32();
-                    obj.after_gold = after_gold;
+                    obj.after_gold = source.ReadInt32();
                     continue;
                 case 6:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterSkill(), source);
-                    int after_gold_art = source.ReadInt32();
-                    obj.after_gold_art = after_gold_art;
+                    obj.after_gold_art = source.ReadInt32();
                     continue;
                 case 7:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterSkill(), source);
-                    int after_gem = source.ReadInt32();
-                    obj.after_gem = after_gem;
+                    obj.after_gem = source.ReadInt32();
                     continue;
                 case 8:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_SynthesisUserMonsterSkill(), source);
-                    int after_gem_art = source.ReadInt32();
-                    obj.after_gem_art = after_gem_art;
+                    obj.after_gem_art = source.ReadInt32();
                     continue;
             }
         }
@@ -282,40 +275,34 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseSatori(), source);
-                    int job_id = source.ReadInt32();
-                    obj.job_id = job_id;
+                    obj.job_id = source.ReadInt32();
                     continue;
                 case 2:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseSatori(), source);
-                    int level = source.ReadInt32();
-                    obj.level = level;
+                    obj.level = source.ReadInt32();
                     continue;
                 case 3:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseSatori(), source);
-                    int exp = source.ReadInt32();
-                    obj.exp = exp;
+                    obj.exp = source.ReadInt32();
                     continue;
                 case 4:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseSatori(), source);
                     // Read as int64 to match the WriteInt64 on field 4. Reading it as int32 would
                     // cut off the high bits of large ids.
-                    long unique_id = source.ReadInt64();
-                    obj.unique_id = unique_id;
+                    obj.unique_id = source.ReadInt64();
                     continue;
                 case 5:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseSatori(), source);
-                    int bag_in_count = source.ReadInt32();
-                    obj.bag_in_count = bag_in_count;
+                    obj.bag_in_count = source.ReadInt32();
                     continue;
                 case 6:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseSatori(), source);
-                    int item_count = source.ReadInt32();
-                    obj.item_count = item_count;
+                    obj.item_count = source.ReadInt32();
                     continue;
             }
         }
@@ -362,14 +349,12 @@ public sealed partial class NorveLor : TypeModel
                 case 1:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseUserGem(), source);
-                    int gem = source.ReadInt32();
-                    obj.gem = gem;
+                    obj.gem = source.ReadInt32();
                     continue;
                 case 2:
                     if (obj == null)
                         ProtoReader.NoteObject(obj = new Protocol.S2C_UseUserGem(), source);
-                    int gem_art = source.ReadInt32();
-                    obj.gem_art = gem_art;
+                    obj.gem_art = source.ReadInt32();
                     continue;
             }
         }

@@ -83,8 +83,7 @@ public sealed partial class NorveLor : TypeModel
 																					// other scalar fields here, which are read as Int32.
 																					// The writer must use the matching single-precision
 																					// form or the value will be misread.
-																					float num3 = source.ReadSingle();
-																					instance.max_agility = num3;
+																					instance.max_agility = source.ReadSingle();
 																				}
 																			}
 																			else

@@ -34,18 +34,15 @@ public sealed partial class NorveLor : TypeModel {
                     break;
                 case 3:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
-                    int temp_2 = source.ReadInt32();
-                    value.rank = temp_2;
+                    value.rank = source.ReadInt32();
                     break;
                 case 4:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
-                    int temp_3 = source.ReadInt32();
-                    value.value = temp_3;
+                    value.value = source.ReadInt32();
                     break;
                 case 5:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
-                    int temp_4 = source.ReadInt32();
-                    value.friend_type = temp_4;
+                    value.friend_type = source.ReadInt32();
                     break;
                 case 6:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
@@ -54,8 +51,7 @@ public sealed partial class NorveLor : TypeModel {
                     break;
                 case 7:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
-                    int temp_5 = source.ReadInt32();
-                    value.avatar_id = temp_5;
+                    value.avatar_id = source.ReadInt32();
                     break;
                 case 8:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
@@ -130,8 +126,7 @@ public sealed partial class NorveLor : TypeModel {
                     break;
                 case 9:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
-                    int temp_6 = source.ReadInt32();
-                    value.result_dungeon_param = temp_6;
+                    value.result_dungeon_param = source.ReadInt32();
                     break;
                 case 10:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
@@ -195,8 +190,7 @@ public sealed partial class NorveLor : TypeModel {
                     break;
                 case 11:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
-                    int temp_7 = source.ReadInt32();
-                    value.result_dungeon_situation_param = temp_7;
+                    value.result_dungeon_situation_param = source.ReadInt32();
                     break;
                 case 12:
                     if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
@@ -386,8 +380,7 @@ public sealed partial class NorveLor : TypeModel {
                     break;
                 case 5:
                     if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
-                    bool temp_2 = source.ReadBoolean();
-                    value.last_floor_cleared = temp_2;
+                    value.last_floor_cleared = source.ReadBoolean();
                     break;
                 case 6:
                     if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
@@ -396,8 +389,7 @@ public sealed partial class NorveLor : TypeModel {
                     break;
                 case 7:
                     if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
-                    bool temp_3 = source.ReadBoolean();
-                    value.best_floor_cleared = temp_3;
+                    value.best_floor_cleared = source.ReadBoolean();
                     break;
                 case 8:
                     if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
@@ -461,18 +453,15 @@ public sealed partial class NorveLor : TypeModel {
                     break;
                 case 20:
                     if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
-                    bool temp_4 = source.ReadBoolean();
-                    value.bronze_clear = temp_4;
+                    value.bronze_clear = source.ReadBoolean();
                     break;
                 case 21:
                     if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
-                    bool temp_5 = source.ReadBoolean();
-                    value.silver_clear = temp_5;
+                    value.silver_clear = source.ReadBoolean();
                     break;
                 case 22:
                     if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
-                    bool temp_6 = source.ReadBoolean();
-                    value.gold_clear = temp_6;
+                    value.gold_clear = source.ReadBoolean();
                     break;
                 default:
                     // Field numbers not handled above go into extension data instead of being
@@ -578,23 +567,19 @@ public sealed partial class NorveLor : TypeModel {
             switch (num) {
                 case 1:
                     if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
-                    Int32 temp = source.ReadInt32();
-                    value.stage_id = temp;
+                    value.stage_id = source.ReadInt32();
                     break;
                 case 2:
                     if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
-                    Int32 temp_1 = source.ReadInt32();
-                    value.value = temp_1;
+                    value.value = source.ReadInt32();
                     break;
                 case 3:
                     if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
-                    Int32 temp_2 = source.ReadInt32();
-                    value.best_floor = temp_2;
+                    value.best_floor = source.ReadInt32();
                     break;
                 case 4:
                     if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
-                    bool temp_3 = source.ReadBoolean();
-                    value.best_floor_cleared = temp_3;
+                    value.best_floor_cleared = source.ReadBoolean();
                     break;
                 default:
                     if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }

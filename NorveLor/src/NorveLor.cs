@@ -274,13 +274,11 @@ public sealed partial class NorveLor : TypeModel {
 				break;
 			case 3:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
-				long addUserId = reader.ReadInt64();
-				value.add_user_id = addUserId;
+				value.add_user_id = reader.ReadInt64();
 				break;
 			case 4:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
-				long facebookId = reader.ReadInt64();
-				value.fecebook_id = facebookId;
+				value.fecebook_id = reader.ReadInt64();
 				break;
 			default:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
@@ -310,13 +308,11 @@ public sealed partial class NorveLor : TypeModel {
 			switch (num) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
-				long targetUserId = reader.ReadInt64();
-				value.target_user_id = targetUserId;
+				value.target_user_id = reader.ReadInt64();
 				break;
 			case 2:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
-				bool isAgree = reader.ReadBoolean();
-				value.is_agree = isAgree;
+				value.is_agree = reader.ReadBoolean();
 				break;
 			default:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
@@ -345,8 +341,7 @@ public sealed partial class NorveLor : TypeModel {
 			switch (num) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
-				long targetUserId = reader.ReadInt64();
-				value.target_user_id = targetUserId;
+				value.target_user_id = reader.ReadInt64();
 				break;
 			case 2:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
@@ -403,8 +398,7 @@ public sealed partial class NorveLor : TypeModel {
 			switch (num) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
-				long deliveryTxId = reader.ReadInt64();
-				value.delivery_tx_id = deliveryTxId;
+				value.delivery_tx_id = reader.ReadInt64();
 				break;
 			case 2:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyGem(), reader); }
@@ -472,8 +466,7 @@ public sealed partial class NorveLor : TypeModel {
 			switch (num) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
-				long userId = reader.ReadInt64();
-				value.user_id = userId;
+				value.user_id = reader.ReadInt64();
 				break;
 			case 2:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
@@ -484,13 +477,11 @@ public sealed partial class NorveLor : TypeModel {
 				break;
 			case 3:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
-				int currentGem = reader.ReadInt32();
-				value.current_gem = currentGem;
+				value.current_gem = reader.ReadInt32();
 				break;
 			case 4:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
-				int currentGold = reader.ReadInt32();
-				value.current_gold = currentGold;
+				value.current_gold = reader.ReadInt32();
 				break;
 			default:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
