@@ -141,7 +141,6 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                      // undefined enum value.
                      default: source.ThrowEnumException(typeof(Protocol.RewardType), rawVal); break;
                   }
-                  rawVal3 = rawVal3;
                   value.reward_type = rawVal3;
                   break;
                case 4:
@@ -691,7 +690,6 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                      // record is not kept with a fallback value.
                      default: source.ThrowEnumException(typeof(Protocol.UserGameStatusType), rawVal); break;
                   }
-                  rawVal1 = rawVal1;
                   value.user_game_status = rawVal1;
                   break;
                case 2:
