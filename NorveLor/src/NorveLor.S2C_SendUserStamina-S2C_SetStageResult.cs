@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using PrpgProtocol = Protocol;
 
 public sealed partial class NorveLor : TypeModel
 {
@@ -11,7 +10,7 @@ public sealed partial class NorveLor : TypeModel
     /// is created when the first field arrives. An empty message still yields a new, non-null
     /// instance.
     /// </summary>
-    private static PrpgProtocol.S2C_SendUserStamina Read(PrpgProtocol.S2C_SendUserStamina instance, ProtoReader source)
+    private static global::Protocol.S2C_SendUserStamina Read(global::Protocol.S2C_SendUserStamina instance, ProtoReader source)
     {
         int fieldNumber;
         // ReadFieldHeader returns zero or less at the end of the message or sub-message, and that

@@ -1,14 +1,13 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using PrpgProtocol = Protocol;
 
 public sealed partial class NorveLor : TypeModel {
-    static PrpgProtocol.StageRanking Read(PrpgProtocol.StageRanking value, ProtoReader source) {
+    static Protocol.StageRanking Read(Protocol.StageRanking value, ProtoReader source) {
         // Both enum locals live outside the loop and start at the 0 member. Each one is assigned
         // in its own case before it is stored.
-        PrpgProtocol.ResultDungeon result_dungeon0 = default;
-        PrpgProtocol.ResultDungeonSituation result_dungeon_situation0 = default;
+        Protocol.ResultDungeon result_dungeon0 = default;
+        Protocol.ResultDungeonSituation result_dungeon_situation0 = default;
         int num;
         // ReadFieldHeader returns 0 at the end of the message or sub-item, and that ends the loop.
         // A field number that appears twice is simply assigned again, so the last occurrence wins.
@@ -20,41 +19,41 @@ public sealed partial class NorveLor : TypeModel {
                     // registers it with the reader as soon as it exists. When the caller passes an
                     // existing StageRanking, each field is written into it and fields absent from
                     // the input keep their old values.
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     // temp is shared by the two 64-bit fields, user_id and facebook_id. The int
                     // fields use their own locals.
                     temp = source.ReadInt64();
                     value.user_id = temp;
                     break;
                 case 2:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     string temp_1 = source.ReadString();
                     // A null string leaves the existing name as it was.
                     if ((object)temp_1 != null) { value.name = temp_1; }
                     break;
                 case 3:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     value.rank = source.ReadInt32();
                     break;
                 case 4:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     value.value = source.ReadInt32();
                     break;
                 case 5:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     value.friend_type = source.ReadInt32();
                     break;
                 case 6:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     temp = source.ReadInt64();
                     value.facebook_id = temp;
                     break;
                 case 7:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     value.avatar_id = source.ReadInt32();
                     break;
                 case 8:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     int result_dungeon_code = source.ReadInt32();
                     // Here the wire code is the enum's numeric value, cast directly. Only the
                     // listed codes are accepted, and any other value, such as 15, goes to
@@ -65,71 +64,71 @@ public sealed partial class NorveLor : TypeModel {
                             result_dungeon0 = 0;
                             break;
                         case 10:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)10;
+                            result_dungeon0 = (Protocol.ResultDungeon)10;
                             break;
                         case 20:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)20;
+                            result_dungeon0 = (Protocol.ResultDungeon)20;
                             break;
                         case 30:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)30;
+                            result_dungeon0 = (Protocol.ResultDungeon)30;
                             break;
                         case 40:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)40;
+                            result_dungeon0 = (Protocol.ResultDungeon)40;
                             break;
                         case 50:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)50;
+                            result_dungeon0 = (Protocol.ResultDungeon)50;
                             break;
                         case 60:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)60;
+                            result_dungeon0 = (Protocol.ResultDungeon)60;
                             break;
                         case 70:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)70;
+                            result_dungeon0 = (Protocol.ResultDungeon)70;
                             break;
                         case 80:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)80;
+                            result_dungeon0 = (Protocol.ResultDungeon)80;
                             break;
                         case 90:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)90;
+                            result_dungeon0 = (Protocol.ResultDungeon)90;
                             break;
                         case 100:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)100;
+                            result_dungeon0 = (Protocol.ResultDungeon)100;
                             break;
                         case 110:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)110;
+                            result_dungeon0 = (Protocol.ResultDungeon)110;
                             break;
                         case 120:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)120;
+                            result_dungeon0 = (Protocol.ResultDungeon)120;
                             break;
                         case 130:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)130;
+                            result_dungeon0 = (Protocol.ResultDungeon)130;
                             break;
                         case 140:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)140;
+                            result_dungeon0 = (Protocol.ResultDungeon)140;
                             break;
                         case 150:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)150;
+                            result_dungeon0 = (Protocol.ResultDungeon)150;
                             break;
                         // 151 and 152 break the step-of-10 pattern. They are valid for
                         // ResultDungeon only, because the ResultDungeonSituation switch below has
                         // no such cases.
                         case 151:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)151;
+                            result_dungeon0 = (Protocol.ResultDungeon)151;
                             break;
                         case 152:
-                            result_dungeon0 = (PrpgProtocol.ResultDungeon)152;
+                            result_dungeon0 = (Protocol.ResultDungeon)152;
                             break;
                         default:
-                            source.ThrowEnumException(typeof(PrpgProtocol.ResultDungeon), result_dungeon_code);
+                            source.ThrowEnumException(typeof(Protocol.ResultDungeon), result_dungeon_code);
                             break;
                     }
                     value.result_dungeon = result_dungeon0;
                     break;
                 case 9:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     value.result_dungeon_param = source.ReadInt32();
                     break;
                 case 10:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     int result_dungeon_situation_code = source.ReadInt32();
                     // Same direct cast as ResultDungeon, but the accepted codes stop at 150. A
                     // situation code of 151 is rejected even though ResultDungeon allows it.
@@ -138,75 +137,75 @@ public sealed partial class NorveLor : TypeModel {
                             result_dungeon_situation0 = 0;
                             break;
                         case 10:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)10;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)10;
                             break;
                         case 20:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)20;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)20;
                             break;
                         case 30:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)30;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)30;
                             break;
                         case 40:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)40;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)40;
                             break;
                         case 50:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)50;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)50;
                             break;
                         case 60:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)60;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)60;
                             break;
                         case 70:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)70;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)70;
                             break;
                         case 80:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)80;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)80;
                             break;
                         case 90:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)90;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)90;
                             break;
                         case 100:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)100;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)100;
                             break;
                         case 110:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)110;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)110;
                             break;
                         case 120:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)120;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)120;
                             break;
                         case 130:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)130;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)130;
                             break;
                         case 140:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)140;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)140;
                             break;
                         case 150:
-                            result_dungeon_situation0 = (PrpgProtocol.ResultDungeonSituation)150;
+                            result_dungeon_situation0 = (Protocol.ResultDungeonSituation)150;
                             break;
                         default:
-                            source.ThrowEnumException(typeof(PrpgProtocol.ResultDungeonSituation), result_dungeon_situation_code);
+                            source.ThrowEnumException(typeof(Protocol.ResultDungeonSituation), result_dungeon_situation_code);
                             break;
                     }
                     value.result_dungeon_situation = result_dungeon_situation0;
                     break;
                 case 11:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     value.result_dungeon_situation_param = source.ReadInt32();
                     break;
                 case 12:
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     // The current job_info is passed in so the nested Read fills fields into that
                     // object instead of starting from scratch. Any JobInfo field absent from this
                     // message keeps the value it already had.
-                    PrpgProtocol.JobInfo jobInfo = value.job_info;
+                    Protocol.JobInfo jobInfo = value.job_info;
                     // StartSubItem and EndSubItem bracket the length-prefixed JobInfo message.
                     // EndSubItem must run after the nested Read so the reader returns to the
                     // enclosing StageRanking and continues with its next field header. Removing
                     // either call leaves the reader in the wrong position for every field after
                     // field 12.
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    PrpgProtocol.JobInfo temp_8 = Read(jobInfo, source);
+                    Protocol.JobInfo temp_8 = Read(jobInfo, source);
                     ProtoReader.EndSubItem(token, source);
-                    PrpgProtocol.JobInfo temp_9 = temp_8;
+                    Protocol.JobInfo temp_9 = temp_8;
                     // A null result leaves the existing job_info untouched rather than clearing
                     // it.
                     if (temp_9 != null) { value.job_info = temp_9; }
@@ -214,20 +213,20 @@ public sealed partial class NorveLor : TypeModel {
                 default:
                     // Unknown field numbers are kept as extension data on the instance rather than
                     // skipped.
-                    if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
         // An input with no fields still yields a fresh instance, so callers never get null back.
-        if (value == null) { value = new PrpgProtocol.StageRanking(); ProtoReader.NoteObject(value, source); }
+        if (value == null) { value = new Protocol.StageRanking(); ProtoReader.NoteObject(value, source); }
         return value;
     }
 
-    static void Write(PrpgProtocol.StageScore value, ProtoWriter dest) {
+    static void Write(Protocol.StageScore value, ProtoWriter dest) {
         // Only the exact StageScore type is accepted. This writer emits just the fields listed
         // below, so a subclass would silently lose its own members and is rejected instead.
-        if (value.GetType() != typeof(PrpgProtocol.StageScore)) { TypeModel.ThrowUnexpectedSubtype(typeof(PrpgProtocol.StageScore), value.GetType()); }
+        if (value.GetType() != typeof(Protocol.StageScore)) { TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.StageScore), value.GetType()); }
         Int64 temp = value.user_id;
         // Zero and false are never written. A reader then sees no field and keeps whatever the
         // target already holds. When merging into an existing StageScore, a source value of 0
@@ -350,7 +349,7 @@ public sealed partial class NorveLor : TypeModel {
         ProtoWriter.AppendExtensionData(value, dest);
     }
 
-    static PrpgProtocol.StageScore Read(PrpgProtocol.StageScore value, ProtoReader source) {
+    static Protocol.StageScore Read(Protocol.StageScore value, ProtoReader source) {
         int num;
         // Fields merge into a passed-in StageScore. A field missing from the input keeps its
         // current value, which is how the zero-skipping in Write appears on this side.
@@ -359,124 +358,124 @@ public sealed partial class NorveLor : TypeModel {
             Int32 temp_1;
             switch (num) {
                 case 1:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp = source.ReadInt64();
                     value.user_id = temp;
                     break;
                 case 2:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.play_count = temp_1;
                     break;
                 case 3:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.death_count = temp_1;
                     break;
                 case 4:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.last_floor = temp_1;
                     break;
                 case 5:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     value.last_floor_cleared = source.ReadBoolean();
                     break;
                 case 6:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.best_floor = temp_1;
                     break;
                 case 7:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     value.best_floor_cleared = source.ReadBoolean();
                     break;
                 case 8:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.last_monster_count = temp_1;
                     break;
                 case 9:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.best_monster_count = temp_1;
                     break;
                 case 10:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.last_weapon = temp_1;
                     break;
                 case 11:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.last_skill = temp_1;
                     break;
                 case 12:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.death_position_x = temp_1;
                     break;
                 case 13:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.death_position_y = temp_1;
                     break;
                 case 14:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.death_reason = temp_1;
                     break;
                 case 15:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.death_reason_param = temp_1;
                     break;
                 case 16:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.death_date = temp_1;
                     break;
                 case 17:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.last_date = temp_1;
                     break;
                 case 18:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.best_date = temp_1;
                     break;
                 case 19:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp_1 = source.ReadInt32();
                     value.clear_date = temp_1;
                     break;
                 case 20:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     value.bronze_clear = source.ReadBoolean();
                     break;
                 case 21:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     value.silver_clear = source.ReadBoolean();
                     break;
                 case 22:
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     value.gold_clear = source.ReadBoolean();
                     break;
                 default:
                     // Field numbers not handled above go into extension data instead of being
                     // dropped, and Write re-emits them.
-                    if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
         // An input with no fields still yields a new StageScore with every member at its default.
-        if (value == null) { value = new PrpgProtocol.StageScore(); ProtoReader.NoteObject(value, source); }
+        if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
         return value;
     }
 
-    static void Write(PrpgProtocol.StageStatusType value, ProtoWriter dest) {
+    static void Write(Protocol.StageStatusType value, ProtoWriter dest) {
         // Unlike the message writers, this method emits its own field header, number 1, before the
         // value. The matching Read expects that header to have been consumed already and reads
         // only the bare varint.
@@ -485,16 +484,16 @@ public sealed partial class NorveLor : TypeModel {
         // or renumbering the enum members leaves the wire unchanged, but changing one of these
         // integers breaks agreement with the other side. Read must use the same table.
         switch (value) {
-            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NONE:
+            case Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NEW:
+            case Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS:
+            case Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR:
+            case Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -503,36 +502,36 @@ public sealed partial class NorveLor : TypeModel {
         }
     }
 
-    static PrpgProtocol.StageStatusType Read(PrpgProtocol.StageStatusType value, ProtoReader source) {
-        PrpgProtocol.StageStatusType result = default;
+    static Protocol.StageStatusType Read(Protocol.StageStatusType value, ProtoReader source) {
+        Protocol.StageStatusType result = default;
         // Reads a bare varint with no field header.
         int code = source.ReadInt32();
         // Codes are mapped back by name, so 0 becomes Completed whatever number Completed has in
         // the enum. Any code outside 0 to 3 goes to ThrowEnumException instead of being cast.
         switch (code) {
             case 0:
-                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NONE;
+                result = Protocol.StageStatusType.STAGE_STATUS_TYPE_NONE;
                 break;
             case 1:
-                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_NEW;
+                result = Protocol.StageStatusType.STAGE_STATUS_TYPE_NEW;
                 break;
             case 2:
-                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
+                result = Protocol.StageStatusType.STAGE_STATUS_TYPE_PROGRESS;
                 break;
             case 3:
-                result = PrpgProtocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
+                result = Protocol.StageStatusType.STAGE_STATUS_TYPE_CLEAR;
                 break;
             default:
-                source.ThrowEnumException(typeof(PrpgProtocol.StageStatusType), code);
+                source.ThrowEnumException(typeof(Protocol.StageStatusType), code);
                 break;
         }
         return result;
     }
 
-    static void Write(PrpgProtocol.StarData value, ProtoWriter dest) {
+    static void Write(Protocol.StarData value, ProtoWriter dest) {
         // Only the exact StarData type is accepted, so a subclass's extra members are never
         // silently dropped.
-        if (value.GetType() != typeof(PrpgProtocol.StarData)) { TypeModel.ThrowUnexpectedSubtype(typeof(PrpgProtocol.StarData), value.GetType()); }
+        if (value.GetType() != typeof(Protocol.StarData)) { TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.StarData), value.GetType()); }
         Int32 temp = value.stage_id;
         // As with StageScore, zero and false values are omitted. On read, a missing stage_id
         // therefore leaves the target's current value, or 0 for a new instance.
@@ -559,59 +558,59 @@ public sealed partial class NorveLor : TypeModel {
         ProtoWriter.AppendExtensionData(value, dest);
     }
 
-    static PrpgProtocol.StarData Read(PrpgProtocol.StarData value, ProtoReader source) {
+    static Protocol.StarData Read(Protocol.StarData value, ProtoReader source) {
         int num;
         // The loop has the same rules as the other message readers. Fields merge into a passed-in
         // StarData, the last duplicate wins, and unknown numbers go to extension data.
         while ((num = source.ReadFieldHeader()) > 0) {
             switch (num) {
                 case 1:
-                    if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StarData(); ProtoReader.NoteObject(value, source); }
                     value.stage_id = source.ReadInt32();
                     break;
                 case 2:
-                    if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StarData(); ProtoReader.NoteObject(value, source); }
                     value.value = source.ReadInt32();
                     break;
                 case 3:
-                    if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StarData(); ProtoReader.NoteObject(value, source); }
                     value.best_floor = source.ReadInt32();
                     break;
                 case 4:
-                    if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StarData(); ProtoReader.NoteObject(value, source); }
                     value.best_floor_cleared = source.ReadBoolean();
                     break;
                 default:
-                    if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
+                    if (value == null) { value = new Protocol.StarData(); ProtoReader.NoteObject(value, source); }
                     source.AppendExtensionData(value);
                     break;
             }
         }
         // An empty StarData message still yields an instance, never null.
-        if (value == null) { value = new PrpgProtocol.StarData(); ProtoReader.NoteObject(value, source); }
+        if (value == null) { value = new Protocol.StarData(); ProtoReader.NoteObject(value, source); }
         return value;
     }
 
-    static void Write(PrpgProtocol.StartFloorType value, ProtoWriter dest) {
+    static void Write(Protocol.StartFloorType value, ProtoWriter dest) {
         // The header is written here while Read expects it already consumed, the same asymmetry as
         // StageStatusType.
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // Wire codes 0 to 4 are fixed by this switch. Read maps the same numbers back by name, so
         // any change must be made in both places.
         switch (value) {
-            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_NONE:
+            case Protocol.StartFloorType.START_FLOOR_TYPE_NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_1ST:
+            case Protocol.StartFloorType.START_FLOOR_TYPE_1ST:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_2ND:
+            case Protocol.StartFloorType.START_FLOOR_TYPE_2ND:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_3RD:
+            case Protocol.StartFloorType.START_FLOOR_TYPE_3RD:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case PrpgProtocol.StartFloorType.START_FLOOR_TYPE_4TH:
+            case Protocol.StartFloorType.START_FLOOR_TYPE_4TH:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -620,52 +619,52 @@ public sealed partial class NorveLor : TypeModel {
         }
     }
 
-    static PrpgProtocol.StartFloorType Read(PrpgProtocol.StartFloorType value, ProtoReader source) {
-        PrpgProtocol.StartFloorType result = default;
+    static Protocol.StartFloorType Read(Protocol.StartFloorType value, ProtoReader source) {
+        Protocol.StartFloorType result = default;
         int code = source.ReadInt32();
         // Codes outside 0 to 4 go to ThrowEnumException rather than being cast to StartFloorType.
         switch (code) {
             case 0:
-                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_NONE;
+                result = Protocol.StartFloorType.START_FLOOR_TYPE_NONE;
                 break;
             case 1:
-                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_1ST;
+                result = Protocol.StartFloorType.START_FLOOR_TYPE_1ST;
                 break;
             case 2:
-                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_2ND;
+                result = Protocol.StartFloorType.START_FLOOR_TYPE_2ND;
                 break;
             case 3:
-                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_3RD;
+                result = Protocol.StartFloorType.START_FLOOR_TYPE_3RD;
                 break;
             case 4:
-                result = PrpgProtocol.StartFloorType.START_FLOOR_TYPE_4TH;
+                result = Protocol.StartFloorType.START_FLOOR_TYPE_4TH;
                 break;
             default:
-                source.ThrowEnumException(typeof(PrpgProtocol.StartFloorType), code);
+                source.ThrowEnumException(typeof(Protocol.StartFloorType), code);
                 break;
         }
         return result;
     }
 
-    static void Write(PrpgProtocol.StartLevelType value, ProtoWriter dest) {
+    static void Write(Protocol.StartLevelType value, ProtoWriter dest) {
         // The field header is emitted here and consumed by the caller before Read.
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // The wire codes 0 to 4 must stay in step with the Read switch below. A new StartLevelType
         // member needs a case in both methods, or writing it hits ThrowEnumException.
         switch (value) {
-            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_NONE:
+            case Protocol.StartLevelType.START_LEVEL_TYPE_NONE:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_1ST:
+            case Protocol.StartLevelType.START_LEVEL_TYPE_1ST:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_2ND:
+            case Protocol.StartLevelType.START_LEVEL_TYPE_2ND:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_3RD:
+            case Protocol.StartLevelType.START_LEVEL_TYPE_3RD:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case PrpgProtocol.StartLevelType.START_LEVEL_TYPE_4TH:
+            case Protocol.StartLevelType.START_LEVEL_TYPE_4TH:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -674,28 +673,28 @@ public sealed partial class NorveLor : TypeModel {
         }
     }
 
-    static PrpgProtocol.StartLevelType Read(PrpgProtocol.StartLevelType value, ProtoReader source) {
-        PrpgProtocol.StartLevelType result = default;
+    static Protocol.StartLevelType Read(Protocol.StartLevelType value, ProtoReader source) {
+        Protocol.StartLevelType result = default;
         int code = source.ReadInt32();
         // Codes outside 0 to 4 go to ThrowEnumException rather than being cast to StartLevelType.
         switch (code) {
             case 0:
-                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_NONE;
+                result = Protocol.StartLevelType.START_LEVEL_TYPE_NONE;
                 break;
             case 1:
-                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_1ST;
+                result = Protocol.StartLevelType.START_LEVEL_TYPE_1ST;
                 break;
             case 2:
-                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_2ND;
+                result = Protocol.StartLevelType.START_LEVEL_TYPE_2ND;
                 break;
             case 3:
-                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_3RD;
+                result = Protocol.StartLevelType.START_LEVEL_TYPE_3RD;
                 break;
             case 4:
-                result = PrpgProtocol.StartLevelType.START_LEVEL_TYPE_4TH;
+                result = Protocol.StartLevelType.START_LEVEL_TYPE_4TH;
                 break;
             default:
-                source.ThrowEnumException(typeof(PrpgProtocol.StartLevelType), code);
+                source.ThrowEnumException(typeof(Protocol.StartLevelType), code);
                 break;
         }
         return result;
