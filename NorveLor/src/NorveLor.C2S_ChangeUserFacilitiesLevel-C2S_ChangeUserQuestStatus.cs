@@ -122,26 +122,26 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserFavorite), a.GetType());
 		}
-		long num = a.user_id;
+		long userId = a.user_id;
 		// Zero is omitted. A reader then sees no field 1 and leaves user_id as it was, which is 0
 		// on a fresh object.
-		if (num != 0L)
+		if (userId != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt64(num, b);
+			ProtoWriter.WriteInt64(userId, b);
 		}
-		long num2 = a.target_user_id;
-		if (num2 != 0L)
+		long targetUserId = a.target_user_id;
+		if (targetUserId != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-			ProtoWriter.WriteInt64(num2, b);
+			ProtoWriter.WriteInt64(targetUserId, b);
 		}
-		bool flag = a.is_add;
+		bool isAdd = a.is_add;
 		// False is not written; only true produces field 3.
-		if (flag)
+		if (isAdd)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-			ProtoWriter.WriteBoolean(flag, b);
+			ProtoWriter.WriteBoolean(isAdd, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -204,11 +204,11 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserHelp), a.GetType());
 		}
-		long num = a.user_id;
-		if (num != 0L)
+		long userId = a.user_id;
+		if (userId != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt64(num, b);
+			ProtoWriter.WriteInt64(userId, b);
 		}
 		List<int> help_ids = a.help_ids;
 		if (help_ids != null)
@@ -293,24 +293,24 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserHelp();
 					ProtoReader.NoteObject(a, b);
 				}
-				List<int> list2 = a.remove_help_ids;
-				if (list2 == null)
+				List<int> removeHelpIds = a.remove_help_ids;
+				if (removeHelpIds == null)
 				{
-					list2 = new List<int>();
+					removeHelpIds = new List<int>();
 				}
 				if (b.WireType != WireType.String)
 				{
 					int fieldNumber2 = b.FieldNumber;
 					do
 					{
-						list2.Add(b.ReadInt32());
+						removeHelpIds.Add(b.ReadInt32());
 					}
 					while (b.TryReadFieldHeader(fieldNumber2));
 				}
 				else
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list2.Add(b.ReadInt32()))
+					for (; !ProtoReader.HasSubValue(WireType.Variant, b); removeHelpIds.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token2, b);
@@ -338,11 +338,11 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserItemBag), a.GetType());
 		}
-		long num = a.user_id;
-		if (num != 0L)
+		long userId = a.user_id;
+		if (userId != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt64(num, b);
+			ProtoWriter.WriteInt64(userId, b);
 		}
 		List<ItemInfo> add_item = a.add_item;
 		if (add_item != null)
@@ -421,15 +421,15 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserItemBag();
 					ProtoReader.NoteObject(a, b);
 				}
-				List<ItemInfo> list2 = a.remove_item;
-				if (list2 == null)
+				List<ItemInfo> removeItem = a.remove_item;
+				if (removeItem == null)
 				{
-					list2 = new List<ItemInfo>();
+					removeItem = new List<ItemInfo>();
 				}
 				int fieldNumber2 = b.FieldNumber;
 				do
 				{
-					List<ItemInfo> obj2 = list2;
+					List<ItemInfo> obj2 = removeItem;
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
 					ItemInfo item2 = Read((ItemInfo)null, b);
 					ProtoReader.EndSubItem(token2, b);
@@ -461,12 +461,12 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserMainDeckIdx), a.GetType());
 		}
-		int num = a.deck_index_id;
+		int deckIndexId = a.deck_index_id;
 		// Index 0 is not written, so a reader leaves deck_index_id at its current value.
-		if (num != 0)
+		if (deckIndexId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num, b);
+			ProtoWriter.WriteInt32(deckIndexId, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -509,11 +509,11 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserMessageFlg), a.GetType());
 		}
-		long num = a.user_id;
-		if (num != 0L)
+		long userId = a.user_id;
+		if (userId != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt64(num, b);
+			ProtoWriter.WriteInt64(userId, b);
 		}
 		List<int> message_flg_ids = a.message_flg_ids;
 		if (message_flg_ids != null)
@@ -590,10 +590,10 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserMessageFlg();
 					ProtoReader.NoteObject(a, b);
 				}
-				List<int> list2 = a.remove_message_flg_ids;
-				if (list2 == null)
+				List<int> removeMessageFlgIds = a.remove_message_flg_ids;
+				if (removeMessageFlgIds == null)
 				{
-					list2 = new List<int>();
+					removeMessageFlgIds = new List<int>();
 				}
 				// Same packed/unpacked handling as field 2.
 				if (b.WireType != WireType.String)
@@ -601,14 +601,14 @@ public sealed partial class NorveLor : TypeModel
 					int fieldNumber2 = b.FieldNumber;
 					do
 					{
-						list2.Add(b.ReadInt32());
+						removeMessageFlgIds.Add(b.ReadInt32());
 					}
 					while (b.TryReadFieldHeader(fieldNumber2));
 				}
 				else
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list2.Add(b.ReadInt32()))
+					for (; !ProtoReader.HasSubValue(WireType.Variant, b); removeMessageFlgIds.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token2, b);
@@ -689,11 +689,11 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(C2S_ChangeUserOption), a.GetType());
 		}
-		bool flag = a.change_language;
-		if (flag)
+		bool changeLanguage = a.change_language;
+		if (changeLanguage)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteBoolean(flag, b);
+			ProtoWriter.WriteBoolean(changeLanguage, b);
 		}
 		LanguageType language_type = a.language_type;
 		// LANG_JP, not DEFAULT, is the value left off the wire, while DEFAULT is written

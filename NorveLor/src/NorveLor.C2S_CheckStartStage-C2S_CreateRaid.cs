@@ -209,13 +209,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 									a = new Protocol.C2S_CheckStartStage();
 									ProtoBuf.ProtoReader.NoteObject(a, b);
 								}
-								System.Collections.Generic.List<Protocol.ItemInfo> list5 = a.start_use_item_info;
-								if (list5 == null) {
-									list5 = new System.Collections.Generic.List<Protocol.ItemInfo>();
+								System.Collections.Generic.List<Protocol.ItemInfo> startUseItemInfo = a.start_use_item_info;
+								if (startUseItemInfo == null) {
+									startUseItemInfo = new System.Collections.Generic.List<Protocol.ItemInfo>();
 								}
 								num3 = b.FieldNumber;
 								do {
-									System.Collections.Generic.List<Protocol.ItemInfo> list6 = list5;
+									System.Collections.Generic.List<Protocol.ItemInfo> list6 = startUseItemInfo;
 									ProtoBuf.SubItemToken subItemToken3 = ProtoBuf.ProtoReader.StartSubItem(b);
 									Protocol.ItemInfo itemInfo = Read(default(Protocol.ItemInfo), b);
 									ProtoBuf.ProtoReader.EndSubItem(subItemToken3, b);

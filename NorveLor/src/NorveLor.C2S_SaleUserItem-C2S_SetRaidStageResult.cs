@@ -39,16 +39,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        List<Protocol.ItemInfo> list4 = instance.item_info;
-                        if (list4 == null)
+                        List<Protocol.ItemInfo> itemInfo = instance.item_info;
+                        if (itemInfo == null)
                         {
-                            list4 = new List<Protocol.ItemInfo>();
+                            itemInfo = new List<Protocol.ItemInfo>();
                         }
 
                         // Each repeated ItemInfo arrives as its own length-delimited record under
                         // the same field number. The loop keeps reading while the next header
                         // repeats that number.
-                        int num4 = source.FieldNumber;
+                        int fieldNumber = source.FieldNumber;
                         do
                         {
                             ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -56,9 +56,9 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             // element, so elements never share an instance.
                             Protocol.ItemInfo item2 = NorveLor.Read((Protocol.ItemInfo)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token4, source);
-                            list4.Add(item2);
+                            itemInfo.Add(item2);
                         }
-                        while (source.TryReadFieldHeader(num4));
+                        while (source.TryReadFieldHeader(fieldNumber));
                     };
                     break;
                 default:
@@ -101,10 +101,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_SaleUserMonster), runtimeType);
         }
         {
-            List<int> list4 = instance.unique_monster_id;
-            if (list4 != null)
+            List<int> uniqueMonsterId = instance.unique_monster_id;
+            if (uniqueMonsterId != null)
             {
-                foreach (int num4 in list4)
+                foreach (int num4 in uniqueMonsterId)
                 {
                     // Elements are written unpacked, one header per element. For example, ids [5,
                     // 300] become 08 05 08 AC 02, where 300 is the two-byte varint AC 02.
@@ -136,10 +136,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        List<int> list4 = instance.unique_monster_id;
-                        if (list4 == null)
+                        List<int> uniqueMonsterId = instance.unique_monster_id;
+                        if (uniqueMonsterId == null)
                         {
-                            list4 = new List<int>();
+                            uniqueMonsterId = new List<int>();
                         }
 
                         // Length-delimited wire type means the sender packed the repeated ints
@@ -148,16 +148,16 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                         // scalar.
                         if (source.WireType != ProtoBuf.WireType.String)
                         {
-                            int num8 = source.FieldNumber;
+                            int fieldNumber = source.FieldNumber;
                             // TryReadFieldHeader consumes the next header only if it carries this
                             // same field number. Otherwise it leaves the header for the outer
                             // loop, so unpacked runs are collected without losing the following
                             // field.
                             do
                             {
-                                list4.Add(source.ReadInt32());
+                                uniqueMonsterId.Add(source.ReadInt32());
                             }
-                            while (source.TryReadFieldHeader(num8));
+                            while (source.TryReadFieldHeader(fieldNumber));
                         }
                         else
                         {
@@ -167,7 +167,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             // boundary.
                             while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
-                                list4.Add(source.ReadInt32());
+                                uniqueMonsterId.Add(source.ReadInt32());
                             }
                             ProtoBuf.ProtoReader.EndSubItem(token4, source);
                         }
@@ -205,13 +205,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_Sample), runtimeType);
         }
-        int num4 = instance.int_value;
+        int intValue = instance.int_value;
         // Zero is not written, so a zero and an absent field decode the same. Field 1 as a varint
         // has the tag byte (1<<3)|0 = 0x08.
-        if (num4 != 0)
+        if (intValue != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(intValue, dest);
         }
 
         string str6 = instance.stirng_value;
@@ -373,64 +373,64 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_SendCoffinItem), runtimeType);
         }
-        long num4 = instance.user_id;
-        if (num4 != 0)
+        long userId = instance.user_id;
+        if (userId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt64(num4, dest);
+            ProtoBuf.ProtoWriter.WriteInt64(userId, dest);
         }
 
-        int num5 = instance.map_id;
-        if (num5 != 0)
+        int mapId = instance.map_id;
+        if (mapId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(mapId, dest);
         }
 
-        int num6 = instance.stage_id;
-        if (num6 != 0)
+        int stageId = instance.stage_id;
+        if (stageId != 0)
         {
             // Field numbers are wire identifiers and need not be consecutive. Changing one breaks
             // decoding by the other side.
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(stageId, dest);
         }
 
-        int num7 = instance.dungeon_id;
-        if (num7 != 0)
+        int dungeonId = instance.dungeon_id;
+        if (dungeonId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num7, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(dungeonId, dest);
         }
 
-        int num8 = instance.floor_id;
-        if (num8 != 0)
+        int floorId = instance.floor_id;
+        if (floorId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num8, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(floorId, dest);
         }
 
-        bool flag2 = instance.clear_flg;
+        bool clearFlg = instance.clear_flg;
         // False is omitted like any default. When it is true, the tag is (7<<3)|0 = 0x38 followed
         // by the byte 01.
-        if (flag2)
+        if (clearFlg)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(flag2, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(clearFlg, dest);
         }
 
-        int num9 = instance.gold;
-        if (num9 != 0)
+        int gold = instance.gold;
+        if (gold != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num9, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(gold, dest);
         }
 
         {
-            List<Protocol.CoffinGetData> list4 = instance.coffin_get_data;
-            if (list4 != null)
+            List<Protocol.CoffinGetData> coffinGetData = instance.coffin_get_data;
+            if (coffinGetData != null)
             {
-                foreach (Protocol.CoffinGetData item2 in list4)
+                foreach (Protocol.CoffinGetData item2 in coffinGetData)
                 {
                     // Each CoffinGetData is its own length-delimited record under field 9, with
                     // the tag byte (9<<3)|2 = 0x4A.
@@ -550,13 +550,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        List<Protocol.CoffinGetData> list4 = instance.coffin_get_data;
-                        if (list4 == null)
+                        List<Protocol.CoffinGetData> coffinGetData = instance.coffin_get_data;
+                        if (coffinGetData == null)
                         {
-                            list4 = new List<Protocol.CoffinGetData>();
+                            coffinGetData = new List<Protocol.CoffinGetData>();
                         }
 
-                        int num4 = source.FieldNumber;
+                        int fieldNumber = source.FieldNumber;
                         do
                         {
                             ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -564,9 +564,9 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             // nested Read.
                             Protocol.CoffinGetData item2 = NorveLor.Read((Protocol.CoffinGetData)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token4, source);
-                            list4.Add(item2);
+                            coffinGetData.Add(item2);
                         }
-                        while (source.TryReadFieldHeader(num4));
+                        while (source.TryReadFieldHeader(fieldNumber));
                     }
                     ;
                     break;
@@ -602,11 +602,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_SendInvitationReward), runtimeType);
         }
         // A zero id is omitted, so zero and absent read back the same.
-        long num4 = instance.facebook_id;
-        if (num4 != 0)
+        long facebookId = instance.facebook_id;
+        if (facebookId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt64(num4, dest);
+            ProtoBuf.ProtoWriter.WriteInt64(facebookId, dest);
         }
 
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -666,18 +666,18 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_SendUserStamina), runtimeType);
         }
         // False is not written, so a reader that sees no field 1 keeps friend_all at its default.
-        bool flag2 = instance.friend_all;
-        if (flag2)
+        bool friendAll = instance.friend_all;
+        if (friendAll)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(flag2, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(friendAll, dest);
         }
 
         {
-            List<long> list4 = instance.user_ids;
-            if (list4 != null)
+            List<long> userIds = instance.user_ids;
+            if (userIds != null)
             {
-                foreach (long num5 in list4)
+                foreach (long num5 in userIds)
                 {
                     // Ids are written unpacked, one field-2 header (0x10) per id. The reader also
                     // accepts the packed form.
@@ -720,10 +720,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                             ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
 
-                        List<long> list4 = instance.user_ids;
-                        if (list4 == null)
+                        List<long> userIds = instance.user_ids;
+                        if (userIds == null)
                         {
-                            list4 = new List<long>();
+                            userIds = new List<long>();
                         }
 
                         // Same rule as for monster ids: a String wire type marks a packed block of
@@ -731,19 +731,19 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                         // to the same list.
                         if (source.WireType != ProtoBuf.WireType.String)
                         {
-                            int num8 = source.FieldNumber;
+                            int fieldNumber = source.FieldNumber;
                             do
                             {
-                                list4.Add(source.ReadInt64());
+                                userIds.Add(source.ReadInt64());
                             }
-                            while (source.TryReadFieldHeader(num8));
+                            while (source.TryReadFieldHeader(fieldNumber));
                         }
                         else
                         {
                             ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
                             while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                             {
-                                list4.Add(source.ReadInt64());
+                                userIds.Add(source.ReadInt64());
                             }
                             ProtoBuf.ProtoReader.EndSubItem(token4, source);
                         }
@@ -782,62 +782,62 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.C2S_SetRaidStageResult), runtimeType);
         }
-        int num4 = instance.map_id;
-        if (num4 != 0)
+        int mapId = instance.map_id;
+        if (mapId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(mapId, dest);
         }
 
-        int num5 = instance.stage_id;
-        if (num5 != 0)
+        int stageId = instance.stage_id;
+        if (stageId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(stageId, dest);
         }
 
-        long num6 = instance.raid_host_id;
-        if (num6 != 0)
+        long raidHostId = instance.raid_host_id;
+        if (raidHostId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt64(num6, dest);
+            ProtoBuf.ProtoWriter.WriteInt64(raidHostId, dest);
         }
 
-        int num7 = instance.raid_id;
-        if (num7 != 0)
+        int raidId = instance.raid_id;
+        if (raidId != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num7, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(raidId, dest);
         }
 
-        int num8 = instance.raid_index;
-        if (num8 != 0)
+        int raidIndex = instance.raid_index;
+        if (raidIndex != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num8, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(raidIndex, dest);
         }
 
-        int num9 = instance.total_damage;
-        if (num9 != 0)
+        int totalDamage = instance.total_damage;
+        if (totalDamage != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num9, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(totalDamage, dest);
         }
 
-        int num10 = instance.kill_count;
-        if (num10 != 0)
+        int killCount = instance.kill_count;
+        if (killCount != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num10, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(killCount, dest);
         }
 
-        Protocol.GameEndStatusType num11 = instance.game_end_status_type;
+        Protocol.GameEndStatusType gameEndStatusType = instance.game_end_status_type;
         // GameEnd_Clear is the default and is omitted, so a reader sees no field 9 and keeps its
         // own default. The GameEnd_Clear case in the switch below is never reached from this path.
-        if (num11 != Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_NONE)
+        if (gameEndStatusType != Protocol.GameEndStatusType.GAME_END_STATUS_TYPE_NONE)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
-            Protocol.GameEndStatusType value = num11;
+            Protocol.GameEndStatusType value = gameEndStatusType;
             // The wire number comes from this switch, not from the enum's numeric value.
             // Renumbering the C# enum leaves the wire format unchanged, but adding a member
             // requires a new case here.
@@ -868,27 +868,27 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         }
 
         // Written as a plain int32 varint. Zero is omitted, like the other scalars.
-        int num17 = instance.first_sv_start_time;
-        if (num17 != 0)
+        int firstSvStartTime = instance.first_sv_start_time;
+        if (firstSvStartTime != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num17, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(firstSvStartTime, dest);
         }
 
-        int num18 = instance.total_play_count;
-        if (num18 != 0)
+        int totalPlayCount = instance.total_play_count;
+        if (totalPlayCount != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(num18, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(totalPlayCount, dest);
         }
 
         {
             // A null list writes nothing, and so does an empty list. The reader cannot tell the
             // two apart.
-            List<Protocol.DeckMonsterResultData> list6 = instance.deck_monster_result_data;
-            if (list6 != null)
+            List<Protocol.DeckMonsterResultData> deckMonsterResultData = instance.deck_monster_result_data;
+            if (deckMonsterResultData != null)
             {
-                foreach (Protocol.DeckMonsterResultData item5 in list6)
+                foreach (Protocol.DeckMonsterResultData item5 in deckMonsterResultData)
                 {
                     // Each deck result is a separate length-delimited record under field 12, with
                     // the tag byte (12<<3)|2 = 0x62.

@@ -194,11 +194,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 							// The first value's header is already consumed, so the loop reads a
 							// value first. After that it only takes further headers that carry
 							// this same field number.
-							int num2 = source.FieldNumber;
+							int fieldNumber = source.FieldNumber;
 							do
 							{
 								suppDest.Add(source.ReadInt64());
-							} while (source.TryReadFieldHeader(num2));
+							} while (source.TryReadFieldHeader(fieldNumber));
 						}
 						break;
 					case 3:
@@ -337,7 +337,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 						// TryReadFieldHeader consumes the next header only when it matches and
 						// otherwise leaves it for the outer loop, so entries split by other fields
 						// come back through this case.
-						var num2 = source.FieldNumber;
+						var fieldNumber = source.FieldNumber;
 						do
 						{
 							var tmp = suppDest;global::Protocol.ItemInfo suppVal;
@@ -350,7 +350,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 							suppVal = Read((global::Protocol.ItemInfo)null, source);
 							ProtoReader.EndSubItem(token, source);
 							tmp.Add(suppVal);
-						} while (source.TryReadFieldHeader(num2));
+						} while (source.TryReadFieldHeader(fieldNumber));
 						break;
 					case 3:
 						if (instance == null)
@@ -568,7 +568,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 						}
 						var suppDest = instance.bag_item;
 						if (suppDest == null) suppDest = new List<global::Protocol.ItemInfo>();
-						var num2 = source.FieldNumber;
+						var fieldNumber = source.FieldNumber;
 						do
 						{
 							var tmp = suppDest;global::Protocol.ItemInfo suppVal;
@@ -576,7 +576,7 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 							suppVal = Read((global::Protocol.ItemInfo)null, source);
 							ProtoReader.EndSubItem(token, source);
 							tmp.Add(suppVal);
-						} while (source.TryReadFieldHeader(num2));
+						} while (source.TryReadFieldHeader(fieldNumber));
 						break;
 					default:
 						if (instance == null)

@@ -64,17 +64,17 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorBlockData();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				List<int> list2 = __pbn__obj.block_destroy_count;
-				if (list2 == null)
+				List<int> blockDestroyCount = __pbn__obj.block_destroy_count;
+				if (blockDestroyCount == null)
 				{
-					list2 = new List<int>();
+					blockDestroyCount = new List<int>();
 				}
 				if (__pbn__reader.WireType != WireType.String)
 				{
 					fieldNumber = __pbn__reader.FieldNumber;
 					do
 					{
-						list2.Add(__pbn__reader.ReadInt32());
+						blockDestroyCount.Add(__pbn__reader.ReadInt32());
 					}
 					while (__pbn__reader.TryReadFieldHeader(fieldNumber));
 				}
@@ -83,7 +83,7 @@ public sealed partial class NorveLor : TypeModel
 					SubItemToken token2 = ProtoReader.StartSubItem(__pbn__reader);
 					while (ProtoReader.HasSubValue(WireType.Variant, __pbn__reader))
 					{
-						list2.Add(__pbn__reader.ReadInt32());
+						blockDestroyCount.Add(__pbn__reader.ReadInt32());
 					}
 					ProtoReader.EndSubItem(token2, __pbn__reader);
 				}
@@ -121,33 +121,33 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(FloorMonsterData), type);
 		}
-		int num = __pbn__obj.monster_id;
+		int monsterId = __pbn__obj.monster_id;
 		// Zero values are omitted. A missing field reads back as the default 0, so a round trip
 		// gives the same value in fewer bytes.
-		if (num != 0)
+		if (monsterId != 0)
 		{
 			// Field 1 with the varint wire type has the single tag byte 0x08. A negative int32 is
 			// sign-extended and takes ten bytes on the wire.
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num, __pbn__writer);
+			ProtoWriter.WriteInt32(monsterId, __pbn__writer);
 		}
-		int num2 = __pbn__obj.appear_count;
-		if (num2 != 0)
+		int appearCount = __pbn__obj.appear_count;
+		if (appearCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num2, __pbn__writer);
+			ProtoWriter.WriteInt32(appearCount, __pbn__writer);
 		}
-		int num3 = __pbn__obj.kill_count;
-		if (num3 != 0)
+		int killCount = __pbn__obj.kill_count;
+		if (killCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num3, __pbn__writer);
+			ProtoWriter.WriteInt32(killCount, __pbn__writer);
 		}
-		int num4 = __pbn__obj.use_skill_count;
-		if (num4 != 0)
+		int useSkillCount = __pbn__obj.use_skill_count;
+		if (useSkillCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num4, __pbn__writer);
+			ProtoWriter.WriteInt32(useSkillCount, __pbn__writer);
 		}
 		// Extension data is written after all known fields, so on a round trip the kept unknown
 		// fields always come last, whatever their number.
@@ -229,31 +229,31 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(FloorResult), type);
 		}
-		int num = __pbn__obj.floor_id;
+		int floorId = __pbn__obj.floor_id;
 		// Every scalar int field of FloorResult follows the same rule: it is written only when
 		// nonzero, so 0 and absent cannot be told apart on the wire.
-		if (num != 0)
+		if (floorId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num, __pbn__writer);
+			ProtoWriter.WriteInt32(floorId, __pbn__writer);
 		}
-		int num2 = __pbn__obj.play_second;
-		if (num2 != 0)
+		int playSecond = __pbn__obj.play_second;
+		if (playSecond != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num2, __pbn__writer);
+			ProtoWriter.WriteInt32(playSecond, __pbn__writer);
 		}
-		int num3 = __pbn__obj.billing_value;
-		if (num3 != 0)
+		int billingValue = __pbn__obj.billing_value;
+		if (billingValue != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num3, __pbn__writer);
+			ProtoWriter.WriteInt32(billingValue, __pbn__writer);
 		}
-		int num4 = __pbn__obj.floor_type;
-		if (num4 != 0)
+		int floorType = __pbn__obj.floor_type;
+		if (floorType != 0)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num4, __pbn__writer);
+			ProtoWriter.WriteInt32(floorType, __pbn__writer);
 		}
 		List<Protocol.ItemInfo> appear_item_info = __pbn__obj.appear_item_info;
 		if (appear_item_info != null)
@@ -318,11 +318,11 @@ public sealed partial class NorveLor : TypeModel
 			NorveLor.Write(floor_block_data, __pbn__writer);
 			ProtoWriter.EndSubItem(value5, __pbn__writer);
 		}
-		int num5 = __pbn__obj.fever_count;
-		if (num5 != 0)
+		int feverCount = __pbn__obj.fever_count;
+		if (feverCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(10, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num5, __pbn__writer);
+			ProtoWriter.WriteInt32(feverCount, __pbn__writer);
 		}
 		List<Protocol.EventData> event_data = __pbn__obj.event_data;
 		if (event_data != null)
@@ -336,49 +336,49 @@ public sealed partial class NorveLor : TypeModel
 				ProtoWriter.EndSubItem(value6, __pbn__writer);
 			}
 		}
-		int num6 = __pbn__obj.user_level;
-		if (num6 != 0)
+		int userLevel = __pbn__obj.user_level;
+		if (userLevel != 0)
 		{
 			ProtoWriter.WriteFieldHeader(12, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num6, __pbn__writer);
+			ProtoWriter.WriteInt32(userLevel, __pbn__writer);
 		}
-		int num7 = __pbn__obj.user_atk;
-		if (num7 != 0)
+		int userAtk = __pbn__obj.user_atk;
+		if (userAtk != 0)
 		{
 			ProtoWriter.WriteFieldHeader(13, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num7, __pbn__writer);
+			ProtoWriter.WriteInt32(userAtk, __pbn__writer);
 		}
-		int num8 = __pbn__obj.user_hp;
-		if (num8 != 0)
+		int userHp = __pbn__obj.user_hp;
+		if (userHp != 0)
 		{
 			ProtoWriter.WriteFieldHeader(14, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num8, __pbn__writer);
+			ProtoWriter.WriteInt32(userHp, __pbn__writer);
 		}
-		int num9 = __pbn__obj.user_def;
-		if (num9 != 0)
+		int userDef = __pbn__obj.user_def;
+		if (userDef != 0)
 		{
 			ProtoWriter.WriteFieldHeader(15, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num9, __pbn__writer);
+			ProtoWriter.WriteInt32(userDef, __pbn__writer);
 		}
-		float num10 = __pbn__obj.user_agi;
-		if (num10 != 0f)
+		float userAgi = __pbn__obj.user_agi;
+		if (userAgi != 0f)
 		{
 			// Floats go as Fixed32, always four bytes, unlike the int fields around it, which are
 			// varints.
 			ProtoWriter.WriteFieldHeader(16, WireType.Fixed32, __pbn__writer);
-			ProtoWriter.WriteSingle(num10, __pbn__writer);
+			ProtoWriter.WriteSingle(userAgi, __pbn__writer);
 		}
-		int num11 = __pbn__obj.turn_count;
-		if (num11 != 0)
+		int turnCount = __pbn__obj.turn_count;
+		if (turnCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(17, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num11, __pbn__writer);
+			ProtoWriter.WriteInt32(turnCount, __pbn__writer);
 		}
-		int num12 = __pbn__obj.damage_value;
-		if (num12 != 0)
+		int damageValue = __pbn__obj.damage_value;
+		if (damageValue != 0)
 		{
 			ProtoWriter.WriteFieldHeader(18, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num12, __pbn__writer);
+			ProtoWriter.WriteInt32(damageValue, __pbn__writer);
 		}
 		Protocol.HandlingLog handling_log = __pbn__obj.handling_log;
 		// As with field 9, an empty handling log is still written as a zero-length record, which
@@ -390,29 +390,29 @@ public sealed partial class NorveLor : TypeModel
 			NorveLor.Write(handling_log, __pbn__writer);
 			ProtoWriter.EndSubItem(value7, __pbn__writer);
 		}
-		int num13 = __pbn__obj.appear_treasure_box_count;
-		if (num13 != 0)
+		int appearTreasureBoxCount = __pbn__obj.appear_treasure_box_count;
+		if (appearTreasureBoxCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(20, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num13, __pbn__writer);
+			ProtoWriter.WriteInt32(appearTreasureBoxCount, __pbn__writer);
 		}
-		int num14 = __pbn__obj.open_treasure_box_count;
-		if (num14 != 0)
+		int openTreasureBoxCount = __pbn__obj.open_treasure_box_count;
+		if (openTreasureBoxCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(21, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num14, __pbn__writer);
+			ProtoWriter.WriteInt32(openTreasureBoxCount, __pbn__writer);
 		}
-		int num15 = __pbn__obj.get_treasure_gem;
-		if (num15 != 0)
+		int getTreasureGem = __pbn__obj.get_treasure_gem;
+		if (getTreasureGem != 0)
 		{
 			ProtoWriter.WriteFieldHeader(22, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num15, __pbn__writer);
+			ProtoWriter.WriteInt32(getTreasureGem, __pbn__writer);
 		}
-		int num16 = __pbn__obj.get_treasure_gold;
-		if (num16 != 0)
+		int getTreasureGold = __pbn__obj.get_treasure_gold;
+		if (getTreasureGold != 0)
 		{
 			ProtoWriter.WriteFieldHeader(23, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num16, __pbn__writer);
+			ProtoWriter.WriteInt32(getTreasureGold, __pbn__writer);
 		}
 		List<int> open_treasure_box_appear_counter = __pbn__obj.open_treasure_box_appear_counter;
 		if (open_treasure_box_appear_counter != null)
@@ -427,17 +427,17 @@ public sealed partial class NorveLor : TypeModel
 				ProtoWriter.WriteInt32(current6, __pbn__writer);
 			}
 		}
-		int num17 = __pbn__obj.rush_turn;
-		if (num17 != 0)
+		int rushTurn = __pbn__obj.rush_turn;
+		if (rushTurn != 0)
 		{
 			ProtoWriter.WriteFieldHeader(25, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num17, __pbn__writer);
+			ProtoWriter.WriteInt32(rushTurn, __pbn__writer);
 		}
-		int num18 = __pbn__obj.rush_count;
-		if (num18 != 0)
+		int rushCount = __pbn__obj.rush_count;
+		if (rushCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(26, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num18, __pbn__writer);
+			ProtoWriter.WriteInt32(rushCount, __pbn__writer);
 		}
 		// As in the other writers, preserved unknown fields follow the known ones.
 		ProtoWriter.AppendExtensionData(__pbn__obj, __pbn__writer);
@@ -527,10 +527,10 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				List<Protocol.ItemInfo> list2 = __pbn__obj.get_item_info;
-				if (list2 == null)
+				List<Protocol.ItemInfo> getItemInfo = __pbn__obj.get_item_info;
+				if (getItemInfo == null)
 				{
-					list2 = new List<Protocol.ItemInfo>();
+					getItemInfo = new List<Protocol.ItemInfo>();
 				}
 				fieldNumber = __pbn__reader.FieldNumber;
 				do
@@ -538,7 +538,7 @@ public sealed partial class NorveLor : TypeModel
 					value = ProtoReader.StartSubItem(__pbn__reader);
 					Protocol.ItemInfo item2 = NorveLor.Read((Protocol.ItemInfo)null, __pbn__reader);
 					ProtoReader.EndSubItem(value, __pbn__reader);
-					list2.Add(item2);
+					getItemInfo.Add(item2);
 				}
 				while (__pbn__reader.TryReadFieldHeader(fieldNumber));
 				break;
@@ -550,10 +550,10 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				List<Protocol.MonsterInfo> list3 = __pbn__obj.get_monster_info;
-				if (list3 == null)
+				List<Protocol.MonsterInfo> getMonsterInfo = __pbn__obj.get_monster_info;
+				if (getMonsterInfo == null)
 				{
-					list3 = new List<Protocol.MonsterInfo>();
+					getMonsterInfo = new List<Protocol.MonsterInfo>();
 				}
 				fieldNumber = __pbn__reader.FieldNumber;
 				do
@@ -561,7 +561,7 @@ public sealed partial class NorveLor : TypeModel
 					value = ProtoReader.StartSubItem(__pbn__reader);
 					Protocol.MonsterInfo item3 = NorveLor.Read((Protocol.MonsterInfo)null, __pbn__reader);
 					ProtoReader.EndSubItem(value, __pbn__reader);
-					list3.Add(item3);
+					getMonsterInfo.Add(item3);
 				}
 				while (__pbn__reader.TryReadFieldHeader(fieldNumber));
 				break;
@@ -573,10 +573,10 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				List<Protocol.FloorMonsterData> list4 = __pbn__obj.floor_monster_data;
-				if (list4 == null)
+				List<Protocol.FloorMonsterData> floorMonsterData = __pbn__obj.floor_monster_data;
+				if (floorMonsterData == null)
 				{
-					list4 = new List<Protocol.FloorMonsterData>();
+					floorMonsterData = new List<Protocol.FloorMonsterData>();
 				}
 				fieldNumber = __pbn__reader.FieldNumber;
 				do
@@ -584,7 +584,7 @@ public sealed partial class NorveLor : TypeModel
 					value = ProtoReader.StartSubItem(__pbn__reader);
 					Protocol.FloorMonsterData item4 = NorveLor.Read((Protocol.FloorMonsterData)null, __pbn__reader);
 					ProtoReader.EndSubItem(value, __pbn__reader);
-					list4.Add(item4);
+					floorMonsterData.Add(item4);
 				}
 				while (__pbn__reader.TryReadFieldHeader(fieldNumber));
 				break;
@@ -629,10 +629,10 @@ public sealed partial class NorveLor : TypeModel
 					__pbn__obj = new FloorResult();
 					ProtoReader.NoteObject(__pbn__obj, __pbn__reader);
 				}
-				List<Protocol.EventData> list5 = __pbn__obj.event_data;
-				if (list5 == null)
+				List<Protocol.EventData> eventData = __pbn__obj.event_data;
+				if (eventData == null)
 				{
-					list5 = new List<Protocol.EventData>();
+					eventData = new List<Protocol.EventData>();
 				}
 				fieldNumber = __pbn__reader.FieldNumber;
 				do
@@ -640,7 +640,7 @@ public sealed partial class NorveLor : TypeModel
 					value = ProtoReader.StartSubItem(__pbn__reader);
 					Protocol.EventData item5 = NorveLor.Read((Protocol.EventData)null, __pbn__reader);
 					ProtoReader.EndSubItem(value, __pbn__reader);
-					list5.Add(item5);
+					eventData.Add(item5);
 				}
 				while (__pbn__reader.TryReadFieldHeader(fieldNumber));
 				break;
@@ -855,11 +855,11 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(FlowingInfo), type);
 		}
-		int num = __pbn__obj.id;
-		if (num != 0)
+		int id = __pbn__obj.id;
+		if (id != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num, __pbn__writer);
+			ProtoWriter.WriteInt32(id, __pbn__writer);
 		}
 		string text = __pbn__obj.info_text;
 		// Both a null and an empty info_text are omitted, so an empty string does not survive a
@@ -869,11 +869,11 @@ public sealed partial class NorveLor : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.String, __pbn__writer);
 			ProtoWriter.WriteString(text, __pbn__writer);
 		}
-		int num2 = __pbn__obj.rest_second;
-		if (num2 != 0)
+		int restSecond = __pbn__obj.rest_second;
+		if (restSecond != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, __pbn__writer);
-			ProtoWriter.WriteInt32(num2, __pbn__writer);
+			ProtoWriter.WriteInt32(restSecond, __pbn__writer);
 		}
 		ProtoWriter.AppendExtensionData(__pbn__obj, __pbn__writer);
 	}

@@ -17,12 +17,12 @@ public sealed partial class NorveLor : TypeModel
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.JobInfo), a.GetType());
 		}
-		int num = a.job_id;
-		if (num != 0)
+		int jobId = a.job_id;
+		if (jobId != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
 			// The varint encoding of a negative int32 takes 10 bytes. Zero is not written at all.
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(jobId, b);
 		}
 		global::Protocol.GenderType genderType = a.gender_type;
 		if (genderType != global::Protocol.GenderType.GENDER_TYPE_NONE)
@@ -47,36 +47,36 @@ public sealed partial class NorveLor : TypeModel
 				break;
 			}
 		}
-		int num2 = a.level;
-		if (num2 != 0)
+		int level = a.level;
+		if (level != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(level, b);
 		}
-		int num3 = a.exp;
-		if (num3 != 0)
+		int exp = a.exp;
+		if (exp != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(exp, b);
 		}
-		long num4 = a.weapon_unique_id;
-		if (num4 != 0L)
+		long weaponUniqueId = a.weapon_unique_id;
+		if (weaponUniqueId != 0L)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
 			// The 64-bit ids use plain varints, so a negative id costs 10 bytes on the wire.
-			global::ProtoBuf.ProtoWriter.WriteInt64(num4, b);
+			global::ProtoBuf.ProtoWriter.WriteInt64(weaponUniqueId, b);
 		}
-		long num5 = a.shield_unique_id;
-		if (num5 != 0L)
+		long shieldUniqueId = a.shield_unique_id;
+		if (shieldUniqueId != 0L)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt64(num5, b);
+			global::ProtoBuf.ProtoWriter.WriteInt64(shieldUniqueId, b);
 		}
-		int num6 = a.color_no;
-		if (num6 != 0)
+		int colorNo = a.color_no;
+		if (colorNo != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(colorNo, b);
 		}
 		// Unknown fields captured during an earlier read are written back here, after all known
 		// fields, so they round-trip through this peer.
@@ -550,17 +550,17 @@ public sealed partial class NorveLor : TypeModel
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.MissionIdAndEvent), a.GetType());
 		}
-		int num = a.mission_id;
-		if (num != 0)
+		int missionId = a.mission_id;
+		if (missionId != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionId, b);
 		}
-		int num2 = a.mission_event_id;
-		if (num2 != 0)
+		int missionEventId = a.mission_event_id;
+		if (missionEventId != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionEventId, b);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -623,17 +623,17 @@ public sealed partial class NorveLor : TypeModel
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.MissionIdAndEventStatus), a.GetType());
 		}
-		int num = a.mission_id;
-		if (num != 0)
+		int missionId = a.mission_id;
+		if (missionId != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionId, b);
 		}
-		int num2 = a.mission_event_id;
-		if (num2 != 0)
+		int missionEventId = a.mission_event_id;
+		if (missionEventId != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionEventId, b);
 		}
 		// Both null and empty titles are omitted. After a round trip the reader therefore cannot
 		// tell null from empty: the property keeps whatever value the target already held.
@@ -788,59 +788,59 @@ public sealed partial class NorveLor : TypeModel
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.MissionInfo), a.GetType());
 		}
-		int num = a.mission_id;
-		if (num != 0)
+		int missionId = a.mission_id;
+		if (missionId != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionId, b);
 		}
-		int num2 = a.mission_event_id;
-		if (num2 != 0)
+		int missionEventId = a.mission_event_id;
+		if (missionEventId != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionEventId, b);
 		}
-		int num3 = a.mission_type;
-		if (num3 != 0)
+		int missionType = a.mission_type;
+		if (missionType != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num3, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionType, b);
 		}
-		int num4 = a.mission_clear_type;
-		if (num4 != 0)
+		int missionClearType = a.mission_clear_type;
+		if (missionClearType != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num4, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionClearType, b);
 		}
-		int num5 = a.mission_clear_value01;
-		if (num5 != 0)
+		int missionClearValue01 = a.mission_clear_value01;
+		if (missionClearValue01 != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num5, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionClearValue01, b);
 		}
-		int num6 = a.mission_clear_value02;
-		if (num6 != 0)
+		int missionClearValue02 = a.mission_clear_value02;
+		if (missionClearValue02 != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num6, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionClearValue02, b);
 		}
-		int num7 = a.mission_clear_value03;
-		if (num7 != 0)
+		int missionClearValue03 = a.mission_clear_value03;
+		if (missionClearValue03 != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num7, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionClearValue03, b);
 		}
-		int num8 = a.mission_open_type;
-		if (num8 != 0)
+		int missionOpenType = a.mission_open_type;
+		if (missionOpenType != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num8, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionOpenType, b);
 		}
-		int num9 = a.mission_open_value01;
-		if (num9 != 0)
+		int missionOpenValue01 = a.mission_open_value01;
+		if (missionOpenValue01 != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num9, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionOpenValue01, b);
 		}
 		string content = a.content;
 		if (content != null)
@@ -861,17 +861,17 @@ public sealed partial class NorveLor : TypeModel
 			NorveLor.Write(mission_reward, b);
 			global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
 		}
-		int num10 = a.now_value;
-		if (num10 != 0)
+		int nowValue = a.now_value;
+		if (nowValue != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num10, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(nowValue, b);
 		}
-		int num11 = a.target_value;
-		if (num11 != 0)
+		int targetValue = a.target_value;
+		if (targetValue != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num11, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(targetValue, b);
 		}
 		global::Protocol.MissionStatusType mission_status = a.mission_status;
 		if (mission_status != global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_NONE)
@@ -898,11 +898,11 @@ public sealed partial class NorveLor : TypeModel
 				break;
 			}
 		}
-		int num12 = a.mission_schedule_type;
-		if (num12 != 0)
+		int missionScheduleType = a.mission_schedule_type;
+		if (missionScheduleType != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num12, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(missionScheduleType, b);
 		}
 		string title_key = a.title_key;
 		if (title_key != null)
@@ -922,11 +922,11 @@ public sealed partial class NorveLor : TypeModel
 		}
 		// rest_second is written only when non-zero. A value of 0 is therefore never sent
 		// explicitly.
-		int num13 = a.rest_second;
-		if (num13 != 0)
+		int restSecond = a.rest_second;
+		if (restSecond != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, b);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num13, b);
+			global::ProtoBuf.ProtoWriter.WriteInt32(restSecond, b);
 		}
 		// Extension data goes last, after field 18, so unknown fields that were read earlier are
 		// preserved on output.

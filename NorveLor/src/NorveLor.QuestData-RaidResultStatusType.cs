@@ -4,14 +4,14 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         // Only the exact type is accepted. A derived class could carry fields this method does not
         // write, so it throws before any bytes are emitted.
         if(obj.GetType() != typeof(global::Protocol.QuestData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.QuestData), obj.GetType());
-        int num = obj.quest_id;
+        int questId = obj.quest_id;
         // Zero is not written, so a quest_id of 0 and a missing quest_id look the same on the
         // wire, and the reader leaves the field at the constructor's value in both cases. A
         // quest_id of 5 is written as 0x08 (field 1, varint) followed by 0x05.
-        if(num != default(int))
+        if(questId != default(int))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(questId, writer);
         }
         global::Protocol.QuestStatusType val = obj.quest_status_type;
         if(val != default(global::Protocol.QuestStatusType))
@@ -301,18 +301,18 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
         }
         // Zero seconds is not sent, so a reader cannot tell zero remaining from a value that was
         // never set.
-        int num = obj.rest_reward_second;
-        if(num != default(int))
+        int restRewardSecond = obj.rest_reward_second;
+        if(restRewardSecond != default(int))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt32(restRewardSecond, writer);
         }
         // Only true is written; false and absent decode the same.
-        bool flag = obj.is_recieved;
-        if(flag)
+        bool isRecieved = obj.is_recieved;
+        if(isRecieved)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
+            global::ProtoBuf.ProtoWriter.WriteBoolean(isRecieved, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -434,11 +434,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
     }
     private static void Write(global::Protocol.RaidInfo obj, global::ProtoBuf.ProtoWriter writer){
         if(obj.GetType() != typeof(global::Protocol.RaidInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Protocol.RaidInfo), obj.GetType());
-        long num2 = obj.host_user_id;
-        if(num2 != default(long))
+        long hostUserId = obj.host_user_id;
+        if(hostUserId != default(long))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
+            global::ProtoBuf.ProtoWriter.WriteInt64(hostUserId, writer);
         }
         string str = obj.host_user_name;
         if(str != null && str != "")

@@ -26,7 +26,7 @@ public sealed partial class NorveLor : TypeModel
           list = new List<Protocol.RaidInfo>();
         // Keeps the current field number so the do/while below can keep taking elements with this
         // same number.
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         // This consumes a run of consecutive field-1 elements. TryReadFieldHeader only takes the
         // next header when its number matches, and otherwise leaves it for the outer loop.
         // Elements split up by other fields re-enter this branch.
@@ -41,7 +41,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(raidInfo);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {
@@ -147,7 +147,7 @@ public sealed partial class NorveLor : TypeModel
         List<Protocol.SpellData> list = instance.spell_data;
         if (list == null)
           list = new List<Protocol.SpellData>();
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(source);
@@ -155,7 +155,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(spellData);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {
@@ -257,7 +257,7 @@ public sealed partial class NorveLor : TypeModel
         List<Protocol.UserSimpleInfo> list = instance.simple_user_info;
         if (list == null)
           list = new List<Protocol.UserSimpleInfo>();
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(source);
@@ -265,7 +265,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(userSimpleInfo);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {
@@ -403,7 +403,7 @@ public sealed partial class NorveLor : TypeModel
         List<Protocol.CoffinData> list = instance.coffin_data;
         if (list == null)
           list = new List<Protocol.CoffinData>();
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(source);
@@ -411,7 +411,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(coffinData);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {
@@ -465,7 +465,7 @@ public sealed partial class NorveLor : TypeModel
         List<Protocol.DeckInfo> list = instance.deck_info;
         if (list == null)
           list = new List<Protocol.DeckInfo>();
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(source);
@@ -473,7 +473,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(deckInfo);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {
@@ -527,7 +527,7 @@ public sealed partial class NorveLor : TypeModel
         List<Protocol.SequenceData> list = instance.sequence_data;
         if (list == null)
           list = new List<Protocol.SequenceData>();
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(source);
@@ -535,7 +535,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(sequenceData);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {
@@ -590,7 +590,7 @@ public sealed partial class NorveLor : TypeModel
         List<Protocol.UserSimpleInfo> list = instance.user_simple_info;
         if (list == null)
           list = new List<Protocol.UserSimpleInfo>();
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(source);
@@ -598,7 +598,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(userSimpleInfo);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {
@@ -653,7 +653,7 @@ public sealed partial class NorveLor : TypeModel
         List<Protocol.LinkUserInfo> list = instance.link_user_info;
         if (list == null)
           list = new List<Protocol.LinkUserInfo>();
-        int num = source.FieldNumber;
+        int fieldNumber = source.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(source);
@@ -661,7 +661,7 @@ public sealed partial class NorveLor : TypeModel
           ProtoReader.EndSubItem(token, source);
           list.Add(linkUserInfo);
         }
-        while (source.TryReadFieldHeader(num));
+        while (source.TryReadFieldHeader(fieldNumber));
       }
       else
       {

@@ -26,13 +26,13 @@ public sealed partial class NorveLor : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val10, writer);
         }
-        List<PartnerUserResult> list1 = obj.partner_user;
+        List<PartnerUserResult> partnerUser = obj.partner_user;
         PartnerUserResult val11;
         // A null list and an empty list both produce no bytes, so the reader cannot tell them
         // apart.
-        if(list1 != null) for(int loop = 0; loop < list1.Count; ++loop)
+        if(partnerUser != null) for(int loop = 0; loop < partnerUser.Count; ++loop)
         {
-            val11 = list1[loop];
+            val11 = partnerUser[loop];
             // Each partner is its own length-delimited record, with header (3 << 3) | 2 = 0x1A.
             // The tag repeats once per element.
             ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
@@ -42,12 +42,12 @@ public sealed partial class NorveLor : TypeModel
             Write(val11, writer);
             ProtoWriter.EndSubItem(val12, writer);
         }
-        List<int> list2 = obj.new_monser_id;
+        List<int> newMonserId = obj.new_monser_id;
         // The ids are written unpacked: one varint header (4 << 3) | 0 = 0x20 before every
         // element. For example, three ids cost three tags and three values.
-        if(list2 != null) for(int loop = 0; loop < list2.Count; ++loop)
+        if(newMonserId != null) for(int loop = 0; loop < newMonserId.Count; ++loop)
         {
-            int val14 = list2[loop];
+            int val14 = newMonserId[loop];
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val14, writer);
@@ -204,12 +204,12 @@ public sealed partial class NorveLor : TypeModel
     {
         // The exact-type check mirrors the one in the result message's writer.
         if(obj.GetType() != (object)typeof(Protocol.S2C_NotifyLocationGachaMultiStatus)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyLocationGachaMultiStatus), obj.GetType());
-        List<PartnerUser> list1 = obj.change_partner_user;
+        List<PartnerUser> changePartnerUser = obj.change_partner_user;
         PartnerUser val23;
         // Each changed partner is written as a separate length-delimited record under field 1.
-        if(list1 != null) for(int loop = 0; loop < list1.Count; ++loop)
+        if(changePartnerUser != null) for(int loop = 0; loop < changePartnerUser.Count; ++loop)
         {
-            val23 = list1[loop];
+            val23 = changePartnerUser[loop];
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             SubItemToken val28 = ProtoWriter.StartSubItem(val23, writer);
             Write(val23, writer);
@@ -308,12 +308,12 @@ public sealed partial class NorveLor : TypeModel
     {
         if(obj.GetType() != (object)typeof(Protocol.S2C_NotifyPlayLocationGacha)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_NotifyPlayLocationGacha), obj.GetType());
         // Rewarded monsters repeat under field 1, one length-delimited record each.
-        List<MonsterInfo> list3 = obj.monster_info;
+        List<MonsterInfo> monsterInfo = obj.monster_info;
         MonsterInfo val34;
         SubItemToken val35;
-        if(list3 != null) for(int loop = 0; loop < list3.Count; ++loop)
+        if(monsterInfo != null) for(int loop = 0; loop < monsterInfo.Count; ++loop)
         {
-            val34 = list3[loop];
+            val34 = monsterInfo[loop];
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             val35 = ProtoWriter.StartSubItem(val34, writer);
             Write(val34, writer);
@@ -337,10 +337,10 @@ public sealed partial class NorveLor : TypeModel
             Write(val37, writer);
             ProtoWriter.EndSubItem(val35, writer);
         }
-        List<int> list4 = obj.new_monser_id;
-        if(list4 != null) for(int loop = 0; loop < list4.Count; ++loop)
+        List<int> newMonserId = obj.new_monser_id;
+        if(newMonserId != null) for(int loop = 0; loop < newMonserId.Count; ++loop)
         {
-            int val40 = list4[loop];
+            int val40 = newMonserId[loop];
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(val40, writer);
@@ -511,10 +511,10 @@ public sealed partial class NorveLor : TypeModel
     {
         if(obj.GetType() != (object)typeof(Protocol.S2C_OpenUserItemBox)) TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.S2C_OpenUserItemBox), obj.GetType());
         // Box ids are int64 and are written unpacked, each with header (1 << 3) | 0 = 0x08.
-        List<long> list5 = obj.opend_item_box_id_list;
-        if(list5 != null) for(int loop = 0; loop < list5.Count; ++loop)
+        List<long> opendItemBoxIdList = obj.opend_item_box_id_list;
+        if(opendItemBoxIdList != null) for(int loop = 0; loop < opendItemBoxIdList.Count; ++loop)
         {
-            long val62 = list5[loop];
+            long val62 = opendItemBoxIdList[loop];
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(val62, writer);
@@ -570,43 +570,43 @@ public sealed partial class NorveLor : TypeModel
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val71, writer);
         }
-        List<ItemInfo> list6 = obj.item_info;
+        List<ItemInfo> itemInfo = obj.item_info;
         ItemInfo val72;
         SubItemToken val78;
-        if(list6 != null) for(int loop = 0; loop < list6.Count; ++loop)
+        if(itemInfo != null) for(int loop = 0; loop < itemInfo.Count; ++loop)
         {
-            val72 = list6[loop];
+            val72 = itemInfo[loop];
             // Each granted item uses header (10 << 3) | 2 = 0x52 and its own length prefix.
             ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
             val78 = ProtoWriter.StartSubItem(val72, writer);
             Write(val72, writer);
             ProtoWriter.EndSubItem(val78, writer);
         }
-        List<MonsterInfo> list7 = obj.monster_info;
+        List<MonsterInfo> monsterInfo = obj.monster_info;
         MonsterInfo val73;
-        if(list7 != null) for(int loop = 0; loop < list7.Count; ++loop)
+        if(monsterInfo != null) for(int loop = 0; loop < monsterInfo.Count; ++loop)
         {
-            val73 = list7[loop];
+            val73 = monsterInfo[loop];
             ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
             val78 = ProtoWriter.StartSubItem(val73, writer);
             Write(val73, writer);
             ProtoWriter.EndSubItem(val78, writer);
         }
-        List<long> list8 = obj.not_exist_item_box_id_list;
+        List<long> notExistItemBoxIdList = obj.not_exist_item_box_id_list;
         // Ids of boxes that could not be found go in field 12, apart from the opened ones in field
         // 1, so a reader can tell the two lists apart.
-        if(list8 != null) for(int loop = 0; loop < list8.Count; ++loop)
+        if(notExistItemBoxIdList != null) for(int loop = 0; loop < notExistItemBoxIdList.Count; ++loop)
         {
-            long val75 = list8[loop];
+            long val75 = notExistItemBoxIdList[loop];
             {
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(val75, writer);
             }
         }
-        List<int> list9 = obj.new_monser_id;
-        if(list9 != null) for(int loop = 0; loop < list9.Count; ++loop)
+        List<int> newMonserId = obj.new_monser_id;
+        if(newMonserId != null) for(int loop = 0; loop < newMonserId.Count; ++loop)
         {
-            int val77 = list9[loop];
+            int val77 = newMonserId[loop];
             {
                 // New monster ids use field 13 in this message, not field 4 as in the gacha
                 // messages.

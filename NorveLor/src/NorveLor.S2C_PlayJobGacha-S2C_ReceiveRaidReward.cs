@@ -255,20 +255,20 @@ public sealed partial class NorveLor : TypeModel
         }
         // Integer lists are written unpacked, as one varint header per value. The reader also
         // accepts the packed form.
-        List<int> list2 = obj.new_monser_id;
-        if(list2 != null)
-            foreach(int current2 in list2)
+        List<int> newMonserId = obj.new_monser_id;
+        if(newMonserId != null)
+            foreach(int current2 in newMonserId)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(current2, writer);
             }
         // Zero is the protobuf default, so it is omitted. The reader then leaves partner_user_id
         // at whatever the instance already holds.
-        long num = obj.partner_user_id;
-        if(num != 0L)
+        long partnerUserId = obj.partner_user_id;
+        if(partnerUserId != 0L)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteInt64(num, writer);
+            ProtoBuf.ProtoWriter.WriteInt64(partnerUserId, writer);
         }
         string value = obj.partner_user_name;
         // Both null and "" are skipped, so a reader cannot tell an empty name from an absent one.
@@ -422,9 +422,9 @@ public sealed partial class NorveLor : TypeModel
                 NorveLor.Write(current, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(subItemToken, writer);
             }
-        List<int> list2 = obj.new_monser_id;
-        if(list2 != null)
-            foreach(int current2 in list2)
+        List<int> newMonserId = obj.new_monser_id;
+        if(newMonserId != null)
+            foreach(int current2 in newMonserId)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(current2, writer);
@@ -535,9 +535,9 @@ public sealed partial class NorveLor : TypeModel
                 NorveLor.Write(current, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(subItemToken, writer);
             }
-        List<int> list2 = obj.new_monser_ids;
-        if(list2 != null)
-            foreach(int current2 in list2)
+        List<int> newMonserIds = obj.new_monser_ids;
+        if(newMonserIds != null)
+            foreach(int current2 in newMonserIds)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(current2, writer);

@@ -186,17 +186,17 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 }
                 // Repeated sub-messages are never packed. Each element has its own header and a
                 // length-delimited body, read here as a fresh ItemInfo.
-                List<Protocol.ItemInfo> list2 = message.get_item_bag_info;
-                if (list2 == null)
+                List<Protocol.ItemInfo> getItemBagInfo = message.get_item_bag_info;
+                if (getItemBagInfo == null)
                 {
-                    list2 = new List<Protocol.ItemInfo>();
+                    getItemBagInfo = new List<Protocol.ItemInfo>();
                 }
                 // The field number is captured so that TryReadFieldHeader keeps reading only while
                 // the next element belongs to this same field.
                 fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<Protocol.ItemInfo> items = list2;
+                    List<Protocol.ItemInfo> items = getItemBagInfo;
                     // Every element is bracketed by StartSubItem and EndSubItem. A nested Read
                     // that stops early still leaves the reader at the end of the element.
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -215,15 +215,15 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop as field 10, for MonsterInfo entries.
-                List<Protocol.MonsterInfo> list3 = message.get_monster_info;
-                if (list3 == null)
+                List<Protocol.MonsterInfo> getMonsterInfo = message.get_monster_info;
+                if (getMonsterInfo == null)
                 {
-                    list3 = new List<Protocol.MonsterInfo>();
+                    getMonsterInfo = new List<Protocol.MonsterInfo>();
                 }
                 fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<Protocol.MonsterInfo> monsters = list3;
+                    List<Protocol.MonsterInfo> monsters = getMonsterInfo;
                     ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(reader);
                     Protocol.MonsterInfo item2 = Read((Protocol.MonsterInfo)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token2, reader);
@@ -273,15 +273,15 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop, for DeckInfo entries.
-                List<Protocol.DeckInfo> list4 = message.deck_info;
-                if (list4 == null)
+                List<Protocol.DeckInfo> deckInfo = message.deck_info;
+                if (deckInfo == null)
                 {
-                    list4 = new List<Protocol.DeckInfo>();
+                    deckInfo = new List<Protocol.DeckInfo>();
                 }
                 fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<Protocol.DeckInfo> decks = list4;
+                    List<Protocol.DeckInfo> decks = deckInfo;
                     ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(reader);
                     Protocol.DeckInfo item3 = Read((Protocol.DeckInfo)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token3, reader);
@@ -299,17 +299,17 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 }
                 // A repeated int32 that accepts both packed and unpacked encodings, like fields 1
                 // and 2.
-                List<int> list5 = message.get_new_monser_id;
-                if (list5 == null)
+                List<int> getNewMonserId = message.get_new_monser_id;
+                if (getNewMonserId == null)
                 {
-                    list5 = new List<int>();
+                    getNewMonserId = new List<int>();
                 }
                 if (reader.WireType != ProtoBuf.WireType.String)
                 {
                     fieldNumber = reader.FieldNumber;
                     do
                     {
-                        list5.Add(reader.ReadInt32());
+                        getNewMonserId.Add(reader.ReadInt32());
                     } while (reader.TryReadFieldHeader(fieldNumber));
                     continue;
                 }
@@ -318,7 +318,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                 // length, not by an element count.
                 while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                 {
-                    list5.Add(reader.ReadInt32());
+                    getNewMonserId.Add(reader.ReadInt32());
                 }
                 ProtoBuf.ProtoReader.EndSubItem(st3, reader);
                 continue;
@@ -342,15 +342,15 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop, for MissionIdAndEventStatus entries.
-                List<Protocol.MissionIdAndEventStatus> list6 = message.clear_mission_data;
-                if (list6 == null)
+                List<Protocol.MissionIdAndEventStatus> clearMissionData = message.clear_mission_data;
+                if (clearMissionData == null)
                 {
-                    list6 = new List<Protocol.MissionIdAndEventStatus>();
+                    clearMissionData = new List<Protocol.MissionIdAndEventStatus>();
                 }
                 fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<Protocol.MissionIdAndEventStatus> missions = list6;
+                    List<Protocol.MissionIdAndEventStatus> missions = clearMissionData;
                     ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(reader);
                     Protocol.MissionIdAndEventStatus item4 = Read((Protocol.MissionIdAndEventStatus)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token4, reader);
@@ -409,15 +409,15 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(message, reader);
                 }
                 // Same per-element loop, for BonusMonsterInfo entries.
-                List<Protocol.BonusMonsterInfo> list7 = message.bonus_monster_info;
-                if (list7 == null)
+                List<Protocol.BonusMonsterInfo> bonusMonsterInfo = message.bonus_monster_info;
+                if (bonusMonsterInfo == null)
                 {
-                    list7 = new List<Protocol.BonusMonsterInfo>();
+                    bonusMonsterInfo = new List<Protocol.BonusMonsterInfo>();
                 }
                 fieldNumber = reader.FieldNumber;
                 do
                 {
-                    List<Protocol.BonusMonsterInfo> bonusMonsters = list7;
+                    List<Protocol.BonusMonsterInfo> bonusMonsters = bonusMonsterInfo;
                     ProtoBuf.SubItemToken token5 = ProtoBuf.ProtoReader.StartSubItem(reader);
                     Protocol.BonusMonsterInfo item5 = Read((Protocol.BonusMonsterInfo)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(token5, reader);
@@ -760,10 +760,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
             }
         }
 
-        List<Protocol.MonsterDropInfo> list2 = message.drop_info;
-        if (list2 != null)
+        List<Protocol.MonsterDropInfo> dropInfo = message.drop_info;
+        if (dropInfo != null)
         {
-            foreach (Protocol.MonsterDropInfo current2 in list2)
+            foreach (Protocol.MonsterDropInfo current2 in dropInfo)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(current2, writer);
@@ -773,18 +773,18 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
         }
 
         // Only true is written, because false is the default and is the same as absent.
-        bool flag = message.can_friend_apply;
-        if (flag)
+        bool canFriendApply = message.can_friend_apply;
+        if (canFriendApply)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
+            ProtoBuf.ProtoWriter.WriteBoolean(canFriendApply, writer);
         }
 
         // Treasure boxes use field 9, written one length-delimited entry per element.
-        List<Protocol.TreasureBoxDropInfo> list3 = message.treasure_box_drop_info;
-        if (list3 != null)
+        List<Protocol.TreasureBoxDropInfo> treasureBoxDropInfo = message.treasure_box_drop_info;
+        if (treasureBoxDropInfo != null)
         {
-            foreach (Protocol.TreasureBoxDropInfo current3 in list3)
+            foreach (Protocol.TreasureBoxDropInfo current3 in treasureBoxDropInfo)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(current3, writer);

@@ -452,17 +452,17 @@ public sealed partial class NorveLor : TypeModel
 		}
 		// Zero values are omitted. A reader that sees no field 1 leaves sequence_id at whatever
 		// the constructor set. The same rule applies to every numeric field in these writers.
-		int num = instance.sequence_id;
-		if (num != 0)
+		int sequenceId = instance.sequence_id;
+		if (sequenceId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(sequenceId, dest);
 		}
-		int num2 = instance.phase_id;
-		if (num2 != 0)
+		int phaseId = instance.phase_id;
+		if (phaseId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num2, dest);
+			ProtoWriter.WriteInt32(phaseId, dest);
 		}
 		// Unknown fields kept by Read are appended after the known ones. Readers accept fields in
 		// any order, so their position does not matter.
@@ -528,17 +528,17 @@ public sealed partial class NorveLor : TypeModel
 		}
 		// user_id is unsigned 64-bit and is written as a varint. Values above Int64.MaxValue still
 		// encode correctly.
-		ulong num = instance.user_id;
-		if (num != 0L)
+		ulong userId = instance.user_id;
+		if (userId != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteUInt64(num, dest);
+			ProtoWriter.WriteUInt64(userId, dest);
 		}
-		int num2 = instance.request_id;
-		if (num2 != 0)
+		int requestId = instance.request_id;
+		if (requestId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num2, dest);
+			ProtoWriter.WriteInt32(requestId, dest);
 		}
 		// Null and empty strings are both skipped, so a reader cannot tell them apart. It leaves
 		// authTicket as constructed.
@@ -548,11 +548,11 @@ public sealed partial class NorveLor : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
 			ProtoWriter.WriteString(authTicket, dest);
 		}
-		int num3 = instance.server_id;
-		if (num3 != 0)
+		int serverId = instance.server_id;
+		if (serverId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num3, dest);
+			ProtoWriter.WriteInt32(serverId, dest);
 		}
 		// The header is nested as a length-delimited sub-message under field 5. StartSubItem
 		// reserves the length prefix and EndSubItem fills it in once the nested Write has
@@ -565,11 +565,11 @@ public sealed partial class NorveLor : TypeModel
 			Write(header, dest);
 			ProtoWriter.EndSubItem(token, dest);
 		}
-		int num4 = instance.m_version;
-		if (num4 != 0)
+		int mVersion = instance.m_version;
+		if (mVersion != 0)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num4, dest);
+			ProtoWriter.WriteInt32(mVersion, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -697,11 +697,11 @@ public sealed partial class NorveLor : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(ShopItemData), instance.GetType());
 		}
-		int num = instance.shop_list_id;
-		if (num != 0)
+		int shopListId = instance.shop_list_id;
+		if (shopListId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(shopListId, dest);
 		}
 		ItemInfo item_info = instance.item_info;
 		if (item_info != null)
@@ -711,29 +711,29 @@ public sealed partial class NorveLor : TypeModel
 			Write(item_info, dest);
 			ProtoWriter.EndSubItem(token, dest);
 		}
-		int num2 = instance.gold_sale_value;
-		if (num2 != 0)
+		int goldSaleValue = instance.gold_sale_value;
+		if (goldSaleValue != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num2, dest);
+			ProtoWriter.WriteInt32(goldSaleValue, dest);
 		}
-		int num3 = instance.gem_sale_value;
-		if (num3 != 0)
+		int gemSaleValue = instance.gem_sale_value;
+		if (gemSaleValue != 0)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num3, dest);
+			ProtoWriter.WriteInt32(gemSaleValue, dest);
 		}
-		int num4 = instance.delivery_count;
-		if (num4 != 0)
+		int deliveryCount = instance.delivery_count;
+		if (deliveryCount != 0)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num4, dest);
+			ProtoWriter.WriteInt32(deliveryCount, dest);
 		}
-		int num5 = instance.sale_limit_date;
-		if (num5 != 0)
+		int saleLimitDate = instance.sale_limit_date;
+		if (saleLimitDate != 0)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num5, dest);
+			ProtoWriter.WriteInt32(saleLimitDate, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -876,17 +876,17 @@ public sealed partial class NorveLor : TypeModel
 				break;
 			}
 		}
-		int num = instance.count;
-		if (num != 0)
+		int count = instance.count;
+		if (count != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(count, dest);
 		}
-		int num2 = instance.gem;
-		if (num2 != 0)
+		int gem = instance.gem;
+		if (gem != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num2, dest);
+			ProtoWriter.WriteInt32(gem, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}

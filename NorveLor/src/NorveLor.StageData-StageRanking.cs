@@ -13,41 +13,41 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 {
                     // Each field is written only when it differs from 0. Reading a message without
                     // field 1 leaves map_id as the new object holds it.
-                    int num = obj.map_id;
-                    if (num != 0)
+                    int mapId = obj.map_id;
+                    if (mapId != 0)
                     {
                         // Header for field 1 with wire type Variant is the single byte (1 << 3) |
                         // 0 = 8.
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(mapId, writer);
                     }
                 }
                 {
-                    int num = obj.stage_id;
-                    if (num != 0)
+                    int stageId = obj.stage_id;
+                    if (stageId != 0)
                     {
                         // StageData uses field numbers 1, 3, 4 and 5. A field 2 arriving on the
                         // wire goes to the default case and is kept as extension data.
                         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(stageId, writer);
                     }
                 }
                 {
-                    Protocol.MapState num = obj.state;
-                    if (num != 0)
+                    Protocol.MapState state = obj.state;
+                    if (state != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
-                        var tmp = num;
+                        var tmp = state;
                         if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp);
                     }
                 }
                 {
-                    int num = obj.flag;
-                    if (num != 0)
+                    int flag = obj.flag;
+                    if (flag != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(flag, writer);
                     }
                 }
             // Unknown fields that were captured on read are written back after the known ones, so
@@ -187,27 +187,27 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             if ((object)obj.GetType() != typeof(Protocol.StageInfo))
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Protocol.StageInfo), obj.GetType());
                 {
-                    int num = obj.map_id;
-                    if (num != 0)
+                    int mapId = obj.map_id;
+                    if (mapId != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(mapId, writer);
                     }
                 }
                 {
-                    int num = obj.stage_id;
-                    if (num != 0)
+                    int stageId = obj.stage_id;
+                    if (stageId != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(stageId, writer);
                     }
                 }
                 {
-                    int num = obj.event_key;
-                    if (num != 0)
+                    int eventKey = obj.event_key;
+                    if (eventKey != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(eventKey, writer);
                     }
                 }
                 {
@@ -231,29 +231,29 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     }
                 }
                 {
-                    int num = obj.stamina;
-                    if (num != 0)
+                    int stamina = obj.stamina;
+                    if (stamina != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(stamina, writer);
                     }
                 }
                 {
-                    int num = obj.rest_second;
-                    if (num != 0)
+                    int restSecond = obj.rest_second;
+                    if (restSecond != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(restSecond, writer);
                     }
                 }
                 {
-                    Protocol.StageStatusType num = obj.stage_status_type;
+                    Protocol.StageStatusType stageStatusType = obj.stage_status_type;
                     // Status 0 is never written. Values 1 to 3 are written, and any other value
                     // throws.
-                    if (num != 0)
+                    if (stageStatusType != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-                        var tmp = num;
+                        var tmp = stageStatusType;
                         if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else if (tmp == (Protocol.StageStatusType)1) ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         else if (tmp == (Protocol.StageStatusType)2) ProtoBuf.ProtoWriter.WriteInt32(2, writer);
@@ -393,11 +393,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 {
                     // user_id and facebook_id are 64-bit and written with WriteInt64. The 0L check
                     // keeps a zero id off the wire.
-                    long num = obj.user_id;
-                    if (num != 0L)
+                    long userId = obj.user_id;
+                    if (userId != 0L)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt64(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt64(userId, writer);
                     }
                 }
                 {
@@ -409,11 +409,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     }
                 }
                 {
-                    int num = obj.rank;
-                    if (num != 0)
+                    int rank = obj.rank;
+                    if (rank != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(rank, writer);
                     }
                 }
                 {
@@ -425,39 +425,39 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     }
                 }
                 {
-                    int num = obj.friend_type;
-                    if (num != 0)
+                    int friendType = obj.friend_type;
+                    if (friendType != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(friendType, writer);
                     }
                 }
                 {
                     // Field 6 is 64-bit like field 1. Reading it back needs a 64-bit read, or
                     // large ids would be truncated.
-                    long num = obj.facebook_id;
-                    if (num != 0L)
+                    long facebookId = obj.facebook_id;
+                    if (facebookId != 0L)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt64(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt64(facebookId, writer);
                     }
                 }
                 {
-                    int num = obj.avatar_id;
-                    if (num != 0)
+                    int avatarId = obj.avatar_id;
+                    if (avatarId != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(avatarId, writer);
                     }
                 }
                 {
-                    Protocol.ResultDungeon num = obj.result_dungeon;
+                    Protocol.ResultDungeon resultDungeon = obj.result_dungeon;
                     // ResultDungeon values go up in steps of 10 from 0 to 150, plus 151 and 152.
                     // Any other value throws while writing.
-                    if (num != 0)
+                    if (resultDungeon != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-                        var tmp = num;
+                        var tmp = resultDungeon;
                         if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else if (tmp == (Protocol.ResultDungeon)10) ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         else if (tmp == (Protocol.ResultDungeon)20) ProtoBuf.ProtoWriter.WriteInt32(20, writer);
@@ -482,21 +482,21 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                 {
                     // The param fields 9 and 11 are plain ints with the usual zero skip, written
                     // independently of whether their enum field was written.
-                    int num = obj.result_dungeon_param;
-                    if (num != 0)
+                    int resultDungeonParam = obj.result_dungeon_param;
+                    if (resultDungeonParam != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(resultDungeonParam, writer);
                     }
                 }
                 {
                     // ResultDungeonSituation takes 0 to 150 in steps of 10, without the 151 and
                     // 152 that ResultDungeon adds.
-                    Protocol.ResultDungeonSituation num = obj.result_dungeon_situation;
-                    if (num != 0)
+                    Protocol.ResultDungeonSituation resultDungeonSituation = obj.result_dungeon_situation;
+                    if (resultDungeonSituation != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
-                        var tmp = num;
+                        var tmp = resultDungeonSituation;
                         if (tmp == 0) ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         else if (tmp == (Protocol.ResultDungeonSituation)10) ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         else if (tmp == (Protocol.ResultDungeonSituation)20) ProtoBuf.ProtoWriter.WriteInt32(20, writer);
@@ -517,11 +517,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
                     }
                 }
                 {
-                    int num = obj.result_dungeon_situation_param;
-                    if (num != 0)
+                    int resultDungeonSituationParam = obj.result_dungeon_situation_param;
+                    if (resultDungeonSituationParam != 0)
                     {
                         ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
-                        ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                        ProtoBuf.ProtoWriter.WriteInt32(resultDungeonSituationParam, writer);
                     }
                 }
                 {
