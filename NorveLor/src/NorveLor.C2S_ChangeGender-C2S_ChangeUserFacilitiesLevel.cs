@@ -15,12 +15,12 @@ public sealed partial class NorveLor : TypeModel
 	private static C2S_ChangeGender Read(C2S_ChangeGender obj, ProtoReader reader)
 	{
 		GenderType genderType = default(GenderType);
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (obj == null)
 					{
@@ -105,10 +105,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeJob Read(C2S_ChangeJob obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
 				if (obj == null)
 				{
@@ -299,12 +299,12 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserAvatar Read(C2S_ChangeUserAvatar obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (obj == null)
 					{
@@ -366,12 +366,12 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserCurrentChapter Read(C2S_ChangeUserCurrentChapter obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (obj == null)
 					{
@@ -471,27 +471,27 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserDataDebug Read(C2S_ChangeUserDataDebug obj, ProtoReader reader)
 	{
-		int num;
+		int fieldNumber;
 		// Field numbers 1 to 8 map in order to add_gold, add_gem, add_friend_point, add_stamina,
 		// reset_best_stage_id, set_best_stage_id_max, set_stage_id_number and send_monster_id.
 		// They must match the numbers used in Write.
-		while ((num = reader.ReadFieldHeader()) > 0)
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
-						if (num != 4)
+						if (fieldNumber != 4)
 						{
-							if (num != 5)
+							if (fieldNumber != 5)
 							{
-								if (num != 6)
+								if (fieldNumber != 6)
 								{
-									if (num != 7)
+									if (fieldNumber != 7)
 									{
-										if (num != 8)
+										if (fieldNumber != 8)
 										{
 											if (obj == null)
 											{
@@ -703,14 +703,14 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserEquip Read(C2S_ChangeUserEquip obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
 						if (obj == null)
 						{

@@ -16,11 +16,11 @@ public sealed partial class NorveLor : TypeModel
 		// Wire values 0 to 9 map one-to-one to FacilitiesType. Any other number makes
 		// ThrowEnumException abort the read before facilities_type is touched.
 		FacilitiesType facilitiesType = default(FacilitiesType);
-		int num;
+		int fieldNumber;
 		// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
 				// The instance is created on the first field, whatever its number, and registered
 				// with NoteObject so the reader can track it. Every branch repeats this because
@@ -33,7 +33,7 @@ public sealed partial class NorveLor : TypeModel
 				a.user_id = b.ReadInt64();
 				continue;
 			}
-			if (num == 2)
+			if (fieldNumber == 2)
 			{
 				if (a == null)
 				{
@@ -80,7 +80,7 @@ public sealed partial class NorveLor : TypeModel
 				a.facilities_type = facilitiesType;
 				continue;
 			}
-			if (num == 3)
+			if (fieldNumber == 3)
 			{
 				if (a == null)
 				{
@@ -148,10 +148,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserFavorite Read(C2S_ChangeUserFavorite a, ProtoReader b)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
 				if (a == null)
 				{
@@ -161,7 +161,7 @@ public sealed partial class NorveLor : TypeModel
 				a.user_id = b.ReadInt64();
 				continue;
 			}
-			if (num == 2)
+			if (fieldNumber == 2)
 			{
 				if (a == null)
 				{
@@ -171,7 +171,7 @@ public sealed partial class NorveLor : TypeModel
 				a.target_user_id = b.ReadInt64();
 				continue;
 			}
-			if (num == 3)
+			if (fieldNumber == 3)
 			{
 				if (a == null)
 				{
@@ -473,10 +473,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserMainDeckIdx Read(C2S_ChangeUserMainDeckIdx a, ProtoReader b)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
 				if (a == null)
 				{
@@ -649,10 +649,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserName Read(C2S_ChangeUserName a, ProtoReader b)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
 				if (a == null)
 				{
@@ -729,10 +729,10 @@ public sealed partial class NorveLor : TypeModel
 		// unknown wire number throws before the assignment, so the message never holds an
 		// undefined LanguageType.
 		LanguageType language_type = LanguageType.LANGUAGE_TYPE_NONE;
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
 				if (a == null)
 				{
@@ -742,7 +742,7 @@ public sealed partial class NorveLor : TypeModel
 				a.change_language = b.ReadBoolean();
 				continue;
 			}
-			if (num == 2)
+			if (fieldNumber == 2)
 			{
 				if (a == null)
 				{
@@ -806,10 +806,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static C2S_ChangeUserProfile Read(C2S_ChangeUserProfile a, ProtoReader b)
 	{
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (fieldNumber == 1)
 			{
 				if (a == null)
 				{

@@ -6,10 +6,10 @@ public sealed partial class NorveLor : TypeModel {
     #region ProtoBuf.Serializers.CompiledSerializer
     private static Protocol.C2S_ChangeUserQuestStatus Read(global::Protocol.C2S_ChangeUserQuestStatus obj, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -173,10 +173,10 @@ public sealed partial class NorveLor : TypeModel {
     }
     private static Protocol.C2S_ChangeUserSequenceStatus Read(global::Protocol.C2S_ChangeUserSequenceStatus obj, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -240,10 +240,10 @@ public sealed partial class NorveLor : TypeModel {
     }
     private static Protocol.C2S_ChangeUserWarehouse Read(global::Protocol.C2S_ChangeUserWarehouse obj, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -305,10 +305,10 @@ public sealed partial class NorveLor : TypeModel {
     }
     private static Protocol.C2S_CheckAuthTicket Read(global::Protocol.C2S_CheckAuthTicket obj, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -376,10 +376,10 @@ public sealed partial class NorveLor : TypeModel {
     }
     private static Protocol.C2S_CheckBuyGem Read(global::Protocol.C2S_CheckBuyGem obj, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -432,10 +432,10 @@ public sealed partial class NorveLor : TypeModel {
     }
     private static Protocol.C2S_CheckFollower Read(global::Protocol.C2S_CheckFollower obj, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 default: 
                     {
@@ -456,10 +456,10 @@ public sealed partial class NorveLor : TypeModel {
     }
     private static Protocol.C2S_CheckNewArrivals Read(global::Protocol.C2S_CheckNewArrivals obj, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 default: 
                     {

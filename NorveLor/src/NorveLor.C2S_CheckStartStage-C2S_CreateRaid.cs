@@ -251,8 +251,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 	}
 
 	private static Protocol.C2S_CheckUserLoginReward Read(Protocol.C2S_CheckUserLoginReward a, ProtoBuf.ProtoReader b) {
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0) {
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0) {
 			if (a == null) {
 				a = new Protocol.C2S_CheckUserLoginReward();
 				ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -275,8 +275,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 	}
 
 	private static Protocol.C2S_CheckUserStock Read(Protocol.C2S_CheckUserStock a, ProtoBuf.ProtoReader b) {
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0) {
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0) {
 			if (a == null) {
 				a = new Protocol.C2S_CheckUserStock();
 				ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -335,10 +335,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 	}
 
 	private static Protocol.C2S_ContinueStage Read(Protocol.C2S_ContinueStage a, ProtoBuf.ProtoReader b) {
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0) {
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0) {
 			int num2;
-			if (num == 1) {
+			if (fieldNumber == 1) {
 				if (a == null) {
 					a = new Protocol.C2S_ContinueStage();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -346,7 +346,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				num2 = b.ReadInt32();
 				a.stage_id = num2;
 			}
-			else if (num == 2) {
+			else if (fieldNumber == 2) {
 				if (a == null) {
 					a = new Protocol.C2S_ContinueStage();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -354,7 +354,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				num2 = b.ReadInt32();
 				a.continue_floor_id = num2;
 			}
-			else if (num == 3) {
+			else if (fieldNumber == 3) {
 				if (a == null) {
 					a = new Protocol.C2S_ContinueStage();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -362,7 +362,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				num2 = b.ReadInt32();
 				a.total_play_count = num2;
 			}
-			else if (num == 4) {
+			else if (fieldNumber == 4) {
 				if (a == null) {
 					a = new Protocol.C2S_ContinueStage();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -370,7 +370,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				num2 = b.ReadInt32();
 				a.continue_count = num2;
 			}
-			else if (num == 5) {
+			else if (fieldNumber == 5) {
 				if (a == null) {
 					a = new Protocol.C2S_ContinueStage();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -378,7 +378,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				num2 = b.ReadInt32();
 				a.cl_gold = num2;
 			}
-			else if (num == 6) {
+			else if (fieldNumber == 6) {
 				if (a == null) {
 					a = new Protocol.C2S_ContinueStage();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -440,10 +440,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 	}
 
 	private static Protocol.C2S_ContinueUserDungeon Read(Protocol.C2S_ContinueUserDungeon a, ProtoBuf.ProtoReader b) {
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0) {
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0) {
 			long num2;
-			if (num == 1) {
+			if (fieldNumber == 1) {
 				if (a == null) {
 					a = new Protocol.C2S_ContinueUserDungeon();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -453,7 +453,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 			else {
 				int num3;
-				if (num == 2) {
+				if (fieldNumber == 2) {
 					if (a == null) {
 						a = new Protocol.C2S_ContinueUserDungeon();
 						ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -461,7 +461,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					num3 = b.ReadInt32();
 					a.map_id = num3;
 				}
-				else if (num == 3) {
+				else if (fieldNumber == 3) {
 					if (a == null) {
 						a = new Protocol.C2S_ContinueUserDungeon();
 						ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -469,7 +469,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					num3 = b.ReadInt32();
 					a.stage_id = num3;
 				}
-				else if (num == 4) {
+				else if (fieldNumber == 4) {
 					if (a == null) {
 						a = new Protocol.C2S_ContinueUserDungeon();
 						ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -477,7 +477,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					num3 = b.ReadInt32();
 					a.continue_floor_id = num3;
 				}
-				else if (num == 7) {
+				else if (fieldNumber == 7) {
 					if (a == null) {
 						a = new Protocol.C2S_ContinueUserDungeon();
 						ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -565,10 +565,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 
 	private static Protocol.C2S_CreateChara Read(Protocol.C2S_CreateChara a, ProtoBuf.ProtoReader b) {
 		Protocol.PlatformType platform_type = default(Protocol.PlatformType);
-		int num;
-		while ((num = b.ReadFieldHeader()) > 0) {
+		int fieldNumber;
+		while ((fieldNumber = b.ReadFieldHeader()) > 0) {
 			string text;
-			if (num == 1) {
+			if (fieldNumber == 1) {
 				if (a == null) {
 					a = new Protocol.C2S_CreateChara();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -578,7 +578,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					a.acc_id = text;
 				}
 			}
-			else if (num == 2) {
+			else if (fieldNumber == 2) {
 				if (a == null) {
 					a = new Protocol.C2S_CreateChara();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -588,7 +588,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					a.user_name = text;
 				}
 			}
-			else if (num == 3) {
+			else if (fieldNumber == 3) {
 				if (a == null) {
 					a = new Protocol.C2S_CreateChara();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -612,7 +612,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 				}
 				a.platform_type = platform_type;
 			}
-			else if (num == 4) {
+			else if (fieldNumber == 4) {
 				if (a == null) {
 					a = new Protocol.C2S_CreateChara();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
@@ -622,7 +622,7 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					a.onetime_auth_ticket = text;
 				}
 			}
-			else if (num == 5) {
+			else if (fieldNumber == 5) {
 				if (a == null) {
 					a = new Protocol.C2S_CreateChara();
 					ProtoBuf.ProtoReader.NoteObject(a, b);

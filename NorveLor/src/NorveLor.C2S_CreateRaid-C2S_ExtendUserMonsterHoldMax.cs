@@ -206,12 +206,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static global::Protocol.C2S_CreateUserBlockList Read(global::Protocol.C2S_CreateUserBlockList instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (instance == null)
 					{
@@ -423,14 +423,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
 	private static global::Protocol.C2S_CreateUserPartnership Read(global::Protocol.C2S_CreateUserPartnership instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
 						if (instance == null)
 						{
@@ -497,8 +497,8 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static global::Protocol.C2S_DestroyPot Read(global::Protocol.C2S_DestroyPot instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			if (instance == null)
 			{
@@ -535,10 +535,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
 	private static global::Protocol.C2S_Echo Read(global::Protocol.C2S_Echo instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
 				if (instance == null)
 				{
@@ -594,12 +594,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
 	private static global::Protocol.C2S_EntryFacebookId Read(global::Protocol.C2S_EntryFacebookId instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (instance == null)
 					{
@@ -679,14 +679,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static global::Protocol.C2S_EntryLocationGachaMulti Read(global::Protocol.C2S_EntryLocationGachaMulti instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
 						if (instance == null)
 						{
@@ -755,10 +755,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
 	private static global::Protocol.C2S_EntrySerialCode Read(global::Protocol.C2S_EntrySerialCode instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
 				if (instance == null)
 				{
@@ -819,12 +819,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
 	private static global::Protocol.C2S_ExpandUserStamina Read(global::Protocol.C2S_ExpandUserStamina instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (instance == null)
 					{
@@ -889,12 +889,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 
 	private static global::Protocol.C2S_ExtendItemBag Read(global::Protocol.C2S_ExtendItemBag instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (instance == null)
 					{
@@ -963,12 +963,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static global::Protocol.C2S_ExtendUserMonsterHoldMax Read(global::Protocol.C2S_ExtendUserMonsterHoldMax instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (instance == null)
 					{

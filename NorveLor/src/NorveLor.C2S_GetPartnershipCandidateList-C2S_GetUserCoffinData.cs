@@ -89,12 +89,12 @@ using Protocol;
 		/// </summary>
 		private static Protocol.C2S_GetPartnershipCandidateList Read(Protocol.C2S_GetPartnershipCandidateList o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
+			int fieldNumber;
 			// ReadFieldHeader returns 0 at the end of the message, which ends the loop. A field
 			// number that appears twice is assigned twice, so the last occurrence wins.
-			while ((num = reader.ReadFieldHeader()) > 0)
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -211,10 +211,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetRaidEndInfo Read(Protocol.C2S_GetRaidEndInfo o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -297,10 +297,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetRaidEndList Read(Protocol.C2S_GetRaidEndList o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -395,10 +395,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetRaidHelperCandidate Read(Protocol.C2S_GetRaidHelperCandidate o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -495,10 +495,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetRaidInfo Read(Protocol.C2S_GetRaidInfo o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -575,10 +575,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetRaidList Read(Protocol.C2S_GetRaidList o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -629,10 +629,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetRaidSummonList Read(Protocol.C2S_GetRaidSummonList o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					// With no known field numbers, every field in the input goes to extension
 					// data, and the object is created at the first one.
@@ -663,10 +663,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetServerData Read(Protocol.C2S_GetServerData o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					default:
 							if (o == null)
@@ -704,10 +704,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetSpellShopList Read(Protocol.C2S_GetSpellShopList o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -746,10 +746,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetUserAbility Read(Protocol.C2S_GetUserAbility o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					default:
 							if (o == null)
@@ -787,10 +787,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetUserBlockList Read(Protocol.C2S_GetUserBlockList o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{
@@ -851,10 +851,10 @@ using Protocol;
 		}
 		private static Protocol.C2S_GetUserChapterData Read(Protocol.C2S_GetUserChapterData o, global::ProtoBuf.ProtoReader reader)
 		{
-			int num;
-			while ((num = reader.ReadFieldHeader()) > 0)
+			int fieldNumber;
+			while ((fieldNumber = reader.ReadFieldHeader()) > 0)
 			{
-				switch(num)
+				switch(fieldNumber)
 				{
 					case 1:
 					{

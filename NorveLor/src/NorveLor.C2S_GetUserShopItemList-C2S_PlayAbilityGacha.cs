@@ -13,13 +13,13 @@ public sealed partial class NorveLor : TypeModel {
     /// </summary>
     private static C2S_GetUserShopItemList Read(C2S_GetUserShopItemList instance, ProtoBuf.ProtoReader source)
     {
-        int num;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the message or the enclosing sub-item, which
         // ends the loop. Fields may come in any order. If a scalar field appears twice, the last
         // value wins.
-        while ((num = source.ReadFieldHeader()) > 0)
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     // The instance is created on the first field only when the caller passed null.
@@ -98,10 +98,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_GetUserSimpleData Read(C2S_GetUserSimpleData instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (instance == null) {
@@ -143,10 +143,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_GetUserSpellList Read(C2S_GetUserSpellList instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (instance == null) {
@@ -198,10 +198,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_GetUserStageData Read(C2S_GetUserStageData instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     
@@ -274,10 +274,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_GetUserStageScore Read(C2S_GetUserStageScore instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     
@@ -351,10 +351,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_GetUserStageStar Read(C2S_GetUserStageStar instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (instance == null) {
@@ -409,10 +409,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_GetUserStarList Read(C2S_GetUserStarList instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (instance == null) {
@@ -513,10 +513,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_Login Read(C2S_Login instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     
@@ -634,10 +634,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_Logout Read(C2S_Logout instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (instance == null) {
@@ -675,10 +675,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_NotifyLocationGachaMultiResult Read(C2S_NotifyLocationGachaMultiResult instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 // Every field of this message is read into extension data.
                 default:
@@ -708,10 +708,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_NotifyLocationGachaMultiStatus Read(C2S_NotifyLocationGachaMultiStatus instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 default:
                     
@@ -741,10 +741,10 @@ public sealed partial class NorveLor : TypeModel {
 
     private static C2S_NotifyPlayLocationGacha Read(C2S_NotifyPlayLocationGacha instance, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 default:
                     if (instance == null) {

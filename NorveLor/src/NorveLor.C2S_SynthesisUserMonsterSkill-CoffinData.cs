@@ -15,11 +15,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		/// </summary>
 		private static global::Protocol.C2S_SynthesisUserMonsterSkill Read(global::Protocol.C2S_SynthesisUserMonsterSkill instance, global::ProtoBuf.ProtoReader source)
 		{
-			int num;
+			int fieldNumber;
 			// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the
 			// loop.
-			while ((num = source.ReadFieldHeader()) > 0)
-				switch(num)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
+				switch(fieldNumber)
 				{
 					case 1:
 						// The instance is created lazily on the first field, and NoteObject
@@ -431,9 +431,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		}
 		private static global::Protocol.C2S_UseSatori Read(global::Protocol.C2S_UseSatori instance, global::ProtoBuf.ProtoReader source)
 		{
-			int num;
-			while ((num = source.ReadFieldHeader()) > 0)
-				switch(num)
+			int fieldNumber;
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
+				switch(fieldNumber)
 				{
 					case 1:
 						if (instance == null)
@@ -680,9 +680,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 		}
 		private static global::Protocol.ChapterData Read(global::Protocol.ChapterData instance, global::ProtoBuf.ProtoReader source)
 		{
-			int num;
-			while ((num = source.ReadFieldHeader()) > 0)
-				switch(num)
+			int fieldNumber;
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
+				switch(fieldNumber)
 				{
 					case 1:
 						if (instance == null)

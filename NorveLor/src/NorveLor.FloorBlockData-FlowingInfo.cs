@@ -155,12 +155,12 @@ public sealed partial class NorveLor : TypeModel
 	}
 	private static Protocol.FloorMonsterData Read(Protocol.FloorMonsterData __pbn__obj, ProtoReader __pbn__reader)
 	{
-		int num;
+		int fieldNumber;
 		// Fields may arrive in any order, and each case sets only its own member. A scalar that
 		// appears twice keeps the last value read.
-		while ((num = __pbn__reader.ReadFieldHeader()) > 0)
+		while ((fieldNumber = __pbn__reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 			{
@@ -879,12 +879,12 @@ public sealed partial class NorveLor : TypeModel
 	}
 	private static Protocol.FlowingInfo Read(Protocol.FlowingInfo __pbn__obj, ProtoReader __pbn__reader)
 	{
-		int num;
+		int fieldNumber;
 		// Scalar fields seen more than once keep the last value, following protobuf rules for
 		// singular fields.
-		while ((num = __pbn__reader.ReadFieldHeader()) > 0)
+		while ((fieldNumber = __pbn__reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 			{

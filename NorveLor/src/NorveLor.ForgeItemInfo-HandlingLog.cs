@@ -45,9 +45,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static Protocol.ForgeItemInfo Read(Protocol.ForgeItemInfo obj, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     if(obj == null)
@@ -368,9 +368,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static Protocol.GachaInfo Read(Protocol.GachaInfo obj, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     if(obj == null)

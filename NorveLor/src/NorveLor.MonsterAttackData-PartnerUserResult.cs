@@ -13,10 +13,10 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static Protocol.MonsterAttackData Read(Protocol.MonsterAttackData instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				// The instance is created only when the first field arrives, and NoteObject
@@ -115,10 +115,10 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static Protocol.MonsterCollectionInfo Read(Protocol.MonsterCollectionInfo instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				if (instance == null)
@@ -252,10 +252,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static Protocol.MonsterDropInfo Read(Protocol.MonsterDropInfo instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				if (instance == null)
@@ -450,10 +450,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static Protocol.MonsterInfo Read(Protocol.MonsterInfo instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				if (instance == null)
@@ -782,10 +782,10 @@ public sealed partial class NorveLor : TypeModel
 
 	private static Protocol.PartnerUser Read(Protocol.PartnerUser instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (fieldNumber)
 			{
 			case 1:
 				if (instance == null)

@@ -197,9 +197,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
     /// instance.
     /// </summary>
     private static global::Protocol.RaidBossInfo Read(global::Protocol.RaidBossInfo obj, global::ProtoBuf.ProtoReader reader){
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0) {
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+            switch (fieldNumber)
             {
                 case 1:
                     if(obj == null) { obj = new global::Protocol.RaidBossInfo(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); }

@@ -11,10 +11,10 @@ using ProtoBuf.Meta;
         /// </summary>
         private static global::Protocol.ResSample Read(global::Protocol.ResSample obj, global::ProtoBuf.ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int fieldNumber;
+            while ((fieldNumber = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (fieldNumber)
                 {
                     case 1:
                         // Each case ensures the target exists before assigning to it, because obj

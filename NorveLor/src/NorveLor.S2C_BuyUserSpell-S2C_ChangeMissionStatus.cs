@@ -81,13 +81,13 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         // Declared outside the loop, so each occurrence of field 2 overwrites it and the last
         // occurrence wins.
         Protocol.BuySpellType val4 = default(Protocol.BuySpellType);
-        int num;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the message, or at the end of the enclosing
         // sub-item when nested, which ends the loop.
-        while ((num = source.ReadFieldHeader()) > 0)
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             int val0;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1 :
                     {
@@ -230,11 +230,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_CallRaidHelper Read(Protocol.S2C_CallRaidHelper obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             ProtoBuf.SubItemToken token0;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1 :
                     {
@@ -318,10 +318,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_CancelApplyFriend Read(Protocol.S2C_CancelApplyFriend obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 // With no known field numbers, every field read is kept as extension data.
                 default:
@@ -392,10 +392,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         // Declared outside the loop, so a repeated field 1 leaves the last occurrence in
         // locationMatchStatusType.
         Protocol.LocationMatchStatusType val1 = default(Protocol.LocationMatchStatusType);
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1 :
                     {
@@ -522,11 +522,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     {
         // Declared outside the loop, so a repeated field 1 keeps its last value.
         Protocol.LocationMatchStatusType val1 = default(Protocol.LocationMatchStatusType);
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             int val0;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1 :
                     {
@@ -619,10 +619,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_CancelUserBlockList Read(Protocol.S2C_CancelUserBlockList obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 default:
                     {
@@ -653,10 +653,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_CancelUserNpc Read(Protocol.S2C_CancelUserNpc obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 default:
                     {
@@ -687,10 +687,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_CancelUserPartnership Read(Protocol.S2C_CancelUserPartnership obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 default:
                     {
@@ -731,10 +731,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_ChangeGender Read(Protocol.S2C_ChangeGender obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1 :
                     {
@@ -812,11 +812,11 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_ChangeJob Read(Protocol.S2C_ChangeJob obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             ProtoBuf.SubItemToken token0;
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1 :
                     {
@@ -906,10 +906,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
     }
     private static Protocol.S2C_ChangeJobColor Read(Protocol.S2C_ChangeJobColor obj, ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1 :
                     {

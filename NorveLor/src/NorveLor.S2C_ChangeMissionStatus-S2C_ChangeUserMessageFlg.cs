@@ -9,9 +9,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static global::Protocol.S2C_ChangeMissionStatus Read(global::Protocol.S2C_ChangeMissionStatus v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
-        while ((num = source.ReadFieldHeader()) > 0)
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             // The instance is created lazily on the first field. NoteObject registers it with the
             // reader.
@@ -41,8 +41,8 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserAvatar Read(global::Protocol.S2C_ChangeUserAvatar v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             if (v is null)
             {
@@ -65,8 +65,8 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserCurrentChapter Read(global::Protocol.S2C_ChangeUserCurrentChapter v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             if (v is null)
             {
@@ -170,12 +170,12 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static global::Protocol.S2C_ChangeUserDataDebug Read(global::Protocol.S2C_ChangeUserDataDebug v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             // These field numbers (1 to 10) must match the ones used in Write. Changing only one
             // side breaks the wire format.
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (v is null)
@@ -308,10 +308,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserDeck Read(global::Protocol.S2C_ChangeUserDeck v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (v is null)
@@ -370,10 +370,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserEquip Read(global::Protocol.S2C_ChangeUserEquip v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (v is null)
@@ -424,10 +424,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserFacilitiesLevel Read(global::Protocol.S2C_ChangeUserFacilitiesLevel v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (v is null)
@@ -468,8 +468,8 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserFavorite Read(global::Protocol.S2C_ChangeUserFavorite v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
             if (v is null)
             {
@@ -503,10 +503,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserHelp Read(global::Protocol.S2C_ChangeUserHelp v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (v is null)
@@ -574,10 +574,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserItemBag Read(global::Protocol.S2C_ChangeUserItemBag v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (v is null)
@@ -628,10 +628,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     }
     private static global::Protocol.S2C_ChangeUserMainDeckIdx Read(global::Protocol.S2C_ChangeUserMainDeckIdx v, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (v is null)

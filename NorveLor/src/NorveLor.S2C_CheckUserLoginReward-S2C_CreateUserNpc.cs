@@ -36,11 +36,11 @@ public sealed partial class NorveLor : TypeModel
     /// </summary>
     private static global::Protocol.S2C_CheckUserLoginReward Read(global::Protocol.S2C_CheckUserLoginReward obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the message or of the current sub-item, and that
         // ends the loop.
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -92,9 +92,9 @@ public sealed partial class NorveLor : TypeModel
     }
     private static global::Protocol.S2C_CheckUserStock Read(global::Protocol.S2C_CheckUserStock obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -162,9 +162,9 @@ public sealed partial class NorveLor : TypeModel
     }
     private static global::Protocol.S2C_ContinueStage Read(global::Protocol.S2C_ContinueStage obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -228,9 +228,9 @@ public sealed partial class NorveLor : TypeModel
     }
     private static global::Protocol.S2C_ContinueUserDungeon Read(global::Protocol.S2C_ContinueUserDungeon obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -400,9 +400,9 @@ public sealed partial class NorveLor : TypeModel
     /// </summary>
     private static global::Protocol.S2C_CreateChara Read(global::Protocol.S2C_CreateChara obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -606,9 +606,9 @@ public sealed partial class NorveLor : TypeModel
     }
     private static global::Protocol.S2C_CreateRaid Read(global::Protocol.S2C_CreateRaid obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -699,9 +699,9 @@ public sealed partial class NorveLor : TypeModel
     }
     private static global::Protocol.S2C_CreateUserBlockList Read(global::Protocol.S2C_CreateUserBlockList obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {
@@ -746,9 +746,9 @@ public sealed partial class NorveLor : TypeModel
     }
     private static global::Protocol.S2C_CreateUserNpc Read(global::Protocol.S2C_CreateUserNpc obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
             {
                 case 1:
                     {

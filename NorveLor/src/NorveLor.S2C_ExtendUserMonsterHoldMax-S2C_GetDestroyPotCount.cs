@@ -12,12 +12,12 @@ public sealed partial class NorveLor : TypeModel
     /// </summary>
     private static Protocol.S2C_ExtendUserMonsterHoldMax Read(Protocol.S2C_ExtendUserMonsterHoldMax obj, ProtoReader reader)
     {
-        int num;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the message or at the end of the enclosing
         // sub-item, which ends the loop. Any positive field number goes through the switch.
-        while ((num = reader.ReadFieldHeader()) > 0)
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (obj == null)
@@ -162,10 +162,10 @@ public sealed partial class NorveLor : TypeModel
     /// </summary>
     private static Protocol.S2C_ExtendWarehouse Read(Protocol.S2C_ExtendWarehouse obj, ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (obj == null)
@@ -269,10 +269,10 @@ public sealed partial class NorveLor : TypeModel
 
     private static Protocol.S2C_ForgeFickleItem Read(Protocol.S2C_ForgeFickleItem obj, ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (obj == null)
@@ -481,10 +481,10 @@ public sealed partial class NorveLor : TypeModel
 
     private static Protocol.S2C_GetAssetServerInfo Read(Protocol.S2C_GetAssetServerInfo obj, ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (obj == null)
@@ -901,10 +901,10 @@ public sealed partial class NorveLor : TypeModel
     /// </summary>
     private static Protocol.S2C_GetDestroyPotCount Read(Protocol.S2C_GetDestroyPotCount obj, ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (fieldNumber)
             {
                 case 1:
                     if (obj == null)

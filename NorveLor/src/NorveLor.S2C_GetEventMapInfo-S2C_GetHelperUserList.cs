@@ -111,9 +111,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     
     private static global::Protocol.S2C_GetEventRanking Read(global::Protocol.S2C_GetEventRanking obj, global::ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-        switch(num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+        switch(fieldNumber)
         {
             case 1:
                 if(obj == null)
@@ -307,9 +307,9 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
     
     private static global::Protocol.S2C_GetExcellentUserInfo Read(global::Protocol.S2C_GetExcellentUserInfo obj, global::ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-        switch(num)
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+        switch(fieldNumber)
         {
             case 1:
                 if(obj == null)

@@ -189,9 +189,9 @@ public sealed partial class NorveLor : TypeModel
     /// </summary>
     private static Protocol.S2C_PlayJobGacha.GachaData Read(Protocol.S2C_PlayJobGacha.GachaData obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while((num = reader.ReadFieldHeader()) > 0)
-            if(num == 1)
+        int fieldNumber;
+        while((fieldNumber = reader.ReadFieldHeader()) > 0)
+            if(fieldNumber == 1)
             {
                 if(obj == null) { obj = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.JobInfo val = obj.job_info;
@@ -200,7 +200,7 @@ public sealed partial class NorveLor : TypeModel
                 ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                 if(val != null) obj.job_info = val;
             }
-            else if(num == 2)
+            else if(fieldNumber == 2)
             {
                 if(obj == null) { obj = new Protocol.S2C_PlayJobGacha.GachaData(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 Protocol.ItemInfo val2 = obj.item_info;

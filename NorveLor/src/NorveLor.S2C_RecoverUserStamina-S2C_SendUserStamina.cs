@@ -26,11 +26,11 @@ public sealed partial class NorveLor : TypeModel {
 	/// fields absent keep their current values. When obj is null, a new instance is created.
 	/// </summary>
 	private static global::Protocol.S2C_RecoverUserStamina Read(global::Protocol.S2C_RecoverUserStamina obj, ProtoReader source) {
-		int num;
+		int fieldNumber;
 		// A header of 0 marks the end of the stream or of the enclosing sub-item, and ends the
 		// loop.
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				case 1: {
 					// The instance is created only when the first field arrives and is registered
 					// with the reader through NoteObject.
@@ -68,9 +68,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_RemoveFacebookId Read(global::Protocol.S2C_RemoveFacebookId obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				// With no declared fields, every incoming field lands in extension data.
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_RemoveFacebookId(), source);
@@ -87,9 +87,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_RemoveUserFriendList Read(global::Protocol.S2C_RemoveUserFriendList obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_RemoveUserFriendList(), source);
 					source.AppendExtensionData(obj);
@@ -105,9 +105,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_ResetUserSequenceList Read(global::Protocol.S2C_ResetUserSequenceList obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_ResetUserSequenceList(), source);
 					source.AppendExtensionData(obj);
@@ -155,9 +155,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_SaleUserItem Read(global::Protocol.S2C_SaleUserItem obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				case 1: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SaleUserItem(), source);
 					obj.gold = source.ReadInt32();
@@ -225,9 +225,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_SaleUserMonster Read(global::Protocol.S2C_SaleUserMonster obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				case 1: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SaleUserMonster(), source);
 					obj.gain_gold = source.ReadInt32();
@@ -267,9 +267,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_Sample Read(global::Protocol.S2C_Sample obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				case 1: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_Sample(), source);
 					obj.int_value = source.ReadInt32();
@@ -310,9 +310,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_SearchUserData Read(global::Protocol.S2C_SearchUserData obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				case 1: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SearchUserData(), source);
 					global::System.Collections.Generic.List<global::Protocol.UserSimpleInfo> list = obj.user_simple_info;
@@ -344,9 +344,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_SendCoffinItem Read(global::Protocol.S2C_SendCoffinItem obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				default: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SendCoffinItem(), source);
 					source.AppendExtensionData(obj);
@@ -395,9 +395,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static global::Protocol.S2C_SendInvitationReward Read(global::Protocol.S2C_SendInvitationReward obj, ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 				case 1: {
 					if (obj == null) ProtoReader.NoteObject(obj = new global::Protocol.S2C_SendInvitationReward(), source);
 					obj.get_gem = source.ReadInt32();

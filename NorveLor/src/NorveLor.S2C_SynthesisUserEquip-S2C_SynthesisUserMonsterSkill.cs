@@ -70,10 +70,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
 	/// may be a merge target passed in by the caller, so it is created only when still null.
 	/// </summary>
 	static Protocol.S2C_SynthesisUserEquip Read(Protocol.S2C_SynthesisUserEquip obj, global::ProtoBuf.ProtoReader source) {
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch(num)
+			switch(fieldNumber)
 			{
 				// Unknown field numbers are stored as extension data instead of being dropped. The
 				// break leaves only the switch, so the loop goes on to the next header.
@@ -170,10 +170,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
 	/// fields go to extension data.
 	/// </summary>
 	static Protocol.S2C_SynthesisUserItem Read(Protocol.S2C_SynthesisUserItem obj, global::ProtoBuf.ProtoReader source) {
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch(num)
+			switch(fieldNumber)
 			{
 				default:
 				{
@@ -282,10 +282,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
 	/// entry starts from a fresh DeckInfo.
 	/// </summary>
 	static Protocol.S2C_SynthesisUserMonster Read(Protocol.S2C_SynthesisUserMonster obj, global::ProtoBuf.ProtoReader source) {
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch(num)
+			switch(fieldNumber)
 			{
 				default:
 				{
@@ -458,10 +458,10 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel {
 	/// entries in one pass.
 	/// </summary>
 	static Protocol.S2C_SynthesisUserMonsterEvolution Read(Protocol.S2C_SynthesisUserMonsterEvolution obj, global::ProtoBuf.ProtoReader source) {
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
-			switch(num)
+			switch(fieldNumber)
 			{
 				default:
 				{

@@ -475,13 +475,13 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static SequenceData Read(SequenceData instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			int num2;
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
 					if (instance == null)
 					{
@@ -576,22 +576,22 @@ public sealed partial class NorveLor : TypeModel
 
 	private static SessionInfo Read(SessionInfo instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			ulong num2;
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
 				int num3;
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
-						if (num != 4)
+						if (fieldNumber != 4)
 						{
-							if (num != 5)
+							if (fieldNumber != 5)
 							{
-								if (num != 6)
+								if (fieldNumber != 6)
 								{
 									if (instance == null)
 									{
@@ -740,21 +740,21 @@ public sealed partial class NorveLor : TypeModel
 
 	private static ShopItemData Read(ShopItemData instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			int num2;
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
-						if (num != 4)
+						if (fieldNumber != 4)
 						{
-							if (num != 5)
+							if (fieldNumber != 5)
 							{
-								if (num != 6)
+								if (fieldNumber != 6)
 								{
 									if (instance == null)
 									{
@@ -896,15 +896,15 @@ public sealed partial class NorveLor : TypeModel
 		// Holds the last decoded spell kind. If the field never appears, the instance keeps its
 		// own default.
 		BuySpellType buy_spell_type = default(BuySpellType);
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
 		{
 			int num2;
-			if (num != 1)
+			if (fieldNumber != 1)
 			{
-				if (num != 2)
+				if (fieldNumber != 2)
 				{
-					if (num != 3)
+					if (fieldNumber != 3)
 					{
 						if (instance == null)
 						{

@@ -57,10 +57,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         private static Protocol.StageData Read(Protocol.StageData obj, ProtoBuf.ProtoReader reader
         )
         {
-            int num;
+            int fieldNumber;
             // ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the
             // loop.
-            while ((num = reader.ReadFieldHeader()) > 0) switch(num)
+            while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch(fieldNumber)
             {
                 case 1:
                 {
@@ -281,10 +281,10 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
         private static Protocol.StageInfo Read(Protocol.StageInfo obj, ProtoBuf.ProtoReader reader
         )
         {
-            int num;
+            int fieldNumber;
             // StageInfo fields are numbered 1 to 9 with no gaps. Anything above 9 is kept as
             // extension data.
-            while ((num = reader.ReadFieldHeader()) > 0) switch(num)
+            while ((fieldNumber = reader.ReadFieldHeader()) > 0) switch(fieldNumber)
             {
                 case 1:
                 {

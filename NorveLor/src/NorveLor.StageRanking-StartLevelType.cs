@@ -8,12 +8,12 @@ public sealed partial class NorveLor : TypeModel {
         // in its own case before it is stored.
         Protocol.ResultDungeon result_dungeon0 = default;
         Protocol.ResultDungeonSituation result_dungeon_situation0 = default;
-        int num;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the message or sub-item, and that ends the loop.
         // A field number that appears twice is simply assigned again, so the last occurrence wins.
-        while ((num = source.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = source.ReadFieldHeader()) > 0) {
             Int64 temp;
-            switch (num) {
+            switch (fieldNumber) {
                 case 1:
                     // The instance is created only when the first field arrives. NoteObject
                     // registers it with the reader as soon as it exists. When the caller passes an
@@ -350,13 +350,13 @@ public sealed partial class NorveLor : TypeModel {
     }
 
     static Protocol.StageScore Read(Protocol.StageScore value, ProtoReader source) {
-        int num;
+        int fieldNumber;
         // Fields merge into a passed-in StageScore. A field missing from the input keeps its
         // current value, which is how the zero-skipping in Write appears on this side.
-        while ((num = source.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = source.ReadFieldHeader()) > 0) {
             Int64 temp;
             Int32 temp_1;
-            switch (num) {
+            switch (fieldNumber) {
                 case 1:
                     if (value == null) { value = new Protocol.StageScore(); ProtoReader.NoteObject(value, source); }
                     temp = source.ReadInt64();
@@ -559,11 +559,11 @@ public sealed partial class NorveLor : TypeModel {
     }
 
     static Protocol.StarData Read(Protocol.StarData value, ProtoReader source) {
-        int num;
+        int fieldNumber;
         // The loop has the same rules as the other message readers. Fields merge into a passed-in
         // StarData, the last duplicate wins, and unknown numbers go to extension data.
-        while ((num = source.ReadFieldHeader()) > 0) {
-            switch (num) {
+        while ((fieldNumber = source.ReadFieldHeader()) > 0) {
+            switch (fieldNumber) {
                 case 1:
                     if (value == null) { value = new Protocol.StarData(); ProtoReader.NoteObject(value, source); }
                     value.stage_id = source.ReadInt32();

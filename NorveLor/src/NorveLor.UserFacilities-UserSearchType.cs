@@ -72,11 +72,11 @@ public sealed partial class NorveLor : TypeModel {
 	/// wins.
 	/// </summary>
 	private static Protocol.UserFacilities Read(Protocol.UserFacilities ___obj, ProtoBuf.ProtoReader ___reader) {
-		int num;
+		int fieldNumber;
 		// ReadFieldHeader returns zero or less at the end of the current message or sub-item,
 		// which ends the loop.
-		while ((num = ___reader.ReadFieldHeader()) > 0) {
-			switch(num) {
+		while ((fieldNumber = ___reader.ReadFieldHeader()) > 0) {
+			switch(fieldNumber) {
 			case 1:
 				if (___obj == null) {
 					___obj = new Protocol.UserFacilities();
@@ -385,9 +385,9 @@ public sealed partial class NorveLor : TypeModel {
 	}
 
 	private static Protocol.UserInfo Read(Protocol.UserInfo ___obj, ProtoBuf.ProtoReader ___reader) {
-		int num;
-		while ((num = ___reader.ReadFieldHeader()) > 0) {
-			switch(num) {
+		int fieldNumber;
+		while ((fieldNumber = ___reader.ReadFieldHeader()) > 0) {
+			switch(fieldNumber) {
 			case 1:
 				if (___obj == null) {
 					___obj = new Protocol.UserInfo();
@@ -699,9 +699,9 @@ public sealed partial class NorveLor : TypeModel {
 	/// Same merge and last-one-wins rules as the other readers.
 	/// </summary>
 	private static Protocol.UserReceiveStaminaStatus Read(Protocol.UserReceiveStaminaStatus ___obj, ProtoBuf.ProtoReader ___reader) {
-		int num;
-		while ((num = ___reader.ReadFieldHeader()) > 0) {
-			switch(num) {
+		int fieldNumber;
+		while ((fieldNumber = ___reader.ReadFieldHeader()) > 0) {
+			switch(fieldNumber) {
 			case 1:
 				if (___obj == null) {
 					___obj = new Protocol.UserReceiveStaminaStatus();

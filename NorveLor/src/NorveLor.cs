@@ -80,10 +80,10 @@ public sealed partial class NorveLor : TypeModel {
 		// These locals persist across the loop. When a field repeats, the last occurrence wins.
 		Protocol.StageBonusType stageBonusType = default(Protocol.StageBonusType);
 		Protocol.RaidBonusType raidBonusType = default(Protocol.RaidBonusType);
-		int num;
+		int fieldNumber;
 		// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
-		while ((num = reader.ReadFieldHeader()) > 0) {
-			switch (num) {
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 			case 1:
 				// The message is created only when its first field arrives. NoteObject registers
 				// it with the reader before any nested read runs.
@@ -191,9 +191,9 @@ public sealed partial class NorveLor : TypeModel {
 	}
 	private static Protocol.C2S_AddDirectUserData Read( Protocol.C2S_AddDirectUserData value, ProtoBuf.ProtoReader reader) {
 		Protocol.AddDirectType addDirectType = default(Protocol.AddDirectType);
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddDirectUserData(), reader); }
 				int addDirectValue = reader.ReadInt32();
@@ -247,9 +247,9 @@ public sealed partial class NorveLor : TypeModel {
 	}
 	private static Protocol.C2S_AddFriend Read( Protocol.C2S_AddFriend value, ProtoBuf.ProtoReader reader) {
 		Protocol.UserSearchType userSearchType = default(Protocol.UserSearchType);
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AddFriend(), reader); }
 				int userSearchValue = reader.ReadInt32();
@@ -303,9 +303,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(value, writer);
 	}
 	private static Protocol.C2S_AgreeFriend Read( Protocol.C2S_AgreeFriend value, ProtoBuf.ProtoReader reader) {
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_AgreeFriend(), reader); }
 				value.target_user_id = reader.ReadInt64();
@@ -336,9 +336,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(value, writer);
 	}
 	private static Protocol.C2S_ApplyFriend Read( Protocol.C2S_ApplyFriend value, ProtoBuf.ProtoReader reader) {
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_ApplyFriend(), reader); }
 				value.target_user_id = reader.ReadInt64();
@@ -461,9 +461,9 @@ public sealed partial class NorveLor : TypeModel {
 		ProtoWriter.AppendExtensionData(value, writer);
 	}
 	private static Protocol.C2S_BuyUserGold Read( Protocol.C2S_BuyUserGold value, ProtoBuf.ProtoReader reader) {
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int fieldNumber;
+		while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+			switch (fieldNumber) {
 			case 1:
 				if (value == null) { ProtoReader.NoteObject(value = new Protocol.C2S_BuyUserGold(), reader); }
 				value.user_id = reader.ReadInt64();
