@@ -691,9 +691,9 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 			}
 		}
 		if (a.user_id_list != null) {
-			foreach (long num in a.user_id_list) {
+			foreach (long userId in a.user_id_list) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
-				ProtoBuf.ProtoWriter.WriteInt64(num, b);
+				ProtoBuf.ProtoWriter.WriteInt64(userId, b);
 			}
 		}
 		int line_send = a.line_send;

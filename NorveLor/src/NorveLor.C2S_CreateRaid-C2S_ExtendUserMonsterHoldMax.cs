@@ -71,14 +71,14 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 								// are accepted.
 								if (source.WireType == ProtoBuf.WireType.String)
 								{
-									ProtoBuf.SubItemToken num2 = ProtoBuf.ProtoReader.StartSubItem(source);
+									ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 									// HasSubValue turns false at the end of the packed block, so
 									// an empty block adds no values.
 									while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 									{
 										user_id_list.Add(source.ReadInt64());
 									}
-									ProtoBuf.ProtoReader.EndSubItem(num2, source);
+									ProtoBuf.ProtoReader.EndSubItem(token, source);
 								}
 								else
 								{
@@ -343,12 +343,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
 						// C2S_CreateRaid.
 						if (source.WireType == ProtoBuf.WireType.String)
 						{
-							ProtoBuf.SubItemToken num2 = ProtoBuf.ProtoReader.StartSubItem(source);
+							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 							while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
 							{
 								recommend_user_id.Add(source.ReadInt64());
 							}
-							ProtoBuf.ProtoReader.EndSubItem(num2, source);
+							ProtoBuf.ProtoReader.EndSubItem(token, source);
 						}
 						else
 						{

@@ -677,12 +677,12 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel
             List<long> userIds = instance.user_ids;
             if (userIds != null)
             {
-                foreach (long num5 in userIds)
+                foreach (long userId in userIds)
                 {
                     // Ids are written unpacked, one field-2 header (0x10) per id. The reader also
                     // accepts the packed form.
                     ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-                    ProtoBuf.ProtoWriter.WriteInt64(num5, dest);
+                    ProtoBuf.ProtoWriter.WriteInt64(userId, dest);
                 }
             }
         }

@@ -115,14 +115,14 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 				List<long> list = instance.facebook_id;
 				if (list != null)
 				{
-					var iter__ = list.GetEnumerator();
-					while (iter__.MoveNext())
+					var enumerator = list.GetEnumerator();
+					while (enumerator.MoveNext())
 						{
-							var kvp = iter__.Current;
+							var item = enumerator.Current;
 // facebook_id
 							{
 								long val;
-								val = kvp;
+								val = item;
 								// Elements are written unpacked, each with its own header 0x10
 								// (field 2 << 3 | varint 0). Zero elements are written too,
 								// because the default check applies only to single fields.
@@ -254,16 +254,16 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 				List<global::Protocol.ItemInfo> list = instance.add_item_info;
 				if (list != null)
 				{
-					var iter__ = list.GetEnumerator();
-					while (iter__.MoveNext())
+					var enumerator = list.GetEnumerator();
+					while (enumerator.MoveNext())
 						{
-							var kvp = iter__.Current;
+							var item = enumerator.Current;
 							// add_item_info
 							ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 							// This writes header 0x12 (field 2 << 3 | 2), then a length prefix
 							// that is settled when EndSubItem runs after the nested Write.
-							SubItemToken writeToken = ProtoWriter.StartSubItem(kvp, dest);
-							Write(kvp, dest);
+							SubItemToken writeToken = ProtoWriter.StartSubItem(item, dest);
+							Write(item, dest);
 							ProtoWriter.EndSubItem(writeToken, dest);
 						}
 				}
@@ -272,14 +272,14 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 				List<global::Protocol.ItemInfo> list = instance.del_item_info;
 				if (list != null)
 				{
-					var iter__ = list.GetEnumerator();
-					while (iter__.MoveNext())
+					var enumerator = list.GetEnumerator();
+					while (enumerator.MoveNext())
 						{
-							var kvp = iter__.Current;
+							var item = enumerator.Current;
 							// del_item_info
 							ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-							SubItemToken writeToken = ProtoWriter.StartSubItem(kvp, dest);
-							Write(kvp, dest);
+							SubItemToken writeToken = ProtoWriter.StartSubItem(item, dest);
+							Write(item, dest);
 							ProtoWriter.EndSubItem(writeToken, dest);
 						}
 				}
@@ -517,14 +517,14 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel{
 				List<global::Protocol.ItemInfo> list = instance.bag_item;
 				if (list != null)
 				{
-					var iter__ = list.GetEnumerator();
-					while (iter__.MoveNext())
+					var enumerator = list.GetEnumerator();
+					while (enumerator.MoveNext())
 						{
-							var kvp = iter__.Current;
+							var item = enumerator.Current;
 							// bag_item
 							ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-							SubItemToken writeToken = ProtoWriter.StartSubItem(kvp, dest);
-							Write(kvp, dest);
+							SubItemToken writeToken = ProtoWriter.StartSubItem(item, dest);
+							Write(item, dest);
 							ProtoWriter.EndSubItem(writeToken, dest);
 						}
 				}
