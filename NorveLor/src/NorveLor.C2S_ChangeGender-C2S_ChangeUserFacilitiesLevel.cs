@@ -40,25 +40,25 @@ public sealed partial class NorveLor : TypeModel
 						obj = new C2S_ChangeGender();
 						ProtoReader.NoteObject(obj, reader);
 					}
-					int num2 = reader.ReadInt32();
+					int rawValue = reader.ReadInt32();
 					// The wire values 0, 1 and 2 map to MALE, FEMALE and INVISIBLE. Any other
 					// number throws, so gender_type is never given an unlisted value from the
 					// stream.
-					if (num2 == 0)
+					if (rawValue == 0)
 					{
 						genderType = GenderType.GENDER_TYPE_NONE;
 					}
-					else if (num2 == 1)
+					else if (rawValue == 1)
 					{
 						genderType = GenderType.GENDER_TYPE_MALE;
 					}
-					else if (num2 == 2)
+					else if (rawValue == 2)
 					{
 						genderType = GenderType.GENDER_TYPE_FEMALE;
 					}
 					else
 					{
-						reader.ThrowEnumException(typeof(GenderType), num2);
+						reader.ThrowEnumException(typeof(GenderType), rawValue);
 					}
 					obj.gender_type = genderType;
 				}

@@ -40,8 +40,8 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserFacilitiesLevel();
 					ProtoReader.NoteObject(a, b);
 				}
-				int num2 = b.ReadInt32();
-				switch (num2)
+				int rawValue = b.ReadInt32();
+				switch (rawValue)
 				{
 				case 0:
 					facilitiesType = FacilitiesType.FACILITIES_TYPE_NONE;
@@ -74,7 +74,7 @@ public sealed partial class NorveLor : TypeModel
 					facilitiesType = FacilitiesType.FACILITIES_TYPE_POT;
 					break;
 				default:
-					b.ThrowEnumException(typeof(FacilitiesType), num2);
+					b.ThrowEnumException(typeof(FacilitiesType), rawValue);
 					break;
 				}
 				a.facilities_type = facilitiesType;
@@ -749,8 +749,8 @@ public sealed partial class NorveLor : TypeModel
 					a = new C2S_ChangeUserOption();
 					ProtoReader.NoteObject(a, b);
 				}
-				int num2 = b.ReadInt32();
-				switch (num2)
+				int rawValue = b.ReadInt32();
+				switch (rawValue)
 				{
 				case 0:
 					language_type = LanguageType.LANGUAGE_TYPE_NONE;
@@ -762,7 +762,7 @@ public sealed partial class NorveLor : TypeModel
 					language_type = LanguageType.LANGUAGE_TYPE_JAPANESE;
 					break;
 				default:
-					b.ThrowEnumException(typeof(LanguageType), num2);
+					b.ThrowEnumException(typeof(LanguageType), rawValue);
 					break;
 				}
 				a.language_type = language_type;

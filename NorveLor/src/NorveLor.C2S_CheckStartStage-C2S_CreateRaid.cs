@@ -122,18 +122,18 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 							num = b.FieldNumber;
 							do {
 								System.Collections.Generic.List<Protocol.StartOptionType> list2 = list;
-								int num4 = b.ReadInt32();
-								if (num4 == 0) {
+								int rawValue = b.ReadInt32();
+								if (rawValue == 0) {
 									i = Protocol.StartOptionType.START_OPTION_TYPE_NONE;
 								}
-								else if (num4 == 1) {
+								else if (rawValue == 1) {
 									i = Protocol.StartOptionType.START_OPTION_TYPE_SATIETY;
 								}
-								else if (num4 == 2) {
+								else if (rawValue == 2) {
 									i = Protocol.StartOptionType.START_OPTION_TYPE_AUTO;
 								}
 								else {
-									b.ThrowEnumException(typeof(Protocol.StartOptionType), num4);
+									b.ThrowEnumException(typeof(Protocol.StartOptionType), rawValue);
 								}
 								list2.Add(i);
 							}
@@ -593,22 +593,22 @@ public sealed partial class NorveLor : ProtoBuf.Meta.TypeModel {
 					a = new Protocol.C2S_CreateChara();
 					ProtoBuf.ProtoReader.NoteObject(a, b);
 				}
-				int num2 = b.ReadInt32();
+				int rawValue = b.ReadInt32();
 				////checkDefined block
-				if (num2 == 0) {
+				if (rawValue == 0) {
 					platform_type = Protocol.PlatformType.PLATFORM_TYPE_NONE;
 				}
-				else if (num2 == 1) {
+				else if (rawValue == 1) {
 					platform_type = Protocol.PlatformType.PLATFORM_TYPE_ANDROID;
 				}
-				else if (num2 == 2) {
+				else if (rawValue == 2) {
 					platform_type = Protocol.PlatformType.PLATFORM_TYPE_IOS;
 				}
-				else if (num2 == 3) {
+				else if (rawValue == 3) {
 					platform_type = Protocol.PlatformType.PLATFORM_TYPE_WEBPLAYER;
 				}
 				else {
-					b.ThrowEnumException(typeof(Protocol.PlatformType), num2);
+					b.ThrowEnumException(typeof(Protocol.PlatformType), rawValue);
 				}
 				a.platform_type = platform_type;
 			}

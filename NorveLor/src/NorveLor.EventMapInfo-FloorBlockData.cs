@@ -282,13 +282,13 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         /// </summary>
         private static global::Protocol.FacilitiesType Read(global::Protocol.FacilitiesType obj, global::ProtoBuf.ProtoReader reader)
         {
-            int num = reader.ReadInt32();
-            switch (num)
+            int rawValue = reader.ReadInt32();
+            switch (rawValue)
             {
                 default:
                     // For a number outside 0 to 9, the throw ends the read. The return after it
                     // exists only so the method compiles.
-                    reader.ThrowEnumException(typeof (global::Protocol.FacilitiesType), num);
+                    reader.ThrowEnumException(typeof (global::Protocol.FacilitiesType), rawValue);
                     return default (global::Protocol.FacilitiesType);
                 case 0:
                     return global::Protocol.FacilitiesType.FACILITIES_TYPE_NONE;
@@ -346,11 +346,11 @@ public sealed partial class NorveLor : global::ProtoBuf.Meta.TypeModel
         /// </summary>
         private static global::Protocol.Failed_reason Read(global::Protocol.Failed_reason obj, global::ProtoBuf.ProtoReader reader)
         {
-            int num = reader.ReadInt32();
-            switch (num)
+            int rawValue = reader.ReadInt32();
+            switch (rawValue)
             {
                 default:
-                    reader.ThrowEnumException(typeof (global::Protocol.Failed_reason), num);
+                    reader.ThrowEnumException(typeof (global::Protocol.Failed_reason), rawValue);
                     return default (global::Protocol.Failed_reason);
                 case 0:
                     return global::Protocol.Failed_reason.FAILED_REASON_NONE;

@@ -180,8 +180,8 @@ public sealed partial class NorveLor : TypeModel
 					// Ids 0 to 2 map to GenderUnknow, GenderMale and GenderFemale. Any other
 					// number throws here and aborts the whole read.
 					global::Protocol.GenderType genderType = 0;
-					int num6 = b.ReadInt32();
-					switch (num6)
+					int rawValue = b.ReadInt32();
+					switch (rawValue)
 					{
 					case 0:
 						genderType = global::Protocol.GenderType.GENDER_TYPE_NONE;
@@ -193,7 +193,7 @@ public sealed partial class NorveLor : TypeModel
 						genderType = global::Protocol.GenderType.GENDER_TYPE_FEMALE;
 						break;
 					default:
-						b.ThrowEnumException(typeof(global::Protocol.GenderType), num6);
+						b.ThrowEnumException(typeof(global::Protocol.GenderType), rawValue);
 						break;
 					}
 					global::Protocol.GenderType genderType2 = genderType;
@@ -251,8 +251,8 @@ public sealed partial class NorveLor : TypeModel
 	private static global::Protocol.LanguageType Read(global::Protocol.LanguageType a, global::ProtoBuf.ProtoReader b)
 	{
 		global::Protocol.LanguageType result = 0;
-		int num = b.ReadInt32();
-		switch (num)
+		int rawValue = b.ReadInt32();
+		switch (rawValue)
 		{
 		case 0:
 			result = global::Protocol.LanguageType.LANGUAGE_TYPE_NONE;
@@ -264,7 +264,7 @@ public sealed partial class NorveLor : TypeModel
 			result = global::Protocol.LanguageType.LANGUAGE_TYPE_JAPANESE;
 			break;
 		default:
-			b.ThrowEnumException(typeof(global::Protocol.LanguageType), num);
+			b.ThrowEnumException(typeof(global::Protocol.LanguageType), rawValue);
 			break;
 		}
 		return result;
@@ -427,8 +427,8 @@ public sealed partial class NorveLor : TypeModel
 	private static global::Protocol.LocationMatchStatusType Read(global::Protocol.LocationMatchStatusType a, global::ProtoBuf.ProtoReader b)
 	{
 		global::Protocol.LocationMatchStatusType result = 0;
-		int num = b.ReadInt32();
-		switch (num)
+		int rawValue = b.ReadInt32();
+		switch (rawValue)
 		{
 		case 0:
 			result = global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE;
@@ -443,7 +443,7 @@ public sealed partial class NorveLor : TypeModel
 			result = global::Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH;
 			break;
 		default:
-			b.ThrowEnumException(typeof(global::Protocol.LocationMatchStatusType), num);
+			b.ThrowEnumException(typeof(global::Protocol.LocationMatchStatusType), rawValue);
 			break;
 		}
 		return result;
@@ -482,8 +482,8 @@ public sealed partial class NorveLor : TypeModel
 	private static global::Protocol.MapFlag Read(global::Protocol.MapFlag a, global::ProtoBuf.ProtoReader b)
 	{
 		global::Protocol.MapFlag result = 0;
-		int num = b.ReadInt32();
-		switch (num)
+		int rawValue = b.ReadInt32();
+		switch (rawValue)
 		{
 		case 0:
 			result = global::Protocol.MapFlag.MAP_FLAG_NONE;
@@ -498,7 +498,7 @@ public sealed partial class NorveLor : TypeModel
 			result = global::Protocol.MapFlag.MAP_FLAG_HIDE;
 			break;
 		default:
-			b.ThrowEnumException(typeof(global::Protocol.MapFlag), num);
+			b.ThrowEnumException(typeof(global::Protocol.MapFlag), rawValue);
 			break;
 		}
 		return result;
@@ -528,10 +528,10 @@ public sealed partial class NorveLor : TypeModel
 	private static global::Protocol.MapState Read(global::Protocol.MapState a, global::ProtoBuf.ProtoReader b)
 	{
 		global::Protocol.MapState result = 0;
-		int num = b.ReadInt32();
-		if (num != 0)
+		int rawValue = b.ReadInt32();
+		if (rawValue != 0)
 		{
-			b.ThrowEnumException(typeof(global::Protocol.MapState), num);
+			b.ThrowEnumException(typeof(global::Protocol.MapState), rawValue);
 		}
 		else
 		{
@@ -708,8 +708,8 @@ public sealed partial class NorveLor : TypeModel
 							// This line clears any value left over from an earlier field 4 in the
 							// same message before the new varint is decoded.
 							missionStatusType = 0;
-							int num = b.ReadInt32();
-							switch (num)
+							int rawValue = b.ReadInt32();
+							switch (rawValue)
 							{
 							case 0:
 								missionStatusType = global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_NONE;
@@ -724,7 +724,7 @@ public sealed partial class NorveLor : TypeModel
 								missionStatusType = global::Protocol.MissionStatusType.MISSION_STATUS_TYPE_GAIN;
 								break;
 							default:
-								b.ThrowEnumException(typeof(global::Protocol.MissionStatusType), num);
+								b.ThrowEnumException(typeof(global::Protocol.MissionStatusType), rawValue);
 								break;
 							}
 							global::Protocol.MissionStatusType missionStatusType2 = missionStatusType;

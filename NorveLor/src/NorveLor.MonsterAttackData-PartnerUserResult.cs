@@ -292,8 +292,8 @@ public sealed partial class NorveLor : TypeModel
 				// it, and any other number throws. The preload only matters if ThrowEnumException
 				// were to return.
 				var rewardType = instance.reward_type;
-				int num2;
-				switch (num2 = source.ReadInt32())
+				int rawValue;
+				switch (rawValue = source.ReadInt32())
 				{
 				case 0:
 					rewardType = Protocol.RewardType.REWARD_TYPE_NONE;
@@ -317,7 +317,7 @@ public sealed partial class NorveLor : TypeModel
 					// Unknown wire values, including ones sent by a newer peer, throw instead of
 					// going to extension data. Adding a RewardType on the server therefore breaks
 					// older readers that meet it.
-					source.ThrowEnumException(typeof(Protocol.RewardType), num2);
+					source.ThrowEnumException(typeof(Protocol.RewardType), rawValue);
 					break;
 				}
 				instance.reward_type = rewardType;
@@ -730,8 +730,8 @@ public sealed partial class NorveLor : TypeModel
 	/// </summary>
 	private static Protocol.PartnerSelectType Read(Protocol.PartnerSelectType instance, ProtoReader source)
 	{
-		int num;
-		switch (num = source.ReadInt32())
+		int rawValue;
+		switch (rawValue = source.ReadInt32())
 		{
 		case 0:
 			instance = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_NONE;
@@ -743,7 +743,7 @@ public sealed partial class NorveLor : TypeModel
 			instance = Protocol.PartnerSelectType.PARTNER_SELECT_TYPE_RANDOM;
 			break;
 		default:
-			source.ThrowEnumException(typeof(Protocol.PartnerSelectType), num);
+			source.ThrowEnumException(typeof(Protocol.PartnerSelectType), rawValue);
 			break;
 		}
 		return instance;

@@ -198,31 +198,31 @@ public sealed partial class NorveLor : TypeModel
 	private static PayType Read(PayType obj, ProtoReader reader)
 	{
 		PayType result = default(PayType);
-		int num = reader.ReadInt32();
-		if (num == 0)
+		int rawValue = reader.ReadInt32();
+		if (rawValue == 0)
 		{
 			result = PayType.PAY_TYPE_NONE;
 		}
-		else if (num == 1)
+		else if (rawValue == 1)
 		{
 			result = PayType.PAY_TYPE_GEM;
 		}
-		else if (num == 2)
+		else if (rawValue == 2)
 		{
 			result = PayType.PAY_TYPE_GOLD;
 		}
-		else if (num == 3)
+		else if (rawValue == 3)
 		{
 			result = PayType.PAY_TYPE_FRIEND_POINT;
 		}
 		else
 		{
-			if (num != 4)
+			if (rawValue != 4)
 			{
 				// Any number outside 0 to 4 raises an error rather than being kept as an unnamed
 				// value. A peer that adds a new code will break this reader until the mapping is
 				// extended.
-				reader.ThrowEnumException(typeof(PayType), num);
+				reader.ThrowEnumException(typeof(PayType), rawValue);
 				return result;
 			}
 			result = PayType.PAY_TYPE_FREE;
@@ -262,25 +262,25 @@ public sealed partial class NorveLor : TypeModel
 	private static PlatformType Read(PlatformType obj, ProtoReader reader)
 	{
 		PlatformType result = default(PlatformType);
-		int num = reader.ReadInt32();
-		if (num == 0)
+		int rawValue = reader.ReadInt32();
+		if (rawValue == 0)
 		{
 			result = PlatformType.PLATFORM_TYPE_NONE;
 		}
-		else if (num == 1)
+		else if (rawValue == 1)
 		{
 			result = PlatformType.PLATFORM_TYPE_ANDROID;
 		}
-		else if (num == 2)
+		else if (rawValue == 2)
 		{
 			result = PlatformType.PLATFORM_TYPE_IOS;
 		}
 		else
 		{
-			if (num != 3)
+			if (rawValue != 3)
 			{
 				// Values outside 0 to 3 throw.
-				reader.ThrowEnumException(typeof(PlatformType), num);
+				reader.ThrowEnumException(typeof(PlatformType), rawValue);
 				return result;
 			}
 			result = PlatformType.PLATFORM_TYPE_WEBPLAYER;
@@ -320,25 +320,25 @@ public sealed partial class NorveLor : TypeModel
 	private static PlayerAgeType Read(PlayerAgeType obj, ProtoReader reader)
 	{
 		PlayerAgeType result = default(PlayerAgeType);
-		int num = reader.ReadInt32();
-		if (num == 0)
+		int rawValue = reader.ReadInt32();
+		if (rawValue == 0)
 		{
 			result = PlayerAgeType.PLAYER_AGE_TYPE_NONE;
 		}
-		else if (num == 1)
+		else if (rawValue == 1)
 		{
 			result = PlayerAgeType.PLAYER_AGE_TYPE_UNDER_16;
 		}
-		else if (num == 2)
+		else if (rawValue == 2)
 		{
 			result = PlayerAgeType.PLAYER_AGE_TYPE_UNDER_20;
 		}
 		else
 		{
-			if (num != 3)
+			if (rawValue != 3)
 			{
 				// Values outside 0 to 3 throw.
-				reader.ThrowEnumException(typeof(PlayerAgeType), num);
+				reader.ThrowEnumException(typeof(PlayerAgeType), rawValue);
 				return result;
 			}
 			result = PlayerAgeType.PLAYER_AGE_TYPE_OVER_20;

@@ -710,8 +710,8 @@ public sealed partial class NorveLor : TypeModel
     private static global::Protocol.RaidSystemStatusType Read(global::Protocol.RaidSystemStatusType value, global::ProtoBuf.ProtoReader source)
     {
         global::Protocol.RaidSystemStatusType item = default(global::Protocol.RaidSystemStatusType);
-        global::System.Int32 num = source.ReadInt32();
-        switch (num)
+        global::System.Int32 rawValue = source.ReadInt32();
+        switch (rawValue)
         {
             case 0:
                 {
@@ -742,7 +742,7 @@ public sealed partial class NorveLor : TypeModel
                 {
                     // Numbers outside 0 to 4 throw, so item never returns a default for unknown
                     // input.
-                    source.ThrowEnumException(typeof(global::Protocol.RaidSystemStatusType), num);
+                    source.ThrowEnumException(typeof(global::Protocol.RaidSystemStatusType), rawValue);
                     break;
                 }
         }

@@ -325,8 +325,8 @@ using ProtoBuf.Meta;
             // The default only matters if the exception path returns. Every accepted number
             // assigns a member explicitly.
             global::Protocol.ResultCode result = default(global::Protocol.ResultCode);
-            int num = reader.ReadInt32();
-            switch (num)
+            int rawValue = reader.ReadInt32();
+            switch (rawValue)
             {
                 case -1:
                     result = global::Protocol.ResultCode.RESULT_CODE_ERROR_INVALID_PARAM;
@@ -552,7 +552,7 @@ using ProtoBuf.Meta;
                 // from the server fail loudly here until a case is added on both the read and
                 // write side.
                 default:
-                    reader.ThrowEnumException(typeof(global::Protocol.ResultCode), num);
+                    reader.ThrowEnumException(typeof(global::Protocol.ResultCode), rawValue);
                     break;
             }
             return result;
@@ -637,8 +637,8 @@ using ProtoBuf.Meta;
         private static global::Protocol.ResultDungeon Read(global::Protocol.ResultDungeon value, global::ProtoBuf.ProtoReader reader)
         {
             global::Protocol.ResultDungeon result = default(global::Protocol.ResultDungeon);
-            int num = reader.ReadInt32();
-            switch (num)
+            int rawValue = reader.ReadInt32();
+            switch (rawValue)
             {
                 case 0:
                     result = global::Protocol.ResultDungeon.TX_DG_RESULT_R000;
@@ -697,7 +697,7 @@ using ProtoBuf.Meta;
                 // Unknown dungeon codes throw instead of falling back to RES_DUNGEON_OK, which is
                 // also the zero default.
                 default:
-                    reader.ThrowEnumException(typeof(global::Protocol.ResultDungeon), num);
+                    reader.ThrowEnumException(typeof(global::Protocol.ResultDungeon), rawValue);
                     break;
             }
             return result;
@@ -776,8 +776,8 @@ using ProtoBuf.Meta;
         private static global::Protocol.ResultDungeonSituation Read(global::Protocol.ResultDungeonSituation value, global::ProtoBuf.ProtoReader reader)
         {
             global::Protocol.ResultDungeonSituation result = default(global::Protocol.ResultDungeonSituation);
-            int num = reader.ReadInt32();
-            switch (num)
+            int rawValue = reader.ReadInt32();
+            switch (rawValue)
             {
                 case 0:
                     result = global::Protocol.ResultDungeonSituation.TX_DG_RESULT_S000;
@@ -830,7 +830,7 @@ using ProtoBuf.Meta;
                 // Unknown situation codes throw instead of defaulting to
                 // RES_DUNGEON_SITUATION_DONE, which is the zero value.
                 default:
-                    reader.ThrowEnumException(typeof(global::Protocol.ResultDungeonSituation), num);
+                    reader.ThrowEnumException(typeof(global::Protocol.ResultDungeonSituation), rawValue);
                     break;
             }
             return result;

@@ -465,12 +465,12 @@ public sealed partial class NorveLor : TypeModel
                 case 7:
                     {
                         if (obj == null) { obj = new global::Protocol.S2C_CreateChara(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
-                        int num2 = reader.ReadInt32();
+                        int rawValue = reader.ReadInt32();
                         global::Protocol.LanguageType val;
                         // This is the inverse of the writer's table: 0, 1 and 2 map to NO_SET, JA
                         // and EN. Any other number throws rather than storing an undefined enum
                         // value.
-                        switch (num2)
+                        switch (rawValue)
                         {
                             case 0:
                                 val = global::Protocol.LanguageType.LANGUAGE_TYPE_NONE; break;
@@ -481,7 +481,7 @@ public sealed partial class NorveLor : TypeModel
                             default:
                                 // ThrowEnumException always throws. The assignment after it exists
                                 // only to satisfy the compiler's definite-assignment rule.
-                                reader.ThrowEnumException(typeof(global::Protocol.LanguageType), num2); val = default(global::Protocol.LanguageType); break;
+                                reader.ThrowEnumException(typeof(global::Protocol.LanguageType), rawValue); val = default(global::Protocol.LanguageType); break;
                         }
                         obj.language_type = val;
                         break;

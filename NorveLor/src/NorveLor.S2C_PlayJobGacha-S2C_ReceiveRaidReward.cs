@@ -384,14 +384,14 @@ public sealed partial class NorveLor : TypeModel
                 if(obj == null) { obj = new Protocol.S2C_PlayLocationGacha(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 // Wire values 0 to 3 map to NO_MATCH, MATCH, MATCH_SP and MATCH_LP. Any other
                 // number throws, so an unknown status does not pass through as a bare cast.
-                int num2 = reader.ReadInt32();
-                switch(num2)
+                int rawValue = reader.ReadInt32();
+                switch(rawValue)
                 {
                     case 0: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE; break;
                     case 1: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY; break;
                     case 2: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT; break;
                     case 3: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH; break;
-                    default: reader.ThrowEnumException(typeof(Protocol.LocationMatchStatusType), num2); break;
+                    default: reader.ThrowEnumException(typeof(Protocol.LocationMatchStatusType), rawValue); break;
                 }
                 obj.locationMatchStatusType = locationMatchStatusType;
             }
@@ -498,14 +498,14 @@ public sealed partial class NorveLor : TypeModel
                 if(obj == null) { obj = new Protocol.S2C_PlayLocationGachaMulti(); ProtoBuf.ProtoReader.NoteObject(obj, reader); }
                 // An unknown wire value throws here, so the enum mapping must stay in step with
                 // the writer above.
-                int num2 = reader.ReadInt32();
-                switch(num2)
+                int rawValue = reader.ReadInt32();
+                switch(rawValue)
                 {
                     case 0: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_NONE; break;
                     case 1: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_ENTRY; break;
                     case 2: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_WAIT; break;
                     case 3: locationMatchStatusType = Protocol.LocationMatchStatusType.LOCATION_MATCH_STATUS_TYPE_MATCH; break;
-                    default: reader.ThrowEnumException(typeof(Protocol.LocationMatchStatusType), num2); break;
+                    default: reader.ThrowEnumException(typeof(Protocol.LocationMatchStatusType), rawValue); break;
                 }
                 obj.locationMatchStatusType = locationMatchStatusType;
             }

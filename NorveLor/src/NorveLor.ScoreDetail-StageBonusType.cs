@@ -420,8 +420,8 @@ public sealed partial class NorveLor : TypeModel
 	private static SelectDeckType Read(SelectDeckType _, ProtoReader source)
 	{
 		SelectDeckType result = default(SelectDeckType);
-		int num = source.ReadInt32();
-		switch (num)
+		int rawValue = source.ReadInt32();
+		switch (rawValue)
 		{
 		case 0:
 			result = SelectDeckType.SELECT_DECK_TYPE_NONE;
@@ -436,7 +436,7 @@ public sealed partial class NorveLor : TypeModel
 			result = SelectDeckType.SELECT_DECK_TYPE_MAIN;
 			break;
 		default:
-			source.ThrowEnumException(typeof(SelectDeckType), num);
+			source.ThrowEnumException(typeof(SelectDeckType), rawValue);
 			break;
 		}
 		return result;
@@ -1014,8 +1014,8 @@ public sealed partial class NorveLor : TypeModel
 	private static StageBonusType Read(StageBonusType _, ProtoReader source)
 	{
 		StageBonusType result = default(StageBonusType);
-		int num = source.ReadInt32();
-		switch (num)
+		int rawValue = source.ReadInt32();
+		switch (rawValue)
 		{
 		case 0:
 			result = StageBonusType.STAGE_BONUS_TYPE_NONE;
@@ -1036,7 +1036,7 @@ public sealed partial class NorveLor : TypeModel
 			result = StageBonusType.STAGE_BONUS_TYPE_LUCK_MAX;
 			break;
 		default:
-			source.ThrowEnumException(typeof(StageBonusType), num);
+			source.ThrowEnumException(typeof(StageBonusType), rawValue);
 			break;
 		}
 		return result;
