@@ -30,7 +30,7 @@ public class AcAreaStatus : Singleton<AcAreaStatus>
 
 	private IEnumerator _playEffectGetGem(Vector3 aPosition)
 	{
-		GameObject goEffect = Instantiate(m_pfbEffectGetGem) as GameObject;
+		GameObject goEffect = Instantiate(m_pfbEffectGetGem);
 		goEffect.transform.SetParent(transform, false);
 		goEffect.transform.position = aPosition;
 		iTween.MoveTo(goEffect, iTween.Hash(

@@ -247,7 +247,7 @@ public class AcCommonReturnButton : AcWindowBase<AcCommonReturnButton>
             // changes.
             if (m_monsterIcon == null)
             {
-                var obj = GameObject.Instantiate(m_pfbMonsterIcon) as GameObject;
+                var obj = GameObject.Instantiate(m_pfbMonsterIcon);
                 m_monsterIcon = obj.GetComponent<AcMonsterIcon>();
                 obj.transform.SetParent(m_tfMonsterIconRoot, false);
             }

@@ -610,7 +610,7 @@ public class AcDeckEditManager : MonoBehaviour
 	}
 	private GameObject _createMonsterListIconCursor()
 	{
-		GameObject icon = GameObject.Instantiate( m_prefabCursorMonsterListIcon ) as GameObject;
+		GameObject icon = GameObject.Instantiate( m_prefabCursorMonsterListIcon );
 		icon.transform.localScale = Vector3.one;
 
 		return icon;

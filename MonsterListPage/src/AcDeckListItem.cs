@@ -22,7 +22,7 @@ public class AcDeckListItem : MonoBehaviour
         m_monsterTap = aMonsterTap;
         // aI is taken as a 1-based deck position, which matches how the caller passes i + 1.
         m_deckPos = (EDeckPos) aI;
-        GameObject monsterIcon = GameObject.Instantiate(m_prefabMonsterIcon) as GameObject;
+        GameObject monsterIcon = GameObject.Instantiate(m_prefabMonsterIcon);
 
         var tra = monsterIcon.transform;
         // The icon is placed under this item at its origin with unit scale, so it inherits the

@@ -59,7 +59,7 @@ public class AcDeckListWindow : MonoBehaviour
         for (int i = 0; i < 3; ++i)
         {
             AcUnitInfo _unitInfo = aDeck[i];
-            GameObject _prefab = GameObject.Instantiate(m_prefabDeckListItem) as GameObject;
+            GameObject _prefab = GameObject.Instantiate(m_prefabDeckListItem);
             Transform _transform = _prefab.transform;
             _transform.parent = m_grid.transform;
             _transform.localPosition = Vector3.zero;

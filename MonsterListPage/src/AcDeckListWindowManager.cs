@@ -114,7 +114,7 @@ public class AcDeckListWindowManager : MonoBehaviour
         // the selected panel is in view.
         for (int i = 0; i < 6; ++i)
         {
-            GameObject prefabDeckArea = GameObject.Instantiate(m_prefabDeckAreaWindow) as GameObject;
+            GameObject prefabDeckArea = GameObject.Instantiate(m_prefabDeckAreaWindow);
             AcDeckListWindow component = prefabDeckArea.GetComponent<AcDeckListWindow>();
             component.transform.SetParent(m_tfDeckAreaWindowRoot, false);
             component.transform.localPosition = new Vector3(640 * i, 0, 0);

@@ -354,10 +354,10 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
         m_container.localRotation = Quaternion.identity;
 
         //障害物ブロック・鉱石の出方の偏り
-        m_gimmickDeviation = (EDgGimmickDeviation)(UnityEngine.Random.Range(0, 2) == 0 ? EDgGimmickDeviation.Left : EDgGimmickDeviation.Right);
+        m_gimmickDeviation = UnityEngine.Random.Range(0, 2) == 0 ? EDgGimmickDeviation.Left : EDgGimmickDeviation.Right;
 
         //デバッグで管理クラスに情報残すために初期化が必要(_createLineにあったからここに移動
-        if( !AcDgGridManager.InitializeGridList((uint)aDungeonInfo.OriginalRecordFloorTypeLink.Width, (uint)AcDgDefine.HEIGHT) )
+        if( !AcDgGridManager.InitializeGridList(aDungeonInfo.OriginalRecordFloorTypeLink.Width, (uint)AcDgDefine.HEIGHT) )
         {
             return false;
         }
@@ -503,7 +503,7 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
     /// </summary>
     private GameObject _initializePrefabObject(UnityEngine.GameObject aPrefab, Vector3 aCoord, float aDepth)
     {
-        UnityEngine.GameObject prefab = UnityEngine.Object.Instantiate(aPrefab) as UnityEngine.GameObject;
+        UnityEngine.GameObject prefab = UnityEngine.Object.Instantiate(aPrefab);
         // All floor objects share one parent so that DestroyAll and the flip act on them together.
         prefab.transform.parent = m_transFieldObjectContainerRoot;//空間生成場所を一か所にまとめる
         prefab.transform.localPosition = new UnityEngine.Vector3(aCoord.x, aCoord.y, aDepth);
@@ -671,7 +671,7 @@ public class AcDgDungeonGenerator : Singleton<AcDgDungeonGenerator>
             totalRatio += aColorRatioList[i];
         }
 
-        float lotteryValue = UnityEngine.Random.Range((float)0, (float)totalRatio);
+        float lotteryValue = UnityEngine.Random.Range(0, (float)totalRatio);
         for (int i = 0; i < aColorNum; i++)
         {
             // The loop reads aColorRatioList[i] with no length check, so aColorNum must not exceed

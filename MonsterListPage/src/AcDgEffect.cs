@@ -549,7 +549,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 
 	public static void InvokeSkillEmit(Transform aTfParent, bool aIsHeroSkill, System.Action<GameObject> aCallbackStart)
 	{
-		EDgEffectId effectId = (EDgEffectId)(aIsHeroSkill ? EDgEffectId.Effect_Player_Skill_Emit_h2d : EDgEffectId.Effect_Monster_Skill_Emit_h2d);
+		EDgEffectId effectId = aIsHeroSkill ? EDgEffectId.Effect_Player_Skill_Emit_h2d : EDgEffectId.Effect_Monster_Skill_Emit_h2d;
 
 		InvokeEffectByEffectId(effectId, aTfParent, Vector3.zero, true, Quaternion.identity, 0.0f, aCallbackStart, 0, null);
 	}
@@ -758,7 +758,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 			yield break;
 		}
 
-		GameObject goEffect = Instantiate(pfb) as GameObject;
+		GameObject goEffect = Instantiate(pfb);
 		goEffect.transform.position = aStartPos;
 		// The effect is deactivated and reactivated after being moved, so its enable logic starts
 		// at aStartPos.
@@ -1217,7 +1217,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 			yield return new WaitForSeconds(aDelay);
 		}
 
-		GameObject go = Instantiate(aPrefab) as GameObject;
+		GameObject go = Instantiate(aPrefab);
 		LcUtility.SetTransformParent(go.transform, aTfParent, aLocalPosition, aLocaScale, aLocalRotation);
 
 		if (aCallback != null)
@@ -1234,7 +1234,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 		// Unlike the other delayed paths, this always yields once, even when aDelay is 0.
 		yield return new WaitForSeconds(aDelay);
 
-		GameObject go = Instantiate(aPrefab) as GameObject;
+		GameObject go = Instantiate(aPrefab);
 		LcUtility.SetTransformParent(go.transform, aParent);
 	}
 
@@ -1272,7 +1272,7 @@ public class AcDgEffect : Singleton<AcDgEffect>
 		// time plus aDelayTime.
 		yield return new WaitForSeconds(aDelayTime);
 
-		GameObject go = Object.Instantiate(pfb) as GameObject;
+		GameObject go = Object.Instantiate(pfb);
 
 		if (aParent != null)
 		{

@@ -171,7 +171,7 @@ public class AcDgFloorBlock : AcDgFloorObject {
             return;
         }
 
-        Color c = Singleton<AcDgBlockColorDefine>.Instance.GetBlockColor((int)m_colorType) * info.ColorRaio;
+        Color c = Singleton<AcDgBlockColorDefine>.Instance.GetBlockColor(m_colorType) * info.ColorRaio;
         c.a = info.Alpha;
 
         _onColorChanged(m_colorType, c);

@@ -43,7 +43,7 @@ public class AcDgFloorHero : AcDgFloorMonster
 				return 0;
 			}//if
 			// Maximum life is the hero level's base plus the current deck's total life.
-			return ( int )( HeroRecordLink.MaxLife + ( LcEncryptInt )SingletonDontDestroyGameObject<DataHolderNew>.Instance.DeckManager.GetTotalLifeCurrent() );
+			return HeroRecordLink.MaxLife + ( LcEncryptInt )SingletonDontDestroyGameObject<DataHolderNew>.Instance.DeckManager.GetTotalLifeCurrent();
 		}//fget
 	}//fget
 

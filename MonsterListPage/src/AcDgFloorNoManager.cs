@@ -78,7 +78,7 @@ public class AcDgFloorNoManager : Singleton<AcDgFloorNoManager> {
 		// that floor's cleared flag.
 		if (m_currentBestFloorNo < aFloorNo) {
 			m_currentBestFloorNo = aFloorNo;
-			SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapDataManager.SetStageBestFloor((uint)SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.StageId, (int)aFloorNo, SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapDataManager.IsFloorCleared((uint)SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.StageId, aFloorNo));
+			SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapDataManager.SetStageBestFloor((uint)SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.StageId, aFloorNo, SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapDataManager.IsFloorCleared((uint)SingletonDontDestroyGameObject<DataHolderNew>.Instance.MapData.StageId, aFloorNo));
 		}
 	}
 

@@ -430,7 +430,7 @@ public class AcDgFloorObjectFactoryBase<T> : Singleton<T> where T : MonoBehaviou
     )
     {
         // Each request gets its own instance; the cached prefab itself is never handed out.
-        aResource.ModelLink = GameObject.Instantiate(m_dictModel[aRequest.PrefabName]) as GameObject;
+        aResource.ModelLink = GameObject.Instantiate(m_dictModel[aRequest.PrefabName]);
         aResource.ModelLink.SetActive(true);
         // ObjectScaler is null when the prefab has no AcDgFloorObjectTweener.
         aResource.ObjectScaler = aResource.ModelLink.GetComponent<AcDgFloorObjectTweener>();
@@ -488,7 +488,7 @@ public class AcDgFloorObjectFactoryBase<T> : Singleton<T> where T : MonoBehaviou
             }
 
             // 自前で生成
-            Material matModel = Instantiate(m_pfbMaterial) as Material;
+            Material matModel = Instantiate(m_pfbMaterial);
             if (matModel == null)
             {
                 m_resourceLoadState = EResourceLoadState.ErrorMaterial;

@@ -160,7 +160,7 @@ public class AcDgFloorResultManager : Singleton<AcDgFloorResultManager> {
             if (unitInfo == null) continue;
 
             // Empty deck slots are skipped; the sum of main power is sent as the user attack.
-            totalPow = (int)(totalPow + unitInfo.MainPow);
+            totalPow = totalPow + unitInfo.MainPow;
         }
 
         // ユーザ情報が必要

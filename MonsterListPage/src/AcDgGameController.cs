@@ -553,7 +553,7 @@ public class AcDgGameController : Singleton<AcDgGameController>
 		Singleton<AcDgGameController>.Instance.SetIsQuiqMode( SingletonDontDestroyGameObject<DataHolderNew>.Instance.OptionData.isQuickMode );
 		
 		//--------------------
-		Singleton<AcDgSetting>.Instance.ChainBlockAttackRate = ((float)Singleton<AcMasterDataAll>.Instance.GetValue( "DG_CHAIN_BLOCK_ATTACK_RATE" )) / 1000f;
+		Singleton<AcDgSetting>.Instance.ChainBlockAttackRate = Singleton<AcMasterDataAll>.Instance.GetValue( "DG_CHAIN_BLOCK_ATTACK_RATE" ) / 1000f;
 		Singleton<AcDgSetting>.Instance.ChainBlockIncMaxNum = Singleton<AcMasterDataAll>.Instance.GetValue( "DG_CHAIN_BLOCK_INC_MAX_NUM" );
 		
 		return _finishTask();

@@ -250,7 +250,7 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 			
 		// Integer halving. With 7 columns, grid = 3, so columns 3 to 6 count as right, including
 		// the centre column.
-		int grid = (int)(Instance.m_numOfTipsX / 2);
+		int grid = Instance.m_numOfTipsX / 2;
 		return  grid <= aGridX;
 	}
 			
@@ -1790,7 +1790,7 @@ public class AcDgGridManager : Singleton<AcDgGridManager> {
 			for(uint x = 0; x < aLineMaxX; ++x) {
 				Vector3 randomGridCoord = _initialGridToCoord((int)x, (int)y);
 				
-				GameObject go = UnityEngine.Object.Instantiate(m_prefabGrid) as GameObject;
+				GameObject go = UnityEngine.Object.Instantiate(m_prefabGrid);
 				go.transform.parent = m_transParent;
 				go.transform.localPosition = randomGridCoord;
 				

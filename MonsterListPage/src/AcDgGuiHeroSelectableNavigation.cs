@@ -87,7 +87,7 @@ public class AcDgGuiHeroSelectableNavigation : Singleton<AcDgGuiHeroSelectableNa
         // 配置数分コピー
         for (int index = 0; index < 7; ++index)
         {
-            GameObject wGoArrow = Instantiate(m_spArrow.gameObject) as GameObject;
+            GameObject wGoArrow = Instantiate(m_spArrow.gameObject);
             LcUtility.SetTransformParent(wGoArrow.transform, m_spArrow.transform.parent);
             m_goArrowList.Add(wGoArrow);
         }

@@ -119,7 +119,7 @@ public class AcDgGuiOptionNew : AcWindowBase<AcDgGuiOptionNew>
 	AcDgGuiWindowGameConfig _createWindowGameConfig()
 	{
 		// ウィンドウを生成
-		GameObject optionWindowGameObject = Instantiate(m_prefabOptionMenu) as GameObject;
+		GameObject optionWindowGameObject = Instantiate(m_prefabOptionMenu);
 
 		// 生成オブジェクトを親子付け
 		if (optionWindowGameObject == null)

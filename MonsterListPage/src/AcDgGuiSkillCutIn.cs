@@ -106,7 +106,7 @@ public class AcDgGuiSkillCutIn : Singleton<AcDgGuiSkillCutIn>
         // カットインの為の個体持ちオブジェクトを生成する.
         if (!m_dictMonsterObj.ContainsKey(aMonsterRecord.Id))
         {
-            GameObject goMsBase = Instantiate(m_pfbMsBase) as GameObject;
+            GameObject goMsBase = Instantiate(m_pfbMsBase);
             goMsBase.transform.SetParent(m_twMonsterRoot.transform, false);
             
             AcDgFloorEnemy flrEnemy = goMsBase.GetComponent<AcDgFloorEnemy>();
@@ -133,7 +133,7 @@ public class AcDgGuiSkillCutIn : Singleton<AcDgGuiSkillCutIn>
         if (m_dictCutInEffectPfb.ContainsKey(effectColor) &&
             m_dictCutInEffectPfb[effectColor] != null)
         {
-            GameObject goEffect = Instantiate(m_dictCutInEffectPfb[effectColor]) as GameObject;
+            GameObject goEffect = Instantiate(m_dictCutInEffectPfb[effectColor]);
             goEffect.transform.SetParent(transform, false);
             AcEffectSetting effectSetting = goEffect.GetComponent<AcEffectSetting>();
             

@@ -149,7 +149,7 @@ public class AcDgGuiTutorialNavigation : Singleton<AcDgGuiTutorialNavigation> {
 		// Only one effect exists at a time, and the old one is removed before a new one is
 		// created.
 		_deleteEffect();
-		m_goEffect = Instantiate( m_pfbEffect ) as GameObject;
+		m_goEffect = Instantiate( m_pfbEffect );
 		// The effect is parented to the target first and then reparented under the arrow root, so
 		// it moves with the arrow.
 		LcUtility.SetTransformParent( m_goEffect.transform, aTf );

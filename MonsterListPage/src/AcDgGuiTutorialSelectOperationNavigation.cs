@@ -127,7 +127,7 @@ public class AcDgGuiTutorialSelectOperationNavigation : Singleton<AcDgGuiTutoria
 					//ターゲットの座標にプレハブを生成
 					for ( int i = 0 ; i < m_targetGridListLink.Count ; ++i )
 					{
-						GameObject go = GameObject.Instantiate( m_pfbNavi ) as GameObject;
+						GameObject go = GameObject.Instantiate( m_pfbNavi );
 						go.transform.SetParent( m_panel3D.transform, false );
 						Vector3 v = m_targetGridListLink[i].transform.position;
 						go.transform.position = v;

@@ -142,7 +142,7 @@ public class AcDgGuiUnit : MonoBehaviour
 		AcMasterDataHeroRecord record = AcMasterDataHero.GetRecord((uint)SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Level);
 		// Shown attack is the unit's MainPow plus the hero-level bonus for the player's current
 		// level. Status rates in UpdatePow are applied to this base.
-		m_basePow = (int)(unitCurrent.MainPow + record.AttackPow);
+		m_basePow = unitCurrent.MainPow + record.AttackPow;
 		m_lbPow.text = m_basePow.ToString();
 		// Captured before UpdatePow can recolour the label, so the neutral colour can be restored
 		// when the rate returns to 1.
@@ -347,7 +347,7 @@ public class AcDgGuiUnit : MonoBehaviour
 	public void UpdatePow(AcDgBuffDebuff aBuffDebuff)
 	{
 		float atkRate = aBuffDebuff.GetAtkRate();
-		m_lbPow.text = ((int)((float)m_basePow * atkRate)).ToString();
+		m_lbPow.text = ((int)(m_basePow * atkRate)).ToString();
 		if (atkRate > 1f)
 		{
 			m_lbPow.color = Singleton<AcGuiColorDefine>.Instance.GetStatusUpColor();
@@ -470,7 +470,7 @@ public class AcDgGuiUnit : MonoBehaviour
 	{
 		AcGameUtility.PlayTweenBeginning(m_twSkillCountScale, aIsForward: true);
 		Vector3 eulerAngles = m_twSkillCountBaseRot.transform.localRotation.eulerAngles;
-		eulerAngles.z = (float)m_skillTweenRotCount * -45f;
+		eulerAngles.z = m_skillTweenRotCount * -45f;
 		m_twSkillCountBaseRot.from = eulerAngles;
 		eulerAngles.z -= 45f;
 		m_twSkillCountBaseRot.to = eulerAngles;

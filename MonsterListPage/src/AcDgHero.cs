@@ -187,7 +187,7 @@ public class AcDgHero : Singleton<AcDgHero>
 
         // Instantiate and GetComponent failures each return their own error code, but FloorHero
         // may still hold the previous value or null after a failure.
-        GameObject l_instantiatedObject = (GameObject)GameObject.Instantiate(this.m_pfbFloorHero);
+        GameObject l_instantiatedObject = GameObject.Instantiate(this.m_pfbFloorHero);
         if (l_instantiatedObject == null) { return AcResultCodeGame.ReturnError(EResultCodeGame.ERR_GAMEOBJECT_INSTANTIATE); }
 
         AcDgHero.FloorHero = l_instantiatedObject.GetComponent<AcDgFloorHero>();

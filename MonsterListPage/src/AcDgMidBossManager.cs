@@ -375,7 +375,7 @@ public class AcDgMidBossManager : Singleton<AcDgMidBossManager>
         }
 
         // インスタンス化
-        m_goLwf = GameObject.Instantiate(aPfb) as GameObject;
+        m_goLwf = GameObject.Instantiate(aPfb);
         LcUtility.SetTransformParent(m_goLwf.transform, m_twEffectRoot);
 
         // コンポーネント取得

@@ -41,7 +41,7 @@ public class AcDgMiddleBg : LcMonoBehaviour
             m_goList = new List<GameObject>();
         }
 
-        GameObject goCenter = GameObject.Instantiate(m_prefabCenter) as GameObject;
+        GameObject goCenter = GameObject.Instantiate(m_prefabCenter);
         goCenter.transform.parent = aContainer;
         Vector3 pos = aCenterPos;
         pos.z += m_offsetZ;
@@ -62,7 +62,7 @@ public class AcDgMiddleBg : LcMonoBehaviour
                 if (i == 0 && j == 2) {
                     continue;
                 }
-                GameObject go = GameObject.Instantiate(m_prefabFill) as GameObject;
+                GameObject go = GameObject.Instantiate(m_prefabFill);
                 go.transform.parent = aContainer;
                 param.x = i * m_size;
                 param.y = -m_size * j + aCenterPos.y + h;

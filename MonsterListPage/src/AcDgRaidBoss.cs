@@ -88,7 +88,7 @@ public class AcDgRaidBoss : MonoBehaviour {
 		m_actionSlotManager.Initialize( aBossId, aBossActionId, aBossHp, aBossMaxHp );
 
 		//ボスロード
-		GameObject goMonster = Instantiate( m_pfbMonster ) as GameObject;
+		GameObject goMonster = Instantiate( m_pfbMonster );
 		goMonster.transform.SetParent( this.transform, false );
 
 		m_flrBoss = goMonster.GetComponent<AcDgFloorEnemy>();

@@ -45,7 +45,7 @@ public class AcDgRaidManager : Singleton<AcDgRaidManager> {
 	IEnumerator _initialize( int aBossId, int aBossActionId, int aBossHp, int aBossMaxHp ) {
 
 		//背景ロード
-		GameObject goBg = Instantiate( m_pfbRaidBg ) as GameObject;
+		GameObject goBg = Instantiate( m_pfbRaidBg );
 		goBg.transform.SetParent( m_tfRaidBgRoot, false );
 		m_raidBg = goBg.GetComponent<AcDgRaidBg>();
 

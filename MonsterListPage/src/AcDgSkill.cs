@@ -572,7 +572,7 @@ public class AcDgSkill : Singleton<AcDgSkill>
         if (aSkillRecord.EmitEffectId != 0
             && m_dictPfbEmitEffect.ContainsKey((int)aSkillRecord.EmitEffectId))
         {
-            effectEmit = Instantiate(m_dictPfbEmitEffect[(int)aSkillRecord.EmitEffectId]) as GameObject;
+            effectEmit = Instantiate(m_dictPfbEmitEffect[(int)aSkillRecord.EmitEffectId]);
             effectEmit.transform.position = new Vector3(Singleton<AcDgCamera>.Instance.transform.position.x, Singleton<AcDgCamera>.Instance.transform.position.y, 0f);
             effectEmitSetting = effectEmit.GetComponent<AcDgSkillEffectSetting>();
             delayDamage = effectEmitSetting.DelayDamageEmit;

@@ -701,8 +701,8 @@ public class AcDgTouchManager : Singleton<AcDgTouchManager>
 		bool isAir = !lIsExistsGround; //isAir = 空中状態確認用
 
 		// 比較して大きい方を回数とする（1マスずつの移動に対応）
-		var moveCountX = (int) System.Math.Abs(diffLocalGridPoint.x);
-		var moveCountY = (int) System.Math.Abs(diffLocalGridPoint.y);
+		var moveCountX = System.Math.Abs(diffLocalGridPoint.x);
+		var moveCountY = System.Math.Abs(diffLocalGridPoint.y);
 		// The step count is the larger of the x and y distances, so a diagonal target walks
 		// min(dx, dy) steps along the normalised direction.
 		var moveCount = moveCountX < moveCountY ? moveCountY : moveCountX;
@@ -2660,7 +2660,7 @@ public class AcDgTouchManager : Singleton<AcDgTouchManager>
 	public static void _debugExitFloor(int aSkipCount)
 	{
 		// The skip count includes the current floor, so skip 1 checks the current floor itself.
-		int lExitFloor = (int)AcDgFloorNoManager.GetCurrentFloorNo() + (aSkipCount - 1);
+		int lExitFloor = AcDgFloorNoManager.GetCurrentFloorNo() + (aSkipCount - 1);
 		if( Singleton<AcDgClearManager>.Instance.IsLastFloor( lExitFloor ) )
 		{
 			AcDgGameController.Instance.GoHome(GameEndStatusType.GAME_END_STATUS_TYPE_WIN, AcDgUtility.GetGameProgressStatusTypeEnd(), 0f);

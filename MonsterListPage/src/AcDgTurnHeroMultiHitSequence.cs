@@ -24,11 +24,11 @@ public class AcDgTurnHeroMultiHitSequence : LcSimpleTaskSequence
 	{
 		this.m_taskController = new LcTaskController();
 
-		this.m_taskController.RegistTask(new LcTask((int)ETaskState.Delay, (LcTask.DgUpdateReturnTaskResultCode)this._tu_Delay));
-		this.m_taskController.RegistTask(new LcTask((int)ETaskState.Initialize, (LcTask.DgUpdateReturnTaskResultCode)this._tu_Initialize));
-		this.m_taskController.RegistTask(new LcTask((int)ETaskState.EffectStep_00, (LcTask.DgUpdateReturnTaskResultCode)this._tu_EffectStep_00));
-		this.m_taskController.RegistTask(new LcTask((int)ETaskState.EffectStep_01, (LcTask.DgUpdateReturnTaskResultCode)this._tu_EffectStep_01));
-		this.m_taskController.RegistTask(new LcTask((int)ETaskState.Complete, (LcTask.DgUpdateReturnTaskResultCode)this._tu_Complete));
+		this.m_taskController.RegistTask(new LcTask((int)ETaskState.Delay, this._tu_Delay));
+		this.m_taskController.RegistTask(new LcTask((int)ETaskState.Initialize, this._tu_Initialize));
+		this.m_taskController.RegistTask(new LcTask((int)ETaskState.EffectStep_00, this._tu_EffectStep_00));
+		this.m_taskController.RegistTask(new LcTask((int)ETaskState.EffectStep_01, this._tu_EffectStep_01));
+		this.m_taskController.RegistTask(new LcTask((int)ETaskState.Complete, this._tu_Complete));
 	}
 
 	//===================================================

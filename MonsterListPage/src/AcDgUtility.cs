@@ -558,7 +558,7 @@ public static class AcDgUtility
                 {
                     string attackText = _getSkillInfoAttack(aSkillRecord, aAttackRate);
                     // Param1 is stored in tenths of a percent, so 150 is shown as 15.
-                    float percentage = ((float)aSkillRecord.Param1) * 0.1f;
+                    float percentage = aSkillRecord.Param1 * 0.1f;
                     resultText = aSkillRecord.SkillInfo.Replace("#param", attackText);
                     resultText = resultText.Replace("#percent", percentage.ToString());
                 }
@@ -585,7 +585,7 @@ public static class AcDgUtility
                 {
                     // Here Param2 holds the tenths-of-a-percent value and Param1 holds the turn
                     // count.
-                    float percentage = ((float)aSkillRecord.Param2) * 0.1f;
+                    float percentage = aSkillRecord.Param2 * 0.1f;
                     resultText = aSkillRecord.SkillInfo.Replace("#param", percentage.ToString());
                     resultText = resultText.Replace("#turn", aSkillRecord.Param1.ToString());
                 }
@@ -604,7 +604,7 @@ public static class AcDgUtility
         // The displayed attack is truncated after scaling. For example, an attack of 120 at a rate
         // of 1.25 shows 150, coloured as a status up. A rate of exactly 1 leaves the text
         // uncoloured.
-        int attackValue = (int)((float)aSkillRecord.Attack * aAttackRate);
+        int attackValue = (int)(aSkillRecord.Attack * aAttackRate);
         string attackText = attackValue.ToString();
         if (aAttackRate > 1)
         {
@@ -1059,11 +1059,11 @@ public static class AcDgUtility
 
         if (IsWeakColorDefender(aAttackerColor, aDefenderColor))
         {
-            result = (int)((float)result * Singleton<AcDgSetting>.Instance.AttributeGoodMonster);
+            result = (int)(result * Singleton<AcDgSetting>.Instance.AttributeGoodMonster);
         }
         else if (IsStrongColorDefender(aAttackerColor, aDefenderColor))
         {
-            result = (int)((float)result * Singleton<AcDgSetting>.Instance.AttributeBadMonster);
+            result = (int)(result * Singleton<AcDgSetting>.Instance.AttributeBadMonster);
             // Keeps a positive hit from dropping to 0 when the defender resists. With 1 damage and
             // a factor of 0.5, the result rounds down to 0, is clamped back to 1, and this returns
             // 0 rather than -1.
@@ -1082,11 +1082,11 @@ public static class AcDgUtility
         int result = 0;
         if (aSelfColor == aBlockColor)
         {
-            result = (int)((float)aBaseDamage * Singleton<AcDgSetting>.Instance.AttributeGoodBlock) - aBaseDamage;
+            result = (int)(aBaseDamage * Singleton<AcDgSetting>.Instance.AttributeGoodBlock) - aBaseDamage;
         }
         else if (IsWeakColorDefender(aBlockColor, aSelfColor))
         {
-            result = (int)((float)aBaseDamage * Singleton<AcDgSetting>.Instance.AttributeBadBlock) - aBaseDamage;
+            result = (int)(aBaseDamage * Singleton<AcDgSetting>.Instance.AttributeBadBlock) - aBaseDamage;
         }
         return result;
     }

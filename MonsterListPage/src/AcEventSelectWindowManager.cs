@@ -221,7 +221,7 @@ public class AcEventSelectWindowManager : MonoBehaviour
         string path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_BG) + EBgName.BgStageSelect.ToString();
         yield return StartCoroutine(_setBg(path));
 
-        GameObject goWorldWindow = Instantiate(m_prefabEventWorldWindow) as GameObject;
+        GameObject goWorldWindow = Instantiate(m_prefabEventWorldWindow);
         LcUtility.SetTransformParent(goWorldWindow.transform, m_gameObjectSelect.transform);
         m_eventWorldWindow = goWorldWindow.GetComponent<AcEventWorldWindow>();
         m_eventWorldWindow.Initialize(m_getEventMapInfoResponse.event_map_info, _openWorldChooseWindow);
@@ -301,7 +301,7 @@ public class AcEventSelectWindowManager : MonoBehaviour
             yield return null;
         }
 
-        GameObject goStageWindow = Instantiate(m_prefabEventStageWindow) as GameObject;
+        GameObject goStageWindow = Instantiate(m_prefabEventStageWindow);
         LcUtility.SetTransformParent(goStageWindow.transform, m_gameObjectSelect.transform);
         m_eventstageWindow = goStageWindow.GetComponent<AcEventStageWindow>();
         m_eventstageWindow.Initialize(m_getEventStageInfoResponse.stage_info, stageChoose);

@@ -51,7 +51,7 @@ public class AcEventStageWindow : MonoBehaviour
 
         foreach (Protocol.StageInfo stageInfo in aStageInfoList)
         {
-            GameObject objectListItem = Instantiate(m_prefabEventStageListItem) as GameObject;
+            GameObject objectListItem = Instantiate(m_prefabEventStageListItem);
             // Named by stage id so each row can be found in the hierarchy.
             objectListItem.name = stageInfo.stage_id.ToString();
             LcUtility.SetTransformParent(objectListItem.transform, m_grid.transform);

@@ -79,7 +79,7 @@ public class AcEventWorldListItem : MonoBehaviour
         monsterInfo.monster_level = 1;
 
         // イベントモンスターアイコン
-        GameObject eventMonsterIconObj = Instantiate(m_eventMonsterIcon) as GameObject;
+        GameObject eventMonsterIconObj = Instantiate(m_eventMonsterIcon);
         LcUtility.SetTransformParent(eventMonsterIconObj.transform, m_tfEventMonsterIconRoot);
         AcMonsterIcon monsterIcon = eventMonsterIconObj.GetComponent<AcMonsterIcon>();
         monsterIcon.Initialize(new AcUnitInfo(monsterInfo));

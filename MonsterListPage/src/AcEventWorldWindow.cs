@@ -38,7 +38,7 @@ public class AcEventWorldWindow : MonoBehaviour
 
         foreach (Protocol.EventMapInfo eventMap in aEventMapList)
         {
-            GameObject objectListItem = Instantiate(m_prefabEventWorldListItem) as GameObject;
+            GameObject objectListItem = Instantiate(m_prefabEventWorldListItem);
             LcUtility.SetTransformParent(objectListItem.transform, m_grid.transform);
 
             AcEventWorldListItem item = objectListItem.GetComponent<AcEventWorldListItem>();

@@ -252,7 +252,7 @@ public class AcEvolutionMenuBaseSelect : AcEvolutionMenuBase {
     /// </summary>
     private AcMonsterListSortButton _createMonsterSortButton(GameObject aPrefab) {
 
-        GameObject monsterListSortButton = GameObject.Instantiate(aPrefab) as GameObject;
+        GameObject monsterListSortButton = GameObject.Instantiate(aPrefab);
         if (monsterListSortButton == null) {
             return null;
         }
@@ -271,7 +271,7 @@ public class AcEvolutionMenuBaseSelect : AcEvolutionMenuBase {
     /// </summary>
     private MonsterListPage.PrivaNoMonsterList _createMonsterList(GameObject aPrefab) {
 
-        GameObject monsterList = GameObject.Instantiate(aPrefab) as GameObject;
+        GameObject monsterList = GameObject.Instantiate(aPrefab);
         if(monsterList == null) {
             return null;
         }
@@ -290,7 +290,7 @@ public class AcEvolutionMenuBaseSelect : AcEvolutionMenuBase {
     /// </summary>
     private UIScrollBar _createScrollBar(GameObject aPrefab) {
 
-        GameObject scrollBar = GameObject.Instantiate(aPrefab) as GameObject;
+        GameObject scrollBar = GameObject.Instantiate(aPrefab);
         if (scrollBar == null) {
             return null;
         }

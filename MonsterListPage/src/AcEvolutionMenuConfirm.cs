@@ -79,7 +79,7 @@ public partial class AcEvolutionMenuConfirm : AcEvolutionMenuBase {
     /// passed as 1.
     /// </summary>
     private AcMonsterIcon _createMaterialMonsterIcon(MonsterMaterialInfo aMaterialInfo, Action<AcMonsterIcon> aCallback) {
-        GameObject monsterIconObj = GameObject.Instantiate(m_prefabMonsterIcon) as GameObject;
+        GameObject monsterIconObj = GameObject.Instantiate(m_prefabMonsterIcon);
 
         AcMonsterIcon monsterIcon = monsterIconObj.GetComponent<AcMonsterIcon>();
         monsterIcon.Initialize(aMaterialInfo.monster_id, aCallback, 1, aMaterialInfo.luck_more);
@@ -129,7 +129,7 @@ public partial class AcEvolutionMenuConfirm : AcEvolutionMenuBase {
 
     private AcEvolutionMonsterDetailWindow _createMonsterDetailWindow(
         MonsterInfo aMonsterInfo, bool isNew, Transform aRoot) {
-        GameObject detailWindowObj = GameObject.Instantiate(m_prefabMonsterDetailWindow) as GameObject;
+        GameObject detailWindowObj = GameObject.Instantiate(m_prefabMonsterDetailWindow);
         LcUtility.SetTransformParent(detailWindowObj.transform, aRoot);
         detailWindowObj.transform.localPosition = Vector3.zero;
 

@@ -128,7 +128,7 @@ public class AcEvolutionMenuManager : Singleton<AcEvolutionMenuManager>
         if (m_dictEnumToMenu[aMenu] == null) {
             return null;
         }
-        GameObject obj = (GameObject)GameObject.Instantiate(m_dictEnumToMenu[aMenu]);
+        GameObject obj = GameObject.Instantiate(m_dictEnumToMenu[aMenu]);
         AcEvolutionMenuBase menuController = obj.GetComponent<AcEvolutionMenuBase>();
         if (menuController == null) {
             GameObject.Destroy(obj);

@@ -95,7 +95,7 @@ public class AcEvolutionMenuMaterialSelect : AcEvolutionMenuBase
 
     private AcMonsterListSortButton _createMonsterSortButton(GameObject aPrefab)
     {
-        GameObject   obj  = (GameObject)GameObject.Instantiate(aPrefab);
+        GameObject   obj  = GameObject.Instantiate(aPrefab);
         if (obj == null) {
             return null;
         }
@@ -110,7 +110,7 @@ public class AcEvolutionMenuMaterialSelect : AcEvolutionMenuBase
 
     private MonsterListPage.PrivaNoMonsterList _createMonsterList(GameObject aPrefab)
     {
-        GameObject   obj  = (GameObject)GameObject.Instantiate(aPrefab);
+        GameObject   obj  = GameObject.Instantiate(aPrefab);
         if (obj == null) {
             return null;
         }
@@ -125,7 +125,7 @@ public class AcEvolutionMenuMaterialSelect : AcEvolutionMenuBase
 
     private UIScrollBar _createScrollBar(GameObject aPrefab)
     {
-        GameObject   obj  = (GameObject)GameObject.Instantiate(aPrefab);
+        GameObject   obj  = GameObject.Instantiate(aPrefab);
         if (obj == null) {
             return null;
         }

@@ -243,7 +243,7 @@ public class AcEvolutionMenuResult : AcEvolutionMenuBase
 
     private AcLwfPlayer _createLwfPlayer(GameObject aPrefab)
     {
-        GameObject obj = (GameObject)GameObject.Instantiate(aPrefab);
+        GameObject obj = GameObject.Instantiate(aPrefab);
 
         // 親を設定
         LcUtility.SetTransformParent(obj.transform, m_contentsObject.transform);
@@ -267,7 +267,7 @@ public class AcEvolutionMenuResult : AcEvolutionMenuBase
     /// <returns></returns>
     private AcMonsterIcon _createMonsterIcon(GameObject aPrefab)
     {
-        GameObject obj = (GameObject)GameObject.Instantiate(aPrefab);
+        GameObject obj = GameObject.Instantiate(aPrefab);
 
         // 親を設定
         LcUtility.SetTransformParent(obj.transform, m_contentsObject.transform);
@@ -289,7 +289,7 @@ public class AcEvolutionMenuResult : AcEvolutionMenuBase
 
     private AcMonsterModel _createMonsterModel(GameObject aPrefab)
     {
-        GameObject obj = (GameObject)GameObject.Instantiate(aPrefab);
+        GameObject obj = GameObject.Instantiate(aPrefab);
 
         //親を設定
         LcUtility.SetTransformParent(obj.transform, m_contentsObject.transform);

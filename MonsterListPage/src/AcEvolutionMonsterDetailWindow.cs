@@ -106,7 +106,7 @@ public class AcEvolutionMonsterDetailWindow : MonoBehaviour
 
     private AcMonsterIcon _createMonsterIcon(AcUnitInfo aUnitInfo)
     {
-        GameObject obj = (GameObject)GameObject.Instantiate(m_pfbMonsterIcon);
+        GameObject obj = GameObject.Instantiate(m_pfbMonsterIcon);
 
         AcMonsterIcon monsterIconController = obj.GetComponent<AcMonsterIcon>();
 

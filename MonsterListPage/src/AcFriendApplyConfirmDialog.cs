@@ -89,7 +89,7 @@ public class AcFriendApplyConfirmDialog : AcWindowBase<AcFriendApplyConfirmDialo
 		m_labelButtonCancel.text = AcMasterDataText.GetText("TX_UI_COMMON_NO");
 
 		// フレンド情報生成
-		GameObject objFriendInfo = Instantiate(m_friendInfoPrefab) as GameObject;
+		GameObject objFriendInfo = Instantiate(m_friendInfoPrefab);
 		LcUtility.SetTransformParent(objFriendInfo.transform, m_friendInfoRoot.transform);
 		AcFriendListItem itemFriend = objFriendInfo.GetComponent<AcFriendListItem>();
 		// A null callback and type None make the embedded row display-only.

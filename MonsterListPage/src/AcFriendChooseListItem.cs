@@ -165,7 +165,7 @@ public class AcFriendChooseListItem : MonoBehaviour
     /// <param name="aSkillRecord"></param>
     private void _setSkillIcon(AcMasterDataSkillRecord aSkillRecord)
     {
-        var skillIcon = Instantiate(m_pfbSkillIcon) as GameObject;
+        var skillIcon = Instantiate(m_pfbSkillIcon);
         skillIcon.transform.SetParent(m_tfSkillIconRoot, false);
 
         var skillIconComponent = skillIcon.GetComponent<AcSkillIcon>();

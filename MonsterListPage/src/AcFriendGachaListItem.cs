@@ -71,7 +71,7 @@ public class AcFriendGachaListItem : MonoBehaviour
 	private void _friendPointCheck()
 	{
 		// フレンドポイントで引ける回数
-		int iFriendPoint = (int)(DataHolderNew.Instance.UserData.FriendPoint / 100);
+		int iFriendPoint = DataHolderNew.Instance.UserData.FriendPoint / 100;
 		// 1回以上引ける
 		if (iFriendPoint >= 1)
 		{

@@ -68,7 +68,7 @@ public class AcFriendList : MonoBehaviour
 
 	private AcFriendListItem _createListItem(UserSimpleInfo info, FriendDefine.EExtensionType aExtensionType)
 	{
-		var itemObj = GameObject.Instantiate(m_prefabListItem) as GameObject;
+		var itemObj = GameObject.Instantiate(m_prefabListItem);
 
 		LcUtility.SetTransformParent(itemObj.transform, m_uiGrid.transform);
 

@@ -81,7 +81,7 @@ public class AcFriendListItem : MonoBehaviour
 		m_unitInfo = new AcUnitInfo(m_helperInfo.main_monster_info);
 
 		// モンスターアイコン
-		var monsterIcon = GameObject.Instantiate(m_prefabMonsterIcon) as GameObject;
+		var monsterIcon = GameObject.Instantiate(m_prefabMonsterIcon);
 		monsterIcon.transform.parent = m_monsterIconRoot.transform;
 		monsterIcon.transform.localPosition = Vector3.zero;
 		monsterIcon.transform.localScale = Vector3.one;
@@ -198,7 +198,7 @@ public class AcFriendListItem : MonoBehaviour
 
 	private void _createSkillIcon(AcMasterDataSkillRecord skillRecord, Transform parent)
 	{
-		GameObject skillIconObj = GameObject.Instantiate(m_prefabSkillIcon) as GameObject;
+		GameObject skillIconObj = GameObject.Instantiate(m_prefabSkillIcon);
 		skillIconObj.transform.parent = parent;
 		skillIconObj.transform.localScale = Vector3.one;
 		skillIconObj.transform.localPosition = Vector3.zero;

@@ -95,7 +95,7 @@ public class AcFriendMenuApproval : AcFriendMenuBase
 
 	private AcFriendList _createFriendList()
 	{
-		GameObject friendList = Instantiate( m_prefabFriendList ) as GameObject;
+		GameObject friendList = Instantiate( m_prefabFriendList );
 		LcUtility.SetTransformParent( friendList.transform, m_objFriendListRoot.transform );
 		AcFriendList listComponent = friendList.GetComponent<AcFriendList>();
 

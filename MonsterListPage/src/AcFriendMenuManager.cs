@@ -128,7 +128,7 @@ public class AcFriendMenuManager : Singleton<AcFriendMenuManager>
 		{
 			return null;
 		}
-		var obj = GameObject.Instantiate(m_dictEnumToMenu[aMenu]) as GameObject;
+		var obj = GameObject.Instantiate(m_dictEnumToMenu[aMenu]);
 		var script = obj.GetComponent<AcFriendMenuBase>();
 		if (script == null)
 		{

@@ -37,7 +37,7 @@ public class AcFriendMenuPartners : AcFriendMenuBase
 	 */
 	private AcFriendList _createFriendList()
 	{
-		GameObject objFriendList = (GameObject)GameObject.Instantiate(m_prefabFriendList);
+		GameObject objFriendList = GameObject.Instantiate(m_prefabFriendList);
 		LcUtility.SetTransformParent(objFriendList.transform, m_objFriendListRoot.transform);
 
 		AcFriendList acFriendlist = objFriendList.GetComponent<AcFriendList>();

@@ -22,7 +22,7 @@ public class AcFriendMenuSearchConfirm : AcFriendMenuBase
 	{
 		SetReturnBtnText(AcMasterDataText.GetText("TX_FRIEND_BUTTON_SEACH"));
 
-		GameObject objFriendList = (GameObject)GameObject.Instantiate(m_prefabFriendList);
+		GameObject objFriendList = GameObject.Instantiate(m_prefabFriendList);
 		LcUtility.SetTransformParent(objFriendList.transform, m_objFriendListRoot.transform);
 
 		m_friendList = objFriendList.GetComponent<AcFriendList>();

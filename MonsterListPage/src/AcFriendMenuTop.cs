@@ -47,7 +47,7 @@ public class AcFriendMenuTop : AcFriendMenuBase
 		// Buttons appear in the same order as functionList.
 		foreach (var functionType in functionList)
 		{
-			var gameObject = (GameObject)GameObject.Instantiate(m_prefabListItem);
+			var gameObject = GameObject.Instantiate(m_prefabListItem);
 			AcFriendFunctionListItem listItem = gameObject.GetComponent<AcFriendFunctionListItem>();
 			listItem.Initialize(functionType, _changeMenu);
 			LcUtility.SetTransformParent(gameObject.transform, m_grid.gameObject.transform);

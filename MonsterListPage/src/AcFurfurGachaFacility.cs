@@ -121,7 +121,7 @@ public class AcFurfurGachaFacility : MonoBehaviour
 		}
 		
 		// マッチング後ガチャガチャ演出
-		GameObject goPlayLwf = UnityEngine.Object.Instantiate( m_prefabResultGachaLWF ) as GameObject;
+		GameObject goPlayLwf = UnityEngine.Object.Instantiate( m_prefabResultGachaLWF );
 		LcUtility.SetTransformParent( goPlayLwf.transform, m_TransformDirection );
 		
 		AcLwfPlayer player = goPlayLwf.GetComponent<AcLwfPlayer>();
@@ -154,7 +154,7 @@ public class AcFurfurGachaFacility : MonoBehaviour
 		while( isPlaying ) yield return null;
 
 		// 卵作成
-		GameObject eggCreateObject = Instantiate( m_prefabEggCreate ) as GameObject;
+		GameObject eggCreateObject = Instantiate( m_prefabEggCreate );
 		LcUtility.SetTransformParent( eggCreateObject.transform, m_TransformDirection );
 
 		// 途中でユーザがシーンを遷移したときにマッチング演出が残らないようにする。

@@ -107,7 +107,7 @@ public class AcGachaConfirmFriend : AcWindowBase<AcGachaConfirmFriend>
 			if (m_confirmMonster == null)
 			{
 				// Instantiated once and reused on later opens.
-				GameObject goConfirmMonster = GameObject.Instantiate(m_pfbConfirmMonster) as GameObject;
+				GameObject goConfirmMonster = GameObject.Instantiate(m_pfbConfirmMonster);
 				m_confirmMonster = goConfirmMonster.GetComponent<AcGachaConfirmMonster>();
 			}
 

@@ -171,7 +171,7 @@ public class AcGachaConfirmMonster : MonoBehaviour
         if (m_lwfRarity == null)
         {
             // 星エフェクト生成.
-            GameObject goRarityEffect = UnityEngine.GameObject.Instantiate(m_pfbRarityEffect) as GameObject;
+            GameObject goRarityEffect = UnityEngine.GameObject.Instantiate(m_pfbRarityEffect);
             goRarityEffect.transform.SetParent(m_tfRarityRoot, false);
             m_lwfRarity = goRarityEffect.GetComponent<AcLwfPlayer>();
 
@@ -267,7 +267,7 @@ public class AcGachaConfirmMonster : MonoBehaviour
             // プレミアム時はヘイロー再生.
             if (m_isPremium && m_pfbEffectHalo != null)
             {
-                goEffectHalo = GameObject.Instantiate(m_pfbEffectHalo) as GameObject;
+                goEffectHalo = GameObject.Instantiate(m_pfbEffectHalo);
                 goEffectHalo.transform.SetParent(m_tfHeloRoot, false);
             }
 
@@ -497,7 +497,7 @@ public class AcGachaConfirmMonster : MonoBehaviour
         // matches Index.
         foreach (var monsterId in aMonsterIdList)
         {
-            GameObject goMonsterModel = GameObject.Instantiate(m_pfbGachaConfirmMonsterModel) as GameObject;
+            GameObject goMonsterModel = GameObject.Instantiate(m_pfbGachaConfirmMonsterModel);
             goMonsterModel.transform.SetParent(m_tfMonsterPoolRoot, false);
             AcGachaConfirmMonsterModel monsterModel = goMonsterModel.GetComponent<AcGachaConfirmMonsterModel>();
 

@@ -189,7 +189,7 @@ public class AcGachaConfirmMonsterModel : MonoBehaviour
         // モンスター配置位置.
         m_posArray = aPosArray;
 
-        GameObject goMonsterModel = GameObject.Instantiate(m_pfbMonsterModel) as GameObject;
+        GameObject goMonsterModel = GameObject.Instantiate(m_pfbMonsterModel);
         goMonsterModel.transform.SetParent(transform, false);
         m_monsterModel = goMonsterModel.GetComponent<AcMonsterModel>();
 
@@ -225,7 +225,7 @@ public class AcGachaConfirmMonsterModel : MonoBehaviour
         m_monsterModel.MaterialLink.shader = m_replaceShader;
 
         // 魔方陣スポーン.
-        GameObject goMagicCircle = GameObject.Instantiate(aPfbMagicCircle) as GameObject;
+        GameObject goMagicCircle = GameObject.Instantiate(aPfbMagicCircle);
         goMagicCircle.transform.SetParent(transform, false);
 
         // Called last, after the stats and magic circle are ready. The caller waits on this before

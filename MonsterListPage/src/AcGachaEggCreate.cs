@@ -70,7 +70,7 @@ using System.Collections.Generic;
 				yield break;
 			}
 
-			GameObject effectObj = (GameObject)Instantiate(effectPrefab);
+			GameObject effectObj = Instantiate(effectPrefab);
 			if (null != aParent) {
 				LcUtility.SetTransformParent(effectObj.transform, aParent);
 			}

@@ -83,7 +83,7 @@ using System.Collections.Generic;
 		/// </summary>
 		private void AddFriendGachaListItem(Protocol.GachaInfo aGachaInfo) {
 			if(aGachaInfo.pay_type == Protocol.PayType.PAY_TYPE_FRIEND_POINT) {
-				GameObject goGachaListItem = (GameObject)Instantiate(m_prefabFriendGachaListItem);
+				GameObject goGachaListItem = Instantiate(m_prefabFriendGachaListItem);
 				goGachaListItem.transform.parent = m_friendGrid.transform;
 				goGachaListItem.transform.localPosition = Vector3.zero;
 				goGachaListItem.transform.localScale = Vector3.one;
@@ -97,7 +97,7 @@ using System.Collections.Generic;
 		/// プレミアムガチャシングルアイテムを追加
 		/// </summary>
 		private void AddPremiumSingleGachaListItem(Protocol.GachaInfo aGachaInfo) {
-			GameObject goGachaListItem = (GameObject)Instantiate(m_prefabPremiumGachaListItem);
+			GameObject goGachaListItem = Instantiate(m_prefabPremiumGachaListItem);
 			goGachaListItem.transform.parent = m_premiumGrid.transform;
 			goGachaListItem.transform.localPosition = Vector3.zero;
 			goGachaListItem.transform.localScale = Vector3.one;
@@ -128,7 +128,7 @@ using System.Collections.Generic;
 		/// ファーファガチャのアイテムを追加
 		/// </summary>
 		private void AddFurfurGachaListItem(Protocol.GachaInfo aGachaInfo) {
-			GameObject goGachaListItem = (GameObject)Instantiate(m_prefabFurfurGachaListItem);
+			GameObject goGachaListItem = Instantiate(m_prefabFurfurGachaListItem);
 			// Furfur rows share the friend grid, so both kinds are laid out in one list.
 			goGachaListItem.transform.parent = m_friendGrid.transform;
 			goGachaListItem.transform.localPosition = Vector3.zero;

@@ -43,7 +43,7 @@ public class AcGachaNewMonster : Singleton<AcGachaNewMonster>
 		AcLwfPlayer[] Lwfplayer = new AcLwfPlayer[lwf_num];
 		for(int n=0; n < lwf_num; ++n)
 		{
-			GameObject goLwf = (GameObject)Instantiate(lwf_prefab_list[n]);
+			GameObject goLwf = Instantiate(lwf_prefab_list[n]);
 			if(goLwf != null)
 			{
 				goLwf.transform.parent = this.transform;
@@ -76,7 +76,7 @@ public class AcGachaNewMonster : Singleton<AcGachaNewMonster>
 		}
 
 		// モンスターモデル生成
-		GameObject goMonsterModel = (GameObject)Instantiate(m_prefabMonsterModel);
+		GameObject goMonsterModel = Instantiate(m_prefabMonsterModel);
         goMonsterModel.transform.SetParent(transform, false);
 		goMonsterModel.transform.localPosition = Vector3.zero;
 		goMonsterModel.transform.localScale = new Vector3(1.0f,1.0f,1.0f);
@@ -122,7 +122,7 @@ public class AcGachaNewMonster : Singleton<AcGachaNewMonster>
 		// early.
 		boxCollider.enabled = true;
 		
-		GameObject monsterUnitName = (GameObject)Instantiate(m_prefabMonsterUnitName);
+		GameObject monsterUnitName = Instantiate(m_prefabMonsterUnitName);
 		monsterUnitName.transform.parent = this.transform;
 		monsterUnitName.transform.localPosition = new Vector3(0.0f,420.0f,0.0f);
 		monsterUnitName.transform.localScale = new Vector3(1.0f,1.0f,1.0f);

@@ -24,7 +24,7 @@ public class AcGachaResultListItem : MonoBehaviour
 	{
 		// Each call creates a new icon and overwrites m_monsterIcon, so calling this twice leaves
 		// two icons under this item with only the last one returned.
-		GameObject obj = Object.Instantiate(m_pfbmonsterIcon) as GameObject;
+		GameObject obj = Object.Instantiate(m_pfbmonsterIcon);
         AcMonsterIcon script = obj.gameObject.GetComponent<AcMonsterIcon>();
 
         script.Initialize(aUnitInfo);

@@ -116,7 +116,7 @@ public class AcGachaResultWindow : AcWindowBase<AcGachaResultWindow>
 		// An empty list or one longer than 10 gives a null layout root here and throws.
 		foreach( Transform tran in GetNewEggPosGO( aUnitInfoList.Count ).transform )
 		{
-			GameObject	obj			= UnityEngine.Object.Instantiate( m_prefabResultListItem ) as GameObject;
+			GameObject	obj			= UnityEngine.Object.Instantiate( m_prefabResultListItem );
 			obj.transform.parent = tran;
 			obj.transform.localPosition = Vector3.zero;
 			obj.transform.localScale = Vector3.one;
@@ -146,7 +146,7 @@ public class AcGachaResultWindow : AcWindowBase<AcGachaResultWindow>
 		int index = 0;
 		foreach( Transform tran in GetNewEggPosGO( aPartnerUserResultList.Count ).transform )
 		{
-			GameObject	obj			= UnityEngine.Object.Instantiate( m_prefabResultListItem ) as GameObject;
+			GameObject	obj			= UnityEngine.Object.Instantiate( m_prefabResultListItem );
 			obj.transform.parent = tran;
 			obj.transform.localPosition = Vector3.zero;
 			obj.transform.localScale = Vector3.one;

@@ -45,7 +45,7 @@ public class AcGameStaminaTimer : Singleton<AcGameStaminaTimer>
 		}
 		else
 		{
-			this.StartTimer((float)aRecoverStaminaSec);
+			this.StartTimer(aRecoverStaminaSec);
 		}
 	}
 
@@ -85,11 +85,11 @@ public class AcGameStaminaTimer : Singleton<AcGameStaminaTimer>
 	{
 		if (!this.m_isStartTimer)
 		{
-			this.StartTimer(this.m_healTime * (float)aCount);
+			this.StartTimer(this.m_healTime * aCount);
 		}
 		else
 		{
-			this.m_restTimer += this.m_healTime * (float)aCount;
+			this.m_restTimer += this.m_healTime * aCount;
 		}
 	}
 

@@ -98,7 +98,7 @@ public static class AcGameUtility
 		AcLwfPlayer player = aLwfPlayer;
 		if (player == null)
 		{
-			GameObject goLwf = UnityEngine.Object.Instantiate(aPrefab) as GameObject;
+			GameObject goLwf = UnityEngine.Object.Instantiate(aPrefab);
 			LcUtility.SetTransformParent(goLwf.transform, aParent);
 			player = goLwf.GetComponentInChildren<AcLwfPlayer>();
 			if (player == null)

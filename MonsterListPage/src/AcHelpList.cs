@@ -306,7 +306,7 @@ public class AcHelpList : Singleton<AcHelpList>
 
 	private AcHelpListItem CreateListItem()
 	{
-		var instanceObject = GameObject.Instantiate(m_prefabItemObject) as GameObject;
+		var instanceObject = GameObject.Instantiate(m_prefabItemObject);
 		// Slightly negative z places the item just in front of the list.
 		instanceObject.transform.localPosition = new Vector3(0.0f, 0.0f, -0.1f);
 		instanceObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);

@@ -372,7 +372,7 @@ public class AcHelpPanel : Singleton<AcHelpPanel>
 	private GameObject CreateViewObject(GameObject aPrefab)
 	{
 		// ヘルプで表示するオブジェクトを生成
-		GameObject go = Instantiate( aPrefab ) as GameObject;
+		GameObject go = Instantiate( aPrefab );
 		go.transform.parent = this.gameObject.transform;
 		// Small negative z pulls the view just in front of the panel background.
 		go.transform.localPosition = new Vector3(0.0f, 0.0f, -0.1f);

@@ -97,7 +97,7 @@ public class AcHelpViewImage : AcHelpViewBase<AcHelpViewImage>
 			Texture texture = aObj as Texture;
 
 			ReleaseImage();
-			GameObject go = Instantiate(m_prefabAtlas) as GameObject;
+			GameObject go = Instantiate(m_prefabAtlas);
 			m_atlasObject = go;
 			UIAtlas atlas = go.GetComponent<UIAtlas>();
 			// The atlas prefab must hold at least one sprite; its first entry is stretched to

@@ -39,7 +39,7 @@ public class AcHelpViewLwf : AcHelpViewBase<AcHelpViewLwf>
 			return;
 		}
 
-		GameObject lwfGo = Instantiate(go) as GameObject;
+		GameObject lwfGo = Instantiate(go);
 		lwfGo.transform.parent = m_objOffset.transform;
 		lwfGo.transform.localPosition = new Vector3(0.0f, 0.0f, -0.1f);
 		lwfGo.transform.localScale = Vector3.one;

@@ -99,7 +99,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 			{
 				continue;
 			}
-			GameObject goHomeMonsterIcon = Instantiate(m_prefabHomeMonsterIcon) as GameObject;
+			GameObject goHomeMonsterIcon = Instantiate(m_prefabHomeMonsterIcon);
 			LcUtility.SetTransformParent(goHomeMonsterIcon.transform, m_monsterIconOffset[i].transform);
 			AcHomeMonsterIcon acHomeMonsterIcon = goHomeMonsterIcon.GetComponent<AcHomeMonsterIcon>();
 			acHomeMonsterIcon.Initialize(unitInfo, _callbackTouchMonster);
@@ -146,7 +146,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 
 		// Instantiate needs a loaded prefab, so a failed load stops here rather than reaching the
 		// null check in the caller.
-		GameObject goEffect = Instantiate(effectPrefab) as GameObject;
+		GameObject goEffect = Instantiate(effectPrefab);
 		AcEffectSetting effect = goEffect.GetComponent<AcEffectSetting>();
         callback(effect);
 	}
@@ -326,7 +326,7 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 	private IEnumerator _showMonsterDetail(AcUnitInfo aUnitInfo)
 	{
 		// The temporary icon lives only while the window is open and is destroyed after it closes.
-		GameObject obj = Instantiate(m_prefabMonsterIcon) as GameObject;
+		GameObject obj = Instantiate(m_prefabMonsterIcon);
 		AcMonsterIcon monsterIcon = obj.GetComponent<AcMonsterIcon>();
 		monsterIcon.Initialize(aUnitInfo);
 		monsterIcon.SetEnableMsIcon(false);

@@ -41,7 +41,7 @@ public class AcHomeMissionBadgeBase : MonoBehaviour
             // left.
             if (value == null) continue;
 
-            GameObject goItem = Instantiate(m_prefabItem) as GameObject;
+            GameObject goItem = Instantiate(m_prefabItem);
             LcUtility.SetTransformParent(goItem.transform, gameObject.transform);
             goItem.transform.localPosition = new Vector3(x, 0f, 0f);
             AcHomeMissionBadgeItem item = goItem.GetComponent<AcHomeMissionBadgeItem>();

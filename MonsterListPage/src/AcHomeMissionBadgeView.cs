@@ -64,7 +64,7 @@ public class AcHomeMissionBadgeView : MonoBehaviour
 				continue;
 			}
 
-			GameObject obj = Instantiate(m_prefabBadgeBase) as GameObject;
+			GameObject obj = Instantiate(m_prefabBadgeBase);
 			LcUtility.SetTransformParent(obj.transform, m_objBadgeRoot.transform);
 			obj.transform.localPosition = new Vector3(originX, 0, 0);
 

@@ -50,7 +50,7 @@ public class AcLabelCountUp : MonoBehaviour
 
         // This is the duration at one count per target frame. For example, 120 at 60fps takes 2
         // seconds.
-        float second = ( float )aValue / ( float )Application.targetFrameRate;
+        float second = aValue / ( float )Application.targetFrameRate;
 
         // A positive max only shortens the count-up. 600 at 60fps would take 10s, so a 2s max
         // gives 2/600 ≈ 0.0033s per count.

@@ -962,7 +962,7 @@ public class AcLoginManagerOld : MonoBehaviour
 			// dividing by zero while the bundle list or master data count is still unknown.
 			if (LcAssetBundleLoader.Instance.InitialLoadNum > 0 && SingletonDontDestroyGameObject<AcMasterDataIsReadyCommon>.Instance.GetMasterDataCount() > 0)
 			{
-				progress = (float)LcAssetBundleLoader.Instance.InitialLoadCompleteCount / (float)LcAssetBundleLoader.Instance.InitialLoadNum;
+				progress = LcAssetBundleLoader.Instance.InitialLoadCompleteCount / (float)LcAssetBundleLoader.Instance.InitialLoadNum;
 			}
 			m_progressBar.SetProgress(progress);
 			break;
@@ -980,7 +980,7 @@ public class AcLoginManagerOld : MonoBehaviour
 			// 2 and starts at 0. The eight covers INITIAL_PROC_START through SEQUENCE, plus one
 			// per master data file. For example, at JOBLIST (ordinal 6) with 3 of 10 master files
 			// ready, the bar shows (6-2+3)/(8+10) = 7/18, about 0.39.
-			m_progressBar.SetProgress((float)((int)m_progressStep - 2 + SingletonDontDestroyGameObject<AcMasterDataIsReadyCommon>.Instance.GetReadyMasterDataCount()) / (float)(8 + SingletonDontDestroyGameObject<AcMasterDataIsReadyCommon>.Instance.GetMasterDataCount()));
+			m_progressBar.SetProgress(((int)m_progressStep - 2 + SingletonDontDestroyGameObject<AcMasterDataIsReadyCommon>.Instance.GetReadyMasterDataCount()) / (float)(8 + SingletonDontDestroyGameObject<AcMasterDataIsReadyCommon>.Instance.GetMasterDataCount()));
 			break;
 		case PROGRESS_STEP.FINISH:
 			// FINISH lasts one frame: the bar is pinned to 1 and the step moves to END_PROG.

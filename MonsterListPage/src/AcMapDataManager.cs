@@ -367,7 +367,7 @@ public class AcMapDataManager : LcDisposable
         var removeList = new List<uint>();
         foreach (var stage in StageDataList.Values)
         {
-            if (stage.map_id == (long)aMapId)
+            if (stage.map_id == aMapId)
             {
                 removeList.Add((uint)stage.stage_id);
             }

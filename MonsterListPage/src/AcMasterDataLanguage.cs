@@ -122,7 +122,7 @@ public class AcMasterDataLanguage :
 
         // Wraps the Resources text in an AcTextAsset so it goes through the same
         // SetMasterDataObject path as a normal load.
-        AcTextAsset return_object = ScriptableObject.CreateInstance<AcTextAsset>() as AcTextAsset;
+        AcTextAsset return_object = ScriptableObject.CreateInstance<AcTextAsset>();
         return_object.text = textAsset.text;
         Singleton<AcMasterDataLanguage>.Instance.SetMasterDataObject(return_object);
         // True only if the load state reached COMPLETE by the time SetMasterDataObject returns.

@@ -163,7 +163,7 @@ public class AcMasterDataRaidBossAction : AcMasterDataBase<AcMasterDataRaidBossA
 	{
 		// HP is scaled to per-mille, truncated toward zero. For example, 450 of 1000 HP gives 450,
 		// and 1 of 3 gives 333. A max HP of 0 yields float infinity or NaN before the int cast.
-		int aHpRemainPer = (int)((float)aBossCurrentHp / (float)aBossMaxHp * 1000f);
+		int aHpRemainPer = (int)(aBossCurrentHp / (float)aBossMaxHp * 1000f);
 		return this.GetRecordListByHpRemainPer(aActionId, aHpRemainPer);
 	}
 

@@ -68,7 +68,7 @@ public class AcMenuButtonItem : MonoBehaviour
         }
 
         // ロック解除エフェクトを作成.
-        var go = Instantiate(effectObj) as GameObject;
+        var go = Instantiate(effectObj);
         if (m_objLock != null)
         {
             LcUtility.SetTransformParent(go.transform, m_objLock.transform);

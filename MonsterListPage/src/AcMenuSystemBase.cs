@@ -99,7 +99,7 @@ public abstract class AcMenuSystemBase
 	/// </summary>
 	protected GameObject CreateMenuCommon( GameObject aSide, GameObject aPrefab, uint aPriority )
 	{
-		GameObject obj = GameObject.Instantiate( aPrefab ) as GameObject;
+		GameObject obj = GameObject.Instantiate( aPrefab );
 		if (obj == null)
 		{
 			return null;

@@ -145,7 +145,7 @@ public class AcMissionSceneListItem : MonoBehaviour
         {
             // When target_value is 0 the rate is not computed, so Progress stays at its previous
             // value, 0 for a new row.
-            m_progressRate = (float)aMissionInfo.now_value / (float)aMissionInfo.target_value;
+            m_progressRate = aMissionInfo.now_value / (float)aMissionInfo.target_value;
         }
 
         //達成アイコン

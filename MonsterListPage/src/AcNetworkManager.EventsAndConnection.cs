@@ -853,10 +853,10 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         m_requestQueue.Clear();
         m_currentRequest = null;
         m_currentRequestId = 0;
-        m_currentPrpgMessageId = (PrpgMessageID)0;
+        m_currentPrpgMessageId = 0;
         m_keepFailedRequest = null;
         m_keepFailedRequestId = 0;
-        m_keepFailedPrpgMessageId = (PrpgMessageID)0;
+        m_keepFailedPrpgMessageId = 0;
         m_isReadyChangeDate = false;
 
         // とりあえず通信を切っておく
@@ -1016,7 +1016,7 @@ internal partial class AcNetworkManager : LcSingleton<AcNetworkManager>
     private void clearCurrentRequest()
     {
         m_currentRequest = null;
-        m_currentPrpgMessageId = (PrpgMessageID)0;
+        m_currentPrpgMessageId = 0;
     }
 
     // コールバック関数が登録されているかチェック。

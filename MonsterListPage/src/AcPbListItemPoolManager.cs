@@ -33,7 +33,7 @@ public class AcPbListItemPoolManager : Singleton<AcPbListItemPoolManager>
 		// 必要数生成
 		for( int i=0; i<aItemNum; ++i )
 		{
-			GameObject _prefab = GameObject.Instantiate(m_pfbPbListItem) as GameObject;
+			GameObject _prefab = GameObject.Instantiate(m_pfbPbListItem);
 			AcPbListItem _pbItem = _prefab.GetComponent<AcPbListItem>();
 			this.Push(_pbItem);
 		}

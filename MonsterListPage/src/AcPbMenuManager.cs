@@ -234,7 +234,7 @@ public class AcPbMenuManager : Singleton<AcPbMenuManager>
 		{
 			// Creates exactly two windows, so one can slide out while the other slides in during a
 			// page change.
-			GameObject tWindow = GameObject.Instantiate(m_pfbPbListWindow) as GameObject;
+			GameObject tWindow = GameObject.Instantiate(m_pfbPbListWindow);
 			tWindow.transform.SetParent(m_tfPbListWindowRoot, false);
 			AcPbListWindow tListWindow = tWindow.GetComponent<AcPbListWindow>();
 			m_listWindowList.Add(tListWindow);

@@ -78,7 +78,7 @@ public class AcPbMultiReceiveWindow : AcWindowBase<AcPbMultiReceiveWindow>
 		// each.
 		for (int i = 0; i < Singleton<AcPbMenuManager>.Instance.GetListNumOfOnePage(); ++i)
 		{
-			GameObject tObject = GameObject.Instantiate(m_pfbPresentItem) as GameObject;
+			GameObject tObject = GameObject.Instantiate(m_pfbPresentItem);
 			AcPbPresentItem tItem = tObject.GetComponent<AcPbPresentItem>();
 			_pushPresentItem(tItem);
 		}

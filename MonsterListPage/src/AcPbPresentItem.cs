@@ -73,14 +73,14 @@ public class AcPbPresentItem : MonoBehaviour
 		//もしまだ生成していない場合は生成
 		if (m_monsterIcon == null)
 		{
-			GameObject goIcon = GameObject.Instantiate(m_pfbMonsterIcon) as GameObject;
+			GameObject goIcon = GameObject.Instantiate(m_pfbMonsterIcon);
 			goIcon.transform.SetParent(m_tfMonsterIconRoot, false);
 
 			m_monsterIcon = goIcon.GetComponent<AcMonsterIcon>();
 			m_monsterIcon.Initialize(unitInfo);
 		}
 		//もし違うモンスターだったら更新
-		else if (aMonsterId != (long)m_monsterIcon.GetUnitInfo().MasterDataLink.Id)
+		else if (aMonsterId != m_monsterIcon.GetUnitInfo().MasterDataLink.Id)
 		{
 			m_monsterIcon.Initialize(unitInfo);
 		}

@@ -35,7 +35,7 @@ public class AcPbSingleReceiveWindow : AcWindowBase<AcPbSingleReceiveWindow>
 
 		if (m_presentItem == null)
 		{
-			GameObject goPresentItem = GameObject.Instantiate(m_pfbPresentItem) as GameObject;
+			GameObject goPresentItem = GameObject.Instantiate(m_pfbPresentItem);
 			goPresentItem.transform.SetParent(m_tfPresentItemRoot, false);
 			m_presentItem = goPresentItem.GetComponent<AcPbPresentItem>();
 		}

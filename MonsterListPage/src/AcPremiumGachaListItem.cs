@@ -229,7 +229,7 @@ public class AcPremiumGachaListItem : MonoBehaviour
         if (pfbEffectGachaBtn != null)
         {
             // 取得・描画アニメーション
-            GameObject goEffectGachaBtn = GameObject.Instantiate(pfbEffectGachaBtn) as GameObject;
+            GameObject goEffectGachaBtn = GameObject.Instantiate(pfbEffectGachaBtn);
             // false keeps the prefab's local transform rather than its world position.
             goEffectGachaBtn.transform.SetParent(aTfParent, false);
         }

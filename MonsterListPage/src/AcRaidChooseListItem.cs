@@ -84,7 +84,7 @@ public class AcRaidChooseListItem : MonoBehaviour
 	//	モンスターアイコンの初期化
 	void _setMonsterIcon()
 	{
-		GameObject goIcon = GameObject.Instantiate(m_prefabMonsterIcon) as GameObject;
+		GameObject goIcon = GameObject.Instantiate(m_prefabMonsterIcon);
 		LcUtility.SetTransformParent(goIcon.transform, m_transformMonsterIconRoot);
 		AcMonsterIcon MonsterIcon = goIcon.GetComponent<AcMonsterIcon>();
 		// A tap on the icon selects this helper, just as a tap on the list item does.
@@ -108,7 +108,7 @@ public class AcRaidChooseListItem : MonoBehaviour
 	//スキルアイコン
 	void _setSkillIcon(AcMasterDataSkillRecord aSkillRecord)
 	{
-		GameObject goIcon = GameObject.Instantiate(m_pfbSkillIcon) as GameObject;
+		GameObject goIcon = GameObject.Instantiate(m_pfbSkillIcon);
 		goIcon.transform.SetParent(m_tfSkillIconRoot, false);
 		AcSkillIcon skillIcon = goIcon.GetComponent<AcSkillIcon>();
 		skillIcon.Initialize(aSkillRecord);

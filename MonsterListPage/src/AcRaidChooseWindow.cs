@@ -42,7 +42,7 @@ public class AcRaidChooseWindow : AcWindowBase<AcRaidChooseWindow>
 			// The player's own entry is skipped so it cannot be chosen as its own helper.
 			if (userInfo.user_id != SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.UserId)
 			{
-				GameObject goItem = GameObject.Instantiate(m_prefabRaidListItem) as GameObject;
+				GameObject goItem = GameObject.Instantiate(m_prefabRaidListItem);
 				LcUtility.SetTransformParent(goItem.transform, m_grid.transform);
 				AcRaidChooseListItem listItem = goItem.GetComponent<AcRaidChooseListItem>();
 				listItem.SetInfo(userInfo, _friendChoose);
@@ -97,7 +97,7 @@ public class AcRaidChooseWindow : AcWindowBase<AcRaidChooseWindow>
 
 	void AddFriendChooseListList(RaidUserInfo aHelperInfo)
 	{
-		GameObject goItem = GameObject.Instantiate(m_prefabRaidListItem) as GameObject;
+		GameObject goItem = GameObject.Instantiate(m_prefabRaidListItem);
 		LcUtility.SetTransformParent(goItem.transform, m_grid.transform);
 		AcRaidChooseListItem listItem = goItem.GetComponent<AcRaidChooseListItem>();
 		listItem.SetInfo(aHelperInfo, _friendChoose);

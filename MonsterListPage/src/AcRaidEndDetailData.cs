@@ -256,7 +256,7 @@ public class AcRaidEndDetailData : MonoBehaviour
             yield return null;
         }
 
-        GameObject goLwf = GameObject.Instantiate(m_prefabRaidResultLWF) as GameObject;
+        GameObject goLwf = GameObject.Instantiate(m_prefabRaidResultLWF);
         LcUtility.SetTransformParent(goLwf.transform, m_tfResultLWF);
 
         AcLwfPlayer player = goLwf.GetComponent<AcLwfPlayer>();

@@ -112,7 +112,7 @@ public class AcRaidFriendHelp : AcRaidMenuBase
     // 助けられる
     foreach (Protocol.UserSimpleInfo userInfo in userInfoHelpList)
     {
-      GameObject goListItem = Instantiate(m_prefabHelpUserListItem) as GameObject;
+      GameObject goListItem = Instantiate(m_prefabHelpUserListItem);
         
       // Each row object is named by last login date.
       goListItem.name = userInfo.last_login_date.ToString();
@@ -125,7 +125,7 @@ public class AcRaidFriendHelp : AcRaidMenuBase
     // 助けられない
     foreach (Protocol.UserSimpleInfo userInfo in userInfoNotHelpList)
     {
-      GameObject goListItem = Instantiate(m_prefabHelpUserListItem) as GameObject;
+      GameObject goListItem = Instantiate(m_prefabHelpUserListItem);
         
       goListItem.name = userInfo.last_login_date.ToString();
       

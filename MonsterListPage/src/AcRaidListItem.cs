@@ -444,7 +444,7 @@ public class AcRaidListItem : MonoBehaviour
         this.m_labelHp.text = this._getReplace(AcMasterDataText.GetText("TX_RAID_BOSS_HP"), aHp.ToString());
         // If aMaxHp is 0 the float division yields NaN or infinity instead of throwing. 500/2000
         // gives 0.25.
-        this.m_sliderHp.value = (float)aHp / (float)aMaxHp;
+        this.m_sliderHp.value = aHp / (float)aMaxHp;
     }
 
     /// <summary>

@@ -43,7 +43,7 @@ public class AcRaidListItemPoolManager : Singleton<AcRaidListItemPoolManager>
         {
             // A newly instantiated row keeps the prefab's active state, while a pooled row is
             // explicitly reactivated below.
-            GameObject pbItem = GameObject.Instantiate(this.m_pfbPbListItem) as GameObject;
+            GameObject pbItem = GameObject.Instantiate(this.m_pfbPbListItem);
             AcRaidListItem pbListItem = pbItem.GetComponent<AcRaidListItem>();
             pbListItem.transform.SetParent(aParent, false);
             return pbListItem;

@@ -331,7 +331,7 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
         {
             if (i < userInfoList.Count)
             {
-                GameObject goItem = (GameObject)UnityEngine.Object.Instantiate(m_raidUserRewardListItem);
+                GameObject goItem = UnityEngine.Object.Instantiate(m_raidUserRewardListItem);
                 LcUtility.SetTransformParent(goItem.transform, m_gridEggBorn.transform);
 
                 AcRaidUserRewardListItem userReward = goItem.GetComponent<AcRaidUserRewardListItem>();
@@ -343,7 +343,7 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
             }
             else
             {
-                GameObject goItem = (GameObject)UnityEngine.Object.Instantiate(m_raidUserRewardListItem);
+                GameObject goItem = UnityEngine.Object.Instantiate(m_raidUserRewardListItem);
                 LcUtility.SetTransformParent(goItem.transform, m_gridEggBorn.transform);
 
                 AcRaidUserRewardListItem userReward = goItem.GetComponent<AcRaidUserRewardListItem>();
@@ -645,7 +645,7 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
             if (aRaidReward.inventory_type == Protocol.InventoryType.INVENTORY_TYPE_MONSTER)
             {
                 aSpriteList.spriteName = m_afterResultFlameName;
-                GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(m_pfbmonsterIcon);
+                GameObject gameObject = UnityEngine.Object.Instantiate(m_pfbmonsterIcon);
                 AcMonsterIcon monsterIcon = gameObject.gameObject.GetComponent<AcMonsterIcon>();
 
                 monsterIcon.Initialize(new AcUnitInfo(aRaidReward.monster_info), null);
@@ -659,7 +659,7 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
         }
         else
         {
-            GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(m_objRaidNoBonus);
+            GameObject gameObject = UnityEngine.Object.Instantiate(m_objRaidNoBonus);
             LcUtility.SetTransformParent(gameObject.transform, aSpriteList.transform, m_localPositionEgg, Vector3.one, Quaternion.identity);
             gameObject.SetActive(false);
 

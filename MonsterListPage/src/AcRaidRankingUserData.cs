@@ -61,7 +61,7 @@ public class AcRaidRankingUserData : MonoBehaviour
             if (i < tmpList.Count())
             {
 
-                GameObject item = Instantiate(m_prefabUserListItem) as GameObject;
+                GameObject item = Instantiate(m_prefabUserListItem);
                 LcUtility.SetTransformParent(item.transform, m_grid.transform);
 
                 AcRaidUserListItem listItem = item.GetComponent<AcRaidUserListItem>();
@@ -72,7 +72,7 @@ public class AcRaidRankingUserData : MonoBehaviour
             {
 
                 //参加人数がフレンドからの参加人数を超えていた時はDummyを入れる
-                GameObject item = Instantiate(m_prefabUserListItem) as GameObject;
+                GameObject item = Instantiate(m_prefabUserListItem);
                 LcUtility.SetTransformParent(item.transform, m_grid.transform);
 
                 AcRaidUserListItem listItem = item.GetComponent<AcRaidUserListItem>();

@@ -41,7 +41,7 @@ public class AcRaidSummonConfirmWindow : AcWindowBase<AcRaidSummonConfirmWindow>
     m_labelButtonYes.text = AcGameUtility.ConvertText("TX_UI_YES");
     m_labelButtonNo.text = AcGameUtility.ConvertText("TX_UI_NO");
     
-    GameObject goListItem = Instantiate(m_pfbPbListItem) as GameObject;
+    GameObject goListItem = Instantiate(m_pfbPbListItem);
     m_raidListItem = goListItem.GetComponent<AcRaidListItem>();
     LcUtility.SetTransformParent( goListItem.transform , m_raidListItemRoot );
     // ダメタッチブラック

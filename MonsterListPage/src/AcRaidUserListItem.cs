@@ -51,7 +51,7 @@ public class AcRaidUserListItem : MonoBehaviour {
 		AcUnitInfo monsterInfo = new AcUnitInfo(aRaidUserInfo.reader_monster_info);
 		// A new icon is instantiated on every SetData call and nothing here removes the previous
 		// one, so calling this twice on one item leaves two icons under the root.
-		GameObject monsterIconObj = (GameObject)Instantiate(m_prefabMonsterIcon);
+		GameObject monsterIconObj = Instantiate(m_prefabMonsterIcon);
 		LcUtility.SetTransformParent(monsterIconObj.transform, m_monsterIconRoot.transform);
 		AcMonsterIcon monsterIcon = monsterIconObj.GetComponent<AcMonsterIcon>();
 		//共通部分を初期化
@@ -116,7 +116,7 @@ public class AcRaidUserListItem : MonoBehaviour {
 	// private methods
 	// -------------------------------------------------- //  
 	private void _setSkillIcon(AcMasterDataSkillRecord aSkillRecord) {
-		GameObject go = (GameObject)Instantiate(m_pfbSkillIcon);
+		GameObject go = Instantiate(m_pfbSkillIcon);
 		go.transform.SetParent(m_tfSkillIconRoot, false);
 		AcSkillIcon skillIcon = go.GetComponent<AcSkillIcon>();
 		skillIcon.Initialize(aSkillRecord);

@@ -75,7 +75,7 @@ public class AcSaveData
   /// </summary>
   private static string _getEncryptFileName(ESaveData aSaveId)
   {
-    return AcCipherKey.EncryptText(((int) aSaveId).ToString() + (object) aSaveId);
+    return AcCipherKey.EncryptText(((int) aSaveId).ToString() + aSaveId);
   }
 
   private static int LoadInt(ESaveData aSaveId)
@@ -257,7 +257,7 @@ public class AcSaveData
   public static void SaveUserCharaIndex(int aValue)
   {
     AcSaveData.EnableEncryption();
-    AcSaveData.SaveLong(ESaveData.USER_CHARAINDEX, (long) aValue);
+    AcSaveData.SaveLong(ESaveData.USER_CHARAINDEX, aValue);
   }
 
   public static int LoadUserCharaIndex()

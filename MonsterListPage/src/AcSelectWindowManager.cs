@@ -181,7 +181,7 @@ public class AcSelectWindowManager : MonoBehaviour {
 		string path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_BG) + EBgName.BgStageSelect.ToString();
 		yield return StartCoroutine(_setBg(path));
 		
-		GameObject goWorldWindow = (GameObject)GameObject.Instantiate(m_prefabWorldSelectWindow);
+		GameObject goWorldWindow = GameObject.Instantiate(m_prefabWorldSelectWindow);
 		LcUtility.SetTransformParent(goWorldWindow.transform, m_gameObjectSelect.transform);
 
 		m_worldWindow = goWorldWindow.GetComponent<AcWorldSelectWindow>();
@@ -260,7 +260,7 @@ public class AcSelectWindowManager : MonoBehaviour {
 		string path = AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_DG_BG) + aMapRecord.Bg;
 		yield return StartCoroutine(_setBg(path));
 		
-		GameObject goStageWindow = (GameObject)GameObject.Instantiate(m_prefabStageSelectWindow);
+		GameObject goStageWindow = GameObject.Instantiate(m_prefabStageSelectWindow);
 		LcUtility.SetTransformParent(goStageWindow.transform, m_gameObjectSelect.transform);
 		
 		m_stageWindow = goStageWindow.GetComponent<AcStageSelectWindow>();

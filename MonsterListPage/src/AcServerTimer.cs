@@ -64,10 +64,10 @@ public class AcServerTimer : Singleton<AcServerTimer>
   {
     LcLogger.Debug("AcServerTimer.StateResetServerTimer() start");
     // Clearing the header first lets the wait loop tell a new reply apart from an earlier one.
-    this.m_getServerDataHeader = (AcReceiveHeader) null;
+    this.m_getServerDataHeader = null;
     AcNetworkManager.RequestNetworkGetServerData(null);
     while (this.m_getServerDataHeader == null)
-      yield return (object) null;
+      yield return null;
     if (this.m_getServerDataHeader.Header.result_code == ResultCode.RESULT_CODE_ERROR_NONE)
     {
       this.StartTimer(this.m_getServerDataData.server_unix_time);
@@ -82,7 +82,7 @@ public class AcServerTimer : Singleton<AcServerTimer>
       string old_ticket = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.AuthTicket;
       // Waits until the auth ticket changes, then starts a fresh resync with the new ticket.
       while (old_ticket == SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.AuthTicket)
-        yield return (object) null;
+        yield return null;
       this.StartCoroutine(this.StateResetServerTimer());
     }
   }

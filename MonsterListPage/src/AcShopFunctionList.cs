@@ -60,7 +60,7 @@ public class AcShopFunctionList : AcWindowBaseMultiple
         for (int i = 1; i < Enum.GetNames(typeof(EFunctionType)).Length; i++)
         {
             EFunctionType functionType = (EFunctionType)i;
-            GameObject item = GameObject.Instantiate(this.m_prefabListItem) as GameObject;
+            GameObject item = GameObject.Instantiate(this.m_prefabListItem);
             LcUtility.SetTransformParent(item.transform, this.m_grid.gameObject.transform);
             AcShopFunctionListItem comp = item.GetComponent<AcShopFunctionListItem>();
             comp.Initialize(functionType, aCallback);

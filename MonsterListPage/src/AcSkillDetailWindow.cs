@@ -26,7 +26,7 @@ public class AcSkillDetailWindow : AcWindowBase<AcSkillDetailWindow>
     if (isGacha)
       this.transform.parent.position = new Vector3(0.0f, 2000f, 0.0f);
     // The icon is created once and reused on later openings.
-    if ((Object) this.m_skillIcon == (Object) null)
+    if (this.m_skillIcon == null)
     {
       GameObject gameObject = Object.Instantiate<GameObject>(this.m_pfbSkillIcon);
       gameObject.transform.SetParent(this.m_tfSkillIconRoot, false);
@@ -43,11 +43,11 @@ public class AcSkillDetailWindow : AcWindowBase<AcSkillDetailWindow>
       // Enemy skills show no turn count.
       this.m_lbSkillTurn.text = !isEnemySkill ? "ターン数：" + aSkillRecord.WaitTurn.ToString() : string.Empty;
       if (aSkillRecord.AreaIconId != 0U)
-        LcAssetBundleLoader.Instance.Load(AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_DG_ICON_RANGE) + aSkillRecord.AreaIconName, (System.Action<Object>) (aObj =>
+        LcAssetBundleLoader.Instance.Load(AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_DG_ICON_RANGE) + aSkillRecord.AreaIconName, aObj =>
         {
           this.m_texAreaIcon.mainTexture = aObj as Texture;
           this.m_texAreaIcon.enabled = true;
-        }), false);
+        }, false);
     }
     else
     {

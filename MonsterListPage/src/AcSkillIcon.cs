@@ -20,24 +20,24 @@ public class AcSkillIcon : MonoBehaviour
     this.SkillRecord = aSkillRecord;
     if (aSkillRecord == null)
       return;
-    LcAssetBundleLoader.Instance.Load(AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_DG_ICON_SKILL) + aSkillRecord.IconName, (System.Action<Object>) (aObj =>
+    LcAssetBundleLoader.Instance.Load(AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_DG_ICON_SKILL) + aSkillRecord.IconName, aObj =>
     {
       this.m_texSkillIcon.mainTexture = aObj as Texture;
       this.m_texSkillIcon.enabled = true;
-    }), false);
+    }, false);
     // An AreaIconId of 0 means there is no area overlay.
     if (aSkillRecord.AreaIconId == 0U)
       return;
-    LcAssetBundleLoader.Instance.Load(AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_DG_ICON_RANGE) + aSkillRecord.AreaIconNameSmall, (System.Action<Object>) (aObj =>
+    LcAssetBundleLoader.Instance.Load(AcResourcePathList.GetReourcePath(EResourcePathKey.PATH_D_DG_ICON_RANGE) + aSkillRecord.AreaIconNameSmall, aObj =>
     {
       this.m_texArea.mainTexture = aObj as Texture;
       this.m_texArea.enabled = true;
-    }), false);
+    }, false);
   }
 
   public void Clear()
   {
-    this.SkillRecord = (AcMasterDataSkillRecord) null;
+    this.SkillRecord = null;
     this.m_texSkillIcon.enabled = false;
     this.m_texArea.enabled = false;
   }

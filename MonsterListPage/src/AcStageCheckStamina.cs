@@ -27,13 +27,13 @@ public class AcStageCheckStamina : Singleton<AcStageCheckStamina>
         {
           bool is_stamina_select_yes = false;
           bool is_end_select = false;
-          Singleton<AcYesNoWindow>.Instance.OpenYesNo(AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_TITLE"), AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_INFO"), (Action<bool>) (aIsYes =>
+          Singleton<AcYesNoWindow>.Instance.OpenYesNo(AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_TITLE"), AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_INFO"), aIsYes =>
           {
             is_stamina_select_yes = aIsYes;
             is_end_select = true;
-          }), (Action<bool>) null, true);
+          }, null, true);
           while (!is_end_select)
-            yield return (object) null;
+            yield return null;
           if (is_stamina_select_yes)
           {
             // With no gems, the purchase menu opens, and the loop waits for it and for the age
@@ -41,19 +41,19 @@ public class AcStageCheckStamina : Singleton<AcStageCheckStamina>
             if (SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem < 1)
             {
               is_end_select = false;
-              Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_GEM_SHORTAGE_TITLE"), AcMasterDataText.GetText("TX_GEM_SHORTAGE_INFO"), (Action<bool>) (aIsYes =>
+              Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_GEM_SHORTAGE_TITLE"), AcMasterDataText.GetText("TX_GEM_SHORTAGE_INFO"), aIsYes =>
               {
                 Singleton<AcPurchaseMenu>.Instance.GemPurchaseOpen();
                 is_end_select = true;
-              }), (Action<bool>) null, true);
+              }, null, true);
               while (!is_end_select)
-                yield return (object) null;
+                yield return null;
               while (Singleton<AcPurchaseMenu>.Instance.IsActive() || Singleton<AcAgeVerificationWindow>.Instance.IsActive())
-                yield return (object) null;
+                yield return null;
             }
             // Gems are checked again because the purchase may have been cancelled.
             if (SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem > 0 && SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Stamina <= SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.StaminaMax)
-              yield return (object) this.StartCoroutine(Singleton<AcStaminaRecovery>.Instance.AddStamina());
+              yield return this.StartCoroutine(Singleton<AcStaminaRecovery>.Instance.AddStamina());
           }
           else
             is_ok = true;
@@ -61,13 +61,13 @@ public class AcStageCheckStamina : Singleton<AcStageCheckStamina>
         else
         {
           bool is_max_check = false;
-          Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TITLE"), AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TEXT"), (Action<bool>) (aIsYes =>
+          Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TITLE"), AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TEXT"), aIsYes =>
           {
             is_max_check = true;
             is_ok = true;
-          }), (Action<bool>) null, true);
+          }, null, true);
           while (!is_max_check)
-            yield return (object) null;
+            yield return null;
         }
       }
       if (aCallback != null)
@@ -75,12 +75,12 @@ public class AcStageCheckStamina : Singleton<AcStageCheckStamina>
     }
     else
     {
-      Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TITLE"), AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TEXT"), (Action<bool>) (aIsYes =>
+      Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TITLE"), AcMasterDataText.GetText("TX_STAMINA_SHORTAGE_MAX_TEXT"), aIsYes =>
       {
         if (aCallback == null)
           return;
         aCallback(is_running);
-      }), (Action<bool>) null, true);
+      }, null, true);
     }
   }
 }

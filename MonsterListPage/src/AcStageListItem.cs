@@ -138,7 +138,7 @@ public class AcStageListItem : MonoBehaviour {
 		if(LockEffectGameObject == null)
 			yield break;
 		
-		GameObject go = GameObject.Instantiate(LockEffectGameObject) as GameObject;
+		GameObject go = GameObject.Instantiate(LockEffectGameObject);
 		
 		if(m_objLockBG != null)
 		{

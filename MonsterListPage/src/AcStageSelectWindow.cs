@@ -62,7 +62,7 @@ public class AcStageSelectWindow : MonoBehaviour
 		
 		foreach(AcMasterDataStageRecord stageRecord in stageList)
 		{
-			GameObject stageListObject = (GameObject)GameObject.Instantiate(m_prefabStageListItem);
+			GameObject stageListObject = GameObject.Instantiate(m_prefabStageListItem);
 			LcUtility.SetTransformParent(stageListObject.transform, m_grid.transform);
 			
 			AcStageListItem stateListItem = stageListObject.GetComponent<AcStageListItem>();
@@ -78,7 +78,7 @@ public class AcStageSelectWindow : MonoBehaviour
 			{
 				// The challenged stage waits for an unlock effect only if its id matches the saved
 				// unlock id.
-				bool unlock = (long)stageRecord.Id == AcSaveData.LoadUnlockStageId(); 
+				bool unlock = stageRecord.Id == AcSaveData.LoadUnlockStageId(); 
 				stateListItem.TryStage(stageRecord, unlock, aCallback);
 				if(unlock)
 				{

@@ -28,7 +28,7 @@ public class AcStaminaRecovery : Singleton<AcStaminaRecovery>
     this.m_state = AcStaminaRecovery.EState.WAIT;
     AcNetworkManager.RequestNetworkRecoverUserStamina(SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold, SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem, null);
     while (this.m_state == AcStaminaRecovery.EState.WAIT)
-      yield return (object) null;
+      yield return null;
     // The regen timer restarts only while stamina is below the max, counting from the refill.
     Singleton<AcGameStaminaTimer>.Instance.StopTimer();
     SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Stamina = this.m_recoverUserStaminaResponse.user_info.stamina;
@@ -39,9 +39,9 @@ public class AcStaminaRecovery : Singleton<AcStaminaRecovery>
     string info = AcMasterDataText.GetText("TX_SHOP_STAMINA_INFO");
     info = info.Replace("#stamina", SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Stamina.ToString());
     bool isEnd = false;
-    Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_SHOP_STAMINA_TITLE"), info, (System.Action<bool>) (aIsYes => isEnd = true), (System.Action<bool>) null, true);
+    Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_SHOP_STAMINA_TITLE"), info, aIsYes => isEnd = true, null, true);
     while (!isEnd)
-      yield return (object) null;
+      yield return null;
   }
 
   private void OnDestroy()

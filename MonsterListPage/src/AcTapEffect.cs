@@ -36,7 +36,7 @@ public class AcTapEffect : SingletonDontDestroyGameObject<AcTapEffect>
 		}
 
 		//	エフェクト用プレハブを加工
-		m_goTapEffect = Instantiate( m_pfbTapEffect ) as GameObject;		//	インスタンス作成
+		m_goTapEffect = Instantiate( m_pfbTapEffect );		//	インスタンス作成
 		LcUtility.SetTransformParent( m_goTapEffect.transform,
 										base.transform,
 										Vector3.zero,

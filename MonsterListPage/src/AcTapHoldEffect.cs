@@ -31,7 +31,7 @@ public class AcTapHoldEffect :	Singleton<AcTapHoldEffect>
 	private void Start()
 	{
 		//	エフェクト用プレハブを加工
-		m_goTapEffect = Instantiate( m_pfbTapEffect ) as GameObject;	//	インスタンス作成
+		m_goTapEffect = Instantiate( m_pfbTapEffect );	//	インスタンス作成
 		LcUtility.SetTransformParent( m_goTapEffect.transform, base.transform, Vector3.zero, Vector3.one, Quaternion.identity );	//	情報設定
 		// The instance stays active for its whole life; only emission is switched, so particles
 		// already out fade out on their own.

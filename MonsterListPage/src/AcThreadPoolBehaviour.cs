@@ -12,6 +12,6 @@ public class AcThreadPoolBehaviour : MonoBehaviour
 
   private void Start()
   {
-    Object.Destroy((Object) this);
+    Object.Destroy(this);
   }
 }

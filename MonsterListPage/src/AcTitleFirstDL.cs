@@ -102,7 +102,7 @@ public class AcTitleFirstDL : AcWindowBase <AcTitleFirstDL> {
 			yield return null;
 
 			// ダウンロード数/全体数
-			var percentageDL = ((float)LcAssetBundleLoader.Instance.InitialLoadCompleteCount) / ((float)LcAssetBundleLoader.Instance.InitialLoadNum);
+			var percentageDL = LcAssetBundleLoader.Instance.InitialLoadCompleteCount / ((float)LcAssetBundleLoader.Instance.InitialLoadNum);
 
 			labelDL = (int)(percentageDL * 100f);
 			// Sliderに％設定

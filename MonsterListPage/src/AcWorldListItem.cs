@@ -117,7 +117,7 @@ public class AcWorldListItem : MonoBehaviour {
 		if(LockEffectGameObject == null)
 			yield break;
 		
-		GameObject go = GameObject.Instantiate(LockEffectGameObject) as GameObject;
+		GameObject go = GameObject.Instantiate(LockEffectGameObject);
 		
 		if(m_objLockBG != null)
 		{

@@ -44,7 +44,7 @@ public class AcWorldSelectWindow : MonoBehaviour
 			var mapRecord = aMapRecordList[i];
 
 			// 子要素として生成
-			var obj = UnityEngine.Object.Instantiate(m_prefabWorldListItem) as GameObject;
+			var obj = UnityEngine.Object.Instantiate(m_prefabWorldListItem);
 			LcUtility.SetTransformParent(obj.transform, m_grid.transform);
 
 			var listItem = obj.GetComponent<AcWorldListItem>();

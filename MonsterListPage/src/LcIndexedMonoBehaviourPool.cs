@@ -48,7 +48,7 @@ public class LcIndexedMonoBehaviourPool<T> : LcDisposable where T : MonoBehaviou
 		}
 		if( m_objectList[aIndex] == null )
 		{
-			GameObject go = (GameObject)Object.Instantiate( m_prefab );
+			GameObject go = Object.Instantiate( m_prefab );
 			go.SetActive( false );
 			m_objectList[aIndex] = go.GetComponent<T>();
 		}

@@ -428,7 +428,7 @@ public static class LcUtility
 	{
 		// Returns a normalised viewport rect that letterboxes or pillarboxes the target aspect.
 		var tgtAsp 	= aWidth / aHeight;							// 対象の比率
-		var scnAsp 	= (float)Screen.width / (float)Screen.height;			// 画面の比率
+		var scnAsp 	= Screen.width / (float)Screen.height;			// 画面の比率
 		// E.g. target 16:9 (1.78) on a 4:3 screen (1.33) gives ratio 0.75: full width, height
 		// 0.75, y 0.125.
 		var ratio	= scnAsp / tgtAsp;
@@ -543,7 +543,7 @@ public static class LcUtility
 			// DataContractSerializer needs T and everything it holds to be serializable (a data
 			// contract or marked serializable), or WriteObject throws.
 			var bf	= new System.Runtime.Serialization.DataContractSerializer( typeof( T ) );  
-			bf.WriteObject( ms, ( T )aTarget );
+			bf.WriteObject( ms, aTarget );
 			// The stream must be rewound before reading back what was just written.
 			ms.Position	= 0;
 			result		= bf.ReadObject( ms );

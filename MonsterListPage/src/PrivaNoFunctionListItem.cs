@@ -65,7 +65,7 @@ public class PrivaNoFunctionListItem : MonoBehaviour
 
         // The effect is parented under the lock object, so hiding that object also removes the
         // effect.
-        GameObject go = Instantiate(effectPrefab) as GameObject;
+        GameObject go = Instantiate(effectPrefab);
         if (m_objLock != null)
         {
             LcUtility.SetTransformParent(go.transform, m_objLock.transform);

@@ -62,7 +62,7 @@ public class PrivaNoMenuFunctionList : PrivaNoMenuBase
             FunctionType type = FunctionType.DeckEdit;
             foreach (var info in funcInfoList)
             {
-                var go = (GameObject)Instantiate(m_prefabFunctionListItem);
+                var go = Instantiate(m_prefabFunctionListItem);
                 var item = go.GetComponent<PrivaNoFunctionListItem>();
                 item.SetData(info.Title, info.SpriteName, false, info.Lock, info.DgOnClick);
                 LcUtility.SetTransformParent(item.transform, m_grid.transform);

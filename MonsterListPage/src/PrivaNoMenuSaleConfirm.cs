@@ -48,7 +48,7 @@ public class PrivaNoMenuSaleConfirm : PrivaNoMenuBase
         int saleValue = 0;
         foreach ( AcUnitInfo saleUnit in Singleton<PrivaNoDataHolder>.Instance.SaleUnit )
         {
-            GameObject go = (GameObject)Instantiate( m_prefabIcon );
+            GameObject go = Instantiate( m_prefabIcon );
             // Scale and slight negative z are set after reparenting so the icons keep their size
             // and draw in front within the grid.
             go.transform.parent = m_gridIcons.gameObject.transform;

@@ -31,7 +31,7 @@ public class PrivaNoSynDirection : MonoBehaviour
 		m_finishedCallback = aFinishedCallback;
 
 		if( m_synLwfPlayer !=null){ Destroy(m_synLwfPlayer.gameObject); }
-		GameObject goSynLwf = Instantiate(m_pfbSynLwf) as GameObject;
+		GameObject goSynLwf = Instantiate(m_pfbSynLwf);
 		goSynLwf.transform.SetParent(m_tfLwfRoot, false);
 		m_synLwfPlayer = goSynLwf.GetComponent<AcLwfPlayer>();
 		// The animation name gets the material count as two digits, so each count needs its own

@@ -19,7 +19,7 @@ public class PrivaNoSynDirectionMatItem : MonoBehaviour
 	{
 		m_pfbEffectFlash = aPfbEffectFlash;
 
-		GameObject go = Instantiate( m_pfbMonsterIcon ) as GameObject;
+		GameObject go = Instantiate( m_pfbMonsterIcon );
 		go.transform.SetParent( transform, false );
 		m_monsterIcon = go.GetComponent<AcMonsterIcon>();
 		
@@ -53,7 +53,7 @@ public class PrivaNoSynDirectionMatItem : MonoBehaviour
 		transform.localEulerAngles = Vector3.zero;
 
 		// A new flash instance is added on every Appear.
-		GameObject go = Instantiate( m_pfbEffectFlash ) as GameObject;
+		GameObject go = Instantiate( m_pfbEffectFlash );
 		go.transform.SetParent( transform, false );
 	}
 	

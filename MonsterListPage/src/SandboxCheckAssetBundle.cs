@@ -69,7 +69,7 @@ public class SandboxCheckAssetBundle : MonoBehaviour
 	{
 		GUI.skin = m_guiSkin;
 		// Scales IMGUI so the layout is designed against a 480x720 reference screen.
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.width / 480f, (float)Screen.height / 720f, 1f));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / 480f, Screen.height / 720f, 1f));
 		GUILayout.Space(50f);
 		if (GUILayout.Button("SceneReset", GUILayout.Width(300f), GUILayout.Height(40f)))
 		{

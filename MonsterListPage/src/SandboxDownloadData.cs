@@ -43,7 +43,7 @@ public class SandboxDownloadData : MonoBehaviour
 	{
 		m_loadFinishedCount++;
 		// Example: 3 of 12 finished gives a slider value of 0.25.
-		m_progressBar.value = (float)m_loadFinishedCount / (float)m_assetBundleList.Count;
+		m_progressBar.value = m_loadFinishedCount / (float)m_assetBundleList.Count;
 	}
 
 	private void OnGUI()

@@ -33,7 +33,7 @@ public class SsandboxCheckEffect : MonoBehaviour {
     // With no prefab set, m_lwfPlayer stays null and the Play button is never drawn.
     if(m_pfbLwf != null)
 		{
-			GameObject lwfPlayer = UnityEngine.Object.Instantiate(m_pfbLwf) as GameObject;
+			GameObject lwfPlayer = UnityEngine.Object.Instantiate(m_pfbLwf);
 			// Passing false keeps the prefab's local transform relative to the root instead of its
 			// world position.
 			lwfPlayer.transform.SetParent(m_tfLwfRoot, false);

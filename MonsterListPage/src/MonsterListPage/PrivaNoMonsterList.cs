@@ -946,7 +946,7 @@ namespace MonsterListPage
 			m_monsterIconList.Clear();
 
 			// ユニットアイコンを生成
-			Vector2 basePos = new Vector2( m_iconWidth * (float)m_pageIconCountX / 2f * -1f, m_iconHeight * (float)m_pageIconCountY / 2f );
+			Vector2 basePos = new Vector2( m_iconWidth * m_pageIconCountX / 2f * -1f, m_iconHeight * m_pageIconCountY / 2f );
 			basePos.x		+= m_iconWidth * 0.5f;
 			basePos.y		-= m_iconHeight * 0.5f;
 			for (int i = 0; i < aUnitInfo.Count(); i++)
@@ -974,7 +974,7 @@ namespace MonsterListPage
 
 		private AcMonsterIcon _createMonsterIcon(AcUnitInfo aUnitInfo)
 		{
-			GameObject			obj		= (GameObject) Instantiate(m_prefabMonsterIcon);
+			GameObject			obj		= Instantiate(m_prefabMonsterIcon);
 			LcUtility.SetTransformParent( obj.transform, m_objIconRoot.transform );
 
 			AcMonsterIcon		icon	= obj.GetComponent<AcMonsterIcon>();

@@ -101,7 +101,7 @@ namespace MonsterListScroll
 			foreach (AcUnitInfo unitInfo in m_unitInfoList)
 			{
 				//アイコン作成
-				GameObject instanceIcon = GameObject.Instantiate(m_prefabMonsterIcon) as GameObject;
+				GameObject instanceIcon = GameObject.Instantiate(m_prefabMonsterIcon);
 				//アイコンコンポーネント取得
 				AcMonsterIcon monsterItem = instanceIcon.GetComponent<AcMonsterIcon>();
 				//アイコン初期化
