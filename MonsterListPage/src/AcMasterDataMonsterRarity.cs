@@ -51,104 +51,104 @@ public class AcMasterDataMonsterRarity : AcMasterDataBase<AcMasterDataMonsterRar
 		}
 		// A fresh list on each parse drops rows from any earlier load instead of adding to them.
 		this.m_recordList = new List<AcMasterDataMonsterRarityRecord>();
-		foreach (string[] aLineTokenList2 in aLineTokenList)
+		foreach (string[] lineTokenArray in aLineTokenList)
 		{
 			// Columns are read by position in a fixed order, so the table's column order must
 			// match this sequence exactly.
-			int num = 0;
+			int column = 0;
 			AcMasterDataMonsterRarityRecord acMasterDataMonsterRarityRecord = new AcMasterDataMonsterRarityRecord();
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
 				// uint.Parse throws on negative or non-numeric text rather than returning false,
 				// so a bad cell aborts the load with an exception.
-				acMasterDataMonsterRarityRecord.Id = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.Id = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Id");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.Type = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.Type = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Type");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.MaxLevel = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.MaxLevel = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : MaxLevel");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.Exp = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.Exp = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Exp");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.SellPrice = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.SellPrice = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : SellPrice");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.BaseHp = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.BaseHp = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : BaseHp");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.BaseAttackPow = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.BaseAttackPow = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : BaseAttackPow");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.BaseSp = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.BaseSp = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : BaseSp");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataMonsterRarityRecord.EvolutionCost = uint.Parse(aLineTokenList2[num]);
+				acMasterDataMonsterRarityRecord.EvolutionCost = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : EvolutionCost");
 				return false;
 			}
-			num++;
+			column++;
 			// A row that fails validation is logged and skipped, while an empty required cell
 			// fails the whole parse.
 			if (!acMasterDataMonsterRarityRecord.IsValidate())

@@ -154,52 +154,52 @@ public class AcMasterDataNpc : AcMasterDataBase<AcMasterDataNpc>, LiMasterDataCo
 			return false;
 		}
 		this.m_recordList = new List<AcMasterDataNpcRecord>();
-		foreach (string[] aLineTokenList2 in aLineTokenList)
+		foreach (string[] lineTokenArray in aLineTokenList)
 		{
-			int num = 0;
+			int column = 0;
 			AcMasterDataNpcRecord acMasterDataNpcRecord = new AcMasterDataNpcRecord();
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataNpcRecord.NpcId = uint.Parse(aLineTokenList2[num]);
+				acMasterDataNpcRecord.NpcId = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : NpcId");
 				return false;
 			}
-			num++;
+			column++;
 			// NameKey and PrefabName may be left empty here without aborting the parse; an empty
 			// NameKey is then rejected by IsValidate and the row is skipped.
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataNpcRecord.NameKey = aLineTokenList2[num];
+				acMasterDataNpcRecord.NameKey = lineTokenArray[column];
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataNpcRecord.PrefabName = aLineTokenList2[num];
+				acMasterDataNpcRecord.PrefabName = lineTokenArray[column];
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataNpcRecord.MessageSound = uint.Parse(aLineTokenList2[num]);
+				acMasterDataNpcRecord.MessageSound = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : MessageSound");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataNpcRecord.Type = uint.Parse(aLineTokenList2[num]);
+				acMasterDataNpcRecord.Type = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Type");
 				return false;
 			}
-			num++;
+			column++;
 			if (!acMasterDataNpcRecord.IsValidate())
 			{
 				Debug.Log(acMasterDataNpcRecord.Plot());

@@ -158,20 +158,20 @@ public class AcMasterDataProhibitWord : AcMasterDataBase<AcMasterDataProhibitWor
 			return false;
 		}
 		this.m_recordList = new List<AcMasterDataProhibitWordRecord>();
-		foreach (string[] aLineTokenList2 in aLineTokenList)
+		foreach (string[] lineTokenArray in aLineTokenList)
 		{
-			int num = 0;
+			int column = 0;
 			AcMasterDataProhibitWordRecord acMasterDataProhibitWordRecord = new AcMasterDataProhibitWordRecord();
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataProhibitWordRecord.Word = aLineTokenList2[num];
+				acMasterDataProhibitWordRecord.Word = lineTokenArray[column];
 			}
 			else
 			{
 				Debug.LogError("null column : Word");
 				return false;
 			}
-			num++;
+			column++;
 			if (!acMasterDataProhibitWordRecord.IsValidate())
 			{
 				Debug.Log(acMasterDataProhibitWordRecord.Plot());

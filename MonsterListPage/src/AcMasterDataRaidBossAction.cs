@@ -211,127 +211,127 @@ public class AcMasterDataRaidBossAction : AcMasterDataBase<AcMasterDataRaidBossA
 			return false;
 		}
 		this.m_recordList = new List<AcMasterDataRaidBossActionRecord>();
-		foreach (string[] aLineTokenList2 in aLineTokenList)
+		foreach (string[] lineTokenArray in aLineTokenList)
 		{
-			int num = 0;
+			int column = 0;
 			AcMasterDataRaidBossActionRecord acMasterDataRaidBossActionRecord = new AcMasterDataRaidBossActionRecord();
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.Id = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.Id = int.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Id");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.HpRemainPer = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.HpRemainPer = int.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : HpRemainPer");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.NumSlots = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.NumSlots = int.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : NumSlots");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.Priority = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.Priority = int.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Priority");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.ActionType = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.ActionType = int.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : ActionType");
 				return false;
 			}
-			num++;
+			column++;
 			// SkillId and the effect and sound columns are optional; an empty cell leaves them at
 			// 0.
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.SkillId = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.SkillId = int.Parse(lineTokenArray[column]);
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.LotteryWait = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.LotteryWait = int.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : LotteryWait");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.WaitTurn = LcEncryptInt.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.WaitTurn = LcEncryptInt.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : WaitTurn");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.ActionBase = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.ActionBase = int.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : ActionBase");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.WaitEffect = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.WaitEffect = int.Parse(lineTokenArray[column]);
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.BeforeWaitEffect = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.BeforeWaitEffect = int.Parse(lineTokenArray[column]);
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.AttackSe = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.AttackSe = int.Parse(lineTokenArray[column]);
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.AttackSeDelay = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.AttackSeDelay = int.Parse(lineTokenArray[column]);
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.AttackVoice = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.AttackVoice = int.Parse(lineTokenArray[column]);
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRaidBossActionRecord.AttackVoiceDelay = int.Parse(aLineTokenList2[num]);
+				acMasterDataRaidBossActionRecord.AttackVoiceDelay = int.Parse(lineTokenArray[column]);
 			}
-			num++;
+			column++;
 			if (!acMasterDataRaidBossActionRecord.IsValidate())
 			{
 				Debug.Log(acMasterDataRaidBossActionRecord.Plot());

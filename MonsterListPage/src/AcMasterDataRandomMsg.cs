@@ -157,60 +157,60 @@ public class AcMasterDataRandomMsg : AcMasterDataBase<AcMasterDataRandomMsg>, Li
 			return false;
 		}
 		this.m_recordList = new List<AcMasterDataRandomMsgRecord>();
-		foreach (string[] aLineTokenList2 in aLineTokenList)
+		foreach (string[] lineTokenArray in aLineTokenList)
 		{
-			int num = 0;
+			int column = 0;
 			AcMasterDataRandomMsgRecord acMasterDataRandomMsgRecord = new AcMasterDataRandomMsgRecord();
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRandomMsgRecord.Id = uint.Parse(aLineTokenList2[num]);
+				acMasterDataRandomMsgRecord.Id = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Id");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRandomMsgRecord.RandMsgId = uint.Parse(aLineTokenList2[num]);
+				acMasterDataRandomMsgRecord.RandMsgId = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : RandMsgId");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRandomMsgRecord.TextKey = aLineTokenList2[num];
+				acMasterDataRandomMsgRecord.TextKey = lineTokenArray[column];
 			}
 			else
 			{
 				Debug.LogError("null column : TextKey");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRandomMsgRecord.DeleteFlg = uint.Parse(aLineTokenList2[num]);
+				acMasterDataRandomMsgRecord.DeleteFlg = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : DeleteFlg");
 				return false;
 			}
-			num++;
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			column++;
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRandomMsgRecord.Param = uint.Parse(aLineTokenList2[num]);
+				acMasterDataRandomMsgRecord.Param = uint.Parse(lineTokenArray[column]);
 			}
 			else
 			{
 				Debug.LogError("null column : Param");
 				return false;
 			}
-			num++;
+			column++;
 			if (!acMasterDataRandomMsgRecord.IsValidate())
 			{
 				Debug.Log(acMasterDataRandomMsgRecord.Plot());

@@ -84,20 +84,20 @@ public class AcMasterDataRandomName : AcMasterDataBase<AcMasterDataRandomName>, 
 		// Every row has one column, and an empty cell fails the whole load rather than skipping
 		// the row.
 		this.m_recordList = new List<AcMasterDataRandomNameRecord>();
-		foreach (string[] aLineTokenList2 in aLineTokenList)
+		foreach (string[] lineTokenArray in aLineTokenList)
 		{
-			int num = 0;
+			int column = 0;
 			AcMasterDataRandomNameRecord acMasterDataRandomNameRecord = new AcMasterDataRandomNameRecord();
-			if (!string.IsNullOrEmpty(aLineTokenList2[num]))
+			if (!string.IsNullOrEmpty(lineTokenArray[column]))
 			{
-				acMasterDataRandomNameRecord.Name = aLineTokenList2[num];
+				acMasterDataRandomNameRecord.Name = lineTokenArray[column];
 			}
 			else
 			{
 				Debug.LogError("null column : Name");
 				return false;
 			}
-			num++;
+			column++;
 			if (!acMasterDataRandomNameRecord.IsValidate())
 			{
 				Debug.Log(acMasterDataRandomNameRecord.Plot());
