@@ -115,15 +115,15 @@ public class AcDeckListWindowManager : MonoBehaviour
         for (int i = 0; i < 6; ++i)
         {
             GameObject prefabDeckArea = GameObject.Instantiate(m_prefabDeckAreaWindow);
-            AcDeckListWindow component = prefabDeckArea.GetComponent<AcDeckListWindow>();
-            component.transform.SetParent(m_tfDeckAreaWindowRoot, false);
-            component.transform.localPosition = new Vector3(640 * i, 0, 0);
+            AcDeckListWindow deckListWindow = prefabDeckArea.GetComponent<AcDeckListWindow>();
+            deckListWindow.transform.SetParent(m_tfDeckAreaWindowRoot, false);
+            deckListWindow.transform.localPosition = new Vector3(640 * i, 0, 0);
 
             // The cast and the addition give deck numbers from 1 to 6.
             EDeckIndex eDeck = (EDeckIndex)i + 1;
             var unitListAll = DataHolderNew.Instance.DeckManager.GetUnitListAll(eDeck);
-            component.Initialize(unitListAll, (int)eDeck, aMonsterTap, aDeckChange, aIsDeckEdit);
-            m_dicDeckListWindow.Add(eDeck, component);
+            deckListWindow.Initialize(unitListAll, (int)eDeck, aMonsterTap, aDeckChange, aIsDeckEdit);
+            m_dicDeckListWindow.Add(eDeck, deckListWindow);
         }
 
         // The deck that is active on entry is kept so that RequestChangeUserDeck sends only when

@@ -4,7 +4,7 @@ public class AcFurfurGachaAddForce : MonoBehaviour
 {
 	private Rigidbody rigidbody;
 	private bool action;
-	private Vector3 vector3;
+	private Vector3 force;
 
 	// Use this for initialization
 	void Start ()
@@ -45,7 +45,7 @@ public class AcFurfurGachaAddForce : MonoBehaviour
 		// 処理が分かり易いように0.5fと-0.5fだったらアクションを起こすように
 		if( userX == 0.5f || userX == -0.5f || userY == 0.5f || userY == -0.5f )
 		{
-			this.vector3 = new Vector3( userX, userY );
+			this.force = new Vector3( userX, userY );
 			this.action = true;
 		}
 	}
@@ -59,7 +59,7 @@ public class AcFurfurGachaAddForce : MonoBehaviour
 		// ジャイロセンサーのActionがtrueならアクションを起こす
 		if( action == true )
 		{
-			rigidbody.AddForce( vector3, ForceMode.VelocityChange );
+			rigidbody.AddForce( force, ForceMode.VelocityChange );
 			action = false;
 		}
 	}

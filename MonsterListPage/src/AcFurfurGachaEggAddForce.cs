@@ -45,26 +45,26 @@ public class AcFurfurGachaEggAddForce : MonoBehaviour
 		{
 			// Example: a sideways acceleration of 0.5 becomes a velocity change of 1.5, and
 			// anything above 0.67 is clamped to 2.
-			Vector3 vector3 = new Vector3(
+			Vector3 force = new Vector3(
 				Input.gyro.userAcceleration.x * 3.0f,
 				Input.gyro.userAcceleration.y * 3.0f );
 
-			if ( vector3.x > 2.0f )
+			if ( force.x > 2.0f )
 			{
-				vector3.x = 2.0f;
+				force.x = 2.0f;
 			}
-			else if ( vector3.x < -2.0f )
+			else if ( force.x < -2.0f )
 			{
-				vector3.x = -2.0f;
+				force.x = -2.0f;
 			}
 
 			// Any y past ±2 becomes +2, so a strong downward shake still pushes the egg upward.
-			if ( vector3.y > 2.0f || vector3.y < -2.0f )
+			if ( force.y > 2.0f || force.y < -2.0f )
 			{
-				vector3.y = 2.0f;
+				force.y = 2.0f;
 			}
 
-			rigidbody.AddForce( vector3, ForceMode.VelocityChange );
+			rigidbody.AddForce( force, ForceMode.VelocityChange );
 
 			// Pushes at most once a second, so the egg is not kept in motion all the time.
 			yield return new WaitForSeconds( 1.0f );
@@ -83,18 +83,18 @@ public class AcFurfurGachaEggAddForce : MonoBehaviour
 		{
 			yield return new WaitForSeconds( m_waitSecond );
 
-			Vector3 vector3 = new Vector3( 2.0f, 2.0f, 0.0f );
-			rigidbody.AddForce( vector3, ForceMode.VelocityChange );
+			Vector3 force = new Vector3( 2.0f, 2.0f, 0.0f );
+			rigidbody.AddForce( force, ForceMode.VelocityChange );
 
 			yield return new WaitForSeconds( 0.3f );
 
-			vector3 = new Vector3( -2.0f, 2.0f, 0.0f );
-			rigidbody.AddForce( vector3, ForceMode.VelocityChange );
+			force = new Vector3( -2.0f, 2.0f, 0.0f );
+			rigidbody.AddForce( force, ForceMode.VelocityChange );
 
 			yield return new WaitForSeconds( 0.5f );
 
-			vector3 = new Vector3( 2.0f, 0.5f, 0.0f );
-			rigidbody.AddForce( vector3, ForceMode.VelocityChange );
+			force = new Vector3( 2.0f, 0.5f, 0.0f );
+			rigidbody.AddForce( force, ForceMode.VelocityChange );
 		}
 	}
 

@@ -984,11 +984,11 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 			yield break;
 		}
 
-		GameObject gameObject = null;
+		GameObject prefab = null;
 		bool isLoading = true;
 		
 		LcAssetBundleLoader.Instance.Load(aPrefabName, (UnityEngine.Object aObj)=>{
-			gameObject = (GameObject)aObj;
+			prefab = (GameObject)aObj;
 			isLoading =false;
 		}, false);
 		
@@ -998,12 +998,12 @@ public class AcFurfurGachaMatchManager : MonoBehaviour
 		}
 
 		// A failed load gives null, and no effect is shown.
-		if(gameObject == null)
+		if(prefab == null)
 		{
 			yield break;
 		}
 
-		GameObject go = Instantiate(gameObject);
+		GameObject go = Instantiate(prefab);
 
 		if (aParent != null) { 
 			LcUtility.SetTransformParent(go.transform, aParent);

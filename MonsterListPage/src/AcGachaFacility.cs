@@ -503,9 +503,9 @@ public class AcGachaFacility : MonoBehaviour
 	/// </summary>
 	public void OnDragEnd()
 	{
-		float num = Input.mousePosition.y;
-		LcLogger.Debug("OnDragEnd=" + num);
-		if (m_ordinateThen > num)
+		float ordinateNow = Input.mousePosition.y;
+		LcLogger.Debug("OnDragEnd=" + ordinateNow);
+		if (m_ordinateThen > ordinateNow)
 		{
 			m_stateDirection = AcGachaFacility.EState.OK;
 		}

@@ -63,16 +63,16 @@ public class AcGameStaminaTimer : Singleton<AcGameStaminaTimer>
 			return;
 		}
 		this.m_restTimer = aTimer;
-		float num = aTimer % this.m_healTime;
+		float intervalRest = aTimer % this.m_healTime;
 		// A whole multiple of the heal time counts as a full interval rather than zero, e.g. 600
 		// with a heal time of 300 sets the timer to 300.
-		if (num < Mathf.Epsilon && aTimer >= this.m_healTime - Mathf.Epsilon)
+		if (intervalRest < Mathf.Epsilon && aTimer >= this.m_healTime - Mathf.Epsilon)
 		{
 			this.m_timer = this.m_healTime;
 		}
 		else
 		{
-			this.m_timer = num;
+			this.m_timer = intervalRest;
 		}
 		// Marks when counting resumed, which ContinueTimer uses to measure time spent away.
 		this.m_timerEndDate = DateTime.Now;
@@ -125,23 +125,23 @@ public class AcGameStaminaTimer : Singleton<AcGameStaminaTimer>
 		}
 		DateTime now = DateTime.Now;
 		TimeSpan timeSpan = now - this.m_timerEndDate;
-		float num = (float)timeSpan.TotalSeconds;
-		if (this.m_restTimer > num)
+		float secondsPassed = (float)timeSpan.TotalSeconds;
+		if (this.m_restTimer > secondsPassed)
 		{
 			// Each full heal interval that passed after the current partial one counts as one round,
 			// e.g. 700 seconds with 100 left at 300 adds 2.
-			this.m_roundCount += (int)Mathf.Floor(Mathf.Max(0f, num - this.m_timer) / this.m_healTime);
+			this.m_roundCount += (int)Mathf.Floor(Mathf.Max(0f, secondsPassed - this.m_timer) / this.m_healTime);
 			// The current partial interval also finished if more time passed than it had left.
-			if (num > this.m_timer)
+			if (secondsPassed > this.m_timer)
 			{
 				this.m_roundCount++;
 			}
-			this.m_restTimer -= num;
+			this.m_restTimer -= secondsPassed;
 			this.m_timer = this.m_restTimer % this.m_healTime;
 		}
 		else
 		{
-			num -= this.m_timer;
+			secondsPassed -= this.m_timer;
 			this.m_roundCount += 1 + (int)Mathf.Floor((this.m_restTimer - this.m_timer) / this.m_healTime);
 			this.m_restTimer = 0f;
 			this.m_timer = 0f;
@@ -156,12 +156,12 @@ public class AcGameStaminaTimer : Singleton<AcGameStaminaTimer>
 		{
 			return;
 		}
-		float num = this.m_restTimer % this.m_healTime;
-		if (num > this.m_timer + 1f)
+		float intervalRest = this.m_restTimer % this.m_healTime;
+		if (intervalRest > this.m_timer + 1f)
 		{
 			this.m_roundCount++;
 		}
-		this.m_timer = num;
+		this.m_timer = intervalRest;
 	}
 
 	private void Update()

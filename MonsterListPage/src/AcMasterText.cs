@@ -114,14 +114,14 @@ public class AcMasterText
 		this.m_dictTextData.Clear();
 		for (int i = 0; i < aDataArray.Count; i++)
 		{
-			string[] array = aDataArray[i];
-			if (array != null)
+			string[] lineTokenArray = aDataArray[i];
+			if (lineTokenArray != null)
 			{
-				if (array.Length >= 2)
+				if (lineTokenArray.Length >= 2)
 				{
 					// Dictionary.Add throws on a duplicate key, so a table with a repeated key
 					// aborts loading partway.
-					this.m_dictTextData.Add(array[0], array[1]);
+					this.m_dictTextData.Add(lineTokenArray[0], lineTokenArray[1]);
 				}
 			}
 		}

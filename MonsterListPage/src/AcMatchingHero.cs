@@ -165,9 +165,9 @@ public class AcMatchingHero : MonoBehaviour {
                 break;
             }
 
-            var flag = false;
-            Singleton<AcYesNoWindow>.Instance.OpenYesOnly( title, message, ( result )=>{ flag=true;});
-            while( flag==false ){ yield return null; }
+            var isEnd = false;
+            Singleton<AcYesNoWindow>.Instance.OpenYesOnly( title, message, ( result )=>{ isEnd=true;});
+            while( isEnd==false ){ yield return null; }
             // After an error dialog the flow goes on as a refusal, returning the hero to WAIT.
             StartCoroutine( StateChoiceNo() );
             yield break;

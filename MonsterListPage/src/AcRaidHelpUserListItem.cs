@@ -136,13 +136,13 @@ public class AcRaidHelpUserListItem : MonoBehaviour
 		m_userInfo = aUserInfo;
 		m_spriteCheckButton.gameObject.SetActive(false);
 		AcUnitInfo info = new AcUnitInfo(aUserInfo.main_monster_info);
-		GameObject gameObject = UnityEngine.Object.Instantiate(m_prefabMonsterIcon);
-		LcUtility.SetTransformParent(gameObject.transform, m_monsterIconRoot.transform);
-		AcMonsterIcon component = gameObject.GetComponent<AcMonsterIcon>();
+		GameObject goIcon = UnityEngine.Object.Instantiate(m_prefabMonsterIcon);
+		LcUtility.SetTransformParent(goIcon.transform, m_monsterIconRoot.transform);
+		AcMonsterIcon monsterIcon = goIcon.GetComponent<AcMonsterIcon>();
 		// Clicking the monster icon behaves the same as clicking the row.
-		component.Initialize(info, _monsterIcon);
-		component.SetEnablePow(true);
-		component.SetEnableLevel(true);
+		monsterIcon.Initialize(info, _monsterIcon);
+		monsterIcon.SetEnablePow(true);
+		monsterIcon.SetEnableLevel(true);
 		_setSkillIcon(AcMasterDataSkill.GetRecord(info.MasterDataLink.SkillId1));
 		m_friendName.text = aUserInfo.name;
 		m_friendLevel.text = AcMasterDataText.GetText("TX_FRIEND_HELPER_INFO_RANK") + aUserInfo.rank;
@@ -153,10 +153,10 @@ public class AcRaidHelpUserListItem : MonoBehaviour
 		m_lastPlayTime.text = string.Empty;
 		// last_login_date is read as Unix seconds; InvariantCulture keeps the parse independent of
 		// the device's decimal separator.
-		double num = double.Parse(aUserInfo.last_login_date.ToString(), global::System.Globalization.CultureInfo.InvariantCulture);
+		double lastLoginSeconds = double.Parse(aUserInfo.last_login_date.ToString(), global::System.Globalization.CultureInfo.InvariantCulture);
 		// Example: 86400 becomes 1970-01-02 00:00 UTC, then shifted to device local time to match
 		// DateTime.Now.
-		DateTime dateTime = Epoch.AddSeconds(num).ToLocalTime();
+		DateTime dateTime = Epoch.AddSeconds(lastLoginSeconds).ToLocalTime();
 		TimeSpan timeSpan = DateTime.Now - dateTime;
 		// Bands use whole units only: 1 day 23 hours shows as 1 day, and under one minute shows
 		// the "now" text. A future timestamp gives a negative span and also falls through to
@@ -172,13 +172,13 @@ public class AcRaidHelpUserListItem : MonoBehaviour
 		}
 		else if (timeSpan.Hours >= 1)
 		{
-			string text2 = AcMasterDataText.GetText("TX_FRIEND_LAST_PLAY_HOUR");
-			m_lastPlayTime.text += text2.Replace("#time", timeSpan.Hours.ToString());
+			string text = AcMasterDataText.GetText("TX_FRIEND_LAST_PLAY_HOUR");
+			m_lastPlayTime.text += text.Replace("#time", timeSpan.Hours.ToString());
 		}
 		else if (timeSpan.Minutes >= 1)
 		{
-			string text3 = AcMasterDataText.GetText("TX_FRIEND_LAST_PLAY_MIN");
-			m_lastPlayTime.text += text3.Replace("#time", timeSpan.Minutes.ToString());
+			string text = AcMasterDataText.GetText("TX_FRIEND_LAST_PLAY_MIN");
+			m_lastPlayTime.text += text.Replace("#time", timeSpan.Minutes.ToString());
 		}
 		else
 		{
@@ -193,9 +193,9 @@ public class AcRaidHelpUserListItem : MonoBehaviour
 
 	private void _setSkillIcon(AcMasterDataSkillRecord aSkillRecord)
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate(m_pfbSkillIcon);
-		gameObject.transform.SetParent(m_tfSkillIconRoot, false);
-		AcSkillIcon component = gameObject.GetComponent<AcSkillIcon>();
-		component.Initialize(aSkillRecord);
+		GameObject goIcon = UnityEngine.Object.Instantiate(m_pfbSkillIcon);
+		goIcon.transform.SetParent(m_tfSkillIconRoot, false);
+		AcSkillIcon skillIcon = goIcon.GetComponent<AcSkillIcon>();
+		skillIcon.Initialize(aSkillRecord);
 	}
 }

@@ -645,25 +645,25 @@ public partial class AcRaidMenuReward : AcRaidMenuBase
             if (aRaidReward.inventory_type == Protocol.InventoryType.INVENTORY_TYPE_MONSTER)
             {
                 aSpriteList.spriteName = m_afterResultFlameName;
-                GameObject gameObject = UnityEngine.Object.Instantiate(m_pfbmonsterIcon);
-                AcMonsterIcon monsterIcon = gameObject.gameObject.GetComponent<AcMonsterIcon>();
+                GameObject goIcon = UnityEngine.Object.Instantiate(m_pfbmonsterIcon);
+                AcMonsterIcon monsterIcon = goIcon.gameObject.GetComponent<AcMonsterIcon>();
 
                 monsterIcon.Initialize(new AcUnitInfo(aRaidReward.monster_info), null);
                 monsterIcon.SetEnableMsUiRoot(false);
                 monsterIcon.SetEnableEggRoot(false);
-                LcUtility.SetTransformParent(gameObject.transform, aSpriteList.transform, m_localPositionEgg, Vector3.one, Quaternion.identity);
+                LcUtility.SetTransformParent(goIcon.transform, aSpriteList.transform, m_localPositionEgg, Vector3.one, Quaternion.identity);
                 this._setMonsterIconButton(monsterIcon, false);
 
-                m_rewardInfoList.Add(new AcRaidRewardInfo(true, gameObject, monsterIcon));
+                m_rewardInfoList.Add(new AcRaidRewardInfo(true, goIcon, monsterIcon));
             }
         }
         else
         {
-            GameObject gameObject = UnityEngine.Object.Instantiate(m_objRaidNoBonus);
-            LcUtility.SetTransformParent(gameObject.transform, aSpriteList.transform, m_localPositionEgg, Vector3.one, Quaternion.identity);
-            gameObject.SetActive(false);
+            GameObject goNoBonus = UnityEngine.Object.Instantiate(m_objRaidNoBonus);
+            LcUtility.SetTransformParent(goNoBonus.transform, aSpriteList.transform, m_localPositionEgg, Vector3.one, Quaternion.identity);
+            goNoBonus.SetActive(false);
 
-            m_rewardInfoList.Add(new AcRaidRewardInfo(false, gameObject, null));
+            m_rewardInfoList.Add(new AcRaidRewardInfo(false, goNoBonus, null));
         }
     }
 }

@@ -28,9 +28,9 @@ public class AcSkillDetailWindow : AcWindowBase<AcSkillDetailWindow>
     // The icon is created once and reused on later openings.
     if (this.m_skillIcon == null)
     {
-      GameObject gameObject = Object.Instantiate<GameObject>(this.m_pfbSkillIcon);
-      gameObject.transform.SetParent(this.m_tfSkillIconRoot, false);
-      this.m_skillIcon = gameObject.GetComponent<AcSkillIcon>();
+      GameObject goIcon = Object.Instantiate<GameObject>(this.m_pfbSkillIcon);
+      goIcon.transform.SetParent(this.m_tfSkillIconRoot, false);
+      this.m_skillIcon = goIcon.GetComponent<AcSkillIcon>();
     }
     this.m_skillIcon.Initialize(aSkillRecord);
     // Hidden until the async load succeeds, so a skill without an area icon does not show the

@@ -297,7 +297,7 @@ public static class LcUtility
         Transform	toChildT	= iRootT.Find( iName );
         if( toChildT != null )										return	toChildT;
 
-        for( int i = 0, num = iRootT.childCount; i < num; ++ i )
+        for( int i = 0, childCount = iRootT.childCount; i < childCount; ++ i )
         {
             toChildT    = GetGameObjectTransform( iRootT.GetChild( i ), iName );
             if( toChildT != null )                                  return  toChildT;
