@@ -66,14 +66,14 @@ public class AcDgDungeonGeneratorDefined
             {
                 // Param01 must parse as an integer; a non-numeric value throws and stops
                 // generation for every later row.
-                case "block":
+                case AcDgDefine.DEFINED_DUNGEON_CMD_BLOCK:
                     AcDgDungeonGenerator.CreateFloorBlock(record.GridX, record.GridY, int.Parse(record.Param01), false);
                     break;
 
                 // Enemy and boss rows read their block parameter from Param03, not Param01, and
                 // also join the add list.
-                case "enemy":
-                case "boss":
+                case AcDgDefine.DEFINED_DUNGEON_CMD_ENEMY:
+                case AcDgDefine.DEFINED_DUNGEON_CMD_BOSS:
                     // 下の層にも壁を生成する.
                     AcDgDungeonGenerator.CreateFloorBlock(record.GridX, record.GridY, int.Parse(record.Param03), false);
 

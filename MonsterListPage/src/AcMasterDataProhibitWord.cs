@@ -137,7 +137,7 @@ public class AcMasterDataProhibitWord : AcMasterDataBase<AcMasterDataProhibitWor
 
 	protected override string _getMasterDataName()
 	{
-		return "MasterData/8bit_Param_ProhibitWord";
+		return FILE_PATH;
 	}
 
 	protected override void _clear()
