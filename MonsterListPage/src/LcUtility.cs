@@ -194,15 +194,14 @@ public static class LcUtility
         // close together.
         if( aRand == null ) 	aRand = new System.Random();
 
-        T[] array = aSrc;
-        for( int i = ( array.Length - 1 ); 1 <= i; --i )
+        for( int i = ( aSrc.Length - 1 ); 1 <= i; --i )
         {
             int index = aRand.Next( i + 1 );
-            T tempValue = array[i];
-            array[i] = array[index];
-            array[index] = tempValue;
+            T tempValue = aSrc[i];
+            aSrc[i] = aSrc[index];
+            aSrc[index] = tempValue;
         }
-        return array;
+        return aSrc;
     }
 
     /// <summary>
@@ -212,14 +211,13 @@ public static class LcUtility
     {
         if( aRand == null )		aRand = new System.Random();
 
-        List<T> list = aSrc;
-        for( int i = (list.Count - 1); 1 <= i; --i )        {
+        for( int i = (aSrc.Count - 1); 1 <= i; --i )        {
             int index = aRand.Next( i + 1 );
-            T tempValue = list[i];
-            list[i] = list[index];
-            list[index] = tempValue;
+            T tempValue = aSrc[i];
+            aSrc[i] = aSrc[index];
+            aSrc[index] = tempValue;
         }
-        return list;
+        return aSrc;
     }
 
     /// <summary>
