@@ -98,6 +98,32 @@ public class NorveLorTests
         Assert.Equal("text", got.msg_112.user_info.name);
     }
 
+    [Fact]
+    public void PackedIdListsFromAPeerAreRead()
+    {
+        // A peer whose model packs the repeated ids writes each list as one length-delimited block.
+        var peer = ProtoBuf.Meta.RuntimeTypeModel.Create();
+        foreach (Type type in new[] { typeof(C2S_ChangeUserHelp), typeof(C2S_ChangeUserMessageFlg) })
+        {
+            peer[type][2].IsPacked = true;
+            peer[type][3].IsPacked = true;
+        }
+        var sent = new PrpgMessage { session_info = new SessionInfo(), msg_id = PrpgMessageID.C2S_CHANGE_USER_HELP };
+        sent.msg_251 = new C2S_ChangeUserHelp { user_id = 5 };
+        sent.msg_251.help_ids.AddRange(new[] { 1, 300 });
+        sent.msg_251.remove_help_ids.Add(2);
+        sent.msg_253 = new C2S_ChangeUserMessageFlg { user_id = 5 };
+        sent.msg_253.message_flg_ids.AddRange(new[] { 3, 4 });
+        sent.msg_253.remove_message_flg_ids.Add(600);
+        var stream = new MemoryStream();
+        peer.Serialize(stream, sent);
+        stream.Position = 0;
+
+        var got = (PrpgMessage)new NorveLor().Deserialize(stream, null, typeof(PrpgMessage));
+
+        AssertSame(sent, got);
+    }
+
     public static IEnumerable<object[]> RequestIds()
     {
         foreach (PrpgMessageID id in Enum.GetValues(typeof(PrpgMessageID)))

@@ -279,7 +279,7 @@ public sealed partial class NorveLor : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(b);
 					// HasSubValue returns false at the end of the length-prefixed block, so an
 					// empty packed block adds nothing.
-					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list.Add(b.ReadInt32()))
+					for (; ProtoReader.HasSubValue(WireType.Variant, b); list.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token, b);
@@ -310,7 +310,7 @@ public sealed partial class NorveLor : TypeModel
 				else
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Variant, b); removeHelpIds.Add(b.ReadInt32()))
+					for (; ProtoReader.HasSubValue(WireType.Variant, b); removeHelpIds.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token2, b);
@@ -576,7 +576,7 @@ public sealed partial class NorveLor : TypeModel
 				else
 				{
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Variant, b); list.Add(b.ReadInt32()))
+					for (; ProtoReader.HasSubValue(WireType.Variant, b); list.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token, b);
@@ -608,7 +608,7 @@ public sealed partial class NorveLor : TypeModel
 				else
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(b);
-					for (; !ProtoReader.HasSubValue(WireType.Variant, b); removeMessageFlgIds.Add(b.ReadInt32()))
+					for (; ProtoReader.HasSubValue(WireType.Variant, b); removeMessageFlgIds.Add(b.ReadInt32()))
 					{
 					}
 					ProtoReader.EndSubItem(token2, b);
