@@ -178,6 +178,8 @@ public class GachaTests
                         Assert.Equal(drawn.monster_id, game.Server.State.FindAccount(other.UserId).Monsters[drawn.unique_monster_id].monster_id);
                     }
                     RevealEach(game, opens, result.partner_user.Select(x => x.monster_info.Single().monster_id).ToArray(), () => !Singleton<SceneManager>.Instance.IsOpened());
+                    // The eggs' object, made once the movie has ended, has stayed through the reveal.
+                    Assert.NotNull(Find<AcGachaEggCreate>());
                     Assert.True(game.RunUntil(() => Find<AcGachaManager>() != gacha && Find<AcFurfurGachaListItem>() != null && Singleton<SceneManager>.Instance.IsOpened(), 300), game.Tail(30));
                     Assert.Empty(game.Exceptions);
                 }

@@ -153,12 +153,12 @@ public class AcFurfurGachaFacility : MonoBehaviour
 		});
 		while( isPlaying ) yield return null;
 
+		// 途中でユーザがシーンを遷移したときにマッチング演出が残らないようにする。
+		DestroyChildObject( m_TransformDirection );
+
 		// 卵作成
 		GameObject eggCreateObject = Instantiate( m_prefabEggCreate );
 		LcUtility.SetTransformParent( eggCreateObject.transform, m_TransformDirection );
-
-		// 途中でユーザがシーンを遷移したときにマッチング演出が残らないようにする。
-		DestroyChildObject( m_TransformDirection );
 
 
 		bool	isSelected		= false;
