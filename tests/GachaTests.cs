@@ -227,6 +227,32 @@ public class GachaTests
         }
     }
 
+    [Fact]
+    public void DrawTheServerRefusesShowsTheErrorAndItsOkComesBackToTheList()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            OpenGachaList(game);
+            int[] before = DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).ToArray();
+
+            // The gems were spent elsewhere: the game still counts them, the server refuses the
+            // draw. Its error is shown, and OK brings the list back, nothing drawn.
+            lock (game.Server.State)
+            {
+                game.Server.State.Accounts.Values.Single().UserInfo.gem_normal = 0;
+                game.Server.State.Accounts.Values.Single().UserInfo.gem_art = 0;
+            }
+            Find<AcPremiumGachaListItem>().OnClickSingleGacha();
+            Assert.True(game.RunUntil(() => Singleton<AcGachaConfirmPremium>.Instance.IsOpenComplete(), 600), game.Tail(30));
+            Singleton<AcGachaConfirmPremium>.Instance.OnClickGacha();
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Ui.TapDialog(game, Scenes.DIALOG_YES_ONLY);
+            Assert.True(game.RunUntil(() => Singleton<AcCommonReturnButton>.Instance.IsOpenComplete() && !Singleton<AcYesNoWindow>.Instance.IsOpen(), 600), game.Tail(30));
+            Assert.Equal(before, DataHolderNew.Instance.UnitManager.GetUnitListAll().Select(x => x.UniqueId).ToArray());
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     // The detail window open at aUrl, closed by a tap on it.
     private static void OpenAndCloseDetails(GameHarness aGame, string aUrl)
     {

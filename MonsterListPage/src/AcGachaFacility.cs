@@ -71,8 +71,7 @@ public class AcGachaFacility : MonoBehaviour
 	private bool m_firstFreeGacha;
 
 	/// <summary>
-	/// A failed result puts the state back to OK_WAIT. The waiting coroutine then keeps waiting
-	/// until a successful response arrives.
+	/// A failed result puts the state to INIT, which ends the waiting coroutine's wait as a failure.
 	/// </summary>
 	private ENetworkReceiveCallbackResult callbackPlayGachaResponse(AcReceiveHeader aHeader, S2C_PlayGacha aRes)
 	{
@@ -84,7 +83,7 @@ public class AcGachaFacility : MonoBehaviour
 		}
 		else
 		{
-			m_state = AcGachaFacility.EState.OK_WAIT;
+			m_state = AcGachaFacility.EState.INIT;
 		}
 		return ENetworkReceiveCallbackResult.SUCCESS;
 	}
@@ -219,10 +218,23 @@ public class AcGachaFacility : MonoBehaviour
 		// The client's current balances go with the request. Afterwards the server's values
 		// replace all five currencies.
 		AcNetworkManager.RequestNetworkPlayGacha(m_gachaInfo.gacha_id, m_count, SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGem, SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.FriendPoint, SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold);
-		// Waits until callbackPlayGachaResponse reports success.
+		// Waits until callbackPlayGachaResponse reports the result.
 		while (m_state == AcGachaFacility.EState.OK_WAIT)
 		{
 			yield return null;
+		}
+		// A failed draw draws nothing: the error is shown and its OK goes back to the draw list.
+		if (m_state != AcGachaFacility.EState.OK)
+		{
+			OnDestroy();
+			Singleton<AcFade>.Instance.FadeIn();
+			m_gray.SetActive(false);
+			m_areaMenu.SetActive(true);
+			Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_ERROR_CONNECTION_TITLE"), AcMasterDataText.GetText("TX_ERROR_CONNECTION_TEXT"), delegate(bool aIsYes)
+			{
+				StartCoroutine("GachaListOpen");
+			});
+			yield break;
 		}
 		// This must be read before the flag is set, because it decides both the egg-count label
 		// and the jump to deck edit.
