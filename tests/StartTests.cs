@@ -1,5 +1,6 @@
 using System.Linq;
 using PrpgServer;
+using UnityEngine;
 using Xunit;
 
 // start/'s path from the title, in-process against the server stand-in: a new player signs in
@@ -41,6 +42,40 @@ public class StartTests
             }
             Assert.Equal(account.UserId, DataHolderNew.Instance.UserData.UserId);
             Assert.Equal("Alice", DataHolderNew.Instance.UserData.Name);
+        }
+    }
+
+    // The older login screen, loaded beside the title (whose own sign-in waits for the tap to
+    // start): a returning player signs in once the platform sign-in and the data are ready.
+    [Fact]
+    public void OldLoginScreenSignsTheReturningPlayerIn()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") != null, game.Failure);
+            Account account;
+            string oldTicket;
+            lock (game.Server.State)
+            {
+                account = Assert.Single(game.Server.State.Accounts.Values);
+                oldTicket = account.AuthTicket;
+            }
+
+            game.Restart();
+            Host.RegisterScene("LoginOld", () =>
+            {
+                Scenes.CreateTitle();
+                new GameObject("LoginManagerOld").AddComponent<AcLoginManagerOld>();
+            });
+            Host.LoadScene("LoginOld");
+
+            Assert.True(game.RunUntil(() => DataHolderNew.IsValid && !string.IsNullOrEmpty(DataHolderNew.Instance.UserData.AuthTicket), GameHarness.MAX_SIGN_IN_FRAMES), game.Failure);
+            lock (game.Server.State)
+            {
+                Assert.NotEqual(oldTicket, account.AuthTicket);
+                Assert.Equal(account.AuthTicket, DataHolderNew.Instance.UserData.AuthTicket);
+            }
+            Assert.Equal(account.UserId, DataHolderNew.Instance.UserData.UserId);
         }
     }
 }

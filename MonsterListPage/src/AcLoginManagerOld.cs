@@ -369,6 +369,7 @@ public class AcLoginManagerOld : MonoBehaviour
 		SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.AccId = m_AccountId;
 		string one_time = AcHspManager.GetTicket();
 		m_state = STATE.LOGIN_WAIT;
+		AcNetworkManager.RequestNetworkLogin(m_AccountId, AcGameUtility.GetPlatformType(), one_time, null, callbackRequestError);
 		// Nothing in this coroutine leaves LOGIN_WAIT. Only callbackLoginResponse moves m_state to
 		// LOGIN_SUCCESS or LOGIN_FAILED. Until a login response arrives, this loop spins every
 		// frame.
