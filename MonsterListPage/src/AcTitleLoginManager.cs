@@ -474,11 +474,11 @@ public class AcTitleLoginManager : MonoBehaviour {
             yield return null;
         }
 
-        // アカウントIDをセーブ
-        AcLoginDataProxy.SetAccountId( m_createCharaResponse.user_info.user_id, m_createCharaResponse.auth_ticket );
-        AcLoginDataProxy.SetServerTime( m_createCharaResponse.server_unix_time );
-
         if ( m_state == STATE.CREATE_CHARA_SUCCESS ) {
+            // アカウントIDをセーブ
+            AcLoginDataProxy.SetAccountId( m_createCharaResponse.user_info.user_id, m_createCharaResponse.auth_ticket );
+            AcLoginDataProxy.SetServerTime( m_createCharaResponse.server_unix_time );
+
             // This route skips GetUserInfo, so the user info from the creation response is the one
             // passed to StateComplete.
             m_userInfo = m_createCharaResponse.user_info;
