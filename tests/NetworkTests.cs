@@ -97,4 +97,60 @@ public class NetworkTests : IDisposable
         Assert.Equal(created.auth_ticket, DataHolderNew.Instance.UserData.AuthTicket);
         Assert.Equal(1, calls);
     }
+
+    // The connection drops after the server has answered with AUTH_TICKET_CRITICAL, before the
+    // ticket check goes out: the wait for the check's reply times out, the client reconnects,
+    // checks the ticket and sends the request again.
+    [Fact]
+    public void TicketCheckLostToADroppedConnectionIsSentAgain()
+    {
+        S2C_CreateChara created = null;
+        AcNetworkManager.RegistNetworkCallbackCreateChara((aHeader, aBody) =>
+        {
+            Volatile.Write(ref created, aBody);
+            return ENetworkReceiveCallbackResult.SUCCESS;
+        });
+        DataHolderNew.Instance.UserData.AccId = "dropped-account";
+        AcNetworkManager.RequestNetworkCreateChara("dropped-account", "Hero", PlatformType.PLATFORM_TYPE_ANDROID, "one-time", "JP");
+        Assert.True(Host.RunUntil(() => Volatile.Read(ref created) != null, MaxFrames));
+        AcLoginDataProxy.SetAccountId(created.user_info.user_id, "ticket-of-an-earlier-session");
+
+        bool sent = false;
+        bool reAuth = false;
+        Action<LogType, string, string> onLog = (aType, aMessage, aStackTrace) =>
+        {
+            if (aMessage.Contains("cl -> sv : C2S_GET_USER_INFO"))
+            {
+                Volatile.Write(ref sent, true);
+            }
+            if (aMessage.Contains("_callbackDataReceived() RE_AUTH"))
+            {
+                Volatile.Write(ref reAuth, true);
+            }
+        };
+        AcReceiveHeader header = null;
+        AcNetworkManager.RegistNetworkCallbackGetUserInfo((aHeader, aBody) =>
+        {
+            Volatile.Write(ref header, aHeader);
+            return ENetworkReceiveCallbackResult.SUCCESS;
+        });
+        Host.LogMessage += onLog;
+        try
+        {
+            AcNetworkManager.RequestNetworkGetUserInfo(created.user_info.user_id);
+            // No frame runs between the server's answer and the drop, so the check is not sent.
+            Assert.True(Host.RunUntil(() => Volatile.Read(ref sent), MaxFrames));
+            Assert.True(SpinWait.SpinUntil(() => Volatile.Read(ref reAuth), TimeSpan.FromSeconds(30)));
+            AcNetworkWebSocketManager.Disconnect();
+
+            // the 10 s timeout, the 3 s before the reconnect, then the replies
+            Assert.True(Host.RunUntil(() => Volatile.Read(ref header) != null, 4 * MaxFrames));
+        }
+        finally
+        {
+            Host.LogMessage -= onLog;
+        }
+        Assert.Equal(ResultCode.RESULT_CODE_ERROR_NONE, header.Header.result_code);
+        Assert.Equal(created.auth_ticket, DataHolderNew.Instance.UserData.AuthTicket);
+    }
 }

@@ -375,10 +375,17 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         LcLogger.Debug("##### AcNetworkManager._taskExec_WaitReAuth() start");
 
         // m_reAuthInfo is set only by callbackCheckAuthTicketResponse on success. Until then this
-        // keeps polling, with no timeout of its own.
+        // keeps polling. As in Sending, a reply that does not come within the timeout set in ReAuth
+        // is treated like a connection loss, and the reconnect sends the ticket check again.
         if ( m_reAuthInfo == null )
         {
             LcLogger.Debug("##### AcNetworkManager._taskExec_WaitReAuth() 01");
+            this.m_timeoutElapsedTime -= aDeltaTime;
+            if( this.m_timeoutElapsedTime <= 0.0F )
+            {
+                AcNetworkWebSocketManager.Disconnect();
+                return _changeTask( ETaskState.ErrorClose );
+            }
             return ETaskResultCode.CONTINUE;
         }
 
