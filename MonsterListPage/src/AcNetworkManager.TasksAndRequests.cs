@@ -342,8 +342,6 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
             null
         );
 
-        _sendC2S( request );
-
         // The interrupted request is saved only when it is not itself a ticket check. That way a
         // repeated re-auth does not overwrite the saved request with the ticket request.
         // WaitReAuth restores it afterwards.
@@ -363,6 +361,10 @@ partial class AcNetworkManager : LcSingleton<AcNetworkManager>
         // Clearing this makes WaitReAuth wait for the new response instead of acting on an older
         // one.
         m_reAuthInfo = null;
+
+        // Sent last, as in Wait: the reply is handled on the socket's thread and can arrive before
+        // _sendC2S returns.
+        _sendC2S( request );
 
         LcLogger.Debug("##### AcNetworkManager._taskExec_ReAuth() end");
 
