@@ -109,6 +109,28 @@ public class OtherTests
         }
     }
 
+    // The dialog takes one open at a time: a three-choice open while a yes/no shows is ignored,
+    // and the yes/no keeps its buttons and answers to its own callback only.
+    [Fact]
+    public void ThreeChoiceOpenWhileAYesNoShowsIsIgnored()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            AcYesNoWindow dialog = Singleton<AcYesNoWindow>.Instance;
+            Assert.True(game.RunUntil(() => !dialog.IsOpen(), 600), game.Tail(40));
+            bool? answer = null;
+            AcYesNoWindow.ESelectionResult choice = AcYesNoWindow.ESelectionResult.NotSelect;
+            dialog.OpenYesNo("TITLE", "TEXT", x => answer = x);
+            dialog.Open3Selections("TITLE", "TEXT", new[] { "1", "2", "3" }, x => choice = x);
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Assert.True(game.RunUntil(() => !dialog.IsOpen(), 600), game.Tail(40));
+            Assert.True(answer);
+            Assert.Equal(AcYesNoWindow.ESelectionResult.NotSelect, choice);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     [Fact]
     public void OptionsAreSavedAndComeBackOnTheNextStart()
     {

@@ -115,6 +115,8 @@ public class AcYesNoWindow : AcWindowBase<AcYesNoWindow>
 
 	public void Open3Selections(string aTextTitle, string aTextMessage, string[] aButtonText, System.Action<ESelectionResult> aCallback, bool aEnableFade = true)
 	{
+		// Ignored like WindowOpen while another open is under way, so its buttons and callback stay.
+		if ( m_sequence != ESequence.Hide ) return;
 		m_buttonYes.gameObject.SetActive(false);
 		m_buttonNo.gameObject.SetActive(false);
 		m_buttonYesOnly.gameObject.SetActive(false);
