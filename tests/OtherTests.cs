@@ -131,6 +131,28 @@ public class OtherTests
         }
     }
 
+    // A yes/no open while a three-choice dialog shows is ignored: the choice still goes to the
+    // three-choice callback.
+    [Fact]
+    public void YesNoOpenWhileAThreeChoiceShowsIsIgnored()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
+            AcYesNoWindow dialog = Singleton<AcYesNoWindow>.Instance;
+            Assert.True(game.RunUntil(() => !dialog.IsOpen(), 600), game.Tail(40));
+            bool? answer = null;
+            AcYesNoWindow.ESelectionResult choice = AcYesNoWindow.ESelectionResult.NotSelect;
+            dialog.Open3Selections("TITLE", "TEXT", new[] { "1", "2", "3" }, x => choice = x);
+            dialog.OpenYesNo("TITLE", "TEXT", x => answer = x);
+            Ui.TapDialog(game, "BtnSelection1");
+            Assert.True(game.RunUntil(() => !dialog.IsOpen(), 600), game.Tail(40));
+            Assert.Equal(AcYesNoWindow.ESelectionResult.Selection1, choice);
+            Assert.Null(answer);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     [Fact]
     public void OptionsAreSavedAndComeBackOnTheNextStart()
     {

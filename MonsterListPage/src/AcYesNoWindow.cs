@@ -29,7 +29,7 @@ public class AcYesNoWindow : AcWindowBase<AcYesNoWindow>
 	private bool m_bResult = false;
 
 	/// <summary>
-	/// Set only by Open3Selections; every other open clears it so an old three-choice callback
+	/// Set only by Open3Selections; every other open taken clears it so an old three-choice callback
 	/// cannot fire.
 	/// </summary>
 	private System.Action<ESelectionResult> m_actionSelectionResult = null;
@@ -54,6 +54,7 @@ public class AcYesNoWindow : AcWindowBase<AcYesNoWindow>
 	//==============================================================
 	public void OpenYesNo(string aTextTitle, string aTextMessage, System.Action<bool> aCallback, System.Action<bool> aCallbackSelect = null, bool aEnableFade = true)
 	{
+		if ( m_sequence != ESequence.Hide ) return;
 		// Each open mode hides the buttons of the other modes because they share one window.
 		m_goWindowRoot.SetActive(true);
 		m_buttonYes.gameObject.SetActive(true);
@@ -73,6 +74,7 @@ public class AcYesNoWindow : AcWindowBase<AcYesNoWindow>
 
 	public void OpenYesOnly(string aTextTitle, string aTextMessage, System.Action<bool> aCallback = null, System.Action<bool> aCallbackSelect = null, bool aEnableFade = true)
 	{
+		if ( m_sequence != ESequence.Hide ) return;
 		m_goWindowRoot.SetActive(true);
 		m_buttonYes.gameObject.SetActive(false);
 		m_buttonNo.gameObject.SetActive(false);
@@ -90,6 +92,7 @@ public class AcYesNoWindow : AcWindowBase<AcYesNoWindow>
 
 	public void OpenOnly(string aTextTitle, string aTextMessage, bool aEnableFade = true)
 	{
+		if ( m_sequence != ESequence.Hide ) return;
 		// Text-only mode has no buttons and no callbacks, so it can only be closed by code.
 		m_buttonYes.gameObject.SetActive(false);
 		m_buttonNo.gameObject.SetActive(false);
