@@ -153,6 +153,20 @@ public class OtherTests
         }
     }
 
+    // A timer set again from its own callback (a delay repeated) fires again.
+    [Fact]
+    public void TimerSetAgainInItsCallbackFiresAgain()
+    {
+        Host.Reset();
+        LcTimerCallback timer = new GameObject("Timer").AddComponent<LcTimerCallback>();
+        int fired = 0;
+        System.Action<GameObject> callback = null;
+        callback = x => { if (++fired == 1) timer.SetTimer(0.1f, callback); };
+        timer.SetTimer(0.1f, callback);
+        Assert.True(Host.RunUntil(() => fired == 2, 60));
+        Host.Reset();
+    }
+
     [Fact]
     public void OptionsAreSavedAndComeBackOnTheNextStart()
     {

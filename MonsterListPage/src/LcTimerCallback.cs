@@ -33,11 +33,10 @@ public class LcTimerCallback : LcMonoBehaviour
 		m_elapsedTime		-= Time.deltaTime;
 		if( m_elapsedTime<=0.0f )
 		{
+			// Cleared before the callback, so a SetTimer made inside the callback starts a new timer.
+			m_state			= EState.NONE;
 			// コールバック.
 			if( m_callback!=null ) m_callback( this.gameObject );
-			// Cleared after the callback, so a SetTimer made inside the callback is overwritten
-			// here and never fires.
-			m_state			= EState.NONE;
 		}
 	}
 }
