@@ -106,7 +106,7 @@ public class AcFriendMenuPartners : AcFriendMenuBase
 		// 通信開始
 		FriendDefine.AcReceiveDataRemoveUserFriendList receiveData = null;
 		// The callback is the only place that sets receiveData. The wait below ends only once it
-		// fires, and the result code is never checked.
+		// fires.
 		Singleton<AcFriendNetworkManager>.Instance.RequestRemoveUserFriendList(aInfo.user_id, (aData)=>{receiveData = aData;});
 
 		// 応答待ち
@@ -116,6 +116,13 @@ public class AcFriendMenuPartners : AcFriendMenuBase
 		}
 
 		AcIndicatorBase<AcActivityIndicator>.End();
+
+		// On an error the server kept the friend, so the error is shown and the list keeps it too.
+		if(receiveData.ReceiveHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
+		{
+			Singleton<AcYesNoWindow>.Instance.OpenYesOnly(AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_TITLE"), AcMasterDataText.GetText("TX_FRIEND_SEACH_ERROR_COMMON"), null);
+			yield break;
+		}
 
 		// The local data and the visible list both drop the entry, so they stay in step without
 		// another fetch.
