@@ -69,6 +69,37 @@ public class FriendTests
         }
     }
 
+    // An application that the other player answered meanwhile: its cancel fails on the server,
+    // which the game shows, and the entry goes as the server has it no more.
+    [Fact]
+    public void CancelOfAnApplicationAnsweredMeanwhileShowsTheError()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            long aliceId = DataHolderNew.Instance.UserData.UserId;
+            lock (game.Server.State)
+            {
+                Account bob = game.Server.State.CreateAccount("bob", "Bob", "JP", DateTime.Now);
+                game.Server.State.FriendApplications.Add(new FriendApplication { FromUserId = aliceId, ToUserId = bob.UserId, Comment = string.Empty });
+            }
+            OpenFriend(game);
+            Function(FriendDefine.EFunctionMenu.Applying).OnClick();
+            AcFriendListItem row = OpenMenu<AcFriendMenuApplying>(game).GetComponentsInChildren<AcFriendListItem>().Single();
+
+            // Bob turns it down before Alice cancels it.
+            lock (game.Server.State)
+            {
+                game.Server.State.FriendApplications.Clear();
+            }
+            row.CallbackClick();
+            Ui.TapDialog(game, Scenes.DIALOG_YES);
+            Ui.TapDialog(game, Scenes.DIALOG_YES_ONLY);
+            Assert.True(game.RunUntil(() => Singleton<AcFriendDataHolder>.Instance.ApplyingList.Count == 0, 300), game.Tail(30));
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     [Fact]
     public void ApproveAnApplicationReceivedThenRemoveTheFriend()
     {

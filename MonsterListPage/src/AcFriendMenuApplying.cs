@@ -126,14 +126,28 @@ public class AcFriendMenuApplying : AcFriendMenuBase
 			receiveData = aData;
 		} );
 
-		// The reply is not checked for an error; the entry is removed locally whether or not the
-		// server cancelled it.
 		while( receiveData == null )
 		{
 			yield return 0;
 		}
 
 		AcActivityIndicator.End();
+
+		// On an error the error is shown; the entry is removed only when the application is no
+		// longer on the server (FRIEND_CANCEL), as after other errors the server keeps it.
+		if( receiveData.ReceiveHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE )
+		{
+			bool isOpen = true;
+			Singleton<AcYesNoWindow>.Instance.OpenYesOnly( AcMasterDataText.GetText( "TX_FRIEND_SEACH_ERROR_TITLE" ), AcMasterDataText.GetText( "TX_FRIEND_SEACH_ERROR_COMMON" ), ( bool aResult ) => { isOpen = false; } );
+			while( isOpen )
+			{
+				yield return 0;
+			}
+			if( receiveData.ReceiveHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_FRIEND_CANCEL )
+			{
+				yield break;
+			}
+		}
 
 		//リク前に削除すると一覧とインデックスがずれる
 		foreach( Protocol.UserApplication userApplication in Singleton<AcFriendDataHolder>.Instance.ApplyingList )
