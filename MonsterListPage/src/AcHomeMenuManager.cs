@@ -362,11 +362,11 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 		AcNetworkManager.RequestNetworkGetHelperUserList(null);
 		while(m_getHelperUserListResHeader == null){ yield return 0; }
 		
-		// On failure this only logs and carries on; the response and its helper_info are then used
-		// anyway.
 		if(m_getHelperUserListResHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
 		{
 			LcLogger.Error(string.Format("sale error : critical:{0}, header:{1}", m_getHelperUserListResHeader.Header.critical_code,  m_getHelperUserListResHeader.Header.result_code), 1);
+			AcIndicatorBase<AcActivityIndicator>.End();
+			yield break;
 		}
 
 		// サーバからの受信データをクライアント側メモリ上に保存
