@@ -458,8 +458,13 @@ public class AcHomeMenuManager : Singleton<AcHomeMenuManager>
 		// 申請数がある場合
 		FriendDefine.AcReceiveDataFriendApplicationList applicationList = null;
 		Singleton<AcFriendNetworkManager>.Instance.RequestGetFriendApplicationList(true, limit, offset, (FriendDefine.AcReceiveDataFriendApplicationList receiveData) => { applicationList = receiveData; });
-		// This response has no result code check, unlike the requests above.
 		while(applicationList == null){ yield return 0; }
+		// The friend network manager has logged the error already.
+		if(applicationList.ReceiveHeader.Header.result_code != Protocol.ResultCode.RESULT_CODE_ERROR_NONE)
+		{
+			AcIndicatorBase<AcActivityIndicator>.End();
+			yield break;
+		}
 		var approvalList = new List<Protocol.UserApplication>(applicationList.GetFriendApplicationList.user_application);
 		if(approvalList.Count > 0)
 		{
