@@ -70,4 +70,44 @@ public class MissionTests
             Assert.Empty(game.Exceptions);
         }
     }
+
+    // A stamina reward is held to the stamina cap by the stamina held, not by the gold held: with
+    // more gold than the cap it is received all the same.
+    [Fact]
+    public void AStaminaRewardIsHeldToTheCapByTheStaminaHeld()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            Assert.True(game.SignIn("Alice", MonsterMasterData.Feed) == ESceneName.Gacha, game.Failure);
+            AcTextAsset file = ScriptableObject.CreateInstance<AcTextAsset>();
+            file.text = "STAMINA_MAX\t999\n";
+            Singleton<AcMasterDataAll>.Instance.SetMasterDataObject(file);
+            Account account;
+            lock (game.Server.State)
+            {
+                account = game.Server.State.Accounts.Values.Single();
+                MissionInfo gacha = account.Missions.Single(x => x.mission_id == MISSION_GACHA);
+                gacha.now_value = gacha.target_value;
+                gacha.mission_status = MissionStatusType.MISSION_STATUS_TYPE_END;
+                gacha.mission_reward.inventory_type = InventoryType.INVENTORY_TYPE_STAMINA;
+                gacha.mission_reward.stamina = 10;
+                account.UserInfo.gold_normal = 5000;
+            }
+            DataHolderNew.Instance.UserData.Gold = 5000;
+
+            Singleton<AcMenuButton>.Instance.OnClickHome();
+            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened()
+                && DataHolderNew.Instance.MissionData.MissionSetList.Count > 0, 300), game.Tail(40));
+            OtherTests.Tap(Singleton<AcHomeMenuManager>.Instance.gameObject, "BtnMission");
+            Assert.True(game.RunUntil(() => Singleton<AcMissionMenuManager>.IsValid && Singleton<AcMissionMenuManager>.Instance.IsReady, 300), game.Tail(40));
+
+            int stamina = DataHolderNew.Instance.UserData.Stamina;
+            OtherTests.Tap(Row("ListNotReceived", MISSION_GACHA).gameObject, "BtnReceive");
+            Assert.True(game.RunUntil(() => Singleton<AcYesNoWindow>.Instance.IsOpenComplete(), 60), game.Tail(40));
+            OtherTests.Tap(Singleton<AcYesNoWindow>.Instance.ContentsObject(), Scenes.DIALOG_YES_ONLY);
+            Assert.True(game.RunUntil(() => Row("ListReceived", MISSION_GACHA) != null, 60), game.Tail(40));
+            Assert.Equal(stamina + 10, DataHolderNew.Instance.UserData.Stamina);
+            Assert.Empty(game.Exceptions);
+        }
+    }
 }

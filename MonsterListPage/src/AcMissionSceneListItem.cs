@@ -220,7 +220,7 @@ public class AcMissionSceneListItem : MonoBehaviour
                 break;
 
             case InventoryType.INVENTORY_TYPE_STAMINA:
-                sum = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.TotalGold + missionReward.stamina;
+                sum = SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.Stamina + missionReward.stamina;
                 max = Singleton<AcMasterDataAll>.Instance.GetValue("STAMINA_MAX");
                 break;
 
