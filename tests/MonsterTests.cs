@@ -116,6 +116,37 @@ public class MonsterTests
         }
     }
 
+    // Back from the confirmation to the base list, the same base tapped again keeps its material.
+    [Fact]
+    public void TheSameBaseTappedAgainKeepsItsMaterial()
+    {
+        using (GameHarness game = new GameHarness())
+        {
+            OpenMonsterMenu(game, x => x.OnClickSyn(), EMonsterMenu.SynBaseSelect);
+            AcUnitInfo material = Drawn();
+            AcUnitInfo baseUnit = DataHolderNew.Instance.UnitManager.GetUnitListAll().Single(x => x.ServerMonsterInfo.monster_id == 1);
+
+            Icon(ShownList(), baseUnit.UniqueId).OnTapIcon();
+            PrivaNoMenuSynConfirm confirm = WaitMenu<PrivaNoMenuSynConfirm>(game);
+            confirm.OnTapMaterialFrame(confirm.GetComponentsInChildren<AcMonsterIcon>().Single(x => x.name == "Material0"));
+            PrivaNoMenuSynMaterialSelect materialSelect = WaitMenu<PrivaNoMenuSynMaterialSelect>(game);
+            Icon(ShownList(), material.UniqueId).OnTapIcon();
+            materialSelect.OnTapOk();
+            confirm = WaitMenu<PrivaNoMenuSynConfirm>(game);
+            int cost = Singleton<PrivaNoDataHolder>.Instance.CostGold;
+
+            // back to the base list, the same base again
+            Ui.TapReturn(game);
+            WaitMenu<PrivaNoMenuSynBaseSelect>(game);
+            Icon(ShownList(), baseUnit.UniqueId).OnTapIcon();
+            confirm = WaitMenu<PrivaNoMenuSynConfirm>(game);
+            Assert.Equal(new[] { material.UniqueId }, Singleton<PrivaNoDataHolder>.Instance.SynMaterialUnit.Select(x => x.UniqueId));
+            Assert.Equal(cost, Singleton<PrivaNoDataHolder>.Instance.CostGold);
+            Assert.Equal(material.UniqueId, confirm.GetComponentsInChildren<AcMonsterIcon>().Single(x => x.name == "Material0").GetUnitInfo().UniqueId);
+            Assert.Empty(game.Exceptions);
+        }
+    }
+
     [Fact]
     public void SaleOfARareMonsterWaitsForTheWarning()
     {

@@ -26,12 +26,10 @@ public class PrivaNoMenuSynBaseSelect : PrivaNoMenuBase
         m_monsterList.ResetSort( SingletonDontDestroyGameObject<DataHolderNew>.Instance.UserData.SortInfoSyn );
 
         // A non-null base here means the player came back from a later screen; the list jumps to
-        // that unit's page once and the base is cleared.
+        // that unit's page and the base is kept, so tapping it again keeps its materials.
         if( Singleton<PrivaNoDataHolder>.Instance.SynBaseUnit != null ) {
             // 一度戻ってきた場合の動作（対象モンスターのページへ移動）
             m_monsterList.MoveToTargetUnitPage( Singleton<PrivaNoDataHolder>.Instance.SynBaseUnit.UniqueId );
-            // Clearing it here means the next tap always starts a fresh selection check below.
-            Singleton<PrivaNoDataHolder>.Instance.SynBaseUnit = null;
         }
 
         if( !Singleton<AcHelpPanel>.Instance.IsReadHelp( 2080 ) ) {
