@@ -46,6 +46,27 @@ public class MasterDataTests : IDisposable
         Assert.Equal(1u, AcMasterDataLanguage.GetLanguageIdFromCountry("US"));
     }
 
+    // The login's text reload (AcLoginManagerOld) reloads each text table loaded before: one whose
+    // file is not there ends its load all the same, and the reload calls back.
+    [Fact]
+    public void TextReloadEndsThoughATableIsNotThere()
+    {
+        GameObject masterData = new GameObject("MasterData");
+        masterData.AddComponent<LocalizationManager>();
+        masterData.AddComponent<AcMasterDataText>();
+        masterData.AddComponent<AcMasterTextManager>();
+        AcTextAsset file = ScriptableObject.CreateInstance<AcTextAsset>();
+        file.text = "TX_TEST_ONLY\t-\n";
+        masterData.AddComponent<AcMasterDataTextJapanese>().SetMasterDataObject(file);
+
+        bool loaded = false;
+        Singleton<AcMasterTextManager>.Instance.LoadMasterText("TextNotThere", () => loaded = true);
+        Assert.True(Host.RunUntil(() => loaded, 10));
+        bool reloaded = false;
+        Singleton<AcMasterTextManager>.Instance.ReloadText(() => reloaded = true);
+        Assert.True(Host.RunUntil(() => reloaded, 10));
+    }
+
     // AcDgGameController loads each tutorial stage's defined dungeon with SetFilePath and
     // ReloadAsync: a stage whose file is missing must end the load (not stay loading), so the
     // next stage's file still loads.

@@ -45,8 +45,8 @@ public class AcMasterText
 	}
 
 	/// <summary>
-	/// The callback is kept until the bundle arrives and is invoked at most once; it is never
-	/// invoked if loading fails.
+	/// The callback is kept until the bundle arrives and is invoked at most once, also when
+	/// loading fails (the table then stays empty).
 	/// </summary>
 	public void LoadMasterDate(string aFileName, Action aCallback)
 	{
@@ -93,6 +93,11 @@ public class AcMasterText
 		{
 			LcLogger.Error("error master data load : " + this.m_fileName, 1);
 			this.m_masterDataLoadState = AcMasterText.EMasterDataLoadState.ERROR;
+			if (this.m_callbackLoad != null)
+			{
+				this.m_callbackLoad.Invoke();
+				this.m_callbackLoad = null;
+			}
 			return;
 		}
 		this.LoadMasterData(this.LoadTsvFile(acTextAsset.text));
