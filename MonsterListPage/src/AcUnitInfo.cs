@@ -128,7 +128,7 @@ public class AcUnitInfo {
 
     public int GetColorPow( EColorType aColorType )
     {
-        // Throws KeyNotFoundException, because the constructor leaves this dictionary empty.
+        // Holds the unit's own colour only; any other colour throws KeyNotFoundException.
         return m_dictAttackPow[aColorType];
     }
 
@@ -136,6 +136,7 @@ public class AcUnitInfo {
     {
         Life = AcGameUtility.GetMonsterHp( MasterDataLink, Lv );
         MainPow = AcGameUtility.GetMonsterAttackPow( MasterDataLink, Lv );
+        m_dictAttackPow[(EColorType)MainColorType] = MainPow;
         Sp = AcGameUtility.GetMonsterSp( MasterDataLink, Lv );
     }
 
