@@ -22,6 +22,25 @@ public class MissionTests
         return List(aList).GetItem(new MissionInfo { mission_id = aMissionId });
     }
 
+    // The gacha mission of the account fulfilled, its reward not yet received.
+    static MissionInfo FulfilGachaMission(Account aAccount)
+    {
+        MissionInfo gacha = aAccount.Missions.Single(x => x.mission_id == MISSION_GACHA);
+        gacha.now_value = gacha.target_value;
+        gacha.mission_status = MissionStatusType.MISSION_STATUS_TYPE_END;
+        return gacha;
+    }
+
+    // the home fetches the missions; its mission button opens them
+    static void OpenMissions(GameHarness aGame)
+    {
+        Singleton<AcMenuButton>.Instance.OnClickHome();
+        Assert.True(aGame.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened()
+            && DataHolderNew.Instance.MissionData.MissionSetList.Count > 0, 300), aGame.Tail(40));
+        OtherTests.Tap(Singleton<AcHomeMenuManager>.Instance.gameObject, "BtnMission");
+        Assert.True(aGame.RunUntil(() => Singleton<AcMissionMenuManager>.IsValid && Singleton<AcMissionMenuManager>.Instance.IsReady, 300), aGame.Tail(40));
+    }
+
     [Fact]
     public void MissionsAreListedSeenAndTheirRewardReceived()
     {
@@ -32,17 +51,10 @@ public class MissionTests
             lock (game.Server.State)
             {
                 account = game.Server.State.Accounts.Values.Single();
-                MissionInfo gacha = account.Missions.Single(x => x.mission_id == MISSION_GACHA);
-                gacha.now_value = gacha.target_value;
-                gacha.mission_status = MissionStatusType.MISSION_STATUS_TYPE_END;
+                FulfilGachaMission(account);
             }
 
-            // the home fetches the missions; its mission button opens them
-            Singleton<AcMenuButton>.Instance.OnClickHome();
-            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened()
-                && DataHolderNew.Instance.MissionData.MissionSetList.Count > 0, 300), game.Tail(40));
-            OtherTests.Tap(Singleton<AcHomeMenuManager>.Instance.gameObject, "BtnMission");
-            Assert.True(game.RunUntil(() => Singleton<AcMissionMenuManager>.IsValid && Singleton<AcMissionMenuManager>.Instance.IsReady, 300), game.Tail(40));
+            OpenMissions(game);
 
             // listed, none received yet, the fulfilled one ready to receive; all seen now
             Assert.Equal(5, List("ListNotReceived").GetComponentsInChildren<AcMissionSceneListItem>().Length);
@@ -86,20 +98,14 @@ public class MissionTests
             lock (game.Server.State)
             {
                 account = game.Server.State.Accounts.Values.Single();
-                MissionInfo gacha = account.Missions.Single(x => x.mission_id == MISSION_GACHA);
-                gacha.now_value = gacha.target_value;
-                gacha.mission_status = MissionStatusType.MISSION_STATUS_TYPE_END;
+                MissionInfo gacha = FulfilGachaMission(account);
                 gacha.mission_reward.inventory_type = InventoryType.INVENTORY_TYPE_STAMINA;
                 gacha.mission_reward.stamina = 10;
                 account.UserInfo.gold_normal = 5000;
             }
             DataHolderNew.Instance.UserData.Gold = 5000;
 
-            Singleton<AcMenuButton>.Instance.OnClickHome();
-            Assert.True(game.RunUntil(() => Application.loadedLevelName == ESceneName.Home.ToString() && Singleton<SceneManager>.Instance.IsOpened()
-                && DataHolderNew.Instance.MissionData.MissionSetList.Count > 0, 300), game.Tail(40));
-            OtherTests.Tap(Singleton<AcHomeMenuManager>.Instance.gameObject, "BtnMission");
-            Assert.True(game.RunUntil(() => Singleton<AcMissionMenuManager>.IsValid && Singleton<AcMissionMenuManager>.Instance.IsReady, 300), game.Tail(40));
+            OpenMissions(game);
 
             int stamina = DataHolderNew.Instance.UserData.Stamina;
             OtherTests.Tap(Row("ListNotReceived", MISSION_GACHA).gameObject, "BtnReceive");

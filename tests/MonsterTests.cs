@@ -82,14 +82,7 @@ public class MonsterTests
             AcUnitInfo baseUnit = DataHolderNew.Instance.UnitManager.GetUnitListAll().Single(x => x.ServerMonsterInfo.monster_id == 1);
             int gold = DataHolderNew.Instance.UserData.TotalGold;
 
-            // The base, then its material frame, the material from the list, OK.
-            Icon(ShownList(), baseUnit.UniqueId).OnTapIcon();
-            PrivaNoMenuSynConfirm confirm = WaitMenu<PrivaNoMenuSynConfirm>(game);
-            confirm.OnTapMaterialFrame(confirm.GetComponentsInChildren<AcMonsterIcon>().Single(x => x.name == "Material0"));
-            PrivaNoMenuSynMaterialSelect materialSelect = WaitMenu<PrivaNoMenuSynMaterialSelect>(game);
-            Icon(ShownList(), material.UniqueId).OnTapIcon();
-            materialSelect.OnTapOk();
-            confirm = WaitMenu<PrivaNoMenuSynConfirm>(game);
+            PrivaNoMenuSynConfirm confirm = ConfirmWithMaterial(game, baseUnit, material);
             int cost = ServerData.SYN_BASE_COST + ServerData.SYN_LEVEL_COST + ServerData.SYN_MATERIAL_COST;
             Assert.Equal(cost, Singleton<PrivaNoDataHolder>.Instance.CostGold);
 
@@ -126,13 +119,7 @@ public class MonsterTests
             AcUnitInfo material = Drawn();
             AcUnitInfo baseUnit = DataHolderNew.Instance.UnitManager.GetUnitListAll().Single(x => x.ServerMonsterInfo.monster_id == 1);
 
-            Icon(ShownList(), baseUnit.UniqueId).OnTapIcon();
-            PrivaNoMenuSynConfirm confirm = WaitMenu<PrivaNoMenuSynConfirm>(game);
-            confirm.OnTapMaterialFrame(confirm.GetComponentsInChildren<AcMonsterIcon>().Single(x => x.name == "Material0"));
-            PrivaNoMenuSynMaterialSelect materialSelect = WaitMenu<PrivaNoMenuSynMaterialSelect>(game);
-            Icon(ShownList(), material.UniqueId).OnTapIcon();
-            materialSelect.OnTapOk();
-            confirm = WaitMenu<PrivaNoMenuSynConfirm>(game);
+            PrivaNoMenuSynConfirm confirm = ConfirmWithMaterial(game, baseUnit, material);
             int cost = Singleton<PrivaNoDataHolder>.Instance.CostGold;
 
             // back to the base list, the same base again
@@ -295,6 +282,18 @@ public class MonsterTests
         case EMonsterMenu.Sale: return (PrivaNoMenuBase)Object.FindObjectOfType(typeof(PrivaNoMenuSaleMonsterSelect));
         }
         return null;
+    }
+
+    // The base tapped in the base list, then its material frame, the material from the list, OK.
+    private static PrivaNoMenuSynConfirm ConfirmWithMaterial(GameHarness aGame, AcUnitInfo aBase, AcUnitInfo aMaterial)
+    {
+        Icon(ShownList(), aBase.UniqueId).OnTapIcon();
+        PrivaNoMenuSynConfirm confirm = WaitMenu<PrivaNoMenuSynConfirm>(aGame);
+        confirm.OnTapMaterialFrame(confirm.GetComponentsInChildren<AcMonsterIcon>().Single(x => x.name == "Material0"));
+        PrivaNoMenuSynMaterialSelect materialSelect = WaitMenu<PrivaNoMenuSynMaterialSelect>(aGame);
+        Icon(ShownList(), aMaterial.UniqueId).OnTapIcon();
+        materialSelect.OnTapOk();
+        return WaitMenu<PrivaNoMenuSynConfirm>(aGame);
     }
 
     private static T WaitMenu<T>(GameHarness aGame) where T : PrivaNoMenuBase

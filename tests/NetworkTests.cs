@@ -62,11 +62,8 @@ public class NetworkTests : IDisposable
         Assert.Equal(m_server.Url, body.server_ip);
     }
 
-    // The server answers a request with a ticket it did not issue with AUTH_TICKET_CRITICAL: the
-    // client checks its account's ticket (C2S_CHECK_AUTH_TICKET), takes the server's ticket and
-    // sends the request again; only that reply reaches the caller.
-    [Fact]
-    public void StaleTicketIsRenewedAndTheRequestSentAgain()
+    // A new account whose saved ticket is not the one the server issued.
+    static S2C_CreateChara CreateWithATicketOfAnEarlierSession(string aAccountId)
     {
         S2C_CreateChara created = null;
         AcNetworkManager.RegistNetworkCallbackCreateChara((aHeader, aBody) =>
@@ -74,10 +71,20 @@ public class NetworkTests : IDisposable
             Volatile.Write(ref created, aBody);
             return ENetworkReceiveCallbackResult.SUCCESS;
         });
-        DataHolderNew.Instance.UserData.AccId = "reauth-account";
-        AcNetworkManager.RequestNetworkCreateChara("reauth-account", "Hero", PlatformType.PLATFORM_TYPE_ANDROID, "one-time", "JP");
+        DataHolderNew.Instance.UserData.AccId = aAccountId;
+        AcNetworkManager.RequestNetworkCreateChara(aAccountId, "Hero", PlatformType.PLATFORM_TYPE_ANDROID, "one-time", "JP");
         Assert.True(Host.RunUntil(() => Volatile.Read(ref created) != null, MaxFrames));
         AcLoginDataProxy.SetAccountId(created.user_info.user_id, "ticket-of-an-earlier-session");
+        return created;
+    }
+
+    // The server answers a request with a ticket it did not issue with AUTH_TICKET_CRITICAL: the
+    // client checks its account's ticket (C2S_CHECK_AUTH_TICKET), takes the server's ticket and
+    // sends the request again; only that reply reaches the caller.
+    [Fact]
+    public void StaleTicketIsRenewedAndTheRequestSentAgain()
+    {
+        S2C_CreateChara created = CreateWithATicketOfAnEarlierSession("reauth-account");
 
         int calls = 0;
         AcReceiveHeader header = null;
@@ -104,16 +111,7 @@ public class NetworkTests : IDisposable
     [Fact]
     public void TicketCheckLostToADroppedConnectionIsSentAgain()
     {
-        S2C_CreateChara created = null;
-        AcNetworkManager.RegistNetworkCallbackCreateChara((aHeader, aBody) =>
-        {
-            Volatile.Write(ref created, aBody);
-            return ENetworkReceiveCallbackResult.SUCCESS;
-        });
-        DataHolderNew.Instance.UserData.AccId = "dropped-account";
-        AcNetworkManager.RequestNetworkCreateChara("dropped-account", "Hero", PlatformType.PLATFORM_TYPE_ANDROID, "one-time", "JP");
-        Assert.True(Host.RunUntil(() => Volatile.Read(ref created) != null, MaxFrames));
-        AcLoginDataProxy.SetAccountId(created.user_info.user_id, "ticket-of-an-earlier-session");
+        S2C_CreateChara created = CreateWithATicketOfAnEarlierSession("dropped-account");
 
         bool sent = false;
         bool reAuth = false;

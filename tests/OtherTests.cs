@@ -109,10 +109,11 @@ public class OtherTests
         }
     }
 
-    // The dialog takes one open at a time: a three-choice open while a yes/no shows is ignored,
-    // and the yes/no keeps its buttons and answers to its own callback only.
+    // The dialog takes one open at a time: a three-choice open while a yes/no shows is ignored, and
+    // so is a yes/no open while a three-choice shows; each answer goes to the shown dialog's own
+    // callback only.
     [Fact]
-    public void ThreeChoiceOpenWhileAYesNoShowsIsIgnored()
+    public void AnOpenWhileAnotherDialogShowsIsIgnored()
     {
         using (GameHarness game = new GameHarness())
         {
@@ -127,22 +128,8 @@ public class OtherTests
             Assert.True(game.RunUntil(() => !dialog.IsOpen(), 600), game.Tail(40));
             Assert.True(answer);
             Assert.Equal(AcYesNoWindow.ESelectionResult.NotSelect, choice);
-            Assert.Empty(game.Exceptions);
-        }
-    }
 
-    // A yes/no open while a three-choice dialog shows is ignored: the choice still goes to the
-    // three-choice callback.
-    [Fact]
-    public void YesNoOpenWhileAThreeChoiceShowsIsIgnored()
-    {
-        using (GameHarness game = new GameHarness())
-        {
-            Assert.True(game.SignIn("Alice") == ESceneName.Gacha, game.Failure);
-            AcYesNoWindow dialog = Singleton<AcYesNoWindow>.Instance;
-            Assert.True(game.RunUntil(() => !dialog.IsOpen(), 600), game.Tail(40));
-            bool? answer = null;
-            AcYesNoWindow.ESelectionResult choice = AcYesNoWindow.ESelectionResult.NotSelect;
+            answer = null;
             dialog.Open3Selections("TITLE", "TEXT", new[] { "1", "2", "3" }, x => choice = x);
             dialog.OpenYesNo("TITLE", "TEXT", x => answer = x);
             Ui.TapDialog(game, "BtnSelection1");
