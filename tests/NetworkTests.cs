@@ -151,4 +151,29 @@ public class NetworkTests : IDisposable
         Assert.Equal(ResultCode.RESULT_CODE_ERROR_NONE, header.Header.result_code);
         Assert.Equal(created.auth_ticket, DataHolderNew.Instance.UserData.AuthTicket);
     }
+
+    // A request for an account the server does not know fails its ticket check: the force login
+    // closes the socket. Back from the background, the game connects again to the server it
+    // signed in to, and a request gets its reply.
+    [Fact]
+    public void ResumeAfterAForceLoginConnectsAgain()
+    {
+        AcNetworkManagerBehaviour network = SingletonDontDestroyGameObject<AcNetworkManagerBehaviour>.Instance;
+        network.m_connectedServerUrl = m_server.Url; // as the title's login sets it from the reply
+        Assert.True(Host.RunUntil(AcNetworkWebSocketManager.IsReady, MaxFrames));
+        AcNetworkManager.RequestNetworkGetUserInfo(1);
+        Assert.True(Host.RunUntil(() => !AcNetworkWebSocketManager.IsReady(), MaxFrames));
+
+        network.gameObject.SendMessage("OnApplicationPause", true, SendMessageOptions.RequireReceiver);
+        network.gameObject.SendMessage("OnApplicationPause", false, SendMessageOptions.RequireReceiver);
+
+        AcReceiveHeader header = null;
+        AcNetworkManager.RegistNetworkCallbackLogin((aHeader, aBody) =>
+        {
+            Volatile.Write(ref header, aHeader);
+            return ENetworkReceiveCallbackResult.SUCCESS;
+        });
+        AcNetworkManager.RequestNetworkLogin("unknown-account", PlatformType.PLATFORM_TYPE_ANDROID, "one-time");
+        Assert.True(Host.RunUntil(() => Volatile.Read(ref header) != null, MaxFrames));
+    }
 }

@@ -278,9 +278,9 @@ public class AcNetworkWebSocketManager : LcSingleton<AcNetworkWebSocketManager>
 	
 	private bool _reconnect(string aServerUrl)
 	{
-		// Dereferences m_ws, so a socket must have been initialized first; only a different,
-		// non-empty URL rebuilds the socket, keeping the earlier callbacks.
-		if( string.IsNullOrEmpty(aServerUrl) == false && aServerUrl != m_ws.Url.ToString() )
+		// A non-empty URL rebuilds the socket, keeping the earlier callbacks, when it differs or
+		// no socket is left (finalized or never initialized).
+		if( string.IsNullOrEmpty(aServerUrl) == false && (m_ws == null || aServerUrl != m_ws.Url.ToString()) )
 		{
 			LcLogger.Debug("_reconnect() 01 : " + aServerUrl);
 
